@@ -1,0 +1,11 @@
+namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
+	{
+		/// <summary>
+		/// Choose whether recirculation is part of a batch change.
+		/// </summary>
+		public enum CHANGE_BATCH_ON
+		{
+			FLOW_AND_PIPE = 0,
+            FLOW_AND_PIPE_AND_RECIRCULATION = 1
+		}
+	}

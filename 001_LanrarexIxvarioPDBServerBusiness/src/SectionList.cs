@@ -1,0 +1,33 @@
+using System;
+using System.Collections;
+
+namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
+{
+	/// <summary>
+	/// Summary description for SectionList.
+	/// </summary>
+	[Serializable()]
+	public class SectionList
+	{
+		/// <summary>
+		/// Serializable holder. Callers change the returned ArrayList directly.
+		/// </summary>
+		public SectionList()
+		{
+		}
+		private ArrayList list = new ArrayList();
+    
+		public ArrayList List
+		{
+			get 
+			{
+				return list;
+			}
+			// This replaces the live list. A null value is stored as is.
+			set 
+			{
+				list = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using System.Drawing.Drawing2D;
+using System.Resources;
+using Lanrarex.Ixvario.UI.Util;
+using Lanrarex.Ixvario.PDBServer.BusinessEntities;
+#region ASSEMBLIES	
+	using System.Windows.Forms;
+#endregion
+namespace Lanrarex.Ixvario.UI.PlantItem
+{
+	/// <summary>
+	/// Four-way direction used by plant items.
+	/// </summary>
+	public enum Direction
+	{
+		Left, Right, Up, Down
+	}
+	/// <summary>
+	/// Layout axis used by plant items.
+	/// </summary>
+	public enum Orientation
+	{
+		Horizontal, Vertical
+	}
+}
