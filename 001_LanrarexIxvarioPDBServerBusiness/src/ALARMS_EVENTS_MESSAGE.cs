@@ -33,7 +33,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         COLD_START = 103,
         UPDATED = 104,
         READ_FAIL = 105,
-        WRITE_FAIL = 106
+        WRITE_FAIL = 106,
+        UPDATE_COMMAND = UPDATED
 
     }
 

@@ -6,6 +6,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		public enum ANALOGINMODE
 		{
 			VOLTAGE = 0,
-			POWER    = 1
+			POWER    = 1,
+			READ = 2,
+			OVERRIDE = 3
 		}
 	}

@@ -5,6 +5,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		/// </summary>
 		public enum ANIMAL_GROUP
 		{
-			ANIMAL = 0, GROUP = 1
+			ANIMAL = 0, GROUP = 1,
+			COUNT_GROUP = 2,
+			ANIMAL_GROUP = 3
 		}
 }

@@ -17,5 +17,9 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		    DEFAULT8 = 8,
 		    DEFAULT9 = 9,
 		    DEFAULT10 = 10,
+			NORMAL = 11,
+			MIX = 12,
+			RETURN = 13,
+			INTERNALRETURN = 14
         }
 }

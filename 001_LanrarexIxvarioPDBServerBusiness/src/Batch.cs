@@ -595,6 +595,12 @@ public class Batch : IComparer, ISerializable {
 		return System.Convert.ToInt32(((Batch)x).BatchNo).CompareTo(System.Convert.ToInt32(((Batch)y).BatchNo));
 	}
 
+	/// <summary>
+	/// BatchNo of the batch this one follows; 0 when it follows none.
+	/// </summary>
+	private int previousBatchNo = 0;
+	public int PreviousBatchNo { get { return previousBatchNo; } set { previousBatchNo = value; } }
+
 	public Batch clone() {
 		// This goes through the getters, so a field that somehow holds an out-of-range value makes
 		// the clone throw before any parts are copied. Status and SumKg are carried over as well.
@@ -613,6 +619,7 @@ public class Batch : IComparer, ISerializable {
 		} catch (Exception ex) {
 			ex = ex;
 		}
+		returnB.PreviousBatchNo = this.PreviousBatchNo;
 		return returnB;
 	}
 

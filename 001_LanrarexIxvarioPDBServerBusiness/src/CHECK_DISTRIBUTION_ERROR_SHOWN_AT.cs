@@ -7,6 +7,12 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		{
 			SOFT_ALARM,
 			EVENT,
-			VALVE_STATUS
+			VALVE_STATUS,
+			INPUT,
+			PROGRESS,
+			SLUTTER,
+			FIRST_ERROR,
+			ALL_ERRORS,
+			IN_PARALEL
 		}
 }

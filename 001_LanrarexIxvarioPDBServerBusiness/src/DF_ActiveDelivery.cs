@@ -103,8 +103,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		#region ISerializable Members
 
 		/// <summary>
-		/// Writes the object through the shared helper; this class shows no matching deserializing
-		/// constructor.
+		/// Writes the object through the shared helper; the matching deserializing constructor is in
+		/// DF_ActiveDelivery.2.cs.
 		/// </summary>
 		public void GetObjectData(SerializationInfo info, StreamingContext context)
 			{SerializationHelper.serializeObject(info, this);}

@@ -390,6 +390,9 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         #endregion
 
         #region Various Methods (clone etc.)
+        private double maxAfterflowInKg = 0D;
+        public double MaxAfterflowInKg { get { return maxAfterflowInKg; } set { maxAfterflowInKg = value; } }
+
         /// <summary>
         /// Creates a copy of this EquipmentList instance.
         /// </summary>
@@ -402,6 +405,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
             // The table is shared, not copied: adding or removing entries through the clone also
             // changes this instance, and the reverse.
             el.HaveEquipmentHT = this.HaveEquipmentHT;
+
+            el.MaxAfterflowInKg = this.MaxAfterflowInKg;
 
             return el;
         }

@@ -440,6 +440,14 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
             }
         }
 
+        /// <summary>
+        /// An empty process with no lines, as the client holds before one is loaded.
+        /// </summary>
+        public ProgramProcess()
+        {
+            programLineHT = new System.Collections.Hashtable();
+        }
+
         public ProgramProcess(int dbProgramProcessNumber, string dbName, System.DateTime dbStartTime, int dbDuration, System.DateTime dbActualStartTime)
         {
             this.ProgramProcessNumber = dbProgramProcessNumber;

@@ -60,6 +60,12 @@ public class MP_TransferMix : ProgramLine, System.Runtime.Serialization.ISeriali
   }
 
 
+  private bool transferToBuffersilo = false;
+  public bool TransferToBuffersilo {
+    get { return transferToBuffersilo; }
+    set { transferToBuffersilo = value; }
+  }
+
   /// <summary>
   /// Rebuilds through the full constructor, so every field of this class and of ProgramLine must
   /// stay in its argument list or the copy silently loses it.
@@ -69,6 +75,7 @@ public class MP_TransferMix : ProgramLine, System.Runtime.Serialization.ISeriali
                                                       this.ScaleId, (int)this.DigitalAgitatorSpeed, this.AnalogAgitatorSpeed,
                                                       this.FK_ProgramProcess_Number, this.IsActive, this.ReceiverTank,
                                                       this.ReceiverTankPcid, this.OutletId, (int)this.ReceiverTankDigitalAgitatorSpeed);
+    newProgramLine.TransferToBuffersilo = this.TransferToBuffersilo;
     return newProgramLine;
   }
 

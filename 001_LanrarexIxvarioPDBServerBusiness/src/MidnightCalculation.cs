@@ -39,6 +39,9 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
             this.IsActive = isActive;
         }
       #endregion
+        private bool deleteSoftAlarms = false;
+        public bool DeleteSoftAlarms { get { return deleteSoftAlarms; } set { deleteSoftAlarms = value; } }
+
         /// <summary>
         /// Clones object instance
         /// </summary>
@@ -47,6 +50,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
             // Only the id, type, step, process number and active flag are copied. The agitator
             // speed is reset to STOP by the constructor.
             var clone = new MidnightCalculation(Id, Type, StepNumber, FK_ProgramProcess_Number, IsActive);
+            clone.DeleteSoftAlarms = this.DeleteSoftAlarms;
             return clone;
         }
 

@@ -472,6 +472,12 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 
 		#region Public Method
 		/// <summary>
+		/// BatchNo of the last batch made of this mix; 0 when none is made yet.
+		/// </summary>
+		private int lastMixesBatchNo = 0;
+		public int LastMixesBatchNo { get { return lastMixesBatchNo; } set { lastMixesBatchNo = value; } }
+
+		/// <summary>
 		/// Method that makes a deep copy of properties in Mixes class.
 		/// </summary>
 		public Mixes clone()
@@ -515,6 +521,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			catch (Exception)
 			{
 			}		
+			clonedMixes.LastMixesBatchNo = this.LastMixesBatchNo;
 			return clonedMixes;
 		}
 		#endregion

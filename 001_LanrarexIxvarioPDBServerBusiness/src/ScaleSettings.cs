@@ -60,6 +60,10 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         /// </summary>
         private int numberOfLoadCelles = 0;
 
+        public ScaleSettings()
+        {
+        }
+
         /// <summary>
         /// Constructor to init the object with values form the database.
         /// </summary>

@@ -403,6 +403,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities {
 				this.PausePeriod,
 				this.IntakeMix
 				);
+			clone.SimpleCheck = this.SimpleCheck;
 			return clone;
 		}
 

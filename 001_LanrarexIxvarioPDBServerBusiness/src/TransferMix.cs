@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 
 
-using Lanrarex.Ixvario.PDBServer.Communication;
 
 
 namespace Lanrarex.Ixvario.PDBServer.BusinessEntities

@@ -228,6 +228,9 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			}
 		}
 
+        private bool residueFree = false;
+        public bool ResidueFree { get { return residueFree; } set { residueFree = value; } }
+
         /// <summary>
         /// overrided clone method 
         /// </summary>
@@ -239,6 +242,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			WaterDosage clone = new WaterDosage(Id, Type, StepNumber, ScaleId, DigitalAgitatorSpeed, AnalogAgitatorSpeed, 
 				FK_ProgramProcess_Number, IsActive, this.DosageInPercentOfDailyQuantity, this.DosageCurve, this.DosageFromPenNo, 
 				this.DosageToPenNo, this.PumpDirection, this.ThrottleValves, this.PauseBetweenFeedValves);
+			
+			clone.ResidueFree = this.ResidueFree;
 			
 			return clone;
 		}

@@ -9,7 +9,7 @@ using Xceed.Grid.Collections;
 namespace Lanrarex.Ixvario.UI.Grid
 {
     /// <summary>
-    /// Paints DateTime cells in one of five culture-dependent formats. An Int32 cell in short-time
+    /// Paints DateTime cells in the format the DATE_TIME_VIEWER_FORMAT names. An Int32 cell in short-time
     /// format is read as an hour of the day.
     /// </summary>
     public class DateTimeViewer : Xceed.Grid.ICellViewer
@@ -26,6 +26,31 @@ namespace Lanrarex.Ixvario.UI.Grid
         public DateTimeViewer(DATE_TIME_VIEWER_FORMAT format)
         {
             this.format = format;
+        }
+
+        /// <summary>
+        /// The format string of the formats that are not one of the five To...String methods.
+        /// </summary>
+        private static string Pattern(DATE_TIME_VIEWER_FORMAT format)
+        {
+            switch (format)
+            {
+                case DATE_TIME_VIEWER_FORMAT.DATE:
+                case DATE_TIME_VIEWER_FORMAT.DATE_WITHOUT_TIME: return "d";
+                case DATE_TIME_VIEWER_FORMAT.DATE_AND_TIME: return "g";
+                case DATE_TIME_VIEWER_FORMAT.SHORT_TIME: return "t";
+                case DATE_TIME_VIEWER_FORMAT.HOUR_MINUTE:
+                case DATE_TIME_VIEWER_FORMAT.HH_mm:
+                case DATE_TIME_VIEWER_FORMAT.TIME_HHMM: return "HH:mm";
+                case DATE_TIME_VIEWER_FORMAT.hhmmssTT: return "hh:mm:ss tt";
+                case DATE_TIME_VIEWER_FORMAT.DAY_MONTH_YEAR: return "dd-MM-yyyy";
+                case DATE_TIME_VIEWER_FORMAT.DAY_MONTH_YEAR_HOUR_MIN: return "dd-MM-yyyy HH:mm";
+                case DATE_TIME_VIEWER_FORMAT.DAY_TIME_SEC: return "ddd HH:mm:ss";
+                case DATE_TIME_VIEWER_FORMAT.YMD: return "yyyy-MM-dd";
+                case DATE_TIME_VIEWER_FORMAT.YYYY_MM_DD_HH_MM_SS: return "yyyy-MM-dd HH:mm:ss";
+                case DATE_TIME_VIEWER_FORMAT.yyyyMMdd_HHmm: return "yyyyMMdd HH:mm";
+                default: return "G";
+            }
         }
 
         public int GetFittedHeight(Cell cell, AutoHeightMode mode)
@@ -78,6 +103,12 @@ namespace Lanrarex.Ixvario.UI.Grid
                         DateTime objdt = ((DateTime)cell.Value);                        
                         width = (int)e.Graphics.MeasureString(objdt.ToShortDateString() + " - " + objdt.ToShortTimeString(), font).Width;
                         e.Graphics.DrawString(objdt.ToShortDateString() + " - " + objdt.ToShortTimeString(), font, brush, e.DisplayRectangle, StringFormat.GenericDefault);
+                    }
+                    else
+                    {
+                        string text = ((DateTime)cell.Value).ToString(Pattern(format));
+                        width = (int)e.Graphics.MeasureString(text, font).Width;
+                        e.Graphics.DrawString(text, font, brush, e.DisplayRectangle, StringFormat.GenericDefault);
                     }
                 } 
                 else if ((cell.Value is Int32) && (format == DATE_TIME_VIEWER_FORMAT.TO_SHORT_TIME_STRING))

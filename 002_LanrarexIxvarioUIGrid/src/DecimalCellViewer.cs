@@ -14,6 +14,15 @@ namespace Lanrarex.Ixvario.UI.Grid
 	public class DecimalCellViewer : ICellViewer
 	{
 		/// <summary>
+		/// Numbers of decimals the screens pass to the constructor, cast to int.
+		/// </summary>
+		public enum DECIMALS
+		{
+			_0,
+			_1
+		}
+
+		/// <summary>
 		/// Copy of the current culture's number format, so setting the decimal count here leaves
 		/// the shared culture object untouched.
 		/// </summary>

@@ -101,7 +101,7 @@ namespace Lanrarex.Ixvario.UI.Grid
                     // Angle step per character in radians. With width 60, radius 45 and 6
                     // characters, the step is 2 * 60 / 45 / 6 ≈ 0.44.
                     float arcweittheta = 2 * txtWidth / txtFactor / text.Length;
-                    if (textDirection == Direction.Right)
+                    if (textDirection == Direction.Clockwise)
                     {
                         for (int i = 0; i < text.Length; i++)
                         {
@@ -131,7 +131,7 @@ namespace Lanrarex.Ixvario.UI.Grid
                     }
                     break;
                 case Orientation.Circle:
-                    if (textDirection == Direction.Right)
+                    if (textDirection == Direction.Clockwise)
                     {
                         for (int i = 0; i < text.Length; i++)
                         {

@@ -14,9 +14,11 @@ namespace Lanrarex.Ixvario.UI.Grid
 			Minimum,
 			Maximum,
 			Sum,
-			Average,
+			Avg,
 			Text,
-			None
+			NoSummary,
+			Count,
+			Custom
 		}
 
 		#endregion
@@ -155,7 +157,7 @@ namespace Lanrarex.Ixvario.UI.Grid
 							break;
 
 
-						case SummaryTypeEnum.Average :
+						case SummaryTypeEnum.Avg :
 
 							double average = 0;
 
@@ -203,6 +205,13 @@ namespace Lanrarex.Ixvario.UI.Grid
 								this.Cells[index].Value = ((DataRow) sortedDataRows[0]).Cells[index].Value;
 							else
 								this.Cells[index].Value = string.Empty;
+
+							break;
+
+						// The number of rows; Custom and NoSummary fall to the default.
+						case SummaryTypeEnum.Count :
+
+							this.Cells[index].Value = sortedDataRows.Count;
 
 							break;
 						default:

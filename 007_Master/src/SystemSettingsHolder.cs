@@ -1,12 +1,12 @@
 using System;
 using Lanrarex.Ixvario.OverviewDB.SharedClasses;
-using Lanrarex.Ixvario.CustomBusinessEntities;
 using System.Collections;
 using OverviewModel;
 using OverviewModel.Misc;
 using System.IO;
 using System.Configuration;
 using Master.DataAccessLogicComponents;
+using Master.Logic;
 using System.Data.SqlClient;
 
 namespace Master
@@ -20,10 +20,10 @@ namespace Master
 	{
 		#region Singleton
 		private static SystemSettingsHolder instance;		
-		private LoadStatements loadStatement;
-		private UpdateStatements updateStatement;
+		private LoadStatements loadStatement = new LoadStatements();
+		private UpdateStatements updateStatement = new UpdateStatements();
 		private DateTime nextExecuteTime;
-		private Logger logger;
+		private Logger logger = Logger.Instance;
 		Hashtable settings;
 		ArrayList events;
 

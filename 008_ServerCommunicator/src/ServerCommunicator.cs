@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using FarmInterfaces;
-using FarmOverviewComInterfaces;
 using ComInterfaces;
 using Belikov.GenuineChannels.TransportContext;
 using Belikov.GenuineChannels;

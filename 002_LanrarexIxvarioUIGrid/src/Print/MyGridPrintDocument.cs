@@ -7,6 +7,7 @@ namespace Lanrarex.Ixvario.UI.Grid.Print
 	using System.Drawing.Printing;
     using System.Windows.Forms;
     using Xceed.Grid;
+    using HorizontalAlignment = System.Windows.Forms.HorizontalAlignment;
 
     /// <summary>
     /// Grid print document that reserves space above the grid for a header block, then draws

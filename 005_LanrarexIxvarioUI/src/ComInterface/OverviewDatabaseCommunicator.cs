@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using FarmDatabase.SharedClasses.Interfaces;
 using FarmOverviewInterfaces;
 using Lanrarex.Ixvario.OverviewDB.SharedClasses;
 using System.Collections;

@@ -9,7 +9,7 @@ using Lanrarex.Ixvario.UI.ComInterface;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using ComInterfaces;
 using Lanrarex.Ixvario.UI.Util; 
-using FarmAgentInterface.TcpMessages;
+using Pen = Lanrarex.Ixvario.PDBServer.BusinessEntities.Pen;
 
 
 namespace Lanrarex.Ixvario.UI.ComInterface

@@ -3057,14 +3057,14 @@ namespace Lanrarex.Ixvario.UI.Data
             this.panel1 = new System.Windows.Forms.Panel();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.lblDaysBetweenPoints = new System.Windows.Forms.Label();
-            this.txtEndWeight = new Lanrarex.Ixvario.UI.Util.AdvTextBox();
-            this.txtDailyWeightIncrease = new Lanrarex.Ixvario.UI.Util.AdvTextBox();
+            this.txtEndWeight = new Lanrarex.Ixvario.UI.Data.AdvTextBox();
+            this.txtDailyWeightIncrease = new Lanrarex.Ixvario.UI.Data.AdvTextBox();
             this.btnCalculateFields = new System.Windows.Forms.Button();
-            this.txtStartWeight = new Lanrarex.Ixvario.UI.Util.AdvTextBox();
+            this.txtStartWeight = new Lanrarex.Ixvario.UI.Data.AdvTextBox();
             this.lblStartWeight = new System.Windows.Forms.Label();
             this.lblEndWeight = new System.Windows.Forms.Label();
             this.lblDailyWeightIncrease = new System.Windows.Forms.Label();
-            this.txtDaysBetweenPoints = new Lanrarex.Ixvario.UI.Util.AdvTextBox();
+            this.txtDaysBetweenPoints = new Lanrarex.Ixvario.UI.Data.AdvTextBox();
             this.lblBasicCurve = new System.Windows.Forms.Label();
             this.cbBasicCurve = new Janus.Windows.GridEX.EditControls.MultiColumnCombo();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
@@ -3079,7 +3079,7 @@ namespace Lanrarex.Ixvario.UI.Data
             this.lblCurveInUse = new System.Windows.Forms.Label();
             this.pnlTop = new System.Windows.Forms.Panel();
             this.gbTop = new System.Windows.Forms.GroupBox();
-            this.txtName = new Lanrarex.Ixvario.UI.Util.AdvTextBox();
+            this.txtName = new Lanrarex.Ixvario.UI.Data.AdvTextBox();
             this.lblCurveNo = new System.Windows.Forms.Label();
             this.cbCurveNo = new Janus.Windows.GridEX.EditControls.MultiColumnCombo();
             this.panel2 = new System.Windows.Forms.Panel();

@@ -495,7 +495,7 @@ namespace Lanrarex.Ixvario.UI.Data {
 				// mismatched client with VersionCompatibilityException.
 				CLIENT_ERROR ce = coh.connectToServer(txtUserName.Text, txtPassword.Text, pdb.Ip + ":" + pdb.Port, StartForm.businessEntitiesVersion);
 				
-				if(ce != CLIENT_ERROR.ALL_OK) {
+				if(ce != CLIENT_ERROR.NO_ERROR) {
 					resetStatusBar();
 					// On failure the error code is shown and the password is selected so it can be
 					// retyped at once.
@@ -565,7 +565,7 @@ namespace Lanrarex.Ixvario.UI.Data {
               try
               {
                 CLIENT_ERROR c_error = coh.connectToServer(txtUserName.Text, txtPassword.Text, pdb.Ip + ":" + pdb.Port, StartForm.businessEntitiesVersion);
-                if (c_error == CLIENT_ERROR.ALL_OK) {
+                if (c_error == CLIENT_ERROR.NO_ERROR) {
                   oneTimeCorrectLogon = true;
                   coh.FARM_ID = pdb.FarmId;
                   break;
@@ -602,7 +602,7 @@ namespace Lanrarex.Ixvario.UI.Data {
             {
               try {
                 CLIENT_ERROR c_error = coh.connectToServer(txtUserName.Text, txtPassword.Text, pdb.Ip + ":" + pdb.Port, StartForm.businessEntitiesVersion);
-                if (c_error == CLIENT_ERROR.ALL_OK) {
+                if (c_error == CLIENT_ERROR.NO_ERROR) {
                   oneTimeCorrectLogon = true;
                   coh.FARM_ID = pdb.FarmId;
                   break;

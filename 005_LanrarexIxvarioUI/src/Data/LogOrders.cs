@@ -9,7 +9,6 @@ using Xceed.Grid.Editors;
 
 
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.PDBServer.BusinessEntities.Collections;
 using Lanrarex.Ixvario.UI.Util;
 using Lanrarex.Ixvario.UI.Grid;
 

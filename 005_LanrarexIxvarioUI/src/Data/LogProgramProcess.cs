@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.PDBServer.BusinessEntities.Util;
 using Lanrarex.Ixvario.UI.Chart;
 using Lanrarex.Ixvario.UI.Data;
 using Lanrarex.Ixvario.UI.Grid;

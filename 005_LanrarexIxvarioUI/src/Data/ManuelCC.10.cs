@@ -5,7 +5,6 @@ using Xceed.SmartUI;
 using Xceed.SmartUI.Controls.List;
 using Xceed.Grid;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.PDBServer.BusinessEntities.Enumerations;
 using Lanrarex.Ixvario.UI.Grid;
 using System.Diagnostics;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Lanrarex.Ixvario.UI.PLCCommands;
 using Lanrarex.Ixvario.UI.Util;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Lanrarex.Ixvario.UI.Grid;

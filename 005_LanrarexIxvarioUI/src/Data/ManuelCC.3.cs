@@ -9,8 +9,6 @@ using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 
 using Lanrarex.Ixvario.UI.Data;
 using Lanrarex.Ixvario.UI.Util;
-using Lanrarex.Ixvario.Service;
-using Lanrarex.Ixvario.UI.Config;
 namespace Lanrarex.Ixvario.UI.Data
 {
     /// <summary>
@@ -18,25 +16,8 @@ namespace Lanrarex.Ixvario.UI.Data
     /// the matching value from manualOperation, so manualOperation must be set before any of them
     /// runs.
     /// </summary>
-    public class ManuelCC : SuperCC
+    public partial class ManuelCC : SuperCC
     {
-        public MultiColumnCombo cbScaleNo;
-        MultiColumnCombo cbAgitationSpeed;
-        public MultiColumnCombo cmbMixSiloId;
-        public MultiColumnCombo cmbDeliveryPlantId;
-        public MultiColumnCombo cmbDirection;
-        
-        public MultiColumnCombo cmbFeedhopperDeliveryplantId;
-        
-        public MultiColumnCombo cmbTwoWayDistributor;
-        public MultiColumnCombo cmbScaleAgitatorSpeed;
-        public MultiColumnCombo cbDFOutletId;
-        ManualOperation manualOperation;
-        /// <summary>
-        /// Filled by buildScaleComboBox and AddItemsToScaleNoList, which only append to it. It is
-        /// not cleared here, so a second build adds the entries again unless it is reset first.
-        /// </summary>
-        ArrayList scaleNoList;
        
         #region BuildOutletId ComboBox
         private void buildOutletIdComboBox()

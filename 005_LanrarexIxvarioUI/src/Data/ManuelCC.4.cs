@@ -9,26 +9,6 @@ namespace Lanrarex.Ixvario.UI.Data
 {
     public partial class ManuelCC : SuperCC
     {
-        private Janus.Windows.GridEX.EditControls.MultiColumnCombo cbMillDirection;
-        private Janus.Windows.GridEX.EditControls.MultiColumnCombo cbThrottleValves;
-        private Janus.Windows.GridEX.EditControls.MultiColumnCombo cbShutOffValve;
-        private AdvTextBox txtAgitationSpeedAnalog;
-        private AdvTextBox txtFeedPumpSpeed;
-        private Janus.Windows.GridEX.EditControls.MultiColumnCombo cbFeedPumpSpeed;
-        private AdvTextBox txtDistributedQuantity;
-        private Janus.Windows.GridEX.EditControls.MultiColumnCombo cbValveSensorAct;
-        private AdvTextBox txtOutletId;
-        private AdvTextBox txtAugerId;
-        private AdvTextBox txtMixsiloId;
-        public Janus.Windows.GridEX.EditControls.MultiColumnCombo cbComponentNo;
-        public Janus.Windows.GridEX.EditControls.MultiColumnCombo cbPenNo;
-        public Janus.Windows.GridEX.EditControls.MultiColumnCombo cbPipeCircuitNo;
-        private AdvTextBox txtAnalogFeedhopperSpeed;
-        public Janus.Windows.GridEX.EditControls.MultiColumnCombo cmbPrimarySecondary;
-        public Janus.Windows.GridEX.EditControls.MultiColumnCombo cbDFComponentNo;
-        private Janus.Windows.GridEX.EditControls.MultiColumnCombo cbDFFeedingValve;
-        private AdvTextBox txtValveTroughSensor;
-        private BusinessEntities.ManualOperation manualOperation;
         /// <summary>
         /// Abgestimmte Feedhopper Rollen 1/2
         /// </summary>

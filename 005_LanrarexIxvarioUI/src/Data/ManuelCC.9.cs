@@ -2,11 +2,8 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.UI.MAAC;
 using Lanrarex.Ixvario.UI.Util;
-using Lanrarex.Ixvario.UI.Enums;
 using gr = Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.UI.ControlVariables;
 namespace Lanrarex.Ixvario.UI.Data
 {
     public partial class ManuelCC : Lanrarex.Ixvario.UI.Data.SuperCC

@@ -2,14 +2,10 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Lanrarex.Ixvario.PDBServer.Database;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.BusinessLogic;
 using Lanrarex.Ixvario.UI;
-using Lanrarex.Ixvario.UI.Style;
 using FarmAgentInterface;
 using Lanrarex.Ixvario.UI.Grid;
-using Lanrarex.Ixvario.Personnel.DataLayer;
 
 
 namespace Lanrarex.Ixvario.UI.Data

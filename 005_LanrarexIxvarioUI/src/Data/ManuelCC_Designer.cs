@@ -6,8 +6,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
 
-using Lanrarex.Ixvario.Model.Model;
-using Lanrarex.Ixvario.Controller.Controller;
 using Lanrarex.Ixvario.UI.Grid;
 
 #endregion

@@ -16,8 +16,6 @@ using SoftwareFX.ChartFX.GalleryObj;
 using Lanrarex.Ixvario.UI.Util;
 using Lanrarex.Ixvario.UI.Dialog;
 using Lanrarex.Ixvario.UI.Chart;
-using Lanrarex.Ixvario.UI.Mediator;
-using Lanrarex.Ixvario.UI.StartScreen;
 
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 

@@ -13,7 +13,6 @@ namespace Lanrarex.Ixvario.UI.Data
 	using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 	using Lanrarex.Ixvario.UI.Util;
 	using Lanrarex.Ixvario.UI.Grid;
-	using Lanrarex.Ixvario.UI.Frame;
 	using Lanrarex.Ixvario.UI.Dialog;
 
 	public class PenCC : SuperCC
@@ -39,9 +38,9 @@ namespace Lanrarex.Ixvario.UI.Data
 		{
 			InitializeComponent();
 			Tag  = "P_pencc";
-			grid1.cellValidationErrorEvent += new  Grid.Grid.CellValidationErrorDelegate(grid1_cellValidationErrorEvent);
-			grid1.rowValidationErrorEvent  += new  Grid.Grid.RowValidationErrorDelegate(grid1_rowValidationErrorEvent);
-			grid1.cellValueChangedEvent    += new  Grid.Grid.CellValueChangedDelegate(grid1_cellValueChangedEvent);
+			grid1.cellValidationErrorEvent += new  Lanrarex.Ixvario.UI.Grid.Grid.CellValidationErrorDelegate(grid1_cellValidationErrorEvent);
+			grid1.rowValidationErrorEvent  += new  Lanrarex.Ixvario.UI.Grid.Grid.RowValidationErrorDelegate(grid1_rowValidationErrorEvent);
+			grid1.cellValueChangedEvent    += new  Lanrarex.Ixvario.UI.Grid.Grid.CellValueChangedDelegate(grid1_cellValueChangedEvent);
 			grid1.numericUpDownFrom.ValueChanged += new System.EventHandler(this.numericUpDownFrom_ValueChanged);
 			grid1.numericUpDownTo.ValueChanged += new System.EventHandler(this.numericUpDownTo_ValueChanged);
 			
@@ -444,7 +443,7 @@ namespace Lanrarex.Ixvario.UI.Data
 		/// reported, and the finally block still runs _endInit, filtering and repaint, so
 		/// _beginInit is always paired even after a failure.
 		/// </summary>
-		public void buildGrid (Grid.Grid grid)
+		public void buildGrid (Lanrarex.Ixvario.UI.Grid.Grid grid)
 		{
 			lock(this)
 			{

@@ -3,16 +3,12 @@ using System.Collections;
 using System.Windows;
 using System.Windows.Forms;
 using Lanrarex.Ixvario.UI.Util;
-using Lanrarex.Ixvario.UI.CustomControl;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.PDBServer.Enums;
 using Xceed.Grid;
 using Xceed.Grid.Editors;
 using Xceed.Utils;
 using Janus.Windows.GridEX.EditControls;
-using Lanrarex.Ixvario.UI.CommObject;
 using Lanrarex.Ixvario.UI.Grid;
-using Lanrarex.Ixvario.UI.Popups;
 using Lanrarex.Ixvario.UI.Dialog;
 
 namespace Lanrarex.Ixvario.UI.Data

@@ -6,13 +6,8 @@ using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.UI.Bind;
-using Lanrarex.Ixvario.UI.Common;
 using Lanrarex.Ixvario.UI.Grid;
-using Lanrarex.Ixvario.UI.Interfaces;
-using Lanrarex.Ixvario.UI.SharedClasses;
 using Lanrarex.Ixvario.UI.Util;
-using Lanrarex.Ixvario.UI.PLC.AgritechNet.DbProcessor;
 
 namespace Lanrarex.Ixvario.UI.Data
 {

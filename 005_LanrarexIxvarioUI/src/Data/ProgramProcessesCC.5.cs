@@ -1,10 +1,8 @@
 using System.Windows.Forms;
 using System;
 
-using Lanrarex.Ixvario.UI.Ini;
 using Lanrarex.Ixvario.UI.Util;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.PDBServer.Datahandling;
 
 namespace Lanrarex.Ixvario.UI.Data
 {

@@ -14,6 +14,80 @@ namespace Lanrarex.Ixvario.UI.Data
 	public partial class ProgramProcessesCC:SuperCC
 	{
 		/// <summary>
+		/// Editor controls whose names do not follow the rule in getLinePropertyName, mapped to the
+		/// property of the program line they edit.
+		/// </summary>
+		private static readonly Hashtable irregularControlProperties = new Hashtable();
+
+		static ProgramProcessesCC()
+		{
+			irregularControlProperties["cbScaleNo"] = "ScaleId";
+			irregularControlProperties["cbScaleNoResidueFreeIntake"] = "ScaleId";
+			irregularControlProperties["cbShoveScaleNoResidueFreeIntake"] = "OtherScale";
+			irregularControlProperties["txtLirstPenInIntakeCalculationMixIntake"] = "LastPenInIntakeCalcultion";
+			irregularControlProperties["txtLirstPenInIntakeCalculationOrderMixture"] = "LastPenInIntakeCalcultion";
+			irregularControlProperties["txtLastPenInIntakeCalculationIntakeFromBuffertank"] = "LastPenInIntakeCalcultion";
+			irregularControlProperties["txtPercentofdailyquantityIntakeFromBuffertank"] = "IntakeInPercentOfDailyQuantity";
+			irregularControlProperties["cbAddQuantityMixIntakeIntakeFromBuffertank"] = "AddQuantity";
+			irregularControlProperties["txtRegulationQuantityMixIntakeIntakeFromBuffertank"] = "RegulationQuantity";
+			irregularControlProperties["cbIntakeMixMixIntakeIntakeFromBuffertank"] = "IntakeMix";
+			irregularControlProperties["cbMixMixIntakeIntakeFromBuffertank"] = "Mixture";
+			irregularControlProperties["cbMixMixIntake"] = "Mixture";
+			irregularControlProperties["cbMixOrderMixture"] = "Mixture";
+			irregularControlProperties["cbMixResidueFreeIntake"] = "Mixture";
+			irregularControlProperties["cbMixChangeBatchOnPipe"] = "MixId";
+			irregularControlProperties["txtMixComponentIntakeFromBufferTank"] = "MixComponent";
+			irregularControlProperties["txtLogicalIdWaitForIn"] = "LogicalId";
+			irregularControlProperties["txtLogicalStateWaitForIn"] = "LogicalState";
+			irregularControlProperties["txtMixingTimeInMinutsMixing"] = "MixingTime";
+			irregularControlProperties["txtPauseMinutsPause"] = "PauseTimeInMinutes";
+			irregularControlProperties["txtBuffertankRemotePcIdResidueFreeFeeding"] = "BuffertankPcid";
+			irregularControlProperties["txtFeedingBuffertankIdResidueFreeFeeding"] = "FeedingTankBuffertankId";
+			irregularControlProperties["txtShoveBuffertankIdResidueFreeFeeding"] = "ShoveTankBuffertankId";
+			irregularControlProperties["txtToPenSetValveStatus"] = "ToPenNo";
+			irregularControlProperties["txtFromPenSetValveStatus"] = "FromPenNo";
+		}
+
+		/// <summary>
+		/// The property of the program line that an editor control edits. Controls are named
+		/// prefix + property + step type, e.g. txtReceiverTankPcidMP_TransferMix edits
+		/// ReceiverTankPcid of an MP_TransferMix line; the match ignores case. Names that do not
+		/// follow the rule are looked up in irregularControlProperties.
+		/// </summary>
+		private string getLinePropertyName(string controlName, ProgramLine programLine)
+		{
+			if (irregularControlProperties.ContainsKey(controlName))
+				return (string)irregularControlProperties[controlName];
+
+			string name = controlName;
+			foreach (string prefix in new string[] { "txt", "cmb", "cb" })
+			{
+				if (name.StartsWith(prefix))
+				{
+					name = name.Substring(prefix.Length);
+					break;
+				}
+			}
+			string typeName = programLine.GetType().Name;
+			if (name.ToLower().EndsWith(typeName.ToLower()))
+				name = name.Substring(0, name.Length - typeName.Length);
+			return programLine.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase).Name;
+		}
+
+		/// <summary>
+		/// Called by the step editors when a drop-down changed: the choice is written into the
+		/// current step and sent to the server.
+		/// </summary>
+		public void validateCombo(object sender, System.EventArgs e)
+		{
+			int programProcessNo = getProgramProcessNo();
+			if (programProcessNo == -1)
+				return;
+			ProgramLine programLine = (ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[programProcessNo];
+			comboHelper(sender, programProcessNo, getLinePropertyName(((Control)sender).Name, programLine), getActiveProgramLineUI());
+		}
+
+		/// <summary>
 		/// Applies the drop-down choice to one program line by reflection on propertyName, sends it
 		/// to the server, and on failure puts the combo back to the value the line held before.
 		/// </summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 
-using Lanrarex.Ixvario.PDBServer.ComInterfaces;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Lanrarex.Ixvario.UI.ProgramLines;
 using AdvParams = Xceed.UI.AdvParams;
@@ -87,6 +86,21 @@ namespace Lanrarex.Ixvario.UI.Data
             }
         }
 
+
+        /// <summary>
+        /// Called by the step editors when a text box was left or Enter was pressed in it: the
+        /// text is written into the current step as the type of the property it edits and sent to
+        /// the server.
+        /// </summary>
+        public void validateTextbox(string text, object sender, System.Windows.Forms.KeyEventArgs keyEvent, System.ComponentModel.CancelEventArgs cancelEvent)
+        {
+            int programProcessNo = getProgramProcessNo();
+            if (programProcessNo == -1)
+                return;
+            ProgramLine programLine = (ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[programProcessNo];
+            string propertyName = getLinePropertyName(((Control)sender).Name, programLine);
+            textBoxHelper(sender, programLine.GetType().GetProperty(propertyName).PropertyType, programProcessNo, propertyName, getActiveProgramLineUI(), keyEvent, cancelEvent);
+        }
 
         //*******************************
         //* Value-Changed-Event-Methods *

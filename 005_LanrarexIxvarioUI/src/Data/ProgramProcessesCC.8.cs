@@ -4,11 +4,8 @@ namespace Lanrarex.Ixvario.UI.Data
     using System.Collections;
     using System.Collections.Generic;
     using System.Windows.Forms;
-    using Lanrarex.Ixvario.UI.Controls;
-    using Lanrarex.Ixvario.UI.Customization;
     using Lanrarex.Ixvario.UI.Util;
     using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-    using Lanrarex.FarmDatabase.Tables;
     using Xceed.Editors;
     using Xceed.Grid;
 

@@ -9,7 +9,6 @@ using Xceed.Grid;
 using Xceed.Grid.Editors;
 
 using Lanrarex.Ixvario.UI.Util;
-using Lanrarex.Ixvario.UI.Data.Util;
 using Lanrarex.Ixvario.UI.Grid;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 

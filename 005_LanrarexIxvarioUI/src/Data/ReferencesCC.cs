@@ -9,7 +9,6 @@ using Lanrarex.Ixvario.UI.Dialog;
 using Xceed.Grid.Editors;
 using Lanrarex.Ixvario.UI.Grid;
 using Xceed.Grid;
-using Lanrarex.Ixvario.CTSServer.BusinessEntities;
 using System.Drawing;
 
 namespace Lanrarex.Ixvario.UI.Data 

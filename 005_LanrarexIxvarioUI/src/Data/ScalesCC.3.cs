@@ -2,25 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Lanrarex.Ixvario.BusinessEntities.MenuEntities;
-using Lanrarex.Ixvario.BusinessLogicLayer;
-using Lanrarex.Ixvario.BusinessLogicLayer.BusinessLogic;
-using Lanrarex.Ixvario.BusinessLogicLayer.ServiceLogic;
-using Lanrarex.Ixvario.FarmDatabaseConnection;
-using Lanrarex.Ixvario.FarmDatabase.SharedClasses;
-using Lanrarex.Ixvario.BusinessEntities.Interfaces;
-using Lanrarex.Ixvario.BusinessLogicLayer.ObserverPatternProperties;
-using Lanrarex.Ixvario.BusinessEntities;
-using Lanrarex.Ixvario.BusinessEntities.CommonEntities;
-using Lanrarex.Ixvario.BusinessEntities.MenuEntities;
-using Lanrarex.Ixvario.BusinessEntities.TelegramEntities;
-using Lanrarex.Ixvario.BusinessEntities.Interfaces;
-using Lanrarex.Ixvario.BusinessLogicLayer.ObserverPatternProperties;
 using System.Windows.Forms;
-using Lanrarex.Ixvario.BusinessLogicLayer.BusinessLogic;
-using Lanrarex.Ixvario.FarmAgentConnection;
-using Lanrarex.Ixvario.BusinessLogicLayer.Common;
-using Lanrarex.Ixvario.BusinessEntities.StaticData;
 
 using System.Timers;
 

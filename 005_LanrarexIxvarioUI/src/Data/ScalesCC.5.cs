@@ -4,14 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Net.Sockets;
 using ComInterfaces;
-using FarmLib;
-using BusinessEntities;
-using Refrigerators;
-using FarmHandlerCL;
-using FarmLib.ControlFactory;
-using userAccess;
-using FarmAgentLib;
-using CustomControlCL;
 using FarmOverviewInterfaces;
 using FarmDatabase.SharedClasses;
 

@@ -16,8 +16,8 @@ using Xceed.SmartUI.Controls.ButtonControl;
 using Xceed.SmartUI.Controls.GroupBox;
 
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
+using BusinessEntities = Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Lanrarex.Ixvario.UI.Util;
-using Lanrarex.Ixvario.UI.Dialogs;
 using Lanrarex.Ixvario.UI;
 
 

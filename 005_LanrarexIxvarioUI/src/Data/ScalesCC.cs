@@ -3,17 +3,15 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using BusinessEntities;
 using ComInterfaces;
 using Lanrarex.Ixvario.UI.Util;
 using Lanrarex.Ixvario.UI;
-using OverviewSharedClasses;
 using System.Drawing.Imaging;
 using Xceed.SmartUI;
 
 namespace Lanrarex.Ixvario.UI.Data
 {
-	public partial class ScalesCC : Lanrarex.Ixvario.UI.SuperCC
+	public partial class ScalesCC : Lanrarex.Ixvario.UI.Data.SuperCC
 	{
 		private System.Windows.Forms.Panel panel1;
 		private System.Windows.Forms.Label lbInfoText;

@@ -14,11 +14,9 @@ using Xceed.Utils.Collections;
 
 using Lanrarex.Ixvario.UI;
 using Lanrarex.Ixvario.UI.Util;
-using Lanrarex.Ixvario.UI.Logic;
 using Lanrarex.Ixvario.UI.Dialog;
 using Lanrarex.Ixvario.UI.Grid;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.UI.Object;
 using System.Resources;
 
 namespace Lanrarex.Ixvario.UI.Data

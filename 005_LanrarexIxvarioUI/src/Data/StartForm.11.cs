@@ -610,23 +610,23 @@ namespace Lanrarex.Ixvario.UI.Data
 
                 if (activeControl != null)
                 {
-                    if (activeControl is Lanrarex.Ixvario.UI.Function.SectionCC)
+                    if (activeControl is Lanrarex.Ixvario.UI.Data.SectionCC)
                     {
                         guiDelegate.call_commitAnyActiveControlEvent(COMMIT_ANY_ACTIVE_CONTROL_TYPE.SECTION);
                     }
-                    else if (activeControl is Lanrarex.Ixvario.UI.Function.MixesCC)
+                    else if (activeControl is Lanrarex.Ixvario.UI.Data.MixesCC)
                     {
                         guiDelegate.call_commitAnyActiveControlEvent(COMMIT_ANY_ACTIVE_CONTROL_TYPE.MIX);
                     }
-                    else if (activeControl is Lanrarex.Ixvario.UI.Function.CurvesCC)
+                    else if (activeControl is Lanrarex.Ixvario.UI.Data.CurvesCC)
                     {
                         guiDelegate.call_commitAnyActiveControlEvent(COMMIT_ANY_ACTIVE_CONTROL_TYPE.CURVE);
                     }
-                    else if (activeControl is Lanrarex.Ixvario.UI.Function.ProgramProcessesCC)
+                    else if (activeControl is Lanrarex.Ixvario.UI.Data.ProgramProcessesCC)
                     {
                         guiDelegate.call_commitAnyActiveControlEvent(COMMIT_ANY_ACTIVE_CONTROL_TYPE.PROGRAMPROCESS);
                     }
-                    else if (activeControl is Lanrarex.Ixvario.UI.Function.ManuelCC)
+                    else if (activeControl is Lanrarex.Ixvario.UI.Data.ManuelCC)
                     {
                         guiDelegate.call_commitAnyActiveControlEvent(COMMIT_ANY_ACTIVE_CONTROL_TYPE.MANUAL_OPERATION);
                     }
@@ -634,7 +634,7 @@ namespace Lanrarex.Ixvario.UI.Data
                     {
                         guiDelegate.call_commitAnyActiveControlEvent(COMMIT_ANY_ACTIVE_CONTROL_TYPE.TARING_OF_SCALE);
                     }
-                    else if (activeControl is Lanrarex.Ixvario.UI.Function.ScalesCC)
+                    else if (activeControl is Lanrarex.Ixvario.UI.Data.ScalesCC)
                     {
                         guiDelegate.call_commitAnyActiveControlEvent(COMMIT_ANY_ACTIVE_CONTROL_TYPE.SCALE);
                     }

@@ -7,16 +7,10 @@ using System.Drawing.Printing;
 using Janus.Windows.GridEX;
 using System.Diagnostics;
 
-using Lanrarex.Ixvario.UI.DataExchange;
 using Lanrarex.Ixvario.PDBServer;
 using Lanrarex.Ixvario.UI.Util;
 using Lanrarex.Ixvario.UI.Dialog;
-using Lanrarex.Ixvario.EventLogManagement;
-using ObdeNix;
 using Com.Ray.NineRays.Reporting.Viewer;
-using Lanrarex.Ixvario.InformationLogManagement;
-using Lanrarex.Ixvario.BusinessEntities;
-using Lanrarex.Ixvario.BusinessEntities.MonitoringData;
 using System.Collections.Generic;
 
 

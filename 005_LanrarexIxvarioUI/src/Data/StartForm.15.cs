@@ -284,7 +284,7 @@ namespace Lanrarex.Ixvario.UI.Data
 		/// control added here must derive from UserControl or the cast in the click handlers
 		/// throws.
 		/// </summary>
-		private Control getActiveUserControl()
+		private UserControl getActiveUserControl()
 		{
 			// This lookup has side effects: on a pig plant it saves the grid settings of the
 			// outgoing view, and it always makes the print button visible again. Every handler

@@ -5,7 +5,6 @@ using Xceed.SmartUI.Controls.MenuBar;
 using Xceed.EditorTools.Shared.Panels;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Xceed.Grid;
-using Lanrarex.Ixvario.Client;
 using Lanrarex.Ixvario.UI.Grid;
 using Lanrarex.Ixvario.UI.Util;
 using Lanrarex.Ixvario.UI.Function;

@@ -16,7 +16,6 @@ using Xceed.SmartUI.Controls;
 using Xceed.SmartUI.Controls.MenuBar;
 
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.FarmAgentConnection;
 using Lanrarex.Ixvario.UI.Util;
 using Lanrarex.Ixvario.UI.Grid;
 using Lanrarex.Ixvario.UI.Dialog;

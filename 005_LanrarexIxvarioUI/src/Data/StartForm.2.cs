@@ -7,16 +7,6 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using System.Xml.XPath;
 using NineRays.Reporting;
-using Lanrarex.Ixvario.Connector;
-using Lanrarex.Ixvario.Connector.Services;
-using Lanrarex.Ixvario.Data.Common;
-using Lanrarex.Ixvario.Data.Database;
-using Lanrarex.Ixvario.Data.LocalDB;
-using Lanrarex.Ixvario.Data.Processes;
-using Lanrarex.Ixvario.Exceptions;
-using Lanrarex.Ixvario.Logging;
-using Lanrarex.Ixvario.UI.Data.Common;
-using Lanrarex.Ixvario.UI.Data.Feed;
 
 #endregion
 

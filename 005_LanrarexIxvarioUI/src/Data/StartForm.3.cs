@@ -8,16 +8,7 @@ using System.Data.SqlClient;
 using FarmOverviewInterfaces;
 using NineRays.Reporting;
 using FarmAgent;
-using ManualOverride;
-using IxvarioAdmin;
-using Lanrarex.Ixvario.ProcessCalibration;
-using VentilationControl;
-using FarmAgent_ViewSettings; 
-using FarmWeighingSystem;
-using BusinessEntities;
 
-using Tools;
-using Recipe;
 using Xceed.SmartUI;
 using Xceed.SmartUI.Controls.ButtonStrip;
 using Xceed.SmartUI.Controls.HierarchicalList;
@@ -28,7 +19,6 @@ using Xceed.SmartUI.Controls.ToolStrip;
 using Xceed.SmartUI.Drawing;
 using Xceed.SmartUI.Thumbnail;
 using Xceed.Grid;
-using ManualOverride.MarelSilo;
 
 
 namespace Lanrarex.Ixvario.UI.Data

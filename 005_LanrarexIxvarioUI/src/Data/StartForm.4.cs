@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using Pen = System.Drawing.Pen;
 using System.Windows.Forms;
 using System.Collections;
 using System.Diagnostics;
@@ -10,12 +11,9 @@ using Xceed.SmartUI.Util;
 using Xceed.SmartUI.Util.Glyphs;
 using Lanrarex.Ixvario.UI.Util;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.UI.Grid.Data;
 using Xceed.Grid;
 using System.Threading;
 using System.Runtime.InteropServices;
-using BusinessEntities;
-using Lanrarex.Ixvario.CustomControlCL;
 
 
 namespace Lanrarex.Ixvario.UI.Data

@@ -10,20 +10,13 @@ using Microsoft.Win32;
 using PureComponents.NicePanel;
 using NineRays.Reporting;
 
-using Lanrarex.FarmServices.PDBServer.Shared;
 using System.Threading;
-using Lanrarex.FarmOverviewInterfaces;
 using System.Drawing.Drawing2D;
-using Lanrarex.Ixvario.PDBServer.Shared;
 using Xceed.Grid;
 using Lanrarex.Ixvario.UI.Grid;
-using Lanrarex.Ixvario.GUIShared;
-using Lanrarex.Ixvario.UI.GUIPlantOverviewControls;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Lanrarex.Ixvario.UI.Util;
 using Lanrarex.Ixvario.UI.Data;
-using Lanrarex.Ixvario.GUIViews;
-using Lanrarex.Ixvario.UI.GridEX;
 namespace Lanrarex.Ixvario.UI.Data
 {
     public partial class StartForm : System.Windows.Forms.Form

@@ -6,6 +6,9 @@ namespace Lanrarex.Ixvario.UI.Data
 {
     using Lanrarex.Ixvario.PDBServer.BusinessEntities;
     using Lanrarex.Ixvario.UI.PlantItem;
+    using Pipe = Lanrarex.Ixvario.UI.PlantItem.Pipe;
+    using Silo = Lanrarex.Ixvario.UI.PlantItem.Silo;
+    using Section = Lanrarex.Ixvario.UI.PlantItem.Section;
     using Lanrarex.Ixvario.UI.Util;
 
     public partial class StartForm : Form

@@ -262,7 +262,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                                 // the box at y 220.
                                                 if (sbScale > 100)
                                                 {
-                                                    this.ScaleAlarm = true;
+                                                    ScaleAlarm = true;
                                                     sbScale = 100;
                                                 }
 
@@ -284,7 +284,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                                 // ScaleAlarm is cleared only in the low-fill path,
                                                 // so an overfill alarm stays set until the level
                                                 // drops to 30 % or below.
-                                                this.ScaleAlarm = false;
+                                                ScaleAlarm = false;
                                                 // устанавливаем треугольник
                                                 int i = sbScale * 100 / 30;
                                                 // A negative content would give a negative i and an
@@ -668,7 +668,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                                             // The partner shares the single ScaleAlarm field
                                                             // with the main scale, so whichever is painted last
                                                             // decides the flag for this pass.
-                                                            this.ScaleAlarm = true;
+                                                            ScaleAlarm = true;
                                                             sbScale = 100;
                                                         }
 
@@ -683,7 +683,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                                     }
                                                     else
                                                     {
-                                                        this.ScaleAlarm = false;
+                                                        ScaleAlarm = false;
 
                                                         // устанавливаем треугольник
                                                         int i = sbScale * 100 / 30;
@@ -1273,7 +1273,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                                     {
                                                         if (sbScale > 100)
                                                         {
-                                                            this.ScaleAlarm = true;
+                                                            ScaleAlarm = true;
                                                             sbScale = 100;
                                                         }
 
@@ -1305,7 +1305,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                                     }
                                                     else
                                                     {
-                                                        this.ScaleAlarm = false;
+                                                        ScaleAlarm = false;
 
                                                         // устанавливаем треугольник
                                                         int i = sbScale * 100 / 30;
@@ -1410,7 +1410,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                                     {
                                                         if (sbScale > 100)
                                                         {
-                                                            this.ScaleAlarm = true;
+                                                            ScaleAlarm = true;
                                                             sbScale = 100;
                                                         }
 
@@ -1435,7 +1435,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                                     }
                                                     else
                                                     {
-                                                        this.ScaleAlarm = false;
+                                                        ScaleAlarm = false;
 
                                                         // устанавливаем треугольник
                                                         int i = sbScale * 100 / 30;
@@ -1533,7 +1533,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                                         {
                                                             if (sbScale > 100)
                                                             {
-                                                                this.ScaleAlarm = true;
+                                                                ScaleAlarm = true;
                                                                 sbScale = 100;
                                                             }
 
@@ -1560,7 +1560,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                                         }
                                                         else
                                                         {
-                                                            this.ScaleAlarm = false;
+                                                            ScaleAlarm = false;
 
                                                             // Up to 30 %, the fixed funnel part from y 470 to
                                                             // 495 is drawn regardless of the exact level. i is
@@ -1659,7 +1659,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                                         {
                                                             if (sbScale > 100)
                                                             {
-                                                                this.ScaleAlarm = true;
+                                                                ScaleAlarm = true;
                                                                 sbScale = 100;
                                                             }
 
@@ -1689,7 +1689,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                                         }
                                                         else
                                                         {
-                                                            this.ScaleAlarm = false;
+                                                            ScaleAlarm = false;
 
                                                             // выставляет треугольник.
                                                             int i = sbScale * 100 / 30;
@@ -1821,7 +1821,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                         // is no separate clamp step.
                                         if (sbScale >= 100)
                                         {
-                                            this.ScaleAlarm = true;
+                                            ScaleAlarm = true;
 
                                             this.point1 = new Point(475, 120);
                                             this.point2 = new Point(595, 120);
@@ -1837,7 +1837,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                         }
                                         else if (sbScale > 0)
                                         {
-                                            this.ScaleAlarm = false;
+                                            ScaleAlarm = false;
 
                                             // One pixel per percent from the bottom at y 220. For
                                             // example, 50 % fills up to y 170, and the clip trims
@@ -2144,7 +2144,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                             // path.
                                             if (sbScale >= 100)
                                             {
-                                                this.ScaleAlarm = true;
+                                                ScaleAlarm = true;
                                                 this.point1 = new Point(485, 245);
                                                 this.point2 = new Point(585, 245);
                                                 this.point3 = new Point(585, 295);
@@ -2159,7 +2159,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                             }
                                             else if (sbScale > 0)
                                             {
-                                                this.ScaleAlarm = false;
+                                                ScaleAlarm = false;
 
                                                 // Half a pixel per percent over the 50 px box. For
                                                 // example, 50 % fills from y 295 up to 270, exactly
@@ -2276,7 +2276,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                             // redrawn over the fill.
                                             if (sbScale >= 100)
                                             {
-                                                this.ScaleAlarm = true;
+                                                ScaleAlarm = true;
                                                 
                                                 this.point1 = new Point(485, 295);
                                                 this.point2 = new Point(585, 295);
@@ -2299,7 +2299,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                             }
                                             else if (sbScale > 0)
                                             {
-                                                this.ScaleAlarm = false;
+                                                ScaleAlarm = false;
 
                                                 // Half a pixel per percent from the bottom at y 345.
                                                 // For example, 40 % fills up to y 325.
@@ -2404,7 +2404,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                             // ScaleAlarm is set.
                                             if (sbScale >= 100)
                                             {
-                                                this.ScaleAlarm = true;
+                                                ScaleAlarm = true;
 
                                                 this.point1 = new Point(450, 410);
                                                 this.point2 = new Point(616, 294);
@@ -2418,7 +2418,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                             }
                                             else if (sbScale > 0)
                                             {
-                                                this.ScaleAlarm = false;
+                                                ScaleAlarm = false;
 
                                                 // The level is measured vertically: 137 px spread
                                                 // over 100 %, so each percent is 1.37 px. For
@@ -3104,12 +3104,12 @@ namespace Lanrarex.Ixvario.UI.Data
                                                 // only the low-fill path clears it.
                                                 if (sbScale > 100)
                                                 {
-                                                    this.ScaleAlarm = true;
+                                                    ScaleAlarm = true;
                                                     sbScale = 100;
                                                 }
                                                 else
                                                 {
-                                                    this.ScaleAlarm = false;
+                                                    ScaleAlarm = false;
                                                 }
                                                 // drawing the alternative silo
                                                 this.alternativeSiloDrawing.FillingBrush = this.scaleBrush;
@@ -3176,12 +3176,12 @@ namespace Lanrarex.Ixvario.UI.Data
                                                 }
                                                 if (sbScale > 100)
                                                 {
-                                                    this.ScaleAlarm = true;
+                                                    ScaleAlarm = true;
                                                     sbScale = 100;
                                                 }
                                                 else
                                                 {
-                                                    this.ScaleAlarm = false;
+                                                    ScaleAlarm = false;
                                                 }
                                                 // drawing the primary silo
                                                 this.primarySiloDrawing.FillingBrush = this.scaleBrush;
@@ -3233,12 +3233,12 @@ namespace Lanrarex.Ixvario.UI.Data
                                             sbScale = (int)(containerActual_forware * 100 / containerMax_forware);
                                             if (sbScale > 100)
                                             {
-                                                this.ScaleAlarm = true;
+                                                ScaleAlarm = true;
                                                 sbScale = 100;
                                             }
                                             else
                                             {
-                                                this.ScaleAlarm = false;
+                                                ScaleAlarm = false;
                                             }
                                             this.mixSiloDrawing.FillPercent = sbScale;
                                             // Only the first matching delivery is used. Later

@@ -8,12 +8,9 @@ using System.Threading;
 using Lanrarex.Ixvario.UI.Grid;
 using Lanrarex.Ixvario.UI.Util;
 
-using Lanrarex.Ixvario.UI.UserAdmin;
-using Lanrarex.Ixvario.UI.QueryEditor;
 using Lanrarex.Ixvario.UI.Data;
 
 using Lanrarex.Ixvario;
-using Lanrarex.Ixvario.FarmApplicationInterface;
 
 namespace Lanrarex.Ixvario.UI.Data
 {
@@ -777,6 +774,8 @@ namespace Lanrarex.Ixvario.UI.Data
                 // the window.
                 if (ok)
                 {
+                    // The gtcp channel carries every server call and callback; it listens on any free port.
+                    System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel(new Belikov.GenuineChannels.GenuineTcpChannel(0), false);
                     // StartForm.Instance is the window that Application.Run shows. The program
                     // stays in this call until that window closes.
                     Application.Run(StartForm.Instance);

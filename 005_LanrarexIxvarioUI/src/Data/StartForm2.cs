@@ -14,7 +14,7 @@ private void internalSafeGuiUpdater_programLineStatusEvent(Lanrarex.Ixvario.PDBS
     {
       // Serialises all updates of the shared plantViews objects, so the copy, restore and redraw
       // steps of two messages cannot interleave.
-      lock (this.lockPlantActivityChangedObject)
+      lock (lockPlantActivityChangedObject)
       {
         try
         {

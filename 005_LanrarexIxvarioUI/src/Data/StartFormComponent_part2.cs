@@ -11,13 +11,10 @@ using NineRays.Reporting;
 using NineRays.Reporting.Binding;
 using NineRays.Reporting.Symbols;
 using NineRays.Reporting.Dataset;
-using CDIGraph;
 using Janus.Data;
 using Janus.Windows.GridEX;
 using PureComponents.NicePanel;
 using Xceed.SmartUI;
-using Lanrarex.Data.Binding.DataAccess;
-using Lanrarex.Data.Binding.ControlConnection;
 using Xceed.SmartUI.Controls.TabNavigator;
 
 namespace Lanrarex.Ixvario.UI.Data

@@ -11,15 +11,12 @@ using System.Resources;
 using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
-using Lanrarex.Ixvario.FarmAgentInterfaces;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Lanrarex.Ixvario.UI.Dialog;
 using Lanrarex.Ixvario.UI.Util;
 using Lanrarex.Ixvario.UI.Grid;
 using Xceed.Grid;
 using Xceed.Grid.Editors;
-using Lanrarex.Ixvario.PDBServer.BusinessEntities.CoreEntities;
-using Lanrarex.Ixvario.FarmAgentInterfaces.Data.AlarmStatus;
 using Xceed.SmartUI;
 
 #endregion
@@ -500,9 +497,7 @@ namespace Lanrarex.Ixvario.UI.Data
 		private delegate void UpdateGuiDelegate_NoOfScales(int noOfScales);
 		private delegate void UpdateGuiDelegate_ProgramClock(System.DateTime time);
 		private delegate void UpdateGuiDelegate_PushNewScaleWeight(int scaleId, double weight, int i, double feedDistributionSpeed);
-		private delegate void UpdateGuiDelegate_actualClockEvent(System.DateTime time);
 		private delegate void UpdateGuiDelegate_lm_TankValueChangedEvent(System.String val);                        
-		private delegate void UpdateGuiDelegate_loginInStatusDisplayEvent(System.String userName);
 		private delegate void UpdateGuiDelegate_numberOfScalesChagedEvent(int scaleNo, int backgroundcolor);
 		private delegate void UpdateGuiDelegate_operationModeChangedEvent(Lanrarex.Ixvario.PDBServer.BusinessEntities.OperationMode operationMode);
 		private delegate void UpdateGuiDelegate_plantOverviewChangedEvent(System.String scaleNo);

@@ -4,7 +4,6 @@ using Lanrarex.Ixvario.UI.Grid;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Xceed.Grid;
 using System.Collections;
-using Lanrarex.Ixvario.AnonymousClasses;
 
 namespace Lanrarex.Ixvario.UI.Data
 {

@@ -8,7 +8,6 @@ using System.Xml.Serialization;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 
 using Lanrarex.Ixvario.UI.Util;
-using Lanrarex.Ixvario.UI.Entities;
 using	Lanrarex.Ixvario.UI.Grid;
 
 

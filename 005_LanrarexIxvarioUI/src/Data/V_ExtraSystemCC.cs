@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
 using System.ComponentModel;
-using Lanrarex.Ixvario.UI.EntMgt;
-using Lanrarex.Ixvario.UI.LocMgt;
 using Lanrarex.Ixvario.UI.Util;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 

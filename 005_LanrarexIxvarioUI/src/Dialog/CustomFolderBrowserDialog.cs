@@ -8,7 +8,6 @@ using System.IO;
 
 using Lanrarex.Ixvario.UI.Data;
 
-using Lanrarex.Ixvario.UI.Entities;
 using Lanrarex.Ixvario.UI.Util;
 
 

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Lanrarex.Ixvario.UI.Util;
-using Lanrarex.Ixvario.UI.NewDialog;
 using Lanrarex.Ixvario.UI.Dialog;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 

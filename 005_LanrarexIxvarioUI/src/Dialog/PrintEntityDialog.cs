@@ -15,7 +15,6 @@ using Lanrarex.Ixvario.UI.Grid.Print;
 using Lanrarex.Ixvario.UI.Util;
 using Lanrarex.Ixvario.PDBServer;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Visiplant.EnterpriseToClientInterface;
 
 namespace Lanrarex.Ixvario.UI.Dialog {
 	/// <summary>

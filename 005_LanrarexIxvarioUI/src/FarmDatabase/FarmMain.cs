@@ -941,7 +941,7 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase {
 			UserControl control = getActiveUserControl();
 			if (control != null) {
 				Xceed.Grid.GridControl grid = null;
-				Lanrarex.Ixvario.UI.Data.FarmDatabaseHeader header = null;
+				FarmDatabaseHeader header = null;
 				SoftwareFX.ChartFX.Chart chart = null;
 				ArrayList totals = new ArrayList();
 				String title = "";
@@ -1006,7 +1006,7 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase {
 		}
 
 		//fetches information from the active user control necessary for the print job.
-		public void fillPrintDataForCC(out Xceed.Grid.GridControl grid, out SoftwareFX.ChartFX.Chart chart, out Lanrarex.Ixvario.UI.Data.FarmDatabaseHeader header, ArrayList totals, UserControl cc) {
+		public void fillPrintDataForCC(out Xceed.Grid.GridControl grid, out SoftwareFX.ChartFX.Chart chart, out FarmDatabaseHeader header, ArrayList totals, UserControl cc) {
 			// The out parameters start as null. totals receives label-text/value pairs in display
 			// order; nutrient and dead pigs views add none.
 			grid = null;

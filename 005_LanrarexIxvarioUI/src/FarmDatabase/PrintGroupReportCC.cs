@@ -9,7 +9,6 @@ using Janus.Windows.GridEX.EditControls;
 using SoftwareFX.ChartFX;
 using System.IO;
 using Util = Lanrarex.Ixvario.UI.Util;
-using Lanrarex.Ixvario.PDBServer.BusinessEntities.Search;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Lanrarex.Ixvario.UI.Util;
 using Lanrarex.Ixvario.UI.Data;
@@ -20,7 +19,6 @@ using System.Resources;
 using NineRays.Reporting.View;
 using NineRays.Reporting.Components;
 using NineRays.Reporting.DOM;
-using Lanrarex.Ixvario.UI.Farm;
 using FarmDatabase.SharedClasses;
 using Xceed.Grid;
 

@@ -2,7 +2,6 @@
 
 using System;
 using System.Windows.Forms;
-using BusinessEntities;
 using Lanrarex.Ixvario.UI.Data;
 using Lanrarex.Ixvario.UI.Grid;
 using Lanrarex.Ixvario.UI.Util;

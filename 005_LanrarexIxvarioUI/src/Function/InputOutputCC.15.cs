@@ -9,10 +9,7 @@ using Xceed.Grid.Triggers;
 using Lanrarex.Ixvario.UI.Grid;
 using Lanrarex.Ixvario.UI.Data;
 using Lanrarex.Ixvario.UI.Util;
-using Lanrarex.Ixvario.UI.Editor;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.UI.Language;
-using Lanrarex.Ixvario.UI.Renderer;
 using Xceed.Grid.Behaviors;
 
 namespace Lanrarex.Ixvario.UI.Function

@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.PDBServer.IPCLAgent;
 using Lanrarex.Ixvario.UI.Grid;
 using Lanrarex.Ixvario.UI.Util;
 using Lanrarex.Ixvario.UI.Data;

@@ -2,9 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using BusinessEntities;
-using CustomControlCL;
-using OverviewSharedClasses;
 using Xceed.SmartUI.Controls;
 using Xceed.SmartUI.Controls.ExplorerTaskPane;
 

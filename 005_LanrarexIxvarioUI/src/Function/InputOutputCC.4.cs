@@ -2,15 +2,12 @@ using System;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Lanrarex.Ixvario.AgentClient;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Xceed.Editors;
 using Xceed.SmartUI;
 using Xceed.SmartUI.UIStyle;
 using Lanrarex.Ixvario.UI.Data;
-using Lanrarex.Ixvario.UI.ObdeNixPC;
 using Lanrarex.Ixvario.UI.Function;
-using Lanrarex.Ixvario.UI.GridEXFunctions;
 using Lanrarex.Ixvario.UI.Util;
 
 namespace Lanrarex.Ixvario.UI.Function {

@@ -7,19 +7,11 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 
-using Lanrarex.Ixvario.Client.Business;
-using Lanrarex.Ixvario.Client.Data;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.LogicFunction.ValueType;
-using Lanrarex.Ixvario.LogicFunction.BusinessEntities;
 using Lanrarex.Ixvario.UI.Util;
 using Lanrarex.Ixvario.UI.Grid;
-using Lanrarex.Ixvario.UI.Attributes;
-using Lanrarex.Ixvario.UI.Translator;
 using Lanrarex.Ixvario.UI.Data;
-using Lanrarex.Ixvario.UI.Forms;
 
-using Lanrarex.Ixvario.UI.CustomControl ;
 
 
 

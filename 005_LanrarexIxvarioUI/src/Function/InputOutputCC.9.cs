@@ -6,7 +6,6 @@ using System.Reflection;
 using Lanrarex.Ixvario.UI.Grid;
 using Lanrarex.Ixvario.UI.Util;
 using Lanrarex.Ixvario.UI.Data;
-using Lanrarex.ScreenLib;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Xceed.Grid;
 using Xceed.Grid.Editors;
@@ -18,7 +17,7 @@ namespace Lanrarex.Ixvario.UI.Function{
 	/// </summary>
 	public partial class InputOutputCC : SuperCC{		
 		#region Grid View			
-		private void buildGridHelper(Grid grid, ViewLogicPhysicIOsList_Adv list, string fieldName, object currentType, PHYSICIO_EXIT_TYPE currentPhysicio_exit_type, string gridSettings){
+		private void buildGridHelper(Grid.Grid grid, ViewLogicPhysicIOsList_Adv list, string fieldName, object currentType, PHYSICIO_EXIT_TYPE currentPhysicio_exit_type, string gridSettings){
 			// An open edit is committed before the data source is replaced, so the pending value
 			// is not applied to a row of the new list.
 			if( (DataRow)grid.gridControl1.CurrentRow != null && ((CellRow)(DataRow)grid.gridControl1.CurrentRow).IsBeingEdited ){
@@ -88,7 +87,7 @@ namespace Lanrarex.Ixvario.UI.Function{
 		/// Sets the translated titles for every known column. A title is set for a field even when
 		/// the current list type has no such column.
 		/// </summary>
-		private void setupGridColumns(Grid grid1){
+		private void setupGridColumns(Grid.Grid grid1){
 			grid1._SetColumnTitle("Id", 
 					coh.getConstText(CLIENT_LANGUAGE.LABEL_GRID_COLUMN_LOGICIO_PHYSICIO_ID_SCALEID, ClientObjectHolder.Instance.getUser().Language)
 				);

@@ -4,14 +4,9 @@ using System.Windows.Forms;
 
 using Lanrarex.Ixvario.UI.Data;
 using Lanrarex.Ixvario.UI.Grid;
-using Lanrarex.Ixvario.UI.Style;
 using Lanrarex.Ixvario.UI.Util;
-using Lanrarex.Ixvario.UI.Archive;
-using Lanrarex.Ixvario.DLL.SecureClient;
-using Lanrarex.Ixvario.UI.Trend;
 using Xceed.Grid;
 using Xceed.Editors;
-using Lanrarex.Ixvario.UI.ToolTip;
 using Lanrarex.Ixvario.UI.Dialog;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 
@@ -613,7 +608,7 @@ namespace Lanrarex.Ixvario.UI.Function
                         {
                             int rowIdx = -1;
                             // Find the row no.. of the currently selected row
-                            rowIdx = ((DataRow)((DataCell)sender).ParentRow).Index;
+                            rowIdx = ((Xceed.Grid.DataRow)((DataCell)sender).ParentRow).Index;
 
                             // A row index of -1 means no row was found, and the reset is skipped.
                             if (rowIdx != -1)
@@ -667,7 +662,7 @@ namespace Lanrarex.Ixvario.UI.Function
                             {
                                 int rowIdx = -1;
                                 // Find the row no.. of the currently selected row
-                                rowIdx = ((DataRow)((DataCell)sender).ParentRow).Index;
+                                rowIdx = ((Xceed.Grid.DataRow)((DataCell)sender).ParentRow).Index;
                                 ViewLogicPhysicIOs temp = entityHolder.M_IO_equip[rowIdx];
 
                                 temp.View_logic_physic_io_type = VIEW_LOGIC_PHYSIC_IO_TYPE.COMPONENT_EQUIPMENT;
@@ -704,7 +699,7 @@ namespace Lanrarex.Ixvario.UI.Function
                             {
                                 int rowIdx = -1;
                                 // Find the row no.. of the currently selected row
-                                rowIdx = ((DataRow)((DataCell)sender).ParentRow).Index;
+                                rowIdx = ((Xceed.Grid.DataRow)((DataCell)sender).ParentRow).Index;
                                 ViewLogicPhysicIOs temp = entityHolder.M_IO_equip[rowIdx];
                                 // The current inversion state is kept so it can be restored if the
                                 // save fails or gets no result.

@@ -4,8 +4,6 @@ using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Lanrarex.Ixvario.UI.Data;
 using Lanrarex.Ixvario.UI.Util;
 using Xceed.SmartUI.Controls.ExplorerTaskPane;
-using Lanrarex.Ixvario.PDBServer.Data;
-using Lanrarex.Ixvario.UI.SysConfig;
 
 namespace Lanrarex.Ixvario.UI.Function
 {
@@ -62,7 +60,7 @@ namespace Lanrarex.Ixvario.UI.Function
         private RadioButton rbtnDigitalOut;
         private Panel panel2;
         private System.Windows.Forms.Panel panel7;
-        private Task taskFeedingvalve;
+        private Xceed.SmartUI.Controls.ExplorerTaskPane.Task taskFeedingvalve;
         /// <summary>
         /// Also public; it offers the choice of input type.
         /// </summary>
@@ -78,7 +76,7 @@ namespace Lanrarex.Ixvario.UI.Function
         /// later clicks may be taken for re-entrant ones.
         /// </summary>
         bool handlingTaskClick = false;
-        private Task taskLiquidMinerals;
+        private Xceed.SmartUI.Controls.ExplorerTaskPane.Task taskLiquidMinerals;
 
         /// <summary>
         /// The settings view shown first is the intake of components, and it stays so until another

@@ -14,9 +14,9 @@ using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 
 namespace Lanrarex.Ixvario.UI.Function
 {
-	public class V_SystemSetupCC : V_SuperCC
+	public class V_CenterSetupCC : V_SuperCC
 	{
-		public V_SystemSetupCC()
+		public V_CenterSetupCC()
 		{
 			this.InitializeComponent();
 			// Tag is set after InitializeComponent because that method clears Tag to an empty
@@ -56,7 +56,7 @@ namespace Lanrarex.Ixvario.UI.Function
 		public override void buildGrid(Lanrarex.Ixvario.UI.Grid.Grid grid)
 		{
 			this.isEditing = true;
-			V_SystemSetupCC obj;
+			V_CenterSetupCC obj;
 			Monitor.Enter(obj = this);
 			try
 			{

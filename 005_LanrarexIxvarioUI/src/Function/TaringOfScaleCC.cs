@@ -6,13 +6,9 @@ namespace Lanrarex.Ixvario.UI.Function
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-	using Lanrarex.Ixvario.PDBServer.SharedClasses;
 	using Lanrarex.Ixvario.UI;
-	using Lanrarex.Ixvario.UI.Camera;
 	using Lanrarex.Ixvario.UI.Data;
-	using Lanrarex.Ixvario.UI.Exceptions;
 	using Lanrarex.Ixvario.UI.Util;
-	using Lanrarex.Ixvario.PDBServer.BusinessEntities.Alarm;
 	using Janus.Windows.GridEX;
 	using Janus.Windows.GridEX.EditControls;
 

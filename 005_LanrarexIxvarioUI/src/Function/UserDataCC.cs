@@ -19,7 +19,6 @@ using Xceed.SmartUI.Controls.GeneralList;
 using Lanrarex.Ixvario.UI.Dialog;
 using Xceed.SmartUI.Printing;
 using FarmDatabase.SharedClasses;
-using Lanrarex.Ixvario.PDBServer.SharedClasses;
 using Xceed.SmartUI.UIStyle;
 
 namespace Lanrarex.Ixvario.UI.Function

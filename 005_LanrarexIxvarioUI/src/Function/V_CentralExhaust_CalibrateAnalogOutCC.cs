@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Lanrarex.Ixvario.UI.Data;
-using Lanrarex.Ixvario.UI.Tree;
 using Lanrarex.Ixvario.UI.Util;
 using Lanrarex.Ixvario.UI.Grid;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
@@ -14,9 +13,6 @@ using Lanrarex.Ixvario.UI;
 using Xceed.SmartUI;
 using Xceed.SmartUI.Controls.Grid;
 using Xceed.SmartUI.Controls.TextBox;
-using Lanrarex.Ixvario.UI.EditForms;
-using Lanrarex.Ixvario.UI.Util.Service;
-using Lanrarex.Ixvario.UI.Graph;
 using PureComponents.NicePanel;
 
 namespace Lanrarex.Ixvario.UI.Function

@@ -7,7 +7,6 @@ using Xceed.Grid;
 using Xceed.Editors;
 
 using Lanrarex.Ixvario.UI.Util;
-using Lanrarex.Ixvario.UI.GUI;
 using Lanrarex.Ixvario.UI.Data;
 using Lanrarex.Ixvario.UI.Grid;
 

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Lanrarex.Ixvario.UI.Data;
 using Lanrarex.Ixvario.UI.Grid;
-using Lanrarex.Ixvario.UI.Preferences;
-using Lanrarex.Ixvario.UI.Service;
 using Lanrarex.Ixvario.UI.Util;
 using Xceed.Grid;
 using Xceed.Grid.Editors;

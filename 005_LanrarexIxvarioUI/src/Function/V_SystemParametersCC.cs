@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Lanrarex.Ixvario.UI.Data;
 using Lanrarex.Ixvario.UI.Grid;
-using Lanrarex.Ixvario.UI.ExceptionHandling;
 using Lanrarex.Ixvario.UI.Util;
-using Lanrarex.Ixvario.UI.Util.AsyncDelegateWorker;
 using Xceed.Grid;
 
 namespace Lanrarex.Ixvario.UI.Function

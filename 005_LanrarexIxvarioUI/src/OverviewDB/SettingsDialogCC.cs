@@ -3,11 +3,9 @@ using Lanrarex;
 using Lanrarex.Ixvario;
 using Lanrarex.Ixvario.OverviewDB.SharedClasses;
 using Lanrarex.Ixvario.OverviewDB;
-using Lanrarex.Ixvario.UI.Pigs;
 using Lanrarex.Ixvario.UI;
 using Lanrarex.Ixvario.UI.Grid;
 using Lanrarex.Ixvario.UI.ComInterface;
-using Lanrarex.Ixvario.UI.Forms;
 using Lanrarex.Ixvario.UI.Util;
 
 

@@ -1,23 +1,11 @@
 using System.Windows.Forms;
 using Lanrarex.Ixvario.OverviewDB.SharedClasses;
-using Lanrarex.Ixvario.OverviewDB.SharedClasses.Workers;
-using Lanrarex.Ixvario.Overview.Client.Workers.OverviewGraphicalValueProvider;
 using System.Xml.Serialization;
-using Lanrarex.Ixvario.Client.Interfaces;
 using System.Runtime.Remoting.Channels;
-using GenuineChannels;
-using GenuineChannels.Configuration;
-using GenuineChannels.DotNetRemotingLayer;
 using System.Runtime.Remoting.Channels.Http;
 using System.Runtime.Remoting.Channels.Tcp;
-using Lanrarex.Ixvario.Client.BaseClasses;
-using Lanrarex.Ixvario.UI.OverviewDB.OverviewDataBaseHandler;
 using ComInterfaces;
 using Xceed.Grid;
-using BusinessEntities;
-using BusinessEntities.CultureHandler;
-using ComInterfaces.GraphicalValueProvider;
-using GraphicalHandler;
 
 namespace Lanrarex.Ixvario.UI.OverviewDB
 {

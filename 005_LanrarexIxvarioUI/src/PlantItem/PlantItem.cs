@@ -8,13 +8,6 @@ using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 namespace Lanrarex.Ixvario.UI.PlantItem
 {
 	/// <summary>
-	/// Four-way direction used by plant items.
-	/// </summary>
-	public enum Direction
-	{
-		Left, Right, Up, Down
-	}
-	/// <summary>
 	/// Layout axis used by plant items.
 	/// </summary>
 	public enum Orientation

@@ -8,7 +8,6 @@ using Janus.Windows.GridEX;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Lanrarex.Ixvario.UI.Util;
 using Lanrarex.Ixvario.UI.Data;
-using Lanrarex.Ixvario.UI.Interfaces;
 
 namespace Lanrarex.Ixvario.UI.ProgramLines
 {

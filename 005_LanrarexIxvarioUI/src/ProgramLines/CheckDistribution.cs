@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Collections;
 
 using Lanrarex.Ixvario.UI.Data;
-using Lanrarex.Ixvario.UI.FCIcons;
 using Lanrarex.Ixvario.UI.Util;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Janus.Windows.GridEX.EditControls;

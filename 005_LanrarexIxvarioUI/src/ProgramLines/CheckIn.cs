@@ -5,9 +5,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.UI.CommHandlers;
 using Lanrarex.Ixvario.UI.Data;
-using Lanrarex.Ixvario.UI.Messages;
 using Lanrarex.Ixvario.UI.Util;
 
 namespace Lanrarex.Ixvario.UI.ProgramLines

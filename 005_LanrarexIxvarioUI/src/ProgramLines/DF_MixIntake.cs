@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Lanrarex.Ixvario.UI.Util;
-using Lanrarex.Ixvario.UI.FormLines;
 using Lanrarex.Ixvario.UI.Data;
 
 

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.PDBClient.BusinessLogic;
 using Lanrarex.Ixvario.UI.Util;
-using Lanrarex.Ixvario.UI.Controls;
 
 namespace Lanrarex.Ixvario.UI.ProgramLines
 {

@@ -2,7 +2,6 @@ using System;
 using System.Resources;
 using System.Windows.Forms;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.UI.ProcessData;
 using Lanrarex.Ixvario.UI.Util;
 
 namespace Lanrarex.Ixvario.UI.ProgramLines

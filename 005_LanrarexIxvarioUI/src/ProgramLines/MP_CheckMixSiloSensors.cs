@@ -5,7 +5,6 @@ using Lanrarex.Ixvario.UI.Data;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using System.Windows.Forms;
 using System.Collections;
-using Lanrarex.Ixvario.UI.CustomFunctions;
 
 namespace Lanrarex.Ixvario.UI.ProgramLines {
 	/// <summary>

@@ -3,11 +3,9 @@ using System.Collections;
 using System.Data;
 using System.Drawing;
 using Janus.Windows.GridEX;
-using Lanrarex.Ixvario.Plant.Server;
 using Lanrarex.Ixvario.UI.Util;
 using Lanrarex.Ixvario.UI;
 using Lanrarex.Ixvario.UI.Data;
-using Lanrarex.Ixvario.UI.Program;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 
 

@@ -8,9 +8,6 @@ using System.Windows.Forms;
 using Lanrarex.Ixvario.UI.Data;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Lanrarex.Ixvario.UI.Util;
-using Lanrarex.Ixvario.UI.ProgramProcessesObjects;
-using Lanrarex.Ixvario.PDBServer.SharedClasses.Data;
-using Lanrarex.Ixvario.PDBServer.BusinessEntities.ProgramLines;
 
 #endregion
 
@@ -20,7 +17,7 @@ namespace Lanrarex.Ixvario.UI.ProgramLines
     /// Editor panel for one pause step. It must sit exactly four parent levels below a
     /// ProgramProcessesCC, because validation is passed up to that control.
     /// </summary>
-    public class Pause : Lanrarex.Ixvario.UI.Data.SuperProgramLine
+    public class Pause : Lanrarex.Ixvario.UI.ProgramLines.SuperProgramLine
     {
         private System.Windows.Forms.Panel pnlProgramLineCC;
         private System.Windows.Forms.Label lblPauseMinuts;

@@ -4,7 +4,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Lanrarex.Ixvario.UI.Util;
-using Lanrarex.Ixvario.PDBServer.Shared;
 using Lanrarex.Ixvario.UI.ProgramLines;
 using Lanrarex.Ixvario.UI.Data;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;

@@ -6,12 +6,9 @@ using Lanrarex.Ixvario.UI;
 using Lanrarex.Ixvario.UI.Data;
 using Lanrarex.Ixvario.PDBServer;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.PDBServer.BLL;
 using Lanrarex.Ixvario.UI.Util;
 using Lanrarex.Ixvario.UI.ProgramLines;
-using Lanrarex.Ixvario.PDBServer.BusinessInterfaces;
 using System.ComponentModel;
-using Lanrarex.Ixvario.UI.CustomComponents;
 
 
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Resources;
 using Janus.Windows.GridEX;
 
-using Lanrarex.Ixvario.PDBServer.BusinessServices;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Lanrarex.Ixvario.UI.Util;
 

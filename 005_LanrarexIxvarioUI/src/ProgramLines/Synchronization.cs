@@ -8,12 +8,8 @@ using Janus.Windows.GridEX;
 
 using Lanrarex.Ixvario.UI;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.DataInterfaces;
 using Lanrarex.Ixvario.UI.Data;
 using Lanrarex.Ixvario.UI.Util;
-using Lanrarex.Ixvario.UI.Exceptions;
-using Lanrarex.Ixvario.UI.Navigation;
-using Lanrarex.Ixvario.DataInterfaces.BE_Implementations;
 using System.Resources;
 
 namespace Lanrarex.Ixvario.UI.ProgramLines

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Collections;
 using System.Windows.Forms;
-using Lanrarex.UI.UserControls;
 using Lanrarex.Ixvario.UI.Data;
 using Lanrarex.Ixvario.UI.ProgramLines;
 using Lanrarex.Ixvario.UI.Util;

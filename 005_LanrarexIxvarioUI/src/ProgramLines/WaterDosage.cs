@@ -11,7 +11,7 @@ using Lanrarex.Ixvario.UI.Util;
 
 namespace Lanrarex.Ixvario.UI.ProgramLines
 {
-	public class WaterDosage : Lanrarex.Ixvario.UI.Data.SuperProgramLine
+	public class WaterDosage : Lanrarex.Ixvario.UI.ProgramLines.SuperProgramLine
 	{
 		private Lanrarex.Ixvario.UI.Data.AdvTextBox txtAnalogAgitatorSpeed;
         private System.Windows.Forms.Label lblAnalogAgitatorSpeed;

@@ -8,6 +8,7 @@ using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Lanrarex.Ixvario.UI.Grid;
 using Lanrarex.Ixvario.UI.Grid.Print;
 using Xceed.Grid;
+using HorizontalAlignment = System.Windows.Forms.HorizontalAlignment;
 
 namespace Lanrarex.Ixvario.UI.Util
 {

@@ -805,7 +805,7 @@ namespace Lanrarex.Ixvario.UI.Util
 						}
 						if (row.Cells["Activity"] != null)
 						{
-							row.Cells["Activity"].Value = Lanrarex.Ixvario.UI.GUI_Message.Instance.getProgramProcessActivityColumnText(pl, pp);
+							row.Cells["Activity"].Value = Lanrarex.Ixvario.UI.Util.GUI_Message.Instance.getProgramProcessActivityColumnText(pl, pp);
 						}
 						// Each new row has to be committed before the next AddNew.
 						row.EndEdit();

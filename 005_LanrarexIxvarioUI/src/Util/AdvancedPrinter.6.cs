@@ -6,13 +6,7 @@ using System.Windows.Forms;
 using Xceed.Grid;
 using Xceed.Grid.Printing;
 
-using Lanrarex.Ixvario.UserInterface;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.MPInterface.BusinessEntities;
-using Lanrarex.Ixvario.FarmData.BusinessEntities;
-using Lanrarex.MiddlewareInterface.Overview;
-using Lanrarex.IownConnection;
-using Lanrarex.Ixvario.MWlib;
 
 namespace Lanrarex.Ixvario.UI.Util
 {
@@ -503,6 +497,40 @@ namespace Lanrarex.Ixvario.UI.Util
                         }
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Fills the consist-of rows under a batch row of a mix silo, one row per part of the
+        /// batch that initializingDetailGridMPMixSiloBatch put in the parent row's Tag. The detail
+        /// grid is hidden when the batch has no parts.
+        /// </summary>
+        private void initializingDetailGridMPMixSiloBatchConsistOf(object sender, InitializingDetailGridEventArgs e)
+        {
+            Batch batch = e.Grid.ParentDataRow.Tag as Batch;
+
+            if (batch != null && batch.BatchConsistOfHT.Count > 0)
+            {
+                foreach (DictionaryEntry entry in batch.BatchConsistOfHT)
+                {
+                    BatchConsistOf part = (BatchConsistOf)entry.Value;
+                    DetailRow detailRowContent = e.Grid.DataRows.AddNew();
+
+                    detailRowContent.Cells["Id"].Value = part.Id;
+                    detailRowContent.Cells["ComponentAmount"].Value = part.ComponentAmount;
+                    detailRowContent.Cells["FK_Component_ID"].Value = part.FK_Component_ID;
+                    detailRowContent.Cells["FK_Batch_ID"].Value = part.FK_Batch_ID;
+                    detailRowContent.Cells["FK_ComponentBatch_ID"].Value = part.FK_ComponentBatch_ID;
+                    detailRowContent.Cells["CalculatedAmount"].Value = part.CalculatedAmount;
+                    detailRowContent.Cells["RemotePcId"].Value = part.RemotePcId;
+                    detailRowContent.EndEdit();
+                }
+                RotateHeaderColumn(e.Grid);
+                e.Grid.Visible = true;
+            }
+            else
+            {
+                e.Grid.Visible = false;
             }
         }
 

@@ -5,12 +5,10 @@ using Xceed.Grid;
 using Lanrarex.Ixvario.UI.Grid;
 using Lanrarex.Ixvario.UI.Grid.Print;
 using System.Drawing;
-using Lanrarex.Ixvario.UI.Grid.EntityHandling;
 
 using System.Collections.Generic;
 
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.PDBServer.ServiceAgent;
 
 using Xceed.Grid.Editors;
 using Lanrarex.Ixvario.UI.Data;

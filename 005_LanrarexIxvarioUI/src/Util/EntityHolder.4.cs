@@ -7,11 +7,6 @@ using System.Windows.Forms;
 
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Lanrarex.Ixvario.UI;
-using Lanrarex.Ixvario.UI.FrmMain;
-using Lanrarex.Ixvario.ExceptionLogging;
-using Lanrarex.Ixvario.FMGUI;
-using Lanrarex.Ixvario.Security;
-using Lanrarex.Ixvario.ConnectionManager;
 
 
 using Xceed.Grid;

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using System.Windows.Forms;
 using Lanrarex.Ixvario.UI.Data;
+using LogProgramProcess = Lanrarex.Ixvario.PDBServer.BusinessEntities.LogProgramProcess;
 
 namespace Lanrarex.Ixvario.UI.Util
 {

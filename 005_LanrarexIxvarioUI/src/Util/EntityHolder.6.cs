@@ -4,7 +4,6 @@ using System.Threading;
 using System.Windows.Forms;
 
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.UI.CustomControlCL;
 using Xceed.SmartUI;
 using Xceed.SmartUI.Controls.QuickStyleProvider;
 using Xceed.Grid;
@@ -25,13 +24,6 @@ namespace Lanrarex.Ixvario.UI.Util
 
 		private delegate void deleteEntityObjectInListThreadSafeDelegate(object obj);
 
-                
-        // Instance of control is a singleton
-        private static EntityHolder instance = null;
-        /// <summary>
-        /// Monitor uses for thread syncroninazion
-        /// </summary>
-        private static Object lockObject = new Object();
 
         #endregion Class variables
   
@@ -328,6 +320,49 @@ namespace Lanrarex.Ixvario.UI.Util
             {
                 // Runs on the UI thread, so a rethrown exception here propagates into the message
                 // loop rather than to the thread that posted the change.
+                GUI_Logger.Instance.logMessage("Message: " + e.Message + "\nStackTrace: " + e.StackTrace);
+                throw;
+            }
+        }
+
+
+        // method reached from update_ThreadSafe only
+        private void updateEntityObjectInListThreadSafeHelper(object entity)
+        {
+            try
+            {
+                // The cached entity of the same kind and Id takes the new values in place, so
+                // every list and view holding it sees them. Kinds the holder does not cache, and
+                // entities it does not hold yet, are ignored.
+                if (entity != null)
+                {
+                    object listOwner = null;
+                    System.Collections.IList list = null;
+                    if (entity is Scale) { listOwner = M_ScaleList; list = M_ScaleList.List; }
+                    else if (entity is Silo) { listOwner = M_siloList_Adv; list = M_siloList_Adv; }
+                    else if (entity is Component) { listOwner = M_componentList_Adv; list = M_componentList_Adv; }
+                    else if (entity is LogOrder) { listOwner = M_LogOrderList_Adv; list = M_LogOrderList_Adv; }
+                    else if (entity is LogProgramProcess) { listOwner = M_LogProgramProcessList; list = M_LogProgramProcessList; }
+
+                    if (list != null)
+                    {
+                        lock (listOwner)
+                        {
+                            System.Reflection.PropertyInfo id = entity.GetType().GetProperty("Id");
+                            foreach (object cached in list)
+                            {
+                                if (cached != null && cached.GetType() == entity.GetType() && Equals(id.GetValue(cached, null), id.GetValue(entity, null)))
+                                {
+                                    ReflectionUtil.Instance.copyPropertiesOnEntityObject(entity, cached, "", "");
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            catch (Exception e)
+            {
                 GUI_Logger.Instance.logMessage("Message: " + e.Message + "\nStackTrace: " + e.StackTrace);
                 throw;
             }

@@ -1,16 +1,10 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using GuiDelegates = Lanrarex.Ixvario.UI.Animals.GuiDelegates;
 
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.UI.ClimateControl;
-using Lanrarex.Ixvario.UI.Events;
 using Lanrarex.Ixvario.UI.Grid;
-using Lanrarex.Ixvario.UI.Plants;
-using Lanrarex.Ixvario.UI.RawMaterials;
 using Lanrarex.Ixvario.UI.Util;
-using Lanrarex.Ixvario.PDBServer.BusinessEntities.Communication;
 
 
 

@@ -61,4 +61,10 @@ namespace Lanrarex.Ixvario.UI.Util
 	/// </summary>
 	public enum GRAPHICS_WEIGHT_COMPONENT_TYPE {INTAKE_TANK, SATELLITE_TANK, PRIMARY_COMPONENT, ALTERNATIVE_COMPONENT, SCALE};
 
+	/// <summary>
+	/// A user's permission on a screen, as the UserData P_* properties hold it: 0 forbids the
+	/// screen (1 is read only, 2 read and write).
+	/// </summary>
+	public enum PERMISSION {FORBIDDEN = 0};
+
 }

@@ -9,108 +9,12 @@ namespace Lanrarex.Ixvario.UI.Util
     {
         #region Program Line
 
-        #region Program Type Constants
-        #region For MixPlant
-        #region Local Program Lines
-
-
-
-        /// <summary>
-        /// Unlike the dry feed fields, these captions stay null until setupProgramProcessSpecial
-        /// has run. Reading them earlier yields null.
-        /// </summary>
-        public static string CONST_PROGRAM_LINE_MIX_INTAKE;     //Mix Intake
-
-        public static string CONST_PROGRAM_LINE_MIXING;         //Mixing
-
-        public static string CONST_PROGRAM_LINE_SETVALVESTATUS; //Set valve status
-
-        #endregion
-        #region Plant Program Lines
-
-        public static string CONST_PROGRAM_LINE_DEFAULT;
-
-        public static string CONST_PROGRAM_LINE_PAUSE;                   //Wait for time or continue
-
-        public static string CONST_PROGRAM_LINE_RECIRCULATION;           //Recirculation
-
-        public static string CONST_PROGRAM_LINE_FEED_DISTRIBUTION;       //Feed distribution
-
-        public static string CONST_PROGRAM_LINE_COMPONENT_INTAKE;        //Component intake
-
-        public static string CONST_PROGRAM_LINE_WATER_DOSAGE;            //Add H2O
-
-        public static string CONST_PROGRAM_LINE_TANK_EMPTYING;           //Empty the tank
-
-        public static string CONST_PROGRAM_LINE_STRATEGY;                //If
-
-        public static string CONST_PROGRAM_LINE_GOTOANDDO;               //Go to
-
-        public static string CONST_PROGRAM_LINE_ACTIVATIONSTARTSTOP;     //Activation
-
-        public static string CONST_PROGRAM_LINE_CHECK_DISTRIBUTION;      //Check distribution
-
-        public static string CONST_PROGRAM_LINE_RETURN;                  //Return
-
-        public static string CONST_PROGRAM_LINE_SYNCHRONIZATION;         //Synchronization
-
-        public static string CONST_PROGRAM_LINE_TRANSFER_MIX;            //Transfer mix
-
-        public static string CONST_PROGRAM_LINE_MIDNIGHT_CALCULATION;    //Midnight calculation
-
-        public static string CONST_PROGRAM_LINE_DATABASE_CLEANER;        //Database cleaner
-
-        public static string CONST_PROGRAM_LINE_CHANGE_BATCH_ON_PIPE;    //Change batch on pipe
-        public static string CONST_PROGRAM_LINE_LIQUID_MINERAL_INTAKE;   //Mineral intake from tank
-
-        public static string CONST_PROGRAM_LINE_ORDER_MIXTURE;           //Order mixture via order queue
-
-        public static string CONST_PROGRAM_LINE_INTAKE_FROM_BUFFER_TANK; //Intake from buffer tank.
-
-        public static string CONST_PROGRAM_LINE_CHECKORDERQUEUE;         //Check order queue
-
-        public static string CONST_PROGRAM_LINE_MP_CHECKMIXSILOSENSORS;  //MP Check sensors of mix silo
-        public static string CONST_PROGRAM_LINE_MP_MIXDELIVERYTOMIXSILO; //MP Mix delivery to mix silo
-        public static string CONST_PROGRAM_LINE_MP_MIXINTAKE;            //MP Mix intake
-        public static string CONST_PROGRAM_LINE_MP_TRANSFERMIX;          //MP Transfer mix
-        public static string CONST_PROGRAM_LINE_WAIT_FOR_IN;             //Wait for IN...  
-
-        public static string CONST_PROGRAM_LINE_CHECK_IN;                //Check IN...                  
-
-        public static string CONST_PROGRAM_LINE_DATABASE_BACKUP_RESTORE; //Database Backup and Restore
-
-        public static string CONST_PROGRAM_LINE_CLEAR_ORDER_QUEUE;       //Clear order queue
-
-        public static string CONST_PROGRAM_LINE_RESET_STARTTIME;       //Reset starttime
-
-        #endregion
-        #endregion
-        #region For DryFeedPlant
-        #region Local Program Lines
-
-        /// <summary>
-        /// These English texts only apply until setupProgramProcessSpecial runs, which then
-        /// replaces them with localized text.
-        /// </summary>
-        public static string CONST_PROGRAM_LINE_DRYFEED_ORDERMIXTURE = "Order mixture quantity on top of queue"; //ProgramLineType=35
-        public static string CONST_PROGRAM_LINE_DRYFEED_CHECK_ORDER_QUEUE = "Check dryfeed order queue";          //ProgramLineType=36
-        public static string CONST_PROGRAM_LINE_DRYFEED_MIX_INTAKE = "DryFeed Mix Intake";                        //ProgramLineType=37
-        public static string CONST_PROGRAM_LINE_DRYFEED_MOVE_MIXTURE = "Move mixture";                            //ProgramLineType=38
-        public static string CONST_PROGRAM_LINE_DRYFEED_MIX_DELIVERY = "Dryfeed Mix Delivery";                    //ProgramLineType=39
-        public static string CONST_PROGRAM_LINE_DRYFEED_RUN_EMPTY = "Empty run";                                  //ProgramLineType=40
-        public static string CONST_PROGRAM_LINE_RESIDUE_FREE_INTAKE = "Residue free intake";                         //ProgramLineType=42
-        public static string CONST_PROGRAM_LINE_RESIDUE_FREE_FEEDING = "Residue free feeding";                       //ProgramLineType=41
-
-        #endregion
-        #endregion
-        #endregion
 
         /// <summary>
         /// Rebuilds the picklist of program line types for the grid cell in the current user's
         /// language and for the current plant type. Every caption field is refreshed on each call,
-        /// so calling this again after a language change updates both the list and the static
-        /// caption fields. The static fields are shared by all instances, so the last call wins for
-        /// every form that reads them.
+        /// so calling this again after a language change updates both the list and the caption
+        /// fields.
         /// </summary>
         public void setupProgramProcessSpecial()
         {
@@ -125,9 +29,8 @@ namespace Lanrarex.Ixvario.UI.Util
                 #region Common Program Lines
 
                 // All captions are loaded before the switch, including ones the current plant type
-                // never lists. That way every static caption field holds text in the current
-                // language whatever plant type is active. This overwrites the English defaults
-                // given to the dry feed fields at declaration.
+                // never lists. That way every caption field holds text in the current language
+                // whatever plant type is active.
                 CONST_PROGRAM_LINE_DEFAULT = coh.getConstText(CLIENT_LANGUAGE.CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_127, coh.getUser().Language);
 
                 CONST_PROGRAM_LINE_ACTIVATIONSTARTSTOP = coh.getConstText(CLIENT_LANGUAGE.CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_142, coh.getUser().Language);

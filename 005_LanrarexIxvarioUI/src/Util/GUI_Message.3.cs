@@ -6,7 +6,6 @@ using System.Windows.Forms.Layout;
 using System.Drawing.Imaging;
 using Microsoft.Win32;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
-using Lanrarex.Ixvario.PDBServer.SharedClasses;
 
 
 namespace Lanrarex.Ixvario.UI.Util {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Lanrarex.ObdeNix.CacheData;
 using PureComponents.NicePanel;
 using Xceed.SmartUI;
 using Xceed.SmartUI.Controls.Navigator;

@@ -1,6 +1,5 @@
 using System;
 using Lanrarex.Ixvario.UI.Util;
-using Lanrarex.Ixvario.UI.DataCache;
 
 namespace Lanrarex.Ixvario.UI.Util
 {

@@ -37,4 +37,66 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc
 		V9_FEED_VALVE_FAILING_APPETITE_AMONG_PIGS
 	}
 
+	/// <summary>
+	/// Plant type of a process controller as the PDA sees it; Default is what a new
+	/// ProcessController starts with, NONE is given for a plant type that has no PDA counterpart.
+	/// </summary>
+	public enum ProcessControllerType
+	{
+		Default,
+		NONE,
+		DAIRY,
+		FEEDLOT,
+		HATCHERY,
+		HORSE_FARM,
+		SOW_FARM,
+		SWINE
+	}
+
+	/// <summary>
+	/// Outcome of a call on IPdaServiceInterface.
+	/// </summary>
+	public enum Result
+	{
+		Succeeded,
+		Failed
+	}
+
+	/// <summary>
+	/// Outcome carried by a PdaResponseObject.
+	/// </summary>
+	public enum ResponseStatus
+	{
+		Ok,
+		Failed
+	}
+
+	/// <summary>
+	/// Kind of a PdaRequestObject; each request subclass sets its own.
+	/// </summary>
+	public enum RequestType
+	{
+		LogOn,
+		ProcessControllerInfoAL
+	}
+
+	/// <summary>
+	/// Answer to IPdaServiceInterface.LogOn.
+	/// </summary>
+	public enum ValidateLogOnResult
+	{
+		Valid,
+		Invalid
+	}
+
+	/// <summary>
+	/// What a ManualEquipmentStatus changes: equipment of a scale (the constructor with scaleId
+	/// only) or of a delivery plant level (the constructor with levelId and deliveryPlantId).
+	/// </summary>
+	public enum PdaManualOperationChanged
+	{
+		Scale,
+		DeliveryPlantLevel
+	}
+
 }

@@ -40,7 +40,7 @@ namespace Master.Logic
 			deletionStatements.Add("DELETE FROM dead_pigs;");
 			deletionStatements.Add("DELETE FROM scale_ph;");
 			deletionStatements.Add("DELETE FROM feeding_usage;");
-			deletionStatements.Add("DELETE FROM temperatur;");
+			deletionStatements.Add("DELETE FROM temperature;");
 			deletionStatements.Add("DELETE FROM water_usage;");
 			deletionStatements.Add("DELETE FROM groups;");
 			deletionStatements.Add("DELETE FROM section;");

@@ -1,0 +1,10 @@
+namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
+{
+    /// <summary>
+    /// Access level of a user on a screen (the P_ settings): 2 = write, the level the maintenance user gets.
+    /// </summary>
+    public enum GraphicalAccessType
+    {
+        Write = 2
+    }
+}

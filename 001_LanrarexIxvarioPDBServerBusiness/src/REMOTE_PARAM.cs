@@ -1,0 +1,44 @@
+namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
+{
+    /// <summary>
+    /// REMOTE_PARAM values, stored as ints; keep the numbers when adding members.
+    /// </summary>
+    public enum REMOTE_PARAM
+    {
+        CBOP_REG_MIX_INTAKE_ON_REMOTE_SCALE = 0,
+        CHECK_REMOTE_COMPONENT = 1,
+        CHECK_REMOTE_MIXSILO_COMPONENT = 2,
+        CLEAR_REMOTE_REF = 3,
+        DELETE_TEMP_BATCHCONSISTOF = 4,
+        GET_LOG_ORDERS_COUNT = 5,
+        GET_NUMBERS_OF_WAITING_ORDERS_FOR_MIXSILO = 6,
+        GET_OUTLET_CLOSE_AND_TANK_EMPTY = 7,
+        GET_REMOTE_CHECK_IF_TANK_IS_DELIVERING_TO_WANTED_MIXSILO = 8,
+        GET_REMOTE_CHECK_ROOM_IN_TANK = 9,
+        GET_REMOTE_COMPONENT_BATCH = 10,
+        GET_REMOTE_INTAKE_AMOUNT = 11,
+        GET_REMOTE_MIX = 12,
+        GET_REMOTE_SILO = 13,
+        GET_SCALE = 14,
+        GET_TRANSFER_ID = 15,
+        GET_UNFINISHED_LOG_ORDER_COUNT = 16,
+        KEEP_ALIVE = 17,
+        REG_INTAKE_FROM_SILO = 18,
+        REMOTE_ALLOCATION = 19,
+        REMOTE_COMPONENT_SYNC = 20,
+        REMOTE_EXECUTE_IOMSG = 21,
+        REMOTE_ORDER = 22,
+        REMOTE_REF = 23,
+        REMOTE_REGISTER_LOSS_OR_GAIN_ON_BATCH = 24,
+        REMOTE_REG_MOVE_MIXTURE = 25,
+        REMOTE_REG_TRANSFER_FROM_MIXSILO = 26,
+        REMOTE_SEND_ALARM_SMS = 27,
+        REMOTE_UPDATE_SCALE = 28,
+        RESET_REMOTE_ALARM = 29,
+        SEND_HARD_ALARM = 30,
+        SEND_SMS = 31,
+        SET_REMOTE_AGITATOR = 32,
+        SIM_INTAKE_ON_SCALE = 33,
+        TRANSFER_REMOTE_ORDER = 34
+    }
+}

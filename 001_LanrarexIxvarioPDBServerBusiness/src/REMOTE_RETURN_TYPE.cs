@@ -1,0 +1,33 @@
+namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
+{
+    /// <summary>
+    /// REMOTE_RETURN_TYPE values, stored as ints; keep the numbers when adding members.
+    /// </summary>
+    public enum REMOTE_RETURN_TYPE
+    {
+        CHECK_REMOTE_MIXSILO_COMPONENT_RESULT = 0,
+        COMPONENT_BATCH = 1,
+        LIQUID_MINERALS_COMPONENT_SYNC = 2,
+        ORDER_STATUS = 3,
+        REMOTE_ALLOCATION_STATUS = 4,
+        REMOTE_CHECK_OUTLET_CLOSED_AND_TANK_EMPTY = 5,
+        REMOTE_CHECK_ROOM_IN_TANK = 6,
+        REMOTE_INTAKEN_AMOUNT = 7,
+        REMOTE_INTAKE_BATCH = 8,
+        REMOTE_LOGORDER_COUNT = 9,
+        REMOTE_NUMBER_OF_ORDERS_WAITING = 10,
+        REMOTE_PEN = 11,
+        REMOTE_REFERENCE = 12,
+        REMOTE_REG_MIX_INTAKE_ON_SCALE_STATUS = 13,
+        REMOTE_REG_TRANSFER_FROM_MIXISLO = 14,
+        REMOTE_RESULT = 15,
+        REMOTE_SCALE = 16,
+        REMOTE_SILO = 17,
+        REMOTE_TRANSFER_ID = 18,
+        RETURN_DELETE_TEMP_BATCHCONSISTOF = 19,
+        RETURN_REG_INTAKE_FROM_SILO = 20,
+        RETURN_REG_MOVE_MIXTURE = 21,
+        RETURN_REMOTE_REGISTER_LOSS_OR_GAIN_ON_BATCH = 22,
+        UPDATE_SCALE_STATUS = 23
+    }
+}

@@ -1,0 +1,10 @@
+namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
+{
+    /// <summary>
+    /// Stored as an int. Only NOT_SET (0), the value of an unset field, is known.
+    /// </summary>
+    public enum SCALE_DESCRIPTION
+    {
+        NOT_SET = 0
+    }
+}

@@ -1,0 +1,55 @@
+namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
+{
+    /// <summary>
+    /// VIEW_LOGIC_PHYSIC_IO_TYPE values, stored as ints; keep the numbers when adding members.
+    /// </summary>
+    public enum VIEW_LOGIC_PHYSIC_IO_TYPE
+    {
+        AUGER = 0,
+        AugerMotor = 1,
+        COMPONENT = 2,
+        COMPONENT_EQUIPMENT = 3,
+        COMPONENT_INTAKE_VALVES = 4,
+        COMPONENT_PREP_UNITS = 5,
+        COMP_DISCRETE = 6,
+        COMP_FEEDING_VALVE = 7,
+        COMP_INTAKES = 8,
+        COMP_LIGHTS = 9,
+        COMP_PREP_TASKS = 10,
+        EQUIPMENT_AREA = 11,
+        FEED = 12,
+        FEEDINGVALVE = 13,
+        FEEDVALVE_GROUP = 14,
+        INLET_AUGER_TEMPERATURE = 15,
+        INTAKE_AREA = 16,
+        LIGHT = 17,
+        LIQUIDMINERAL = 18,
+        LIQUIDMINERALS = 19,
+        MIXER_SILO_TEMPERATURE = 20,
+        MIXSILO = 21,
+        M_SCALE = 22,
+        MixSilo = 23,
+        NONE = 24,
+        OUTLET_TEMPERATURE = 25,
+        PIPECIRCUIT = 26,
+        PIPELOGICS = 27,
+        PIPEREGICS = 28,
+        PIPE_CIRCUIT = 29,
+        SCALES = 30,
+        SECTION = 31,
+        SECTIONWATER = 32,
+        SECTION_TEMPERATURE = 33,
+        SECTION_WATER = 34,
+        SILO = 35,
+        Supply = 36,
+        TRANSPORT_GESTELL_LIEFERAUSGANG = 37,
+        TRANSPORT_GESTELL_LIEFERZENTRALE_ONE = 38,
+        TRANSPORT_GESTELL_LIEFERZENTRALE_TWO = 39,
+        TRANSPORT_GESTELL_MIXSILO = 40,
+        TRANSPORT_GESTELL_SECTION = 41,
+        TRANSPORT_GESTELL_SECTIONSILO = 42,
+        TemperatureController = 43,
+        WEIGHING = 44,
+        WaterController = 45
+    }
+}

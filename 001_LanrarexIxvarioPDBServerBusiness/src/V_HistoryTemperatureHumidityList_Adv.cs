@@ -1,0 +1,221 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+
+namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
+{
+	/// <summary>
+	/// Bindable list that accepts only V_HistoryTemperatureHumidity items and keeps each member's m_list pointing at
+	/// this list. Changes are reported through ListChanged unless a BeginInit batch is open.
+	/// </summary>
+	[Serializable()]
+	public class V_HistoryTemperatureHumidityList_Adv : System.Collections.CollectionBase, System.ComponentModel.IBindingList, IList, ICollection, IEnumerable, ISupportInitialize
+	{
+		private int m_initCounter = 0;
+		[NonSerialized]
+		private ListChangedEventHandler m_listChangedHandler = null;
+
+		public V_HistoryTemperatureHumidityList_Adv() 
+		{
+		}
+
+		public void Add(V_HistoryTemperatureHumidity v_HistoryTemperatureHumidity) 
+		{
+			List.Add(v_HistoryTemperatureHumidity);
+		}
+
+		public V_HistoryTemperatureHumidity this[int index] 
+		{
+			get { return (V_HistoryTemperatureHumidity) List[index]; }
+			set { List[index] = value; }
+		}
+		    
+		/// <summary>
+		/// The base check rejects null, so every stored item can be cast to V_HistoryTemperatureHumidity without a null
+		/// check.
+		/// </summary>
+		protected override void OnValidate(Object value) 
+		{
+			base.OnValidate(value);
+			if (!(value is V_HistoryTemperatureHumidity))
+				throw new ArgumentException("Only V_HistoryTemperatureHumidity objects can be added to the collection!");				
+		}
+
+		#region System.ComponentModel.IBindingList Implementation
+		/// <summary>
+		/// The new V_HistoryTemperatureHumidity goes through Add, so it is validated, linked and reported like any other
+		/// insert.
+		/// </summary>
+		public object AddNew() 
+		{
+			V_HistoryTemperatureHumidity v_HistoryTemperatureHumidity = new V_HistoryTemperatureHumidity();
+			Add(v_HistoryTemperatureHumidity);
+			return v_HistoryTemperatureHumidity;
+		}
+
+		public bool AllowNew 
+		{
+			get {return true;}
+		}
+
+		public bool AllowRemove 
+		{
+			get {return true;}
+		}
+
+		public bool AllowEdit 
+		{
+			get {return true;}
+		}
+
+		public bool SupportsSorting 
+		{
+			get {return false;}
+		}
+
+		public bool SupportsSearching 
+		{
+			get {return false;}
+		}
+
+		public bool SupportsChangeNotification
+		{
+			get {return true;}
+		}
+
+		public void AddIndex(PropertyDescriptor property) 
+		{
+			throw new NotSupportedException();
+		}
+
+		public void ApplySort (PropertyDescriptor property, ListSortDirection direction) 
+		{
+			throw new NotSupportedException();
+		}
+
+		public int Find (PropertyDescriptor property, object key) 
+		{
+			throw new NotSupportedException();
+		}
+
+		public void RemoveSort()
+		{
+			throw new NotSupportedException();
+		}
+
+		public void RemoveIndex(PropertyDescriptor property) 
+		{
+			throw new NotSupportedException();
+		}
+
+		public PropertyDescriptor SortProperty
+		{ 
+			get {throw new NotSupportedException();}
+		}
+
+		public bool IsSorted 
+		{ 
+			get {throw new NotSupportedException();}
+		}
+
+		public ListSortDirection SortDirection 
+		{ 
+			get {throw new NotSupportedException();}
+		}
+
+		/// <summary>
+		/// Only one handler is kept: a second subscription replaces the first, and any removal
+		/// clears it. The field is not serialized, so a deserialized list starts with no
+		/// subscriber.
+		/// </summary>
+		public event ListChangedEventHandler ListChanged
+		{
+			add { this.m_listChangedHandler = value; }
+			remove { this.m_listChangedHandler = null; }
+		}
+
+		protected virtual void OnListChanged(ListChangedEventArgs e)
+		{
+			if (m_listChangedHandler != null) 
+				m_listChangedHandler(this, e);
+		}
+		#endregion
+
+		protected override void OnRemoveComplete(int index, object value) 
+		{
+			((V_HistoryTemperatureHumidity)value).m_list = null;
+			this.InvokeOnListChanged(new ListChangedEventArgs(ListChangedType.ItemDeleted, index));
+		}
+
+		protected override void OnInsertComplete(int index, Object value) 
+		{
+			((V_HistoryTemperatureHumidity)value).m_list = this;
+			this.InvokeOnListChanged(new ListChangedEventArgs(ListChangedType.ItemAdded, index));
+		}
+
+		protected override void OnClearComplete()
+		{
+			this.InvokeOnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1, -1));
+		}
+
+		/// <summary>
+		/// This runs before the items are removed, while they can still be enumerated to unlink
+		/// them.
+		/// </summary>
+		protected override void OnClear() 
+		{
+			foreach (V_HistoryTemperatureHumidity b in this) 
+			{
+				b.m_list = null;
+			}
+		}
+
+		protected override void OnSetComplete(Int32 index, Object oldValue, Object newValue) 
+		{
+			// This compares references. Assigning the same V_HistoryTemperatureHumidity back to its slot changes
+			// nothing and raises no event.
+			if (oldValue == newValue)
+				return;
+			((V_HistoryTemperatureHumidity)oldValue).m_list = null;
+			((V_HistoryTemperatureHumidity)newValue).m_list = this;
+			this.InvokeOnListChanged(new ListChangedEventArgs(ListChangedType.ItemChanged, index));
+		}
+
+		#region ISupportInitialize Members
+		public bool InBatchInitialization
+		{
+			get { return m_initCounter > 0; }
+		}
+
+		public void BeginInit()
+		{
+			m_initCounter ++;
+		}
+
+		/// <summary>
+		/// Calls nest: after two BeginInit calls, only the second EndInit raises the single Reset.
+		/// An EndInit with no open batch is ignored.
+		/// </summary>
+		public void EndInit()
+		{
+			if (m_initCounter > 0)
+			{
+				m_initCounter --;
+				
+				if (m_initCounter == 0)
+					OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1, -1));
+			}
+		}
+		#endregion
+
+		/// <summary>
+		/// Events raised during a batch are dropped, not queued. The Reset at the end of the batch
+		/// tells views to reread the whole list.
+		/// </summary>
+		internal void InvokeOnListChanged(ListChangedEventArgs e)
+		{
+			if (!InBatchInitialization)
+				OnListChanged(e);
+		}
+	}
+}
