@@ -165,6 +165,16 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
             }
         }
 
+        /// <summary>
+        /// Background colour of the plant overview as a packed ARGB int.
+        /// </summary>
+        private int backgroundcolor = 0;
+        public int Backgroundcolor
+        {
+            get { return this.backgroundcolor; }
+            set { this.backgroundcolor = value; }
+        }
+
         public PlantDefinitionSetting()
         {
         }

@@ -18,8 +18,9 @@ namespace Lanrarex.Ixvario.UI.Grid
 		/// </summary>
 		public enum DECIMALS
 		{
-			_0,
-			_1
+			_0 = 0,
+			_1 = 1,
+			_3 = 3
 		}
 
 		/// <summary>

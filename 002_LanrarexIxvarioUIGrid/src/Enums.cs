@@ -23,7 +23,7 @@ namespace Lanrarex.Ixvario.UI.Grid
 		TO_SHORT_TIME_STRING,
 		TO_LONG_TIME_STRING,
 		TO_SHORT_DATE_AND_SHORT_TIME_STRING,
-		// Formats the screens name; DateTimeViewer.Pattern gives each its format string.
+		// Formats that the screens name; DateTimeViewer.Pattern gives each its format string.
 		DATE,
 		DATE_WITHOUT_TIME,
 		DATE_AND_TIME,
@@ -48,12 +48,13 @@ namespace Lanrarex.Ixvario.UI.Grid
 	{
 		DO_NOT_SHOW_COLUMN,
 		RESET,
-		// Tags the screens set; only DO_NOT_SHOW_COLUMN changes what the grid does.
+		// Tags that the screens set; only DO_NOT_SHOW_COLUMN changes what the grid does.
 		NONE,
 		NULL,
 		VISIBLE_START,
 		VISIBLE_END,
 		NOT_HIDE_ABLE,
-		eNO_VIEW
+		eNO_VIEW,
+		LOGGROUP
 	}
 }

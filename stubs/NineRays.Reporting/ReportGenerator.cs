@@ -82,12 +82,12 @@ namespace NineRays.Reporting.Components
             this.Blocks = blocks;
         }
 
-        /// <summary>A document that prints the prepared report.</summary>
-        internal PrintDocument CreatePrintDocument()
+        /// <summary>The pages of the prepared report.</summary>
+        internal ReportLayout CreateLayout()
         {
             if (this.Blocks == null)
                 this.Prepare();
-            return new ReportPrintDocument(this.Blocks);
+            return new ReportLayout(this.Blocks);
         }
 
         private string FindName(string wanted)
@@ -223,38 +223,63 @@ namespace NineRays.Reporting.Components
         }
     }
 
-    /// <summary>Prints report blocks top to bottom, rows as equal-width columns, starting new pages as needed.</summary>
-    internal sealed class ReportPrintDocument : PrintDocument
+    /// <summary>
+    /// Lays report blocks out on pages, top to bottom: rows as equal-width columns, pictures scaled to the page width.
+    /// A page is measured in hundredths of an inch (A4, one inch margins), on the screen as on paper.
+    /// </summary>
+    internal sealed class ReportLayout
     {
-        private readonly List<ReportBlock> blocks;
-        private int next;
+        public static readonly Size PageSize = new Size(827, 1169);
+        public static readonly Rectangle PageArea = new Rectangle(100, 100, 627, 969);
 
-        public ReportPrintDocument(List<ReportBlock> blocks)
+        private readonly List<ReportBlock> blocks;
+        private readonly List<int> pageStarts = new List<int>();
+
+        public ReportLayout(List<ReportBlock> blocks)
         {
             this.blocks = blocks;
+            using (Bitmap bitmap = new Bitmap(1, 1))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                g.PageUnit = GraphicsUnit.Display;
+                int next = 0;
+                while (next < blocks.Count)
+                {
+                    this.pageStarts.Add(next);
+                    next = this.Draw(g, PageArea, next, false);
+                }
+            }
+            if (this.pageStarts.Count == 0)
+                this.pageStarts.Add(0);
         }
 
-        protected override void OnBeginPrint(PrintEventArgs e)
+        public int PageCount
         {
-            base.OnBeginPrint(e);
-            this.next = 0;
+            get { return this.pageStarts.Count; }
         }
 
-        protected override void OnPrintPage(PrintPageEventArgs e)
+        /// <summary>Draws page <paramref name="page"/> into <paramref name="area"/> (in hundredths of an inch).</summary>
+        public void DrawPage(Graphics g, Rectangle area, int page)
         {
-            base.OnPrintPage(e);
-            Rectangle area = e.MarginBounds;
+            this.Draw(g, area, this.pageStarts[page], true);
+        }
+
+        /// <summary>Draws (or only measures) the blocks from <paramref name="first"/> that fit; returns the first one left.</summary>
+        private int Draw(Graphics g, Rectangle area, int first, bool paint)
+        {
             float y = area.Top;
+            int next = first;
+            bool any = false;
             using (Font font = new Font(FontFamily.GenericSansSerif, 9f))
             using (Font bold = new Font(font, FontStyle.Bold))
+            using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter })
             {
-                bool any = false;
-                while (this.next < this.blocks.Count)
+                while (next < this.blocks.Count)
                 {
-                    ReportBlock block = this.blocks[this.next];
+                    ReportBlock block = this.blocks[next];
                     if (block.NewPage)
                     {
-                        this.next++;
+                        next++;
                         if (any)
                             break;
                         continue;
@@ -266,26 +291,52 @@ namespace NineRays.Reporting.Components
                         height = block.Image.Height * scale;
                         if (any && y + height > area.Bottom)
                             break;
-                        e.Graphics.DrawImage(block.Image, area.Left, y, block.Image.Width * scale, height);
+                        if (paint)
+                            g.DrawImage(block.Image, area.Left, y, block.Image.Width * scale, height);
                     }
                     else
                     {
                         Font rowFont = block.Bold ? bold : font;
-                        height = rowFont.GetHeight(e.Graphics) + 2;
+                        height = rowFont.GetHeight(100f) + 2;
                         if (any && y + height > area.Bottom)
                             break;
-                        int count = Math.Max(1, block.Cells.Length);
-                        float width = area.Width / (float)count;
-                        StringFormat format = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter };
-                        for (int i = 0; i < block.Cells.Length; i++)
-                            e.Graphics.DrawString(block.Cells[i], rowFont, Brushes.Black, new RectangleF(area.Left + i * width, y, width, height), format);
+                        float width = area.Width / (float)Math.Max(1, block.Cells.Length);
+                        if (paint)
+                            for (int i = 0; i < block.Cells.Length; i++)
+                                g.DrawString(block.Cells[i], rowFont, Brushes.Black, new RectangleF(area.Left + i * width, y, width, height), format);
                     }
                     y += height + 2;
                     any = true;
-                    this.next++;
+                    next++;
                 }
             }
-            e.HasMorePages = this.next < this.blocks.Count;
+            return next;
+        }
+    }
+
+    /// <summary>Prints the pages of a report layout.</summary>
+    internal sealed class ReportPrintDocument : PrintDocument
+    {
+        private readonly ReportLayout layout;
+        private int page;
+
+        public ReportPrintDocument(ReportLayout layout)
+        {
+            this.layout = layout;
+        }
+
+        protected override void OnBeginPrint(PrintEventArgs e)
+        {
+            base.OnBeginPrint(e);
+            this.page = 0;
+        }
+
+        protected override void OnPrintPage(PrintPageEventArgs e)
+        {
+            base.OnPrintPage(e);
+            // Printer graphics work in hundredths of an inch, like the layout.
+            this.layout.DrawPage(e.Graphics, e.MarginBounds, this.page++);
+            e.HasMorePages = this.page < this.layout.PageCount;
         }
     }
 }

@@ -51,10 +51,10 @@ namespace PlantServer
 			RemotingServices.Marshal(new FarmDatabaseService(data), FarmAgentSettings.FARM_DATABASE_URI);
 			RemotingServices.Marshal(new OverviewService(data), FarmAgentSettings.OVERVIEW_DATABASE_URI);
 
-			FarmAgent agent = new FarmAgent(agentPort);
-			agent.List(data.Server(plantPcId, Loopback, plantPort, SERVER_TYPE.PDB_SERVER));
-			agent.List(data.Server(masterPcId, Loopback, farmPort, SERVER_TYPE.MASTER_PDB_SERVER));
-			agent.List(data.FarmDatabase(Loopback, farmPort));
+			FarmAgentService agent = new FarmAgentService(agentPort);
+			agent.List(FarmAgentService.PlantServer(data, plantPcId, Loopback, plantPort, SERVER_TYPE.PDB_SERVER));
+			agent.List(FarmAgentService.PlantServer(data, masterPcId, Loopback, farmPort, SERVER_TYPE.MASTER_PDB_SERVER));
+			agent.List(FarmAgentService.FarmDatabase(data, Loopback, farmPort));
 			agent.Start();
 
 			Console.WriteLine("Farm agent on " + Loopback + ":" + agentPort + ", plant server on " + plantPort + ", master and farm database on " + farmPort + ". Ctrl+C ends.");

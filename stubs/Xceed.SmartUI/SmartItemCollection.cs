@@ -98,6 +98,8 @@ namespace Xceed.SmartUI
         {
             foreach (SmartItem item in items)
             {
+                if (item == null)
+                    continue;
                 this.Attach(item);
                 this.list.Add(item);
             }

@@ -62,13 +62,24 @@ namespace ObdeNix.Tests
         [Fact]
         public void LoadSetupReportsFalseWhenTheDatabaseCannotBeReached()
         {
+            useUnreachableDatabase();
             Assert.False(SystemSettingsHolder.Instance.LoadSetup());
         }
 
         [Fact]
         public void EmptyDatabaseReportsFalseWhenTheDatabaseCannotBeReached()
         {
+            useUnreachableDatabase();
             Assert.False(Converter.Instance.EmptyDatabase());
+        }
+
+        /// <summary>
+        /// Points the connection (read once, when it is first used) at a port where nothing
+        /// listens, so opening it fails at once.
+        /// </summary>
+        private static void useUnreachableDatabase()
+        {
+            File.WriteAllText(settingFile, "LOCATION:127.0.0.1,1\r\nDATABASE:overview;Connect Timeout=1\r\n");
         }
     }
 }

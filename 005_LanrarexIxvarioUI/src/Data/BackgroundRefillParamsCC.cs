@@ -426,7 +426,7 @@ namespace Lanrarex.Ixvario.UI.Data
 						}
 						if (grid.gridControl1.Columns["Time"] != null)
 						{
-							grid.gridControl1.Columns["Time"].CellEditor = new Lanrarex.Ixvario.UI.Grid.TimeCellEditor() as ICellEditor;
+							grid.gridControl1.Columns["Time"].CellEditor = new TimeCellEditor() as ICellEditor;
 							grid.gridControl1.Columns["Time"].CellViewer = new Lanrarex.Ixvario.UI.Grid.DateTimeViewer(DATE_TIME_VIEWER_FORMAT.hhmmssTT) as ICellViewer;
 						}
 

@@ -486,7 +486,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                         null, modifyEntity, new object[] { e.NewValue });
 
                     Result r = new Result();
-                    r.setResult(true, (BE)modifyEntity);
+                    r.setResult(true, modifyEntity);
                     Result newR = coh.updateMixsilo(r);
                     if (newR != null && newR.Succeed && newR.EntityObject is MP_Mixsilo)
                     {

@@ -821,7 +821,7 @@ namespace Lanrarex.Ixvario.UI.Data
                         // LogGroup is hidden again after the saved layout is applied, in case that
                         // layout made it visible.
                         grid1._SetColumnVisible("LogGroup", false);
-                        grid1._SetColumnTag("LogGroup", COLUMN_TAG.LOGGROUP);
+                        grid1._SetColumnTag("LogGroup", Grid.COLUMN_TAG.LOGGROUP);
 					    grid1._endInit();
 
                         grid1._RefreshGrid();

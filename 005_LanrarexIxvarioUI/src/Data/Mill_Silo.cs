@@ -14,6 +14,7 @@ using Xceed.Grid.Editors;
 using Xceed.Utils;
 
 using Clipboard = System.Windows.Forms.Clipboard;
+using BE = System.Object;
 
 using Lanrarex.Ixvario.UI.Util;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;

@@ -11,6 +11,7 @@ namespace Lanrarex.Ixvario.UI.Data
 	using System.Reflection;
 
 	using Lanrarex.Ixvario.PDBServer.BusinessEntities;
+	using Pen = Lanrarex.Ixvario.PDBServer.BusinessEntities.Pen;
 	using Lanrarex.Ixvario.UI.Util;
 	using Lanrarex.Ixvario.UI.Grid;
 	using Lanrarex.Ixvario.UI.Dialog;

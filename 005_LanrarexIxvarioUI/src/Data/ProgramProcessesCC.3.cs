@@ -206,6 +206,59 @@ namespace Lanrarex.Ixvario.UI.Data
       
  
         /// <summary>
+        /// Puts an empty line at stepNo: the lines from stepNo on move one step down and the last
+        /// line drops out. Every step keeps its own line Id, so the server updates the rows it
+        /// has.
+        /// </summary>
+        private ProgramProcess insertProgramLine(ProgramProcess programProcess, int stepNo)
+        {
+            int lastStep = programProcess.ProgramLineHT.Count;
+            for (int i = lastStep; i > stepNo; i--)
+            {
+                moveProgramLine(programProcess, i - 1, i);
+            }
+            setDefaultProgramLine(programProcess, stepNo);
+            return programProcess;
+        }
+
+        /// <summary>
+        /// Takes the line at stepNo out: the lines after it move one step up and the last step
+        /// gets an empty line.
+        /// </summary>
+        private ProgramProcess deleteProgramLine(ProgramProcess programProcess, int stepNo)
+        {
+            int lastStep = programProcess.ProgramLineHT.Count;
+            for (int i = stepNo; i < lastStep; i++)
+            {
+                moveProgramLine(programProcess, i + 1, i);
+            }
+            setDefaultProgramLine(programProcess, lastStep);
+            return programProcess;
+        }
+
+        private void moveProgramLine(ProgramProcess programProcess, int fromStep, int toStep)
+        {
+            ProgramLine moved = (ProgramLine)programProcess.ProgramLineHT[fromStep];
+            moved.Id = ((ProgramLine)programProcess.ProgramLineHT[toStep]).Id;
+            moved.StepNumber = toStep;
+            programProcess.ProgramLineHT[toStep] = moved;
+        }
+
+        /// <summary>
+        /// An empty line as the delete-process button makes them.
+        /// </summary>
+        private void setDefaultProgramLine(ProgramProcess programProcess, int stepNo)
+        {
+            DefaultProgramLine dpl = new DefaultProgramLine(stepNo, programProcess.ProgramProcessNumber);
+            dpl.TypeStr = "";
+            dpl.Type = ProgramLineType.Empty_Line;
+            dpl.IsActive = 1;
+            dpl.Id = ((ProgramLine)programProcess.ProgramLineHT[stepNo]).Id;
+            dpl.ScaleId = 1;
+            programProcess.ProgramLineHT[stepNo] = dpl;
+        }
+
+        /// <summary>
         /// Copies the lines and name of another process, chosen by number, into the current
         /// process, keeping the current process's own number.
         /// </summary>

@@ -343,7 +343,7 @@ namespace Lanrarex.Ixvario.UI.Data
 					((FeedDistribution)pl).DistributionForPensFromInclNo = ((MixIntake)entityHolder.M_ProgramProcess.ProgramLineHT[mixIntakeLine]).FirstPenInIntakeCalculation;
 					((FeedDistribution)pl).DistributionForPensToInclNo = ((MixIntake)entityHolder.M_ProgramProcess.ProgramLineHT[mixIntakeLine]).LastPenInIntakeCalcultion;
 					((FeedDistribution)pl).Mix = ((MixIntake)entityHolder.M_ProgramProcess.ProgramLineHT[mixIntakeLine]).Mixture;
-					((FeedDistribution)pl).FeedDistributionType = ((MixIntake)entityHolder.M_ProgramProcess.ProgramLineHT[mixIntakeLine]).IntakeMix;
+					((FeedDistribution)pl).FeedDistributionType = (FEED_DISTRIBUTION_TYPE)((MixIntake)entityHolder.M_ProgramProcess.ProgramLineHT[mixIntakeLine]).IntakeMix;
 				}
 				else if (pl is Mixing)
 				{

@@ -3,6 +3,8 @@ using System.Reflection;
 
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Lanrarex.Ixvario.UI.ProgramLines;
+using GoToAndDo = Lanrarex.Ixvario.PDBServer.BusinessEntities.GoToAndDo;
+using Strategy = Lanrarex.Ixvario.PDBServer.BusinessEntities.Strategy;
 using AdvParams = Xceed.UI.AdvParams;
 using CloseReason = Xceed.UI.DockPane.CloseReason;
 using Timer = System.Windows.Forms.Timer;

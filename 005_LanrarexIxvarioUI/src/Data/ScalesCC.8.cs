@@ -56,6 +56,120 @@ namespace Lanrarex.Ixvario.UI.Data {
         }
 
         /// <summary>
+        /// The property each text box of the panel edits, as setTextFields fills them. A path
+        /// with a dot names a property of a batch the scale holds.
+        /// </summary>
+        private static readonly Hashtable scaleTextFieldProperties = new Hashtable();
+
+        static ScalesCC()
+        {
+            scaleTextFieldProperties["txtMaximumTank"] = "MaxInTank";
+            scaleTextFieldProperties["txtMinTank"] = "MinInTank";
+            scaleTextFieldProperties["txtAlarmMin"] = "AlarmMin";
+            scaleTextFieldProperties["txtStopAgitator"] = "StopAgitator";
+            scaleTextFieldProperties["txtMinWeighingRateKg"] = "MinWeighingKg";
+            scaleTextFieldProperties["txtMinWeighingRateSek"] = "MinWeighingSec";
+            scaleTextFieldProperties["txtAnalogChangeFactor"] = "AnalogChangeFactor";
+            scaleTextFieldProperties["txtBalancingFactor"] = "FlowBalancing";
+            scaleTextFieldProperties["txtPulseLength"] = "FlowActive";
+            scaleTextFieldProperties["txtMaxDeviation"] = "FlowHysterese";
+            scaleTextFieldProperties["txtAfterflowBalancing"] = "AfterflowBalancing";
+            scaleTextFieldProperties["txtMillSetpoint"] = "OptimumMillPowerconsumption";
+            scaleTextFieldProperties["txtMaxDeviationMill"] = "MillPowerconsumptionHysterese";
+            scaleTextFieldProperties["txtMillBoostLimit"] = "MaxMillPowerconsumption";
+            scaleTextFieldProperties["txtComponentAnalogChangeFactor"] = "IntakeRateChangeFactor";
+            scaleTextFieldProperties["txtMillSetpoint_Mill"] = "OptimumMillPowerconsumption";
+            scaleTextFieldProperties["txtActualMillPower_Mill"] = "ActualMillPowerConsumption";
+            scaleTextFieldProperties["txtMaxDeviationMill_Mill"] = "MillPowerconsumptionHysterese";
+            scaleTextFieldProperties["txtMillBoostLimit_Mill"] = "MaxMillPowerconsumption";
+            scaleTextFieldProperties["txtComponentAnalogIntakeSpeed_Mill"] = "AnalogComponentIntakeSpeedInProcent";
+            scaleTextFieldProperties["txtComponentAnalogChangeFactor_Mill"] = "IntakeRateChangeFactor";
+            scaleTextFieldProperties["txtPumpDelayStart"] = "PumpStartDelay";
+            scaleTextFieldProperties["txtPumpDelayStop"] = "PumpStopDelay";
+            scaleTextFieldProperties["txtName"] = "Name";
+            scaleTextFieldProperties["txtName_Mill"] = "Name";
+            scaleTextFieldProperties["txtLMMaxIndicationTime"] = "MaxIndicationTime";
+            scaleTextFieldProperties["txtLMMaxInScale"] = "MaxInScale";
+            scaleTextFieldProperties["txtLMMaxIntake"] = "MaxIntake";
+            scaleTextFieldProperties["txtLMScalePostRinseTime"] = "ScalePostRinseTime";
+            scaleTextFieldProperties["txtLMScalePostTransferPauseTime"] = "ScalePostTransferPauseTime";
+            scaleTextFieldProperties["txtLMScalePreRinseTime"] = "ScalePreRinseTime";
+            scaleTextFieldProperties["txtLMScaleRinseFlowRateGPerSec"] = "ScaleRinseFlowRateGPerSec";
+            scaleTextFieldProperties["txtLMTankPostRinseTime"] = "TankPostRinseTime";
+            scaleTextFieldProperties["txtLMTankPostTransferPauseTime"] = "TankPostTransferPauseTime";
+            scaleTextFieldProperties["txtLMTankPreRinseTime"] = "TankPreRinseTime";
+            scaleTextFieldProperties["txtLMTankRinseFlowRateGPerSec"] = "TankRinseFlowRateGPerSec";
+            scaleTextFieldProperties["txtLMMaxInTank"] = "MaxInTank";
+            scaleTextFieldProperties["txtMaximumTankMill"] = "MaxInTank";
+            scaleTextFieldProperties["txtMinTankMill"] = "MinInTank";
+            scaleTextFieldProperties["txtOutletIdMill"] = "OutletId";
+            scaleTextFieldProperties["txtMillTankEmptyAtKgMill"] = "MillTankEmptyAtKg";
+            scaleTextFieldProperties["txtTankPostTransferPauseTimeMill"] = "TankPostTransferPauseTime";
+            scaleTextFieldProperties["txtMaxIntakeMill"] = "MaxIntake";
+            scaleTextFieldProperties["txtMaxTimeForEmptyingTankMin"] = "MaxTimeForEmptyingTankMin";
+            scaleTextFieldProperties["txtMinWeighingKg"] = "MinWeighingKg";
+            scaleTextFieldProperties["txtMinWeighingSec"] = "MinWeighingSec";
+            scaleTextFieldProperties["txtDFMaxInTank"] = "MaxInTank";
+            scaleTextFieldProperties["txtDFTankEmptyAtKg"] = "DryfeedTankEmptyAtKg";
+            scaleTextFieldProperties["txtDFPostIntakePauseTime"] = "ScalePostIntakePauseTime";
+            scaleTextFieldProperties["txtDFMaxIndicationTime"] = "MaxIndicationTime";
+            scaleTextFieldProperties["txtSubcontainerEmptyingTime"] = "ExtraEmptyingSubcontainerTimeInSec";
+            scaleTextFieldProperties["txtDFSubcontainerOrderId1"] = "OrderIdDeliveryPlantOneBufferContainer";
+            scaleTextFieldProperties["txtDFSubcontainerOrderId2"] = "OrderIdDeliveryPlantTwoBufferContainer";
+            scaleTextFieldProperties["txtDFMixNo"] = "ActualContentBatch.FK_ifMix_ID";
+            scaleTextFieldProperties["txtDFBatchNo"] = "ActualContentBatch.BatchNo";
+            scaleTextFieldProperties["txtDFSubcontainerBatch1"] = "ScaleContainerBatch.BatchNo";
+            scaleTextFieldProperties["txtDFSubcontainerActualAmount1"] = "ScaleContainerBatch.Amount";
+            scaleTextFieldProperties["txtDFSubcontainerBatch2"] = "TankContainerBatch.BatchNo";
+            scaleTextFieldProperties["txtDFSubcontainerActualAmount2"] = "TankContainerBatch.Amount";
+            scaleTextFieldProperties["txtDFDeliveryPlantName1"] = "Name";
+            scaleTextFieldProperties["txtDFDeliveryPlantName2"] = "Name";
+            scaleTextFieldProperties["txtDFDeliveryPlantSpeedInDiscPrMin1"] = "SpeedInDiscPrMin";
+            scaleTextFieldProperties["txtDFDeliveryPlantSpeedInDiscPrMin2"] = "SpeedInDiscPrMin";
+            scaleTextFieldProperties["txtDFDeliveryPlantMinimumSpeedInSec1"] = "MinimumSpeedInSec";
+            scaleTextFieldProperties["txtDFDeliveryPlantMinimumSpeedInSec2"] = "MinimumSpeedInSec";
+            scaleTextFieldProperties["txtDFDeliveryPlantMinimumSpeedInDiscs1"] = "MinimumSpeedInDisc";
+            scaleTextFieldProperties["txtDFDeliveryPlantMinimumSpeedInDiscs2"] = "MinimumSpeedInDisc";
+        }
+
+        /// <summary>
+        /// Sends the value of an edited text box. The box's property is set on the selected scale,
+        /// on the mill scale (txtName_Mill, the second scale in the list), on delivery plant 1 or
+        /// 2 (txtDFDeliveryPlant...1/2) or on a batch of the scale; the text is converted to the
+        /// property's type. Rejected values are rolled back by textChangeHelper.
+        /// </summary>
+        private void validateTextFields(object sender, KeyEventArgs keyEventArgs, CancelEventArgs cancelEventArgs)
+        {
+            string name = ((Control)sender).Name;
+            string propertyName = (string)scaleTextFieldProperties[name];
+            if (propertyName == null)
+                return;
+
+            object objectToChange = entityHolder.M_Scale;
+            EntityType entityType = EntityType.Scaletype;
+            if (name == txtName_Mill.Name)
+            {
+                objectToChange = entityHolder.M_ScaleList.List[1];
+            }
+            else if (name.StartsWith("txtDFDeliveryPlant"))
+            {
+                objectToChange = entityHolder.DeliveryPlants[name.EndsWith("1") ? 1 : 2];
+                entityType = EntityType.DELIVERY_PLANT;
+            }
+            else if (propertyName.IndexOf('.') > 0)
+            {
+                objectToChange = objectToChange.GetType().GetProperty(propertyName.Substring(0, propertyName.IndexOf('.'))).GetValue(objectToChange, null);
+                propertyName = propertyName.Substring(propertyName.IndexOf('.') + 1);
+                entityType = EntityType.BATCH;
+            }
+
+            Type propertyType = objectToChange.GetType().GetProperty(propertyName).PropertyType;
+            object propertyVal = Convert.ChangeType(((AdvTextBox)sender).Text, propertyType);
+            textChangeHelper(objectToChange, entityType, propertyName, propertyVal, sender, keyEventArgs, cancelEventArgs);
+            globalTextChanged = false;
+        }
+
+        /// <summary>
         /// Refills scaleNoList with one entry per active scale and binds it to both scale
         /// selectors. It then preselects the entry that matches the tab that was active on the
         /// start form. A count of -1 means no scale information, and the selectors are left

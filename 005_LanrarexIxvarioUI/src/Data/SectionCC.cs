@@ -3465,7 +3465,7 @@ namespace Lanrarex.Ixvario.UI.Data
         /// </summary>
         private void Instance_commitAnyActiveControlEvent(COMMIT_ANY_ACTIVE_CONTROL_TYPE type)
         {
-            if (type == COMMIT_ANY_ACTIVE_CONTROL_TYPE.YES_COMMIT_ANY_ACTIVE_CONTROL && this.ActiveControl != null && this.ActiveControl is AdvTextBox)
+            if (type == COMMIT_ANY_ACTIVE_CONTROL_TYPE.SECTION && this.ActiveControl != null && this.ActiveControl is AdvTextBox)
             {
                 // The textbox is left - force commit
                 validateTextBox(this.ActiveControl, null, null);

@@ -155,7 +155,7 @@ namespace Lanrarex.Ixvario.UI.Data {
 								if ((ALARM_EVENT) ((CellRow) dataRow).Cells["Type"].Value == ALARM_EVENT.EVENT && 
 								    (ALARMS_EVENTS_MESSAGE) ((CellRow) dataRow).Cells["AlarmEvents"].Value == ALARMS_EVENTS_MESSAGE.UPDATE_COMMAND) {
 									
-									((CellRow) dataRow).Cells["AlarmEvents"].CellViewer = new V_EventTypeViewer(coh.getNamesForCommands(), coh.getEnumText("UPDATED"));
+									((CellRow) dataRow).Cells["AlarmEvents"].CellViewer = new V_EventTypeViewer(getNamesForCommands(), coh.getEnumText("UPDATED"));
 								} else {
 									addViewerForEnumToCell(ALARMS_EVENTS_MESSAGE.UPDATE_COMMAND, (DataCell) ((CellRow) dataRow).Cells["AlarmEvents"]);
 								}

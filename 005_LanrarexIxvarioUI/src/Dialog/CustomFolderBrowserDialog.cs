@@ -402,7 +402,7 @@ namespace Lanrarex.Ixvario.UI.Dialog
 			{
 				this.DialogResult = DialogResult.Ignore;
 				this.noError = false;
-				MessageBox.Show(coh.getConstText(CLIENT_LANGUAGE.LC_NO_PATH_INPUT,coh.getUser().Language),
+				MessageBox.Show(coh.getConstText(PDBServer.BusinessEntities.CLIENT_LANGUAGE.LC_NO_PATH_INPUT,coh.getUser().Language),
 					"",MessageBoxButtons.OK,MessageBoxIcon.Error);
 				return;
 			}

@@ -733,11 +733,11 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase
 				FarmMain.Instance.UI_timer_is_running = true;
 				this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 				
-				FilterParameters fpCond = FarmDatabaseHeaderUtil.Instance.createParam(farmDatabaseHeader1, FARM_DB_RESULT.COMPONENTDATA);
+				FilterParameters fpCond = FarmDatabaseHeaderUtil.Instance.createParam(farmDatabaseHeader1, FARM_DB_RESULT.SUM_USAGE_FOR_COMPONENTS);
 
 				if (fpCond != null)
 				{
-					FarmDatabaseResult farmDatabaseResult = FarmDatabaseCommunicator.Instance.getData(fpCond, FARM_DB_RESULT.COMPONENTDATA); ;
+					FarmDatabaseResult farmDatabaseResult = FarmDatabaseCommunicator.Instance.getData(fpCond, FARM_DB_RESULT.SUM_USAGE_FOR_COMPONENTS); ;
 
 					if (farmDatabaseResult != null)
 					{

@@ -556,11 +556,11 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase
 				// together with the wait cursor.
 				FarmMain.Instance.UI_timer_is_running=true;
 				this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-				FilterParameters parameter = FarmDatabaseHeaderUtil.Instance.createParam(farmDatabaseHeader1,FARM_DB_RESULT.ConsumptionOfNutrition);
+				FilterParameters parameter = FarmDatabaseHeaderUtil.Instance.createParam(farmDatabaseHeader1,FARM_DB_RESULT.SUM_ANALYSE_VALUES);
 
 				if(parameter != null)
 				{
-					FarmDatabaseResult fdr = FarmDatabaseCommunicator.Instance.getData(parameter,FARM_DB_RESULT.ConsumptionOfNutrition);
+					FarmDatabaseResult fdr = FarmDatabaseCommunicator.Instance.getData(parameter,FARM_DB_RESULT.SUM_ANALYSE_VALUES);
 					if(fdr!=null)
 					{
 						// An empty result is still bound, so the grid and chart are cleared to

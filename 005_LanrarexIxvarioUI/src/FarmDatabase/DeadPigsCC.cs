@@ -583,10 +583,10 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase
 				FarmMain.Instance.UI_timer_is_running = true;
 				Cursor = Cursors.WaitCursor;
 				// Null parameters mean the header input was rejected, and nothing is fetched.
-				FilterParameters paramAL = FarmDatabaseHeaderUtil.Instance.createParam(farmDatabaseHeader1, FARM_DB_RESULT.CONSUMPTIONDATA);
+				FilterParameters paramAL = FarmDatabaseHeaderUtil.Instance.createParam(farmDatabaseHeader1, FARM_DB_RESULT.DEAD_PIGS);
 				if( paramAL != null)
 				{
-					FarmDatabaseResult tempResult = FarmDatabaseCommunicator.Instance.getData(paramAL,FARM_DB_RESULT.CONSUMPTIONDATA) as FarmDatabaseResult;
+					FarmDatabaseResult tempResult = FarmDatabaseCommunicator.Instance.getData(paramAL,FARM_DB_RESULT.DEAD_PIGS) as FarmDatabaseResult;
 					if (tempResult != null) 
 					{
 						this.result = tempResult;					

@@ -262,9 +262,9 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase {
                 if (farmDatabaseHeader1.nuPenTo.Value != 0) topen = decimal.ToInt32(farmDatabaseHeader1.nuPenTo.Value);
 
                 if (farmDatabaseHeader1.chTotalSumOrPigSum.Checked) {
-                    sumby = RESULT_SUM_BY.TOTAL;
+                    sumby = RESULT_SUM_BY.SUM_BY_PEN;
                 } else {
-                    sumby = RESULT_SUM_BY.AV_PIG;
+                    sumby = RESULT_SUM_BY.SUM_BY_PIG;
                 }
 
                 // The checks run in this order, so a later checked button wins. If none is
@@ -278,9 +278,9 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase {
 
                 var ok = true;
                 switch (type) {
-                    // A COMPONENT_ID result needs at least one batch number selected. Without one,
-                    // a message text looked up by its numeric id in the user's language is shown.
-                    case FARM_DB_RESULT.COMPONENT_ID:
+                    // A batch period needs at least one batch number selected. Without one, a
+                    // message text looked up by its numeric id in the user's language is shown.
+                    case FARM_DB_RESULT.COMPONENTBATCH_PERIOD:
                         if (fateBatchIds.Count == 0) {
                             ok = false;
                             param = null;
@@ -288,26 +288,14 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase {
                             MessageBox.Show(str, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         break;
-                    // A BATCH_NO result needs at least one component selected.
-                    case FARM_DB_RESULT.BATCH_NO:
+                    // A group period needs at least one component selected.
+                    case FARM_DB_RESULT.GROUP_PERIOD:
                         if (loadFromIds.Count == 0) {
                             ok = false;
                             param = null;
                             var str = ClientObjectHolder.Instance.getConstText((PDBServer.BusinessEntities.CLIENT_LANGUAGE)785, ClientObjectHolder.Instance.getUser().Language);
                             MessageBox.Show(str, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
-                        break;
-                    case FARM_DB_RESULT.RESULT_PER_SOW:
-                        break;
-                    case FARM_DB_RESULT.PERIOD_ANALYSIS:
-                        break;
-                    case FARM_DB_RESULT.GROWTH_CURVES:
-                        break;
-                    case FARM_DB_RESULT.GILTS_AND_SOWS_SPECIFIED:
-                        break;
-                    case FARM_DB_RESULT.ALL_FARMS_PERIOD_ANALYSIS:
-                        break;
-                    case FARM_DB_RESULT.ALL_FARMS_PERIOD_ANALYSIS_PER_AFM:
                         break;
                 }
 

@@ -415,7 +415,7 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase
 				}
 
 				// build one parameter class and one query type - this will be sufficient for all the report extractions
-				FarmDatabaseResult fdResult = getResultForCC(FARM_DB_RESULT._GRP_RESULT);
+				FarmDatabaseResult fdResult = getResultForCC(FARM_DB_RESULT.GROUP_REPORT_TOTALS);
 				if(fdResult != null)
 				{
 					// Each group total is written to the console only. This output does not affect
@@ -445,7 +445,7 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase
 						switch(nCheckedIndex)
 						{
 							case 0:
-								farmDatabaseResult = this.getResultForCC(FARM_DB_RESULT._ComsumptionOfComponent);
+								farmDatabaseResult = this.getResultForCC(FARM_DB_RESULT.SUM_USAGE_FOR_COMPONENTS);
 								if(farmDatabaseResult !=  null)
 								{
 									ConsumptionOfComponentCC ccc = new ConsumptionOfComponentCC();
@@ -458,7 +458,7 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase
 								}
 								break;
 							case 1:
-								farmDatabaseResult = this.getResultForCC(FARM_DB_RESULT._ConsumptionOfNutrient);
+								farmDatabaseResult = this.getResultForCC(FARM_DB_RESULT.SUM_ANALYSE_VALUES);
 								if(farmDatabaseResult !=  null)
 								{
 									ConsumptionOfNutrientCC cn = new ConsumptionOfNutrientCC();
@@ -470,7 +470,7 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase
 								}
 								break;
 							case 2:
-								farmDatabaseResult = this.getResultForCC(FARM_DB_RESULT._ConsumptionOfMixes);
+								farmDatabaseResult = this.getResultForCC(FARM_DB_RESULT.SUM_USAGE_MIXES);
 								if(farmDatabaseResult !=  null)
 								{
 									ConsumptionOfMixesCC cm = new ConsumptionOfMixesCC();
@@ -483,7 +483,7 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase
 								}
 								break;
 							case 3:
-								farmDatabaseResult = this.getResultForCC(FARM_DB_RESULT._ConsumptionOfMixesTime);
+								farmDatabaseResult = this.getResultForCC(FARM_DB_RESULT.USAGE_MIXES_OVER_TIME);
 								if(farmDatabaseResult !=  null)
 								{
 									ConsumptionOfMixesTimeCC cmt = new ConsumptionOfMixesTimeCC();
@@ -496,7 +496,7 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase
 								}
 								break;
 							case 4:
-								farmDatabaseResult = this.getResultForCC(FARM_DB_RESULT._GroupPeriod);
+								farmDatabaseResult = this.getResultForCC(FARM_DB_RESULT.GROUP_PERIOD);
 								if(farmDatabaseResult !=  null)
 								{
 									GroupPeriodCC gpc = new GroupPeriodCC();
@@ -509,7 +509,7 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase
 								}
 								break;
 							case 5:
-								farmDatabaseResult = this.getResultForCC(FARM_DB_RESULT._DeadPigs);
+								farmDatabaseResult = this.getResultForCC(FARM_DB_RESULT.DEAD_PIGS);
 								if(farmDatabaseResult !=  null)
 								{
 									DeadPigsCC dpc = new DeadPigsCC();
@@ -521,7 +521,7 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase
 								}
 								break;
 							case 6:
-								farmDatabaseResult = this.getResultForCC(FARM_DB_RESULT._ComsumptionOfComponentTime);
+								farmDatabaseResult = this.getResultForCC(FARM_DB_RESULT.USAGE_COMPONENT_OVER_TIME);
 								if(farmDatabaseResult !=  null)
 								{
 									ConsumptionOfComponentTimeCC ComsumptionOfComponentTimeCC = new ConsumptionOfComponentTimeCC();
@@ -539,7 +539,7 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase
 						{
 							// Get data to the printing document							
 							GridControl gc = null;
-							Chart chart = null;
+							SoftwareFX.ChartFX.Chart chart = null;
 							FarmDatabaseHeader fdh = null; // not used for now
 
 							ArrayList bottomInfo = new ArrayList();

@@ -476,7 +476,7 @@ namespace Lanrarex.Ixvario.UI.OverviewDB
             // Only a null result is acted on here. A null result means the connection is lost, so
             // a message is shown and the parent form is closed. The parent must be a Form, or the
             // cast throws.
-            FarmOverviewSearch results =  OverviewDatabaseCommunicator.Instance.getResults(searchParams);
+            FarmOverviewResult results =  OverviewDatabaseCommunicator.Instance.getResults(searchParams);
             if (results == null)
             {
                 // Concatenating with "" turns a missing language entry (null) into "", so the

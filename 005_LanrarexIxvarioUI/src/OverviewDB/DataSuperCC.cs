@@ -824,7 +824,7 @@ namespace Lanrarex.Ixvario.UI.OverviewDB
                             }
                             else if (valueList[k] is WrapperDayDeadResult)
                             {
-                                if ((DEAD_VIEW)this.comboDeadSort.SelectedValue == DEAD_VIEW.DEAD_PIGS_COUNT)
+                                if ((DEAD_VIEW)this.comboDeadSort.SelectedValue == DEAD_VIEW.SUM)
                                 {
                                     arSubresult.Add((double)((WrapperDayDeadResult)valueList[k]).SumDeadPigCount);
                                 }

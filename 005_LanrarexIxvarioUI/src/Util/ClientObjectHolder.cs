@@ -352,6 +352,21 @@ namespace Lanrarex.Ixvario.UI.Util
             return list;
         }
 
+        /// <summary>
+        /// As buildDictionaryEntryListWithEnums(Type), with each member's text taken from texts
+        /// (keyed by member name) instead of the constant texts.
+        /// </summary>
+        public ArrayList buildDictionaryEntryListWithEnums(Type enumType, Hashtable texts)
+        {
+            ArrayList list = new ArrayList();
+            foreach (string name in Enum.GetNames(enumType))
+            {
+                string text = texts != null ? texts[name] as string : null;
+                list.Add(new DictionaryEntry(Enum.Parse(enumType, name), text != null ? text : ""));
+            }
+            return list;
+        }
+
         #endregion
 
         #region Ventilation
@@ -498,6 +513,26 @@ namespace Lanrarex.Ixvario.UI.Util
         #endregion
 
         #region Server calls passed on unchanged
+
+        public Result insertSow(Lanrarex.Ixvario.PDBServer.BusinessEntities.Pen pen, string sowId)
+        {
+            return serverCommunicator.insertSow(pen, sowId);
+        }
+
+        public Result deleteSow(Sow newSow)
+        {
+            return serverCommunicator.deleteSow(newSow);
+        }
+
+        public Result updateRemoteScale(RemoteScale newRemoteScale)
+        {
+            return serverCommunicator.updateRemoteScale(newRemoteScale);
+        }
+
+        public Result updateSystemSetting(SystemSettings newSystemSetting)
+        {
+            return serverCommunicator.updateSystemSetting(newSystemSetting);
+        }
 
         public Result getCenterVersion(byte center)
         {

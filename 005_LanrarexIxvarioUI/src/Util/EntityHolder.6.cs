@@ -340,7 +340,7 @@ namespace Lanrarex.Ixvario.UI.Util
                     System.Collections.IList list = null;
                     if (entity is Scale) { listOwner = M_ScaleList; list = M_ScaleList.List; }
                     else if (entity is Silo) { listOwner = M_siloList_Adv; list = M_siloList_Adv; }
-                    else if (entity is Component) { listOwner = M_componentList_Adv; list = M_componentList_Adv; }
+                    else if (entity is Lanrarex.Ixvario.PDBServer.BusinessEntities.Component) { listOwner = M_componentList_Adv; list = M_componentList_Adv; }
                     else if (entity is LogOrder) { listOwner = M_LogOrderList_Adv; list = M_LogOrderList_Adv; }
                     else if (entity is LogProgramProcess) { listOwner = M_LogProgramProcessList; list = M_LogProgramProcessList; }
 

@@ -19,7 +19,7 @@ namespace Lanrarex.Ixvario.UI.Util
 	/// That means that(if the user has access to update) the operator has to decide, if he takes the undeleted dirty object with him into the database,
 	/// when commiting the current cc. Hence the question: "Do you want to apply updated data, when you press save"
 	/// </summary>	
-	public enum COMMIT_ANY_ACTIVE_CONTROL_TYPE {SECTION, MIX, CURVE, PROGRAMPROCESS, MANUAL_OPERATION, TARING_OF_SCALE, SCALE}; 
+	public enum COMMIT_ANY_ACTIVE_CONTROL_TYPE {SECTION, MIX, CURVE, PROGRAMPROCESS, MANUAL_OPERATION, TARING_OF_SCALE, SCALE, COMMIT}; 
 	
 	/// <summary>
 	/// Defines types of errors which can occur in Client-handling, along with Server-Communication.

@@ -10,28 +10,24 @@ namespace Master.Logic
 	public partial class Retreiver
 	{
 		/// <summary>
-		/// Body of the polling thread. It registers with the farm agent, loads the setup and the
-		/// events, and then fetches at once and after that each day at
-		/// SystemSettingsHolder.NextExecuteTime; InterruptRetreiver cuts the wait short.
+		/// Body of the polling thread. It registers with the farm agent and loads the events, then
+		/// fetches at once and after that each day at SystemSettingsHolder.NextExecuteTime;
+		/// InterruptRetreiver cuts the wait short.
 		/// </summary>
 		private void GetObjectsFromFarmDatabases()
 		{
 			SystemSettingsHolder settings = SystemSettingsHolder.Instance;
 			obdeNixOverviewHandler.init();
-			settings.LoadSetup();
 			settings.LoadEvents();
 			while (true)
 			{
 				try
 				{
+					// setExecuteClock can move NextExecuteTime during the wait, so it is read
+					// again every minute.
 					if (firstCallAchieved)
-					{
-						TimeSpan wait = settings.NextExecuteTime - DateTime.Now;
-						if (wait > TimeSpan.Zero)
-							Thread.Sleep(wait);
-						// Moves NextExecuteTime on to the next day.
-						settings.LoadSetup();
-					}
+						while (DateTime.Now < settings.NextExecuteTime)
+							Thread.Sleep(60000);
 				}
 				catch (ThreadInterruptedException)
 				{
@@ -46,6 +42,10 @@ namespace Master.Logic
 					logger.LogALineToFile(e.Message + e.StackTrace, true);
 				}
 				firstCallAchieved = true;
+				// The next round is at the stored time of day, or without a readable setup a day
+				// from now.
+				if (!settings.LoadSetup())
+					settings.NextExecuteTime = DateTime.Now.AddDays(1);
 			}
 		}
 
@@ -61,6 +61,9 @@ namespace Master.Logic
 			farmDatabases = obdeNixOverviewHandler.ServerCom.getFarmDatabases();
 			foreach (PDBServer farmDatabase in farmDatabases)
 			{
+				// This server registers as a farm database too, with no farms.
+				if (farmDatabase.FarmIds == null || farmDatabase.FarmIds.Count == 0)
+					continue;
 				string farmIds = "";
 				foreach (int farmId in farmDatabase.FarmIds)
 					farmIds += (farmIds == "" ? "" : ",") + farmId;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Lanrarex.Ixvario.UI.Data
 {
 	/// <summary>
-	/// The text box of the ObdeNix forms. A box whose Tag starts with "CLOSE_ON_ESC" raises
+	/// The text box of the ObdeNix forms (kept in CustomControlCL.dll with the grid). A box whose Tag starts with "CLOSE_ON_ESC" raises
 	/// closeFormEvent when Escape is pressed in it, so the dialog holding it can close itself.
 	/// </summary>
 	public class AdvTextBox : TextBox

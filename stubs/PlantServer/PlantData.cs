@@ -1,0 +1,378 @@
+// Stands in for the plant server's database: the plant's entities (001 BusinessEntities and the
+// 003 shared classes) held in memory, read at start from a plain text file whose head says how a
+// line reads. The services read and store entities here; nothing is written back to the file.
+using System;
+using System.Collections;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using FarmDatabase.SharedClasses;
+using Lanrarex.Ixvario.PDBServer.BusinessEntities;
+
+namespace PlantServer
+{
+	public class PlantData
+	{
+		private class Held
+		{
+			public object Entity;
+			public ArrayList Tags;
+		}
+
+		private static readonly Assembly[] assemblies = { typeof(UserData).Assembly, typeof(FarmDatabaseResult).Assembly };
+		private static readonly Regex header = new Regex(
+			@"^(?<type>[\w.+]+)(\((?<args>[^)]*)\))?(\s+@(?<tags>\S+))?" +
+			@"(\s+in\s+(?<ptype>[\w.+]+)(@(?<ptag>[^(\s]+))?\((?<pprop>\w+)=(?<pval>[^)]*)\)\.(?<member>\w+)(\[(?<key>\w+)\])?)?$");
+
+		/// <summary>The entities of the plant, in the order read or added.</summary>
+		private readonly ArrayList top = new ArrayList();
+		/// <summary>Every entity read, the ones inside another included, for "in" lines to find.</summary>
+		private readonly ArrayList read = new ArrayList();
+		/// <summary>Language name -> form name -> field name -> text.</summary>
+		private readonly Hashtable texts = new Hashtable();
+
+		public static PlantData Load(string path)
+		{
+			PlantData data = new PlantData();
+			string[] lines = File.ReadAllLines(path);
+			for (int i = 0; i < lines.Length; i++)
+			{
+				string line = lines[i].Trim();
+				if (line.Length == 0 || line.StartsWith("#"))
+					continue;
+				try
+				{
+					data.readLine(line);
+				}
+				catch (Exception e)
+				{
+					Exception cause = e is TargetInvocationException && e.InnerException != null ? e.InnerException : e;
+					throw new InvalidDataException(path + " line " + (i + 1) + ": " + cause.Message, cause);
+				}
+			}
+			return data;
+		}
+
+		private void readLine(string line)
+		{
+			string[] parts = line.Split('|');
+			string head = parts[0].Trim();
+			if (head == "Text")
+			{
+				setText(parts[1].Trim(), parts[2].Trim(), parts[3].Trim(), parts[4].Trim());
+				return;
+			}
+			Match m = header.Match(head);
+			if (!m.Success)
+				throw new FormatException("cannot read '" + head + "'");
+			object entity = create(findType(m.Groups["type"].Value), m.Groups["args"].Success ? m.Groups["args"].Value : null);
+			for (int i = 1; i < parts.Length; i++)
+				assign(entity, parts[i]);
+			Held held = new Held { Entity = entity, Tags = new ArrayList(m.Groups["tags"].Value.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries)) };
+			read.Add(held);
+			if (!m.Groups["ptype"].Success)
+			{
+				top.Add(held);
+				return;
+			}
+			Type parentType = findType(m.Groups["ptype"].Value);
+			string parentProperty = m.Groups["pprop"].Value;
+			object parent = null;
+			foreach (Held candidate in read)
+			{
+				if (candidate.Entity.GetType() == parentType && (!m.Groups["ptag"].Success || candidate.Tags.Contains(m.Groups["ptag"].Value))
+					&& Equals(Get(candidate.Entity, parentProperty), convert(m.Groups["pval"].Value, parentType.GetProperty(parentProperty).PropertyType)))
+					parent = candidate.Entity;
+			}
+			if (parent == null)
+				throw new InvalidDataException("no " + parentType.Name + " with " + parentProperty + "=" + m.Groups["pval"].Value + " above this line");
+			object member = Get(parent, m.Groups["member"].Value);
+			if (m.Groups["key"].Success)
+				((IDictionary)member)[Get(entity, m.Groups["key"].Value)] = entity;
+			else
+				((IList)member).Add(entity);
+		}
+
+		private static Type findType(string name)
+		{
+			foreach (Assembly assembly in assemblies)
+			{
+				foreach (Type type in assembly.GetTypes())
+				{
+					if (type.IsPublic || type.IsNestedPublic)
+					{
+						string fullName = type.FullName;
+						if (fullName == name || fullName.EndsWith("." + name))
+							return type;
+					}
+				}
+			}
+			throw new TypeLoadException("no entity type " + name);
+		}
+
+		/// <summary>
+		/// New entity: through the constructor whose parameters take the ';'-separated args, or the
+		/// parameterless one when there are none.
+		/// </summary>
+		private static object create(Type type, string args)
+		{
+			if (args == null)
+				return Activator.CreateInstance(type);
+			string[] values = args.Trim().Length == 0 ? new string[0] : args.Split(';');
+			foreach (ConstructorInfo ctor in type.GetConstructors())
+			{
+				ParameterInfo[] parameters = ctor.GetParameters();
+				if (parameters.Length != values.Length)
+					continue;
+				object[] arguments = new object[values.Length];
+				try
+				{
+					for (int i = 0; i < values.Length; i++)
+						arguments[i] = convert(values[i], parameters[i].ParameterType);
+				}
+				catch (Exception)
+				{
+					continue;
+				}
+				return ctor.Invoke(arguments);
+			}
+			throw new MissingMethodException(type.Name + " has no constructor taking (" + args + ")");
+		}
+
+		/// <summary>
+		/// "Property=value" through the entity's setter; "A.B=value" sets B of the object in A; "P_*=value"
+		/// sets every property whose name starts with "P_".
+		/// </summary>
+		private static void assign(object entity, string assignment)
+		{
+			int eq = assignment.IndexOf('=');
+			if (eq < 0)
+				throw new FormatException("'" + assignment.Trim() + "' is not Property=value");
+			string name = assignment.Substring(0, eq).Trim();
+			string value = assignment.Substring(eq + 1).Trim();
+			if (name.EndsWith("*"))
+			{
+				string prefix = name.TrimEnd('*');
+				foreach (PropertyInfo property in entity.GetType().GetProperties())
+				{
+					if (property.Name.StartsWith(prefix) && property.CanWrite)
+						property.SetValue(entity, convert(value, property.PropertyType), null);
+				}
+				return;
+			}
+			string[] path = name.Split('.');
+			object target = entity;
+			for (int i = 0; i < path.Length - 1; i++)
+				target = Get(target, path[i]);
+			PropertyInfo last = target.GetType().GetProperty(path[path.Length - 1]);
+			if (last == null)
+				throw new MissingMemberException(target.GetType().Name + " has no property " + path[path.Length - 1]);
+			last.SetValue(target, convert(value, last.PropertyType), null);
+		}
+
+		/// <summary>
+		/// A value as written in the file; dates are yyyy-MM-dd[ HH:mm], or today, today-N, today+N (days).
+		/// </summary>
+		private static object convert(string text, Type type)
+		{
+			text = text.Trim();
+			if (type == typeof(string))
+				return text;
+			if (type.IsEnum)
+				return Enum.Parse(type, text);
+			if (type == typeof(DateTime))
+			{
+				if (text.StartsWith("today"))
+					return DateTime.Today.AddDays(text.Length > 5 ? int.Parse(text.Substring(5), CultureInfo.InvariantCulture) : 0);
+				return DateTime.Parse(text, CultureInfo.InvariantCulture);
+			}
+			if (type == typeof(char))
+				return text.Length > 0 ? text[0] : ' ';
+			return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+		}
+
+		public static object Get(object entity, string property)
+		{
+			PropertyInfo info = entity.GetType().GetProperty(property);
+			if (info == null)
+				throw new MissingMemberException(entity.GetType().Name + " has no property " + property);
+			return info.GetValue(entity, null);
+		}
+
+		private void setText(string language, string form, string field, string text)
+		{
+			lock (texts)
+			{
+				Hashtable forms = texts[language] as Hashtable;
+				if (forms == null)
+					texts[language] = forms = new Hashtable();
+				Hashtable fields = forms[form] as Hashtable;
+				if (fields == null)
+					forms[form] = fields = new Hashtable();
+				fields[field] = text;
+			}
+		}
+
+		/// <summary>The texts of every language; the caller gets a copy.</summary>
+		public Hashtable Texts()
+		{
+			lock (texts)
+			{
+				Hashtable copy = new Hashtable();
+				foreach (DictionaryEntry language in texts)
+				{
+					Hashtable forms = new Hashtable();
+					foreach (DictionaryEntry form in (Hashtable)language.Value)
+						forms[form.Key] = ((Hashtable)form.Value).Clone();
+					copy[language.Key] = forms;
+				}
+				return copy;
+			}
+		}
+
+		public void SetText(string language, string form, string field, string text)
+		{
+			setText(language, form, field, text);
+		}
+
+		/// <summary>Adds a language without texts; false when it is there already.</summary>
+		public bool AddLanguage(string language)
+		{
+			lock (texts)
+			{
+				if (texts.ContainsKey(language))
+					return false;
+				texts[language] = new Hashtable();
+				return true;
+			}
+		}
+
+		/// <summary>The held entities of exactly this type, in order.</summary>
+		public ArrayList Items(Type type)
+		{
+			return Items(type, null);
+		}
+
+		/// <summary>The held entities of exactly this type (any type when null) that carry the tag (any when null).</summary>
+		public ArrayList Items(Type type, string tag)
+		{
+			ArrayList items = new ArrayList();
+			lock (this)
+			{
+				foreach (Held held in top)
+				{
+					if ((type == null || held.Entity.GetType() == type) && (tag == null || held.Tags.Contains(tag)))
+						items.Add(held.Entity);
+				}
+			}
+			return items;
+		}
+
+		/// <summary>The first held entity of the type whose property equals value, or null.</summary>
+		public object Find(Type type, string property, object value)
+		{
+			foreach (object entity in Items(type))
+			{
+				if (Equals(Get(entity, property), value))
+					return entity;
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Stores the entity in place of the held one of its type with the same idProperty value
+		/// (keeping its tags), or adds it.
+		/// </summary>
+		public object Put(object entity, string idProperty)
+		{
+			object id = Get(entity, idProperty);
+			lock (this)
+			{
+				foreach (Held held in top)
+				{
+					if (held.Entity.GetType() == entity.GetType() && Equals(Get(held.Entity, idProperty), id))
+					{
+						held.Entity = entity;
+						return entity;
+					}
+				}
+				top.Add(new Held { Entity = entity, Tags = new ArrayList() });
+			}
+			return entity;
+		}
+
+		/// <summary>Drops the held entity of the entity's type with the same idProperty value.</summary>
+		public bool Remove(object entity, string idProperty)
+		{
+			object id = Get(entity, idProperty);
+			lock (this)
+			{
+				for (int i = 0; i < top.Count; i++)
+				{
+					Held held = (Held)top[i];
+					if (held.Entity.GetType() == entity.GetType() && Equals(Get(held.Entity, idProperty), id))
+					{
+						top.RemoveAt(i);
+						return true;
+					}
+				}
+			}
+			return false;
+		}
+
+		/// <summary>Puts items in place of the held entities of the type that carry the tag.</summary>
+		public void Replace(Type type, string tag, IEnumerable items)
+		{
+			lock (this)
+			{
+				for (int i = top.Count - 1; i >= 0; i--)
+				{
+					Held held = (Held)top[i];
+					if (held.Entity.GetType() == type && held.Tags.Contains(tag))
+						top.RemoveAt(i);
+				}
+				foreach (object item in items)
+					top.Add(new Held { Entity = item, Tags = new ArrayList { tag } });
+			}
+		}
+
+		/// <summary>The tags the held entity carries.</summary>
+		public ArrayList Tags(object entity)
+		{
+			lock (this)
+			{
+				foreach (Held held in top)
+				{
+					if (held.Entity == entity)
+						return new ArrayList(held.Tags);
+				}
+			}
+			return new ArrayList();
+		}
+
+		/// <summary>One more than the highest idProperty value held for the type (1 when none).</summary>
+		public int NextId(Type type, string idProperty)
+		{
+			int max = 0;
+			foreach (object entity in Items(type))
+				max = Math.Max(max, Convert.ToInt32(Get(entity, idProperty)));
+			return max + 1;
+		}
+
+		/// <summary>The names of the entity types held.</summary>
+		public ArrayList TypeNames()
+		{
+			ArrayList names = new ArrayList();
+			lock (this)
+			{
+				foreach (Held held in top)
+				{
+					if (!names.Contains(held.Entity.GetType().Name))
+						names.Add(held.Entity.GetType().Name);
+				}
+			}
+			return names;
+		}
+	}
+}

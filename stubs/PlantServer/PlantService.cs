@@ -1,0 +1,1583 @@
+// Stands in for the plant ("PDB") server's remote interface (ComInterfaces.IGuiServiceInterface at
+// gtcp://host:port/ClientTCP). It answers from the plant held in PlantData and stores what the
+// client sends there, telling every attached client through IGuiCallback.pushEntityChanged. What
+// the real server measures on or computes from the machines (weights, alarms, running clocks,
+// taring, backups) is not rebuilt: those calls answer with what is held, or the plainest valid
+// answer. detach() cannot tell its caller apart, so a callback is dropped when a push to it fails.
+using System;
+using System.Collections;
+using System.Threading;
+using ComInterfaces;
+using Lanrarex.Ixvario.PDBServer.BusinessEntities;
+
+namespace PlantServer
+{
+	public class PlantService : MarshalByRefObject, IGuiServiceInterface
+	{
+		private readonly PlantData data;
+		/// <summary>The process controller this server is; every callback names it.</summary>
+		private readonly int pcId;
+		private readonly ArrayList callbacks = new ArrayList();
+		private DateTime programClock = DateTime.Now;
+		private TimeSpan clockOffset = TimeSpan.Zero;
+		private OperationMode operationMode = OperationMode.AUTO;
+		private int setpoint;
+		/// <summary>The language the translator last opened for editing.</summary>
+		private string editLanguage = "";
+
+		public PlantService(PlantData data, int pcId)
+		{
+			this.data = data;
+			this.pcId = pcId;
+		}
+
+		public override object InitializeLifetimeService()
+		{
+			return null;
+		}
+
+		#region answers
+
+		private static Result ok(object entity)
+		{
+			Result result = new Result();
+			result.setResult(true, entity);
+			return result;
+		}
+
+		/// <summary>A success that carries nothing.</summary>
+		private static Result done()
+		{
+			Result result = new Result();
+			result.Succeed = true;
+			return result;
+		}
+
+		/// <summary>The entity, or a failed Result when nothing is held.</summary>
+		private static Result found(object entity)
+		{
+			return entity != null ? ok(entity) : new Result();
+		}
+
+		/// <summary>A new TList (an _Adv collection or a holder with a List) filled with items.</summary>
+		private static TList list<TList>(IEnumerable items) where TList : new()
+		{
+			TList list = new TList();
+			System.Reflection.PropertyInfo inner = typeof(TList).GetProperty("List", typeof(ArrayList));
+			IList target = inner != null ? (IList)inner.GetValue(list, null) : (IList)list;
+			foreach (object item in items)
+				target.Add(item);
+			return list;
+		}
+
+		private Result all<TList>(Type element) where TList : new()
+		{
+			return ok(list<TList>(data.Items(element)));
+		}
+
+		private ArrayList range(Type element, string idProperty, int from, int to)
+		{
+			ArrayList items = new ArrayList();
+			foreach (object entity in data.Items(element))
+			{
+				int id = Convert.ToInt32(PlantData.Get(entity, idProperty));
+				if (id >= from && id <= to)
+					items.Add(entity);
+			}
+			return items;
+		}
+
+		private object first(Type type)
+		{
+			ArrayList items = data.Items(type);
+			return items.Count > 0 ? items[0] : null;
+		}
+
+		/// <summary>Stores the entity and tells the attached clients.</summary>
+		private Result store(object entity, string idProperty, EntityType entityType)
+		{
+			if (entity == null)
+				return new Result();
+			data.Put(entity, idProperty);
+			push(entityType, entity, Status.UPDATED);
+			return ok(entity);
+		}
+
+		/// <summary>Puts a child into the table of its parent (found by parentId) and stores the parent.</summary>
+		private Result storeIn(object child, object childKey, Type parentType, string parentIdProperty, object parentId, string table, EntityType entityType)
+		{
+			object parent = data.Find(parentType, parentIdProperty, parentId);
+			if (parent == null)
+				return new Result();
+			((Hashtable)PlantData.Get(parent, table))[childKey] = child;
+			push(entityType, child, Status.UPDATED);
+			return ok(child);
+		}
+
+		/// <summary>
+		/// Tells every attached client of a change, on a pool thread so the caller's own call is not
+		/// held up by the callbacks.
+		/// </summary>
+		private void push(EntityType entityType, object entity, Status changeType)
+		{
+			foreach (IGuiCallback callback in attached())
+			{
+				IGuiCallback target = callback;
+				ThreadPool.QueueUserWorkItem(delegate
+				{
+					try
+					{
+						target.pushEntityChanged(entityType, entity, changeType, pcId);
+					}
+					catch (Exception)
+					{
+						lock (callbacks)
+							callbacks.Remove(target);
+					}
+				});
+			}
+		}
+
+		private ArrayList attached()
+		{
+			lock (callbacks)
+				return new ArrayList(callbacks);
+		}
+
+		#endregion
+
+		#region session
+
+		public void connectionCheck()
+		{
+		}
+
+		/// <summary>
+		/// The user whose name and password match, or a failed Result. A client built on other
+		/// business entities than this server is refused with VersionCompatibilityException.
+		/// </summary>
+		public Result login(ClientLogin clientLogin, string businessEntitiesDLLVersion)
+		{
+			string version = typeof(UserData).Assembly.GetName().Version.ToString();
+			if (businessEntitiesDLLVersion != version)
+				throw new VersionCompatibilityException("The client's business entities " + businessEntitiesDLLVersion + " do not match the server's " + version + ".", "login");
+			Result result = new Result(clientLogin);
+			foreach (UserData user in data.Items(typeof(UserData)))
+			{
+				if (user.IsActive == 1 && user.UserName == clientLogin.Username && user.UserPassword == clientLogin.Password)
+				{
+					clientLogin.UserId = user.UserId;
+					result.setResult(true, user);
+					return result;
+				}
+			}
+			return result;
+		}
+
+		public void attach(IGuiCallback callback)
+		{
+			lock (callbacks)
+				callbacks.Add(callback);
+		}
+
+		public void detach()
+		{
+		}
+
+		public void subscribeEntity(EntityType entity)
+		{
+		}
+
+		public void unSubscribeEntity(EntityType entity)
+		{
+		}
+
+		public void subscribeEntity(ArrayList entity)
+		{
+		}
+
+		public void unSubscribeEntity(ArrayList entity)
+		{
+		}
+
+		public void sendServerSession()
+		{
+		}
+
+		public void manualOperationKeepAlive(ClientLogin clientLogin)
+		{
+		}
+
+		public Result getServerVersionInfo()
+		{
+			return ok("PlantServer stand-in " + GetType().Assembly.GetName().Version);
+		}
+
+		public Result getProcessController(int processControllerIp)
+		{
+			return found(data.Find(typeof(ProcessController), "Id", processControllerIp));
+		}
+
+		public Result getAllProcessControllers()
+		{
+			return all<ProcessControllerList>(typeof(ProcessController));
+		}
+
+		#endregion
+
+		#region startup package
+
+		/// <summary>
+		/// The lists the client keeps (EntityHolder.setStartupPackage), and the I/O lists in one
+		/// Hashtable under their group keys ("all_io" holds every one).
+		/// </summary>
+		public ArrayList getStartupPackage(PLANT_TYPE type)
+		{
+			ArrayList package = new ArrayList();
+			package.Add(list<ComponentList_Adv>(data.Items(typeof(Component))));
+			package.Add(list<MP_MixsiloList_Adv>(data.Items(typeof(MP_Mixsilo))));
+			package.Add(list<CurveList>(data.Items(typeof(Curve))));
+			package.Add(list<FeedingValveGroupsList>(data.Items(typeof(FeedingValveGroups))));
+			package.Add(list<LogOrderList_Adv>(data.Items(typeof(LogOrder))));
+			package.Add(list<LogProgramProcessList_Adv>(data.Items(typeof(LogProgramProcess))));
+			package.Add(list<MixesList>(data.Items(typeof(Mixes))));
+			package.Add(list<PenList_Adv>(data.Items(typeof(Pen))));
+			package.Add(list<PipeList_Adv>(data.Items(typeof(Pipe))));
+			package.Add(list<ReferenceList_Adv>(data.Items(typeof(Reference))));
+			package.Add(list<SectionList>(data.Items(typeof(Section))));
+			package.Add(list<SiloList_Adv>(data.Items(typeof(Silo))));
+			package.Add(list<ProgramProcessList>(data.Items(typeof(ProgramProcess))));
+			package.Add(list<ScaleList>(data.Items(typeof(Scale))));
+			package.Add(list<ScaleSettingsList>(data.Items(typeof(ScaleSettings))));
+			package.Add(list<MP_OutletList_Adv>(data.Items(typeof(MP_Outlet))));
+			package.Add(list<DF_SectionSiloList_Adv>(data.Items(typeof(DF_SectionSilo))));
+			package.Add(list<DF_FeedhopperList_Adv>(data.Items(typeof(DF_Feedhopper))));
+			package.Add(list<BackgroundRefillParamsList_Adv>(data.Items(typeof(BackgroundRefillParams))));
+			package.Add(list<DF_DeliveryPlantOutletList_Adv>(data.Items(typeof(DF_DeliveryPlantOutlet))));
+			object setting = first(typeof(PlantDefinitionSetting));
+			if (setting != null)
+				package.Add(setting);
+			Hashtable io = new Hashtable();
+			io["all_io"] = list<ViewLogicPhysicIOsList_Adv>(data.Items(typeof(ViewLogicPhysicIOs)));
+			foreach (ViewLogicPhysicIOs entry in data.Items(typeof(ViewLogicPhysicIOs)))
+			{
+				foreach (string group in data.Tags(entry))
+				{
+					if (io[group] == null)
+						io[group] = list<ViewLogicPhysicIOsList_Adv>(data.Items(typeof(ViewLogicPhysicIOs), group));
+				}
+			}
+			package.Add(io);
+			return package;
+		}
+
+		public Result getPDBSummary()
+		{
+			PDBSummary summary = new PDBSummary();
+			summary.LocalTime = getActualTime();
+			summary.ProgramTime = programClock;
+			ArrayList scales = data.Items(typeof(Scale));
+			double[] weights = new double[scales.Count];
+			string[] names = new string[scales.Count];
+			for (int i = 0; i < scales.Count; i++)
+			{
+				weights[i] = ((Scale)scales[i]).ActualContentKg;
+				names[i] = ((Scale)scales[i]).Name;
+			}
+			summary.ScaleWeights = weights;
+			summary.ScaleNames = names;
+			summary.HardAlarm = (HardAlarm)first(typeof(HardAlarm));
+			Hashtable softAlarms = new Hashtable();
+			foreach (SoftAlarm alarm in data.Items(typeof(SoftAlarm)))
+				softAlarms[alarm.Id] = alarm;
+			summary.SoftAlarms = softAlarms;
+			return ok(summary);
+		}
+
+		#endregion
+
+		#region users
+
+		public Result getAllUserData()
+		{
+			return all<UserList>(typeof(UserData));
+		}
+
+		public Result getUserData(int userId)
+		{
+			return found(data.Find(typeof(UserData), "UserId", userId));
+		}
+
+		/// <summary>A new user gets the next free id; a name or id already held is refused.</summary>
+		public Result insertUserData(UserData newUserData)
+		{
+			foreach (UserData user in data.Items(typeof(UserData)))
+			{
+				if (user.UserName == newUserData.UserName || user.UserId == newUserData.UserId)
+				{
+					Result refused = new Result(newUserData);
+					refused.ErrorCode = ERROR_CODE.USERNAME_USER_ID_ALREADY_EXIST;
+					return refused;
+				}
+			}
+			if (newUserData.UserId < 0)
+				newUserData.UserId = data.NextId(typeof(UserData), "UserId");
+			data.Put(newUserData, "UserId");
+			push(EntityType.USER_DATA, newUserData, Status.CREATED);
+			return ok(newUserData);
+		}
+
+		public Result updateUserData(UserData userData)
+		{
+			return store(userData, "UserId", EntityType.USER_DATA);
+		}
+
+		#endregion
+
+		#region languages
+
+		public Hashtable getHashLanguages()
+		{
+			return data.Texts();
+		}
+
+		/// <summary>
+		/// Every text of refLang as a LanguageObj, with the editLang text of the same form and field
+		/// as its NewText ("" when there is none).
+		/// </summary>
+		public ArrayList getLanguagesForChanging(string refLang, string editLang)
+		{
+			editLanguage = editLang;
+			Hashtable texts = data.Texts();
+			Hashtable reference = texts[refLang] as Hashtable ?? new Hashtable();
+			Hashtable edit = texts[editLang] as Hashtable ?? new Hashtable();
+			ArrayList objects = new ArrayList();
+			foreach (DictionaryEntry form in reference)
+			{
+				Hashtable editForm = edit[form.Key] as Hashtable ?? new Hashtable();
+				foreach (DictionaryEntry field in (Hashtable)form.Value)
+				{
+					LanguageObj entry = new LanguageObj();
+					entry.FormName = (string)form.Key;
+					entry.FieldName = (string)field.Key;
+					entry.CurrentText = (string)field.Value;
+					entry.NewText = editForm[field.Key] as string ?? "";
+					objects.Add(entry);
+				}
+			}
+			return objects;
+		}
+
+		public Result createNewLanguageFile(string languageName)
+		{
+			return data.AddLanguage(languageName.ToUpper()) ? ok(languageName.ToUpper()) : new Result();
+		}
+
+		public Result updateLanguage(ArrayList al, string editLanguage)
+		{
+			foreach (LanguageObj entry in al)
+				data.SetText(editLanguage, entry.FormName, entry.FieldName, entry.NewText);
+			return ok(al);
+		}
+
+		/// <summary>One text of the language last opened for editing (getLanguagesForChanging).</summary>
+		public Result updateLanguage(LanguageObj languageObj)
+		{
+			data.SetText(editLanguage, languageObj.FormName, languageObj.FieldName, languageObj.NewText);
+			return ok(languageObj);
+		}
+
+		public void reloadLanguageOnServer()
+		{
+		}
+
+		#endregion
+
+		#region plant definition and settings
+
+		public Result updatePlantDefinition(PlantDefinition plantDefinition)
+		{
+			return store(plantDefinition, "Id", EntityType.PLANT_DEFINITION);
+		}
+
+		public Result updatePlantDefinitionSetting(PlantDefinitionSetting plantDefinitionSetting)
+		{
+			data.Replace(typeof(PlantDefinitionSetting), "", new object[] { plantDefinitionSetting });
+			push(EntityType.PLANT_DEFINITION_SETTING, plantDefinitionSetting, Status.UPDATED);
+			return ok(plantDefinitionSetting);
+		}
+
+		public Result getPlantDefinitionSetting()
+		{
+			return found(first(typeof(PlantDefinitionSetting)));
+		}
+
+		public Result getAllPlantDefinition()
+		{
+			return all<PlantDefinitionList>(typeof(PlantDefinition));
+		}
+
+		/// <summary>The plant definitions of scale (or delivery plant) number plantId.</summary>
+		public Result getPlantDefinition(int plantId)
+		{
+			return ok(list<PlantDefinitionList>(range(typeof(PlantDefinition), "ScaleNo", plantId, plantId)));
+		}
+
+		public Result getAllSystemSetting()
+		{
+			return ok(data.Items(typeof(SystemSettings)));
+		}
+
+		public Result getSystemSetting(LIQUID_SYSTEM_SETTINGS id)
+		{
+			return found(data.Find(typeof(SystemSettings), "Id", id));
+		}
+
+		public Result updateSystemSetting(SystemSettings newSystemSetting)
+		{
+			return store(newSystemSetting, "Id", EntityType.SYSTEM_SETTING);
+		}
+
+		public Result updateHardAlarmMode(int newValue)
+		{
+			return done();
+		}
+
+		public Result getLanrarexSys()
+		{
+			return found(first(typeof(LanrarexSys)));
+		}
+
+		public Result updateLanrarexSys(LanrarexSys newLanrarexSys)
+		{
+			data.Replace(typeof(LanrarexSys), "", new object[] { newLanrarexSys });
+			return ok(newLanrarexSys);
+		}
+
+		public Result getAllFarmLists()
+		{
+			return ok(data.Items(typeof(FarmList)));
+		}
+
+		public Result getFarmList(int farmId)
+		{
+			return found(data.Find(typeof(FarmList), "Id", farmId));
+		}
+
+		public Result updateFarmList(FarmList newFarmList)
+		{
+			return store(newFarmList, "Id", EntityType.FARMLIST);
+		}
+
+		public Result getTaskScheduler()
+		{
+			return found(first(typeof(TaskSchedule)));
+		}
+
+		public Result updateTaskScheduler(Result inResult)
+		{
+			data.Replace(typeof(TaskSchedule), "", new object[] { inResult.EntityObject });
+			return ok(inResult.EntityObject);
+		}
+
+		public Result getDualPipeSettings()
+		{
+			return found(first(typeof(DualPipeSettings)));
+		}
+
+		public Result updateDualPipeSettings(Result inResult)
+		{
+			data.Replace(typeof(DualPipeSettings), "", new object[] { inResult.EntityObject });
+			return ok(inResult.EntityObject);
+		}
+
+		public Result getAllSMSGateWays()
+		{
+			return all<SMSGateWayList>(typeof(SMSGateWay));
+		}
+
+		public Result updateSMSGateWay(SMSGateWay newSMSGateWay)
+		{
+			data.Put(newSMSGateWay, "Tid");
+			return ok(newSMSGateWay);
+		}
+
+		public Result getAllThrottleValveTablePoint()
+		{
+			return all<ThrottleValveTablePointList>(typeof(ThrottleValveTablePoint));
+		}
+
+		public Result updateThrottleValveTablePoint(ThrottleValveTablePoint newThrottleValveTablePoint)
+		{
+			data.Put(newThrottleValveTablePoint, "Id");
+			return ok(newThrottleValveTablePoint);
+		}
+
+		public ArrayList getDatabaseTableNames()
+		{
+			return data.TypeNames();
+		}
+
+		#endregion
+
+		#region components, mixes, curves, references, batches
+
+		public Result getAllComponentsDefinitions()
+		{
+			return getAllComponents();
+		}
+
+		public Result getAllComponents()
+		{
+			return all<ComponentList_Adv>(typeof(Component));
+		}
+
+		public Result getComponent(int id)
+		{
+			return found(data.Find(typeof(Component), "Id", id));
+		}
+
+		public Result getComponentRange(int fromComponentID, int toComponentID)
+		{
+			return ok(list<ComponentList>(range(typeof(Component), "Id", fromComponentID, toComponentID)));
+		}
+
+		public Result updateComponent(Component component)
+		{
+			return store(component, "Id", EntityType.COMPONENT_DEFINITION);
+		}
+
+		public Result getAllEquipmentLists(int componentId)
+		{
+			ArrayList lists = new ArrayList();
+			foreach (EquipmentList equipment in data.Items(typeof(EquipmentList)))
+			{
+				if (equipment.FK_Component_ID == componentId)
+					lists.Add(equipment);
+			}
+			return ok(lists);
+		}
+
+		public Result updateEquipmentList(EquipmentList equipmentList)
+		{
+			return store(equipmentList, "Id", EntityType.EQUIPMENTLIST_DEFINITION);
+		}
+
+		public Result updateHaveEquipmentCode(HaveEquipment haveEquipment)
+		{
+			object equipment = data.Find(typeof(EquipmentList), "Id", haveEquipment.FK_EquipmentList_ID);
+			if (equipment == null)
+				return new Result();
+			((EquipmentList)equipment).HaveEquipmentHT[haveEquipment.Id] = haveEquipment;
+			return ok(haveEquipment);
+		}
+
+		public Result getAllMixesDefinitions()
+		{
+			return getAllMixes();
+		}
+
+		public Result getAllMixes()
+		{
+			return all<MixesList>(typeof(Mixes));
+		}
+
+		public Result getMixes(int id)
+		{
+			return found(data.Find(typeof(Mixes), "MixId", id));
+		}
+
+		public Result updateMixes(Mixes mixes)
+		{
+			return store(mixes, "MixId", EntityType.MIX_DEFINITION);
+		}
+
+		public Result updateMixesConsistOf(MixesConsistOf mixesConsistOf)
+		{
+			return storeIn(mixesConsistOf, mixesConsistOf.FK_Component_ID, typeof(Mixes), "MixId", mixesConsistOf.FK_Mixes_ID, "MixesConsistOfHT", EntityType.MIX_CONSISTOF_DEFINITION);
+		}
+
+		public Result getAllCurvesDefinitions()
+		{
+			return getAllCurves();
+		}
+
+		public Result getAllCurves()
+		{
+			return all<CurveList>(typeof(Curve));
+		}
+
+		public Result getCurve(int id)
+		{
+			return found(data.Find(typeof(Curve), "Id", id));
+		}
+
+		public Result updateCurve(Curve curve)
+		{
+			return store(curve, "Id", EntityType.CURVES_DEFINITION);
+		}
+
+		public Result updateCurvePoint(CurvePoint curvePoint)
+		{
+			return storeIn(curvePoint, curvePoint.PointNo, typeof(Curve), "Id", curvePoint.FK_Curve_ID, "CurvePointHT", EntityType.CURVE_POINTS_DEFINITION);
+		}
+
+		/// <summary>
+		/// The growth curve itself is computed by the real server; this answers with the result
+		/// curve as held.
+		/// </summary>
+		public Result gompertz(double dStartWeight, double dEndWeight, double dDailyWeightIncrease, int nDaysBetweenPoints, int nBaseCurveId, int nResultCurveId)
+		{
+			return found(data.Find(typeof(Curve), "Id", nResultCurveId));
+		}
+
+		public Result getAllReferences()
+		{
+			return all<ReferenceList_Adv>(typeof(Reference));
+		}
+
+		public Result updateReference(Reference reference)
+		{
+			return store(reference, "ReferenceNo", EntityType.REFERENCE);
+		}
+
+		public Result getAllBatches()
+		{
+			return all<BatchList>(typeof(Batch));
+		}
+
+		public Result updateComponentBatch(Batch newBatch)
+		{
+			return store(newBatch, "BatchNo", EntityType.BATCH);
+		}
+
+		/// <summary>A new batch on stock gets the next free batch number.</summary>
+		public Result insertComponentBatchOnStock(Batch newBatch, string description, int opretAf)
+		{
+			foreach (Batch batch in data.Items(typeof(Batch)))
+			{
+				if (newBatch.SupplierBatchNo != null && newBatch.SupplierBatchNo != "" && batch.SupplierBatchNo == newBatch.SupplierBatchNo)
+				{
+					Result refused = new Result(newBatch);
+					refused.ErrorCode = ERROR_CODE.SUPPLIER_BATCH_ALREADY_IN_DATABASE;
+					return refused;
+				}
+			}
+			newBatch.BatchNo = data.NextId(typeof(Batch), "BatchNo");
+			data.Put(newBatch, "BatchNo");
+			push(EntityType.BATCH, newBatch, Status.CREATED);
+			return ok(newBatch);
+		}
+
+		/// <summary>Marks the batch active on its silo and answers with the silo.</summary>
+		public Result activateComponentBatchOnStock(Batch newBatch)
+		{
+			object silo = data.Find(typeof(Silo), "Id", newBatch.SiloId);
+			if (silo == null)
+				return new Result();
+			newBatch.ActiveOnSilo = true;
+			data.Put(newBatch, "BatchNo");
+			push(EntityType.SILO, silo, Status.UPDATED);
+			return ok(silo);
+		}
+
+		public ExpectedConsumptionOfCompList_Adv getExpectedConsumptionOfComp()
+		{
+			return list<ExpectedConsumptionOfCompList_Adv>(data.Items(typeof(ExpectedConsumptionOfComp)));
+		}
+
+		public ExpectedConsumptionOfMixList_Adv getExpectedConsumptionOfMix()
+		{
+			return list<ExpectedConsumptionOfMixList_Adv>(data.Items(typeof(ExpectedConsumptionOfMix)));
+		}
+
+		public ExpectedCriticalStockOfCompList_Adv getExpectedCriticalStockOfComp()
+		{
+			return list<ExpectedCriticalStockOfCompList_Adv>(data.Items(typeof(ExpectedCriticalStockOfComp)));
+		}
+
+		public ExpectedCriticalStockOfMixList_Adv getExpectedCriticalStockOfMix()
+		{
+			return list<ExpectedCriticalStockOfMixList_Adv>(data.Items(typeof(ExpectedCriticalStockOfMix)));
+		}
+
+		#endregion
+
+		#region scales, silos, pipes, sections, pens, feeding valves
+
+		public Result getAllScalesDefinitions()
+		{
+			return getAllScales();
+		}
+
+		public Result getAllScales()
+		{
+			return all<ScaleList>(typeof(Scale));
+		}
+
+		public Result getScale(int id)
+		{
+			return found(data.Find(typeof(Scale), "Id", id));
+		}
+
+		public Result updateScale(Scale newScale)
+		{
+			return store(newScale, "Id", EntityType.SCALE);
+		}
+
+		public Result viewAllScaleComponents(int scaleId)
+		{
+			object scale = data.Find(typeof(Scale), "Id", scaleId);
+			return scale != null ? ok(new ArrayList(((Scale)scale).ScaleComponentsHT.Values)) : new Result();
+		}
+
+		public Result getScaleSettings(int scaleId)
+		{
+			return found(data.Find(typeof(ScaleSettings), "ScaleId", scaleId));
+		}
+
+		public Result getAllScaleSettingsHT()
+		{
+			Hashtable settings = new Hashtable();
+			foreach (ScaleSettings setting in data.Items(typeof(ScaleSettings)))
+				settings[setting.ScaleId] = setting;
+			return ok(settings);
+		}
+
+		public Result updateScaleSettings(Result result)
+		{
+			return store(result.EntityObject, "ScaleId", EntityType.SCALE);
+		}
+
+		public Result getAllRemoteScales()
+		{
+			return all<RemoteScaleList>(typeof(RemoteScale));
+		}
+
+		public Result updateRemoteScale(RemoteScale newRemoteScale)
+		{
+			return store(newRemoteScale, "Id", EntityType.REMOTESCALE);
+		}
+
+		public Result getAllSilosDefinitions()
+		{
+			return getAllSilos();
+		}
+
+		public Result getAllSilos()
+		{
+			return all<SiloList>(typeof(Silo));
+		}
+
+		public Result getSilo(int id)
+		{
+			return found(data.Find(typeof(Silo), "Id", id));
+		}
+
+		public Result getSiloRange(int fromSiloID, int toSiloID)
+		{
+			return ok(list<SiloList_Adv>(range(typeof(Silo), "Id", fromSiloID, toSiloID)));
+		}
+
+		public Result updateSilo(Silo silo)
+		{
+			return store(silo, "Id", EntityType.SILO);
+		}
+
+		/// <summary>The silos tagged "mineral" in the data file.</summary>
+		public Result getAllMineralSilos()
+		{
+			return ok(list<SiloList>(data.Items(typeof(Silo), "mineral")));
+		}
+
+		public Result getALLMixsilo()
+		{
+			return all<MP_MixsiloList_Adv>(typeof(MP_Mixsilo));
+		}
+
+		public Result getMixsilo(int mixsiloId)
+		{
+			return found(data.Find(typeof(MP_Mixsilo), "MixsiloId", mixsiloId));
+		}
+
+		public Result updateMixsilo(Result inResult)
+		{
+			return store(inResult.EntityObject, "MixsiloId", EntityType.MIXSILO);
+		}
+
+		public Result getAllPrimaryPipes()
+		{
+			return all<PipeList_Adv>(typeof(Pipe));
+		}
+
+		public Result getPipeRange(int fromPipeID, int toPipeID)
+		{
+			return ok(list<PipeList_Adv>(range(typeof(Pipe), "Id", fromPipeID, toPipeID)));
+		}
+
+		public Result updatePipe(Pipe pipe)
+		{
+			return store(pipe, "Id", EntityType.PIPE);
+		}
+
+		public Result getAllSectionsDefinitions()
+		{
+			return getAllSections();
+		}
+
+		public Result getAllSections()
+		{
+			return all<SectionList>(typeof(Section));
+		}
+
+		public Result getSection(int id)
+		{
+			return found(data.Find(typeof(Section), "Id", id));
+		}
+
+		public Result updateSection(Section newSection, bool withLog)
+		{
+			return store(newSection, "Id", EntityType.SECTION);
+		}
+
+		public Result getComponentPerSection(int sectionId)
+		{
+			object section = data.Find(typeof(Section), "Id", sectionId);
+			return section != null ? ok(list<ComponentPerSectionList_Adv>(((Section)section).ComponentPerSectionHT.Values)) : new Result();
+		}
+
+		public Result updateComponentPerSection(ComponentPerSection componentPerSection)
+		{
+			return storeIn(componentPerSection, componentPerSection.Id, typeof(Section), "Id", componentPerSection.FK_Section_ID, "ComponentPerSectionHT", EntityType.COMPONENT_PER_SECTION);
+		}
+
+		public Result getAllPens()
+		{
+			return all<PenList_Adv>(typeof(Pen));
+		}
+
+		public Result getPenRange(int fromPenID, int toPenID)
+		{
+			return ok(list<PenList_Adv>(range(typeof(Pen), "Id", fromPenID, toPenID)));
+		}
+
+		public Result updatePen(Pen newPen, bool withLog)
+		{
+			return store(newPen, "Id", EntityType.PEN);
+		}
+
+		public Result insertSow(Pen pen, string sowId)
+		{
+			object held = data.Find(typeof(Pen), "Id", pen.Id);
+			if (held == null)
+				return new Result();
+			Sow sow = new Sow();
+			sow.SowId = sowId;
+			sow.PenId = pen.Id;
+			sow.PcId = pcId;
+			((Pen)held).SowHT[sowId] = sow;
+			push(EntityType.PEN, held, Status.UPDATED);
+			return ok(held);
+		}
+
+		public Result updateSow(Sow newSow)
+		{
+			object held = data.Find(typeof(Pen), "Id", newSow.PenId);
+			if (held == null)
+				return new Result();
+			((Pen)held).SowHT[newSow.SowId] = newSow;
+			push(EntityType.PEN, held, Status.UPDATED);
+			return ok(held);
+		}
+
+		public Result deleteSow(Sow newSow)
+		{
+			object held = data.Find(typeof(Pen), "Id", newSow.PenId);
+			if (held == null)
+				return new Result();
+			((Pen)held).SowHT.Remove(newSow.SowId);
+			push(EntityType.PEN, held, Status.UPDATED);
+			return ok(held);
+		}
+
+		public Result getAllFeedingValves()
+		{
+			ArrayList valves = new ArrayList();
+			foreach (FeedingValveGroups group in data.Items(typeof(FeedingValveGroups)))
+				valves.AddRange(group.FeedingValvesHT.Values);
+			return ok(valves);
+		}
+
+		public Result getFeedingValve(int valveId)
+		{
+			foreach (FeedingValveGroups group in data.Items(typeof(FeedingValveGroups)))
+			{
+				if (group.FeedingValvesHT[valveId] != null)
+					return ok(group.FeedingValvesHT[valveId]);
+			}
+			return new Result();
+		}
+
+		public Result getAllFeedingValveGroups()
+		{
+			return all<FeedingValveGroupsList>(typeof(FeedingValveGroups));
+		}
+
+		public Result getFeedingValveGroups(int groupId)
+		{
+			return found(data.Find(typeof(FeedingValveGroups), "Id", groupId));
+		}
+
+		/// <summary>Stores the group and answers with every group.</summary>
+		public Result updateFeedingValveGroup(FeedingValveGroups newFeedingValveGroup)
+		{
+			data.Put(newFeedingValveGroup, "Id");
+			push(EntityType.FEEDINGVALVEGROUP, newFeedingValveGroup, Status.UPDATED);
+			return getAllFeedingValveGroups();
+		}
+
+		/// <summary>Stores the feeding valve carried in inResult in its group.</summary>
+		public Result updateFeedingValveReturnGroup(Result inResult)
+		{
+			FeedingValve valve = (FeedingValve)inResult.EntityObject;
+			return storeIn(valve, valve.Id, typeof(FeedingValveGroups), "Id", valve.FeedingValveGroup_ID, "FeedingValvesHT", EntityType.FEEDINGVALVE);
+		}
+
+		public Result updateMPOutlet(Result result)
+		{
+			return store(result.EntityObject, "OutletId", EntityType.MP_OUTLET);
+		}
+
+		public Result updateDeliveryPlant(Result result)
+		{
+			return store(result.EntityObject, "Id", EntityType.DF_DELIVERY_PLANT);
+		}
+
+		public Result updateDeliveryPlantOutlet(Result result)
+		{
+			return store(result.EntityObject, "Id", EntityType.DELIVERY_PLANT);
+		}
+
+		public Result updateSectionSilo(Result result)
+		{
+			return store(result.EntityObject, "Id", EntityType.SECTIONSILO);
+		}
+
+		public Result updateFeedHopper(Result result)
+		{
+			return store(result.EntityObject, "Id", EntityType.FEED_HOPPER);
+		}
+
+		public Result insertBackgroundRefillParams(Result result)
+		{
+			BackgroundRefillParams refill = (BackgroundRefillParams)result.EntityObject;
+			refill.Id = data.NextId(typeof(BackgroundRefillParams), "Id");
+			data.Put(refill, "Id");
+			push(EntityType.BackgroundRefillParams, refill, Status.CREATED);
+			return ok(refill);
+		}
+
+		public Result updateBackgroundRefillParams(BackgroundRefillParams backgroundRefillParams)
+		{
+			return store(backgroundRefillParams, "Id", EntityType.BackgroundRefillParams);
+		}
+
+		public Result deleteBackgroundRefillParams(Result result)
+		{
+			if (!data.Remove(result.EntityObject, "Id"))
+				return new Result();
+			push(EntityType.BackgroundRefillParams, result.EntityObject, Status.DELETED);
+			return ok(result.EntityObject);
+		}
+
+		public Result shortenPowerline(int deliveryplantId, int deliveryplantLevelId, int discsRemovedFromPowerline)
+		{
+			return done();
+		}
+
+		#endregion
+
+		#region program processes, orders, logs, contents
+
+		public Result getAllProgramProcessesDefinitions()
+		{
+			return getAllProgramProcesses();
+		}
+
+		public Result getAllProgramProcesses()
+		{
+			return all<ProgramProcessList>(typeof(ProgramProcess));
+		}
+
+		public Result getProgramProcess(int id)
+		{
+			return found(data.Find(typeof(ProgramProcess), "ProgramProcessNumber", id));
+		}
+
+		public Result updateProgramProcess(ProgramProcess programProcess)
+		{
+			return store(programProcess, "ProgramProcessNumber", EntityType.PROGRAM_PROCESS_DEFINITION);
+		}
+
+		/// <summary>Name, start and duration of the process; its lines stay as held.</summary>
+		public Result updateProgramProcessParameters(ProgramProcess programProcess)
+		{
+			object held = data.Find(typeof(ProgramProcess), "ProgramProcessNumber", programProcess.ProgramProcessNumber);
+			if (held != null)
+				programProcess.ProgramLineHT = ((ProgramProcess)held).ProgramLineHT;
+			return store(programProcess, "ProgramProcessNumber", EntityType.PROGRAM_PROCESS_DEFINITION_PARAMETERS);
+		}
+
+		public Result updateProgramLine(ProgramLine programLine)
+		{
+			return storeIn(programLine, programLine.StepNumber, typeof(ProgramProcess), "ProgramProcessNumber", programLine.FK_ProgramProcess_Number, "ProgramLineHT", EntityType.PROGRAM_LINE_DEFINITION);
+		}
+
+		/// <summary>No process runs here: the program clock does not run.</summary>
+		public Result getAllActiveProgramProcesses()
+		{
+			return ok(new ProgramProcessList());
+		}
+
+		public ProgramProcess getActiveProgramProcess()
+		{
+			return null;
+		}
+
+		public Result getActuaelExecutionTime()
+		{
+			return all<LogProgramProcessList_Adv>(typeof(LogProgramProcess));
+		}
+
+		public Result getAllLogProgramProcesses()
+		{
+			return all<LogProgramProcessList_Adv>(typeof(LogProgramProcess));
+		}
+
+		public Result getAllLogOrders()
+		{
+			return all<LogOrderList_Adv>(typeof(LogOrder));
+		}
+
+		public Result updateLogOrder(LogOrder newLogOrder)
+		{
+			return store(newLogOrder, "Id", EntityType.LOG_ORDER);
+		}
+
+		public Result getAllLogEvents()
+		{
+			return all<LogEventList_Adv>(typeof(LogEvent));
+		}
+
+		public Result getLogEvents(DateTime fromDate, DateTime toDate)
+		{
+			ArrayList events = new ArrayList();
+			foreach (LogEvent logEvent in data.Items(typeof(LogEvent)))
+			{
+				if (logEvent.DatoTid >= fromDate && logEvent.DatoTid <= toDate)
+					events.Add(logEvent);
+			}
+			return ok(list<LogEventList_Adv>(events));
+		}
+
+		public Result getLogEvents(DateTime fromDate, DateTime toDate, int interval)
+		{
+			return getLogEvents(fromDate, toDate);
+		}
+
+		public Result getContentOfScalesAndPipes()
+		{
+			return all<ContentBatchList_Adv>(typeof(ContentBatch));
+		}
+
+		public Result getDFContentOfScale(SCALE_CONTAINER container)
+		{
+			return ok(list<ContentBatchList_Adv>(data.Items(typeof(ContentBatch), container.ToString())));
+		}
+
+		public Result getAllLogorderContentBatches()
+		{
+			return ok(list<ContentBatchList_Adv>(data.Items(typeof(ContentBatch), "logorder")));
+		}
+
+		#endregion
+
+		#region I/O
+
+		public Result getAllCANBus()
+		{
+			return all<CANBusList>(typeof(CANBus));
+		}
+
+		public Result getAllIOModules()
+		{
+			return ok(data.Items(typeof(IOModule)));
+		}
+
+		public Result viewIOModulesLogicPhysicIOs()
+		{
+			return all<ViewLogicPhysicIOsList_Adv>(typeof(ViewLogicPhysicIOs));
+		}
+
+		public Result updateSingleLogicPhysicIOs(ViewLogicPhysicIOs newViewLogicPhysicIOs)
+		{
+			return store(newViewLogicPhysicIOs, "LogicIOId", EntityType.INPUTOUTPUT);
+		}
+
+		public Result createHardwiredAllocationForPhysicIO(ViewLogicPhysicIOs newViewLogicPhysicIOs)
+		{
+			newViewLogicPhysicIOs.IsHardwired = true;
+			return store(newViewLogicPhysicIOs, "LogicIOId", EntityType.INPUTOUTPUT);
+		}
+
+		#endregion
+
+		#region clocks, operation, manual operation, alarms
+
+		public void setProgramClockTime(DateTime newProgramTime)
+		{
+			programClock = newProgramTime;
+			foreach (IGuiCallback callback in attached())
+				ThreadPool.QueueUserWorkItem(delegate { try { callback.programClockChanged(newProgramTime, pcId); } catch (Exception) { } });
+		}
+
+		public DateTime getProgramClockTime()
+		{
+			return programClock;
+		}
+
+		/// <summary>The server PC's clock is not set; the new time is held as an offset to it.</summary>
+		public Result setActualTime(DateTime newSystemTime)
+		{
+			clockOffset = newSystemTime - DateTime.Now;
+			return ok(newSystemTime);
+		}
+
+		public DateTime getActualTime()
+		{
+			return DateTime.Now + clockOffset;
+		}
+
+		public OperationMode getOperationMode()
+		{
+			return operationMode;
+		}
+
+		public void setOperationMode(OperationMode mode)
+		{
+			operationMode = mode;
+			foreach (IGuiCallback callback in attached())
+				ThreadPool.QueueUserWorkItem(delegate { try { callback.operationModeChanged(mode, pcId); } catch (Exception) { } });
+		}
+
+		public Result operationReset()
+		{
+			return done();
+		}
+
+		public void setpointChanged(int newSetpoint)
+		{
+			setpoint = newSetpoint;
+		}
+
+		public int getSetpoint()
+		{
+			return setpoint;
+		}
+
+		public Result getManualOperation(int scaleNo)
+		{
+			object held = data.Find(typeof(ManualOperation), "ScaleNo", scaleNo);
+			if (held == null)
+			{
+				ManualOperation operation = new ManualOperation();
+				operation.ScaleNo = scaleNo;
+				held = operation;
+			}
+			return ok(held);
+		}
+
+		public Result updateManualOperation(ManualOperation manualOperation, MANUAL_OPERATION_CHANGED changed)
+		{
+			return store(manualOperation, "ScaleNo", EntityType.MANUAL_OPERATION);
+		}
+
+		public Result resetHardAlarm(HardAlarm alarm)
+		{
+			data.Remove(alarm, "Id");
+			return done();
+		}
+
+		public Result resetSoftAlarm(SoftAlarm alarm)
+		{
+			data.Remove(alarm, "Id");
+			return done();
+		}
+
+		#endregion
+
+		#region taring and polling (measured on the machines: answered with what is held)
+
+		private Result heldScale(int scaleId)
+		{
+			return found(data.Find(typeof(Scale), "Id", scaleId));
+		}
+
+		private Result heldSection(int sectionId)
+		{
+			return found(data.Find(typeof(Section), "Id", sectionId));
+		}
+
+		public Result zeroBalancing(int scaleId)
+		{
+			return heldScale(scaleId);
+		}
+
+		public Result zeroBalancingMill(int scaleId)
+		{
+			return heldScale(scaleId);
+		}
+
+		public Result zeroBalancingMill(int scaleId, int zeroValue)
+		{
+			return heldScale(scaleId);
+		}
+
+		public Result ZeroBalancingScalePh(int scaleId, int scalePHAd)
+		{
+			return heldScale(scaleId);
+		}
+
+		public Result maxTaring(int scaleId, int val)
+		{
+			return heldScale(scaleId);
+		}
+
+		public Result maxTaringMill(int scaleId, double val)
+		{
+			return heldScale(scaleId);
+		}
+
+		public Result maxTaringScalePh(int scaleId, double val)
+		{
+			return heldScale(scaleId);
+		}
+
+		public Result ZeroBalancingSectionTemperature(int sectionId, int sectionTempAD)
+		{
+			return heldSection(sectionId);
+		}
+
+		public Result maxTaringSectionTemperature(int sectionId, double val)
+		{
+			return heldSection(sectionId);
+		}
+
+		public Result waterPulsePerLiter(int sectionId, int val)
+		{
+			return heldSection(sectionId);
+		}
+
+		public void pollMillAnalogIn(int scaleId)
+		{
+		}
+
+		public void pollScalesPh(int scaleId)
+		{
+		}
+
+		public void pollSectionsTemp(int sectionId)
+		{
+		}
+
+		public void pollSectionsWaterUsage(bool resetLevelShiftCounters, int sectionId)
+		{
+		}
+
+		#endregion
+
+		#region backup (the server PC's database and disks: not rebuilt)
+
+		public string[] getAutoBackupFilesToRestore()
+		{
+			return new string[0];
+		}
+
+		public string[] getManualBackupFilesToRestore()
+		{
+			return new string[0];
+		}
+
+		public Result backupDatabase(string backupLocation, string backupName, bool oneFilePerDataGroup, ArrayList datagroupsAL)
+		{
+			return done();
+		}
+
+		public Result restoreDatabase(string restoreLocation)
+		{
+			return done();
+		}
+
+		public string[] getBackupDirectorys(string path)
+		{
+			return new string[0];
+		}
+
+		public DictionaryEntry getBackupDirectoryAndFiles(string path)
+		{
+			return new DictionaryEntry(new string[0], new string[0]);
+		}
+
+		public DictionaryEntry getBackupDirectoryAndFiles(string path, string filesSearchPattern)
+		{
+			return getBackupDirectoryAndFiles(path);
+		}
+
+		public string[] getLogicalDrives()
+		{
+			return new string[0];
+		}
+
+		#endregion
+
+		#region ventilation (held per centre "c" and per room "c.r")
+
+		private ArrayList held(Type type, byte center)
+		{
+			return data.Items(type, center.ToString());
+		}
+
+		private ArrayList held(Type type, byte center, byte room)
+		{
+			return data.Items(type, center + "." + room);
+		}
+
+		private Result set(IEnumerable items, Type type, string place)
+		{
+			data.Replace(type, place, items);
+			return done();
+		}
+
+		/// <summary>Room number (byte) -> the room's list, for the rooms held under centre.</summary>
+		private Result history<TList>(Type type, byte center) where TList : new()
+		{
+			Hashtable rooms = new Hashtable();
+			for (byte room = 1; room < byte.MaxValue; room++)
+			{
+				ArrayList items = held(type, center, room);
+				if (items.Count == 0)
+					break;
+				rooms[room] = list<TList>(items);
+			}
+			return ok(rooms);
+		}
+
+		public Result getAnimalTableList(byte center)
+		{
+			return ok(held(typeof(V_Animal), center));
+		}
+
+		public Result getTemperatureCurveList(byte center, byte room)
+		{
+			return ok(list<V_TemperatureCurveList_Adv>(held(typeof(V_TemperatureCurve), center, room)));
+		}
+
+		public Result getHumidityCurveList(byte center, byte room)
+		{
+			return ok(list<V_HumidityCurveList_Adv>(held(typeof(V_HumidityCurve), center, room)));
+		}
+
+		public Result getMinimumVentList(byte center, byte room)
+		{
+			return ok(list<V_MinimumVentList_Adv>(held(typeof(V_MinimumVent), center, room)));
+		}
+
+		public Result getSprinklingList(byte center, byte room)
+		{
+			return ok(list<V_SprinklingList_Adv>(held(typeof(V_Sprinkling), center, room)));
+		}
+
+		public Result getCoolingList(byte center, byte room)
+		{
+			return ok(list<V_CoolingList_Adv>(held(typeof(V_Cooling), center, room)));
+		}
+
+		public Result getPressureList(byte center, byte roomCount)
+		{
+			return ok(list<V_PressureList_Adv>(held(typeof(V_Pressure), center)));
+		}
+
+		public Result getExtraSystemList(byte center, byte room)
+		{
+			return ok(list<V_ExtraSystemList_Adv>(held(typeof(V_ExtraSystem), center, room)));
+		}
+
+		public Result getRoomViewList(byte center)
+		{
+			return ok(list<V_RoomViewList_Adv>(held(typeof(V_RoomView), center)));
+		}
+
+		public Result getCenterSetup(byte center)
+		{
+			return ok(held(typeof(V_CenterSetup), center));
+		}
+
+		public Result getIOList(byte center)
+		{
+			return ok(list<V_IOList_Adv>(held(typeof(V_IO), center)));
+		}
+
+		public Result getAlarmSettingsList(byte center)
+		{
+			return ok(held(typeof(V_AlarmSettings), center));
+		}
+
+		public Result getSystemParametersList(byte center)
+		{
+			return ok(held(typeof(V_SystemParameters), center));
+		}
+
+		public Result getViewControlModeList(byte center)
+		{
+			return ok(list<V_ViewControlModeList_Adv>(held(typeof(V_ViewControlMode), center)));
+		}
+
+		public Result getClimateList(byte center, byte room)
+		{
+			return ok(list<V_ClimateList_Adv>(held(typeof(V_Climate), center, room)));
+		}
+
+		public Result getCombinationList(byte center, byte room)
+		{
+			return ok(list<V_CombinationList_Adv>(held(typeof(V_Combination), center, room)));
+		}
+
+		public Result getLevelList(byte center, byte room)
+		{
+			return ok(list<V_LevelList_Adv>(held(typeof(V_Level), center, room)));
+		}
+
+		public Result getServiceList(byte center)
+		{
+			return ok(list<V_ServiceList_Adv>(held(typeof(V_Service), center)));
+		}
+
+		public Result getHistoryHumidityList(byte center)
+		{
+			return history<V_HistoryTemperatureHumidityList_Adv>(typeof(V_HistoryTemperatureHumidity), center);
+		}
+
+		public Result getHistoryTemperatureList(byte center)
+		{
+			return history<V_HistoryTemperatureHumidityList_Adv>(typeof(V_HistoryTemperatureHumidity), center);
+		}
+
+		public Result getHistoryAlarmEventList(byte center)
+		{
+			return history<V_HistoryAlarmEventList_Adv>(typeof(V_HistoryAlarmEvent), center);
+		}
+
+		public Result getCenterVersion(byte center)
+		{
+			ArrayList versions = held(typeof(V_CenterVersion), center);
+			return versions.Count > 0 ? ok(versions[0]) : new Result();
+		}
+
+		public Result getAOList(byte center, byte room)
+		{
+			return ok(list<V_AOList_Adv>(held(typeof(V_AO), center, room)));
+		}
+
+		public Result resetAlarm(byte center, byte room)
+		{
+			return done();
+		}
+
+		public Result setAnimalTable(ArrayList list, byte center)
+		{
+			return set(list, typeof(V_Animal), center.ToString());
+		}
+
+		public Result setTemperatureCurve(V_TemperatureCurveList_Adv list, byte center, byte room)
+		{
+			return set(list, typeof(V_TemperatureCurve), center + "." + room);
+		}
+
+		public Result setHumidityCurve(V_HumidityCurveList_Adv list, byte center, byte room)
+		{
+			return set(list, typeof(V_HumidityCurve), center + "." + room);
+		}
+
+		public Result setMiniumVent(V_MinimumVentList_Adv list, byte center, byte room)
+		{
+			return set(list, typeof(V_MinimumVent), center + "." + room);
+		}
+
+		public Result setSprinkling(V_SprinklingList_Adv list, byte center, byte room)
+		{
+			return set(list, typeof(V_Sprinkling), center + "." + room);
+		}
+
+		public Result setCooling(V_CoolingList_Adv list, byte center, byte room)
+		{
+			return set(list, typeof(V_Cooling), center + "." + room);
+		}
+
+		public Result setPressureList(V_PressureList_Adv list, byte center)
+		{
+			return set(list, typeof(V_Pressure), center.ToString());
+		}
+
+		public Result setClimate(V_ClimateList_Adv list, byte center)
+		{
+			return set(list, typeof(V_Climate), center + ".1");
+		}
+
+		public Result setExtraSystem(V_ExtraSystemList_Adv list, byte center, byte room)
+		{
+			return set(list, typeof(V_ExtraSystem), center + "." + room);
+		}
+
+		public Result setCenterSetup(V_CenterSetup v_CenterSetup, byte center)
+		{
+			return set(new object[] { v_CenterSetup }, typeof(V_CenterSetup), center.ToString());
+		}
+
+		public Result setIO(V_IOList_Adv list, byte center)
+		{
+			return set(list, typeof(V_IO), center.ToString());
+		}
+
+		public Result setAlarmSettings(ArrayList list, byte center)
+		{
+			return set(list, typeof(V_AlarmSettings), center.ToString());
+		}
+
+		public Result setSystemParameters(ArrayList list, byte center)
+		{
+			return set(list, typeof(V_SystemParameters), center.ToString());
+		}
+
+		public Result setCombination(V_CombinationList_Adv list, byte center, byte room)
+		{
+			return set(list, typeof(V_Combination), center + "." + room);
+		}
+
+		public Result setLevel(V_LevelList_Adv list, byte center, byte room)
+		{
+			return set(list, typeof(V_Level), center + "." + room);
+		}
+
+		public Result setViewControlMode(V_ViewControlModeList_Adv list, byte center, byte exhaust)
+		{
+			return set(list, typeof(V_ViewControlMode), center.ToString());
+		}
+
+		public Result setAO(V_AOList_Adv list, byte center, byte room)
+		{
+			return set(list, typeof(V_AO), center + "." + room);
+		}
+
+		#endregion
+	}
+}
