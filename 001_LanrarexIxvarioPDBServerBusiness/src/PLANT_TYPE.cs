@@ -77,7 +77,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         LIQUIDMINERAL = 69,
         LIQUIDMINERALS = 70,
         LIQUID_FEED = 71,
-        LIQUID_FEEDING = 72,
+        // The login tree files liquid feeding plants under this name; the plant server reports them as SINGLEPATH.
+        LIQUID_FEEDING = SINGLEPATH,
         LIQUID_MEAL_PLANT = 73,
         LIQUID_MINERALS = 74,
         LIQUID_MIX = 75,

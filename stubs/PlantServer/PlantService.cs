@@ -3,7 +3,8 @@
 // client sends there, telling every attached client through IGuiCallback.pushEntityChanged. What
 // the real server measures on or computes from the machines (weights, alarms, running clocks,
 // taring, backups) is not rebuilt: those calls answer with what is held, or the plainest valid
-// answer. detach() cannot tell its caller apart, so a callback is dropped when a push to it fails.
+// answer. detach() cannot tell its caller apart, so a callback is dropped when it can no longer be
+// reached.
 using System;
 using System.Collections;
 using System.Threading;
@@ -129,10 +130,13 @@ namespace PlantServer
 					{
 						target.pushEntityChanged(entityType, entity, changeType, pcId);
 					}
-					catch (Exception)
+					catch (Exception e)
 					{
-						lock (callbacks)
-							callbacks.Remove(target);
+						if (e is System.Net.Sockets.SocketException || e is System.Runtime.Remoting.RemotingException)
+						{
+							lock (callbacks)
+								callbacks.Remove(target);
+						}
 					}
 				});
 			}
@@ -746,7 +750,8 @@ namespace PlantServer
 
 		public Result updateScaleSettings(Result result)
 		{
-			return store(result.EntityObject, "ScaleId", EntityType.SCALE);
+			data.Put(result.EntityObject, "ScaleId");
+			return ok(result.EntityObject);
 		}
 
 		public Result getAllRemoteScales()

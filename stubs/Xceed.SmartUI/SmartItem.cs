@@ -8,7 +8,7 @@ namespace Xceed.SmartUI
     {
         private readonly SmartItemCollection items;
         private string text = string.Empty;
-        private string key;
+        private string key = "";
         private object tag;
         private bool visible = true;
         private bool enabled = true;

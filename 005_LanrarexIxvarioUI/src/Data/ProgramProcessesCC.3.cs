@@ -213,11 +213,12 @@ namespace Lanrarex.Ixvario.UI.Data
         private ProgramProcess insertProgramLine(ProgramProcess programProcess, int stepNo)
         {
             int lastStep = programProcess.ProgramLineHT.Count;
+            int[] ids = getProgramLineIds(programProcess);
             for (int i = lastStep; i > stepNo; i--)
             {
-                moveProgramLine(programProcess, i - 1, i);
+                moveProgramLine(programProcess, i - 1, i, ids[i]);
             }
-            setDefaultProgramLine(programProcess, stepNo);
+            setDefaultProgramLine(programProcess, stepNo, ids[stepNo]);
             return programProcess;
         }
 
@@ -228,18 +229,32 @@ namespace Lanrarex.Ixvario.UI.Data
         private ProgramProcess deleteProgramLine(ProgramProcess programProcess, int stepNo)
         {
             int lastStep = programProcess.ProgramLineHT.Count;
+            int[] ids = getProgramLineIds(programProcess);
             for (int i = stepNo; i < lastStep; i++)
             {
-                moveProgramLine(programProcess, i + 1, i);
+                moveProgramLine(programProcess, i + 1, i, ids[i]);
             }
-            setDefaultProgramLine(programProcess, lastStep);
+            setDefaultProgramLine(programProcess, lastStep, ids[lastStep]);
             return programProcess;
         }
 
-        private void moveProgramLine(ProgramProcess programProcess, int fromStep, int toStep)
+        /// <summary>
+        /// The line Id of every step, indexed by step number, taken before any line moves.
+        /// </summary>
+        private int[] getProgramLineIds(ProgramProcess programProcess)
+        {
+            int[] ids = new int[programProcess.ProgramLineHT.Count + 1];
+            for (int i = 1; i < ids.Length; i++)
+            {
+                ids[i] = ((ProgramLine)programProcess.ProgramLineHT[i]).Id;
+            }
+            return ids;
+        }
+
+        private void moveProgramLine(ProgramProcess programProcess, int fromStep, int toStep, int toStepId)
         {
             ProgramLine moved = (ProgramLine)programProcess.ProgramLineHT[fromStep];
-            moved.Id = ((ProgramLine)programProcess.ProgramLineHT[toStep]).Id;
+            moved.Id = toStepId;
             moved.StepNumber = toStep;
             programProcess.ProgramLineHT[toStep] = moved;
         }
@@ -247,13 +262,13 @@ namespace Lanrarex.Ixvario.UI.Data
         /// <summary>
         /// An empty line as the delete-process button makes them.
         /// </summary>
-        private void setDefaultProgramLine(ProgramProcess programProcess, int stepNo)
+        private void setDefaultProgramLine(ProgramProcess programProcess, int stepNo, int id)
         {
             DefaultProgramLine dpl = new DefaultProgramLine(stepNo, programProcess.ProgramProcessNumber);
             dpl.TypeStr = "";
             dpl.Type = ProgramLineType.Empty_Line;
             dpl.IsActive = 1;
-            dpl.Id = ((ProgramLine)programProcess.ProgramLineHT[stepNo]).Id;
+            dpl.Id = id;
             dpl.ScaleId = 1;
             programProcess.ProgramLineHT[stepNo] = dpl;
         }

@@ -37,7 +37,7 @@ namespace Lanrarex.Ixvario.UI.Util
                         {
                             if ((string)e.Grid.Tag == "CONT")
                             {
-                                DetailRow detailRowContent;
+                                DataRow detailRowContent;
 
                                 detailRowContent = e.Grid.DataRows.AddNew();
 
@@ -93,7 +93,7 @@ namespace Lanrarex.Ixvario.UI.Util
                             }
                             else if ((string)e.Grid.Tag == "FLOW")
                             {
-                                DetailRow flowDetailRow;
+                                DataRow flowDetailRow;
 
                                 flowDetailRow = e.Grid.DataRows.AddNew();
 
@@ -122,7 +122,7 @@ namespace Lanrarex.Ixvario.UI.Util
                             }
                             else if ((string)e.Grid.Tag == "FUNC")
                             {
-                                DetailRow funcDetailRow;
+                                DataRow funcDetailRow;
 
                                 funcDetailRow = e.Grid.DataRows.AddNew();
 
@@ -147,7 +147,7 @@ namespace Lanrarex.Ixvario.UI.Util
                             }
                             else if ((string)e.Grid.Tag == "SUB1")
                             {
-                                DetailRow subDetailRow1;
+                                DataRow subDetailRow1;
 
                                 subDetailRow1 = e.Grid.DataRows.AddNew();
 
@@ -168,7 +168,7 @@ namespace Lanrarex.Ixvario.UI.Util
                             }
                             else if ((string)e.Grid.Tag == "SUB2")
                             {
-                                DetailRow subDetailRow2;
+                                DataRow subDetailRow2;
 
                                 subDetailRow2 = e.Grid.DataRows.AddNew();
 
@@ -188,7 +188,7 @@ namespace Lanrarex.Ixvario.UI.Util
                             else if ((string)e.Grid.Tag == "DEL1")
                             {
                                 DF_DeliveryPlant deliveryPlant;
-                                DetailRow deliveryDetailRow1;
+                                DataRow deliveryDetailRow1;
 
 
                                 // The plant is looked up by the fixed key 1 in EntityHolder and
@@ -212,7 +212,7 @@ namespace Lanrarex.Ixvario.UI.Util
                             else if ((string)e.Grid.Tag == "DEL2")
                             {
                                 DF_DeliveryPlant deliveryPlant;
-                                DetailRow deliveryDetailRow2;
+                                DataRow deliveryDetailRow2;
 
                                 // Fixed key 2, the second delivery plant, shared by all scales in
                                 // the same way as DEL1.
@@ -233,7 +233,7 @@ namespace Lanrarex.Ixvario.UI.Util
                             }
                             else if ((string)e.Grid.Tag == "TAR")
                             {
-                                DetailRow tariDetailRow;
+                                DataRow tariDetailRow;
 
                                 tariDetailRow = e.Grid.DataRows.AddNew();
 
@@ -258,7 +258,7 @@ namespace Lanrarex.Ixvario.UI.Util
                             }
                             else if ((string)e.Grid.Tag == "TAR2")
                             {
-                                DetailRow tariDetailRow2;
+                                DataRow tariDetailRow2;
 
                                 tariDetailRow2 = e.Grid.DataRows.AddNew();
 
@@ -281,7 +281,7 @@ namespace Lanrarex.Ixvario.UI.Util
                             }
                                 else if ((string)e.Grid.Tag == "TAR3")
                             {
-                                DetailRow tariDetailRow3;
+                                DataRow tariDetailRow3;
 
                                 tariDetailRow3 = e.Grid.DataRows.AddNew();
 
@@ -311,7 +311,7 @@ namespace Lanrarex.Ixvario.UI.Util
                                 {
                                     if (scalesettings.ScaleId == (int)e.Grid.ParentDataRow.Cells[0].Value)
                                     {
-                                        DetailRow scalesettingsDetailRow3;
+                                        DataRow scalesettingsDetailRow3;
 
                                         scalesettingsDetailRow3 = e.Grid.DataRows.AddNew();
 
@@ -385,7 +385,7 @@ namespace Lanrarex.Ixvario.UI.Util
                             if (equipment.FK_Component_ID == (int)e.Grid.ParentDataRow.Cells["Id"].Value &&
                                 coh.NoOfActiveScalesOnPlant >= equipment.FK_Scale_ID)
                             {
-                                DetailRow detailRowComponents;
+                                DataRow detailRowComponents;
 
                                 detailRowComponents = e.Grid.DataRows.AddNew();
 
@@ -453,7 +453,7 @@ namespace Lanrarex.Ixvario.UI.Util
                         {
                             foreach (Batch batch in silo.BatchAL)
                             {
-                                DetailRow detailRowContent;
+                                DataRow detailRowContent;
 
                                 detailRowContent = e.Grid.DataRows.AddNew();
 
@@ -514,7 +514,7 @@ namespace Lanrarex.Ixvario.UI.Util
                 foreach (DictionaryEntry entry in batch.BatchConsistOfHT)
                 {
                     BatchConsistOf part = (BatchConsistOf)entry.Value;
-                    DetailRow detailRowContent = e.Grid.DataRows.AddNew();
+                    DataRow detailRowContent = e.Grid.DataRows.AddNew();
 
                     detailRowContent.Cells["Id"].Value = part.Id;
                     detailRowContent.Cells["ComponentAmount"].Value = part.ComponentAmount;

@@ -11,7 +11,7 @@ namespace Janus.Windows.GridEX.EditControls
         public ButtonAppearance ButtonAppearance { get; set; }
     }
 
-    public class EditBase : UserControl
+    public class EditBase : UserControl, System.ComponentModel.ISupportInitialize
     {
         private readonly EditControlStyle controlStyle = new EditControlStyle();
         private readonly Control editor;
@@ -49,6 +49,14 @@ namespace Janus.Windows.GridEX.EditControls
         {
             base.OnGotFocus(e);
             this.editor.Focus();
+        }
+
+        void System.ComponentModel.ISupportInitialize.BeginInit()
+        {
+        }
+
+        void System.ComponentModel.ISupportInitialize.EndInit()
+        {
         }
     }
 

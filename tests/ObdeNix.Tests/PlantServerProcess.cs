@@ -1,0 +1,66 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.Remoting.Channels;
+using Belikov.GenuineChannels;
+using Lanrarex.Ixvario.PDBServer.BusinessEntities;
+using Xunit;
+
+namespace ObdeNix.Tests
+{
+	/// <summary>
+	/// The server stand-in (stubs/PlantServer) run as a process on free ports of 127.0.0.1.
+	/// </summary>
+	public class PlantServerProcess : IDisposable
+	{
+		private readonly Process process;
+		public readonly string Address;
+		public readonly string Version = typeof(UserData).Assembly.GetName().Version.ToString();
+
+		public PlantServerProcess() : this(freePort())
+		{
+		}
+
+		/// <summary>With the farm agent on the given port (the client looks for it on 13001).</summary>
+		internal PlantServerProcess(int agentPort)
+		{
+			// The client's end of the gtcp channel, as StartForm.Main registers it.
+			if (ChannelServices.GetChannel("gtcp") == null)
+				ChannelServices.RegisterChannel(new GenuineTcpChannel(0), false);
+			string exe = Path.Combine(repositoryRoot(), "stubs", "PlantServer", "bin", Path.GetFileName(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar)), "PlantServer.exe");
+			int plantPort = freePort();
+			ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\" FarmAgentPort=" + agentPort + " PlantPort=" + plantPort + " FarmPort=" + freePort());
+			start.UseShellExecute = false;
+			start.RedirectStandardOutput = true;
+			process = Process.Start(start);
+			// The server writes its line once every service listens.
+			Assert.StartsWith("Farm agent on", process.StandardOutput.ReadLine());
+			Address = "127.0.0.1:" + plantPort;
+		}
+
+		private static string repositoryRoot()
+		{
+			DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+			while (!File.Exists(Path.Combine(dir.FullName, "ObdeNix.sln")))
+				dir = dir.Parent;
+			return dir.FullName;
+		}
+
+		private static int freePort()
+		{
+			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			return port;
+		}
+
+		public void Dispose()
+		{
+			process.Kill();
+			process.Dispose();
+		}
+	}
+}

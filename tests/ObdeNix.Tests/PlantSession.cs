@@ -1,0 +1,93 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Lanrarex.Ixvario.PDBServer.BusinessEntities;
+using Lanrarex.Ixvario.UI.Data;
+using Lanrarex.Ixvario.UI.Util;
+using Xunit;
+
+namespace ObdeNix.Tests
+{
+	/// <summary>
+	/// The program as it runs after a login: the server stand-in with its farm agent on the port
+	/// the client looks for, the main window on its own UI thread, and the seeded admin logged in
+	/// to "Plant 1" the way FarmOverviewCC.doLogin does it. Jobs are started through the main
+	/// window's own menu and toolbar handlers.
+	/// </summary>
+	public class PlantSession : IDisposable
+	{
+		public readonly PlantServerProcess Server = new PlantServerProcess(13001);
+		public readonly StartForm Form;
+		private readonly Thread ui;
+
+		public PlantSession()
+		{
+			ManualResetEvent shown = new ManualResetEvent(false);
+			StartForm form = null;
+			ui = new Thread(() =>
+			{
+				form = StartForm.Instance;
+				form.Shown += (s, e) => shown.Set();
+				Application.Run(form);
+			});
+			ui.SetApartmentState(ApartmentState.STA);
+			ui.IsBackground = true;
+			ui.Start();
+			Assert.True(shown.WaitOne(60000), "the main window did not come up");
+			Form = form;
+			Run(() =>
+			{
+				Assert.Equal(CLIENT_ERROR.NO_ERROR, ClientObjectHolder.Instance.connectToServer("admin", "admin123", Server.Address, Server.Version));
+				Assert.True(Form.init(PLANT_TYPE.SINGLEPATH, 1, 1, "Plant 1", "Demo farm"));
+			});
+		}
+
+		/// <summary>Runs an action on the UI thread; its exception is thrown here.</summary>
+		public void Run(Action action)
+		{
+			Exception error = null;
+			Form.Invoke(new MethodInvoker(() =>
+			{
+				try { action(); }
+				catch (Exception e) { error = e; }
+			}));
+			if (error != null)
+				throw new Exception("on the UI thread: " + error.Message, error);
+		}
+
+		public T Get<T>(Func<T> read)
+		{
+			T value = default(T);
+			Run(() => value = read());
+			return value;
+		}
+
+		/// <summary>Calls a handler of the main window (a menu or tool Click) as its item would.</summary>
+		public void Click(string handler)
+		{
+			MethodInfo method = typeof(StartForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+			Assert.NotNull(method);
+			Run(() => method.Invoke(Form, new object[method.GetParameters().Length]));
+		}
+
+		/// <summary>A field of the main window (a screen, menu item or panel).</summary>
+		public T Field<T>(string name)
+		{
+			FieldInfo field = typeof(StartForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+			Assert.NotNull(field);
+			return (T)field.GetValue(Form);
+		}
+
+		public void Dispose()
+		{
+			try { Form.BeginInvoke(new MethodInvoker(Application.ExitThread)); } catch (Exception) { }
+			Server.Dispose();
+		}
+	}
+
+	[CollectionDefinition("PlantSession")]
+	public class PlantSessionCollection : ICollectionFixture<PlantSession>
+	{
+	}
+}
