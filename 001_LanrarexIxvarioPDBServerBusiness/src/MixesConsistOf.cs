@@ -32,6 +32,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		/// </summary>
 		private string colorComponent = "-1";
 		private string componentName = "";
+		private bool updateMixtureAtComponentEmpty = false;
 		
 		/// <summary>
 		/// The owning list is excluded from serialization, so a copy received through Remoting has
@@ -364,6 +365,26 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		}
 
 		/// <summary>
+		/// Whether the mixture is updated when this component runs empty (MixesCC shows it as Yes/No).
+		/// </summary>
+		public bool UpdateMixtureAtComponentEmpty
+		{
+			get
+			{
+				return this.updateMixtureAtComponentEmpty;
+			}
+
+			set
+			{
+				this.updateMixtureAtComponentEmpty = value;
+				if (null != this.m_list)
+				{
+					this.InvokeListChanged(new ListChangedEventArgs(ListChangedType.ItemChanged, this.m_list.IndexOf(this)));
+				}
+			}
+		}
+
+		/// <summary>
 		/// Always reads true; assignments are ignored.
 		/// </summary>
 		public bool IsActive
@@ -400,6 +421,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			// Set after construction because no constructor takes these two strings.
 			clonedMixesConsistOf.ColorComponent = this.ColorComponent;
 			clonedMixesConsistOf.ComponentName = this.ComponentName;	
+			clonedMixesConsistOf.UpdateMixtureAtComponentEmpty = this.UpdateMixtureAtComponentEmpty;
 			return clonedMixesConsistOf;
 		}
 		#endregion

@@ -90,8 +90,10 @@ namespace PlantServer
 			object member = Get(parent, m.Groups["member"].Value);
 			if (m.Groups["key"].Success)
 				((IDictionary)member)[Get(entity, m.Groups["key"].Value)] = entity;
-			else
+			else if (member is IList)
 				((IList)member).Add(entity);
+			else
+				parent.GetType().GetProperty(m.Groups["member"].Value).SetValue(parent, entity, null);
 		}
 
 		private static Type findType(string name)

@@ -204,8 +204,35 @@ namespace PlantServer
 		{
 		}
 
+		/// <summary>The plant's alarms as they stand go to the attached clients.</summary>
 		public void sendServerSession()
 		{
+			foreach (HardAlarm alarm in data.Items(typeof(HardAlarm)))
+				alarmed(alarm);
+			foreach (SoftAlarm alarm in data.Items(typeof(SoftAlarm)))
+				alarmed(alarm);
+		}
+
+		/// <summary>Tells the attached clients of a hard or soft alarm (a cleared one drops out of their lists).</summary>
+		private void alarmed(object alarm)
+		{
+			foreach (IGuiCallback callback in attached())
+			{
+				IGuiCallback target = callback;
+				ThreadPool.QueueUserWorkItem(delegate
+				{
+					try
+					{
+						if (alarm is HardAlarm)
+							target.addHardAlarm((HardAlarm)alarm, pcId);
+						else
+							target.addSoftAlarm((SoftAlarm)alarm, pcId);
+					}
+					catch (Exception)
+					{
+					}
+				});
+			}
 		}
 
 		public void manualOperationKeepAlive(ClientLogin clientLogin)
@@ -258,6 +285,7 @@ namespace PlantServer
 			package.Add(list<DF_FeedhopperList_Adv>(data.Items(typeof(DF_Feedhopper))));
 			package.Add(list<BackgroundRefillParamsList_Adv>(data.Items(typeof(BackgroundRefillParams))));
 			package.Add(list<DF_DeliveryPlantOutletList_Adv>(data.Items(typeof(DF_DeliveryPlantOutlet))));
+			package.Add(list<DF_ActiveDelivery_Adv>(data.Items(typeof(DF_ActiveDelivery))));
 			object setting = first(typeof(PlantDefinitionSetting));
 			if (setting != null)
 				package.Add(setting);
@@ -596,9 +624,11 @@ namespace PlantServer
 			return store(mixes, "MixId", EntityType.MIX_DEFINITION);
 		}
 
+		/// <summary>Puts the line into its mix; the answer is the whole mix, which MixesCC takes in place of its own.</summary>
 		public Result updateMixesConsistOf(MixesConsistOf mixesConsistOf)
 		{
-			return storeIn(mixesConsistOf, mixesConsistOf.FK_Component_ID, typeof(Mixes), "MixId", mixesConsistOf.FK_Mixes_ID, "MixesConsistOfHT", EntityType.MIX_CONSISTOF_DEFINITION);
+			Result stored = storeIn(mixesConsistOf, mixesConsistOf.FK_Component_ID, typeof(Mixes), "MixId", mixesConsistOf.FK_Mixes_ID, "MixesConsistOfHT", EntityType.MIX_CONSISTOF_DEFINITION);
+			return stored.Succeed ? getMixes(mixesConsistOf.FK_Mixes_ID) : stored;
 		}
 
 		public Result getAllCurvesDefinitions()
@@ -621,9 +651,11 @@ namespace PlantServer
 			return store(curve, "Id", EntityType.CURVES_DEFINITION);
 		}
 
+		/// <summary>Puts the point into its curve; the answer is the whole curve, which CurvesCC takes in place of its own.</summary>
 		public Result updateCurvePoint(CurvePoint curvePoint)
 		{
-			return storeIn(curvePoint, curvePoint.PointNo, typeof(Curve), "Id", curvePoint.FK_Curve_ID, "CurvePointHT", EntityType.CURVE_POINTS_DEFINITION);
+			Result stored = storeIn(curvePoint, curvePoint.PointNo, typeof(Curve), "Id", curvePoint.FK_Curve_ID, "CurvePointHT", EntityType.CURVE_POINTS_DEFINITION);
+			return stored.Succeed ? getCurve(curvePoint.FK_Curve_ID) : stored;
 		}
 
 		/// <summary>
@@ -965,7 +997,7 @@ namespace PlantServer
 
 		public Result updateSectionSilo(Result result)
 		{
-			return store(result.EntityObject, "Id", EntityType.SECTIONSILO);
+			return store(result.EntityObject, "SectionSiloId", EntityType.SECTIONSILO);
 		}
 
 		public Result updateFeedHopper(Result result)
@@ -1033,9 +1065,11 @@ namespace PlantServer
 			return store(programProcess, "ProgramProcessNumber", EntityType.PROGRAM_PROCESS_DEFINITION_PARAMETERS);
 		}
 
+		/// <summary>Puts the line into its process; the answer is the whole process, which the screens take in place of theirs.</summary>
 		public Result updateProgramLine(ProgramLine programLine)
 		{
-			return storeIn(programLine, programLine.StepNumber, typeof(ProgramProcess), "ProgramProcessNumber", programLine.FK_ProgramProcess_Number, "ProgramLineHT", EntityType.PROGRAM_LINE_DEFINITION);
+			Result stored = storeIn(programLine, programLine.StepNumber, typeof(ProgramProcess), "ProgramProcessNumber", programLine.FK_ProgramProcess_Number, "ProgramLineHT", EntityType.PROGRAM_LINE_DEFINITION);
+			return stored.Succeed ? getProgramProcess(programLine.FK_ProgramProcess_Number) : stored;
 		}
 
 		/// <summary>No process runs here: the program clock does not run.</summary>
@@ -1210,12 +1244,16 @@ namespace PlantServer
 		public Result resetHardAlarm(HardAlarm alarm)
 		{
 			data.Remove(alarm, "Id");
+			alarm.AlarmStatus = HARD_ALARM_STATUS.CLEAR;
+			alarmed(alarm);
 			return done();
 		}
 
 		public Result resetSoftAlarm(SoftAlarm alarm)
 		{
 			data.Remove(alarm, "Id");
+			alarm.AlarmStatus = SOFT_ALARM_STATUS.CLEAR;
+			alarmed(alarm);
 			return done();
 		}
 
@@ -1422,9 +1460,11 @@ namespace PlantServer
 			return ok(list<V_RoomViewList_Adv>(held(typeof(V_RoomView), center)));
 		}
 
+		/// <summary>The centre's one setup (the client puts it in a list itself).</summary>
 		public Result getCenterSetup(byte center)
 		{
-			return ok(held(typeof(V_CenterSetup), center));
+			ArrayList setups = held(typeof(V_CenterSetup), center);
+			return setups.Count > 0 ? ok(setups[0]) : new Result();
 		}
 
 		public Result getIOList(byte center)
@@ -1464,7 +1504,7 @@ namespace PlantServer
 
 		public Result getServiceList(byte center)
 		{
-			return ok(list<V_ServiceList_Adv>(held(typeof(V_Service), center)));
+			return ok(held(typeof(V_Service), center));
 		}
 
 		public Result getHistoryHumidityList(byte center)

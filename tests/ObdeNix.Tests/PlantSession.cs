@@ -7,6 +7,9 @@ using Lanrarex.Ixvario.UI.Data;
 using Lanrarex.Ixvario.UI.Util;
 using Xunit;
 
+// The client's ClientObjectHolder is one per process: tests that log in must not run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ObdeNix.Tests
 {
 	/// <summary>
@@ -43,15 +46,19 @@ namespace ObdeNix.Tests
 			});
 		}
 
-		/// <summary>Runs an action on the UI thread; its exception is thrown here.</summary>
+		/// <summary>
+		/// Runs an action on the UI thread; its exception is thrown here. A job that does not come
+		/// back within a minute (a modal message box, say) fails the test instead of hanging it.
+		/// </summary>
 		public void Run(Action action)
 		{
 			Exception error = null;
-			Form.Invoke(new MethodInvoker(() =>
+			IAsyncResult done = Form.BeginInvoke(new MethodInvoker(() =>
 			{
 				try { action(); }
 				catch (Exception e) { error = e; }
 			}));
+			Assert.True(done.AsyncWaitHandle.WaitOne(60000), "the UI thread did not come back (a modal window open?)");
 			if (error != null)
 				throw new Exception("on the UI thread: " + error.Message, error);
 		}

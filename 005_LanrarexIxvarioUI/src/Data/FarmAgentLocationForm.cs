@@ -87,7 +87,7 @@ namespace Lanrarex.Ixvario.UI.Helpers
 			this.MinimizeBox = false;
 			this.Name = "FarmAgentLocationForm";
 			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Farm agent location";
 			this.ResumeLayout(false);
 

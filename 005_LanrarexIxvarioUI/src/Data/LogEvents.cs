@@ -972,8 +972,8 @@ namespace Lanrarex.Ixvario.UI.Data
                                     foreach (Xceed.Grid.Cell cell in dr.Cells)
                                     {
                                         // Rows are matched on the text of their LogGroup cell,
-                                        // which must equal the item key.
-                                        if (cell.FieldName == "LogGroup" && cell.Value.ToString() == "HARD_ALARMS")
+                                        // the name of the row's LOGEVENT_LOG_GROUP.
+                                        if (cell.FieldName == "LogGroup" && cell.Value.ToString() == "HARD_ALARM")
                                         {
                                             if (cBox.Checked)
                                             {
@@ -1005,7 +1005,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                 {
                                     foreach (Xceed.Grid.Cell cell in dr.Cells)
                                     {
-                                        if (cell.FieldName == "LogGroup" && cell.Value.ToString() == "SOFT_ALARMS")
+                                        if (cell.FieldName == "LogGroup" && cell.Value.ToString() == "SOFT_ALARM")
                                         {
                                             if (cBox.Checked)
                                             {
@@ -1035,7 +1035,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                 {
                                     foreach (Xceed.Grid.Cell cell in dr.Cells)
                                     {
-                                        if (cell.FieldName == "LogGroup" && cell.Value.ToString() == "MANUAL_OPERATIONS")
+                                        if (cell.FieldName == "LogGroup" && cell.Value.ToString() == "MANUAL_OPERATION")
                                         {
                                             if (cBox.Checked)
                                             {

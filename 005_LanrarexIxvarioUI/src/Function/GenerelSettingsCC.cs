@@ -361,9 +361,9 @@ namespace Lanrarex.Ixvario.UI.Function
 					}
 					else
 					{
-						hideList.AddRange(new string[] {"LongValue", "Id", "Value1"});
+						hideList.AddRange(new string[] {"LongValue", "Id", "DoubleValue"});
 						grid._RemoveColumns(hideList);
-						positionList.AddRange(new string[] {"Name", "DoubleValue"});
+						positionList.AddRange(new string[] {"Name", "Value1"});
 						grid._setColumnPosition(positionList);
 						// Only the value is edited; the name is the translated caption.
 						grid._SetColumnReadOnly("Name", true);
