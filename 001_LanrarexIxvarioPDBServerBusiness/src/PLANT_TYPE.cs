@@ -76,7 +76,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         LIGHT_PLANT = 68,
         LIQUIDMINERAL = 69,
         LIQUIDMINERALS = 70,
-        LIQUID_FEED = 71,
+        // The plant picture draws liquid feeding plants under this name (see LIQUID_FEEDING).
+        LIQUID_FEED = SINGLEPATH,
         // The login tree files liquid feeding plants under this name; the plant server reports them as SINGLEPATH.
         LIQUID_FEEDING = SINGLEPATH,
         LIQUID_MEAL_PLANT = 73,

@@ -1,8 +1,8 @@
 // Stands in for the farm database service (FarmInterfaces.IFarmServiceInterface at
 // gtcp://host:port/FarmDatabaseTCP), which gathers the plants' data into its own database and
 // sums it up per farm. Not rebuilt: the results it answers with are the rows PlantServer.data
-// holds under the result's FARM_DB_RESULT name, within the asked dates; farms, sows and
-// components come from the plant held there.
+// holds under the result's FARM_DB_RESULT name, within the asked dates (the group report's totals
+// are worked out from those rows); farms, sows and components come from the plant held there.
 using System;
 using System.Collections;
 using FarmDatabase.SharedClasses;
@@ -35,6 +35,8 @@ namespace PlantServer
 		/// </summary>
 		public FarmDatabaseResult getData(FilterParameters parameters, FARM_DB_RESULT resultType)
 		{
+			if (resultType == FARM_DB_RESULT.GROUP_REPORT_TOTALS)
+				return groupReportTotals(parameters);
 			ArrayList rows = new ArrayList();
 			double[] sums = new double[totals.Length];
 			foreach (object row in data.Items(null, resultType.ToString()))
@@ -51,6 +53,34 @@ namespace PlantServer
 				}
 			}
 			return new FarmDatabaseResult(rows, sums[0], sums[1], sums[2], sums[3]);
+		}
+
+		/// <summary>
+		/// The group report's figures over the rows within the dates, in the order the report reads
+		/// them: first and last feeding day and the pigs inserted (group periods), the dead pigs and
+		/// their average weight, and the FEsv fed (component consumption) per pig inserted.
+		/// </summary>
+		private FarmDatabaseResult groupReportTotals(FilterParameters parameters)
+		{
+			DateTime first = DateTime.MaxValue, last = DateTime.MinValue;
+			int inserted = 0, dead = 0;
+			double deadWeight = 0;
+			foreach (GroupPeriod period in getData(parameters, FARM_DB_RESULT.GROUP_PERIOD).ResultList)
+			{
+				if (period.Date < first)
+					first = period.Date;
+				if (period.Date > last)
+					last = period.Date;
+				inserted = Math.Max(inserted, period.PigCount);
+			}
+			foreach (FarmDatabase.SharedClasses.DeadPigs pigs in getData(parameters, FARM_DB_RESULT.DEAD_PIGS).ResultList)
+			{
+				dead += pigs.SumDead;
+				deadWeight += pigs.SumDead * pigs.AvgWeight;
+			}
+			double fesv = getData(parameters, FARM_DB_RESULT.SUM_USAGE_FOR_COMPONENTS).TotalFEsv;
+			ArrayList totals = new ArrayList { first, last, inserted, dead, dead > 0 ? deadWeight / dead : 0.0, inserted > 0 ? fesv / inserted : 0.0 };
+			return new FarmDatabaseResult(totals, 0, 0, 0, 0);
 		}
 
 		/// <summary>The ids of the farms held.</summary>

@@ -1401,13 +1401,13 @@ namespace PlantServer
 			return done();
 		}
 
-		/// <summary>Room number (byte) -> the room's list, for the rooms held under centre.</summary>
-		private Result history<TList>(Type type, byte center) where TList : new()
+		/// <summary>Room number (byte) -> the room's list, for the rooms held under (prefix)centre.</summary>
+		private Result history<TList>(Type type, string prefix, byte center) where TList : new()
 		{
 			Hashtable rooms = new Hashtable();
 			for (byte room = 1; room < byte.MaxValue; room++)
 			{
-				ArrayList items = held(type, center, room);
+				ArrayList items = data.Items(type, prefix + center + "." + room);
 				if (items.Count == 0)
 					break;
 				rooms[room] = list<TList>(items);
@@ -1487,9 +1487,10 @@ namespace PlantServer
 			return ok(list<V_ViewControlModeList_Adv>(held(typeof(V_ViewControlMode), center)));
 		}
 
+		/// <summary>The climate of every room of the centre (it is sent back per centre).</summary>
 		public Result getClimateList(byte center, byte room)
 		{
-			return ok(list<V_ClimateList_Adv>(held(typeof(V_Climate), center, room)));
+			return ok(list<V_ClimateList_Adv>(held(typeof(V_Climate), center)));
 		}
 
 		public Result getCombinationList(byte center, byte room)
@@ -1509,17 +1510,17 @@ namespace PlantServer
 
 		public Result getHistoryHumidityList(byte center)
 		{
-			return history<V_HistoryTemperatureHumidityList_Adv>(typeof(V_HistoryTemperatureHumidity), center);
+			return history<V_HistoryTemperatureHumidityList_Adv>(typeof(V_HistoryTemperatureHumidity), "humidity.", center);
 		}
 
 		public Result getHistoryTemperatureList(byte center)
 		{
-			return history<V_HistoryTemperatureHumidityList_Adv>(typeof(V_HistoryTemperatureHumidity), center);
+			return history<V_HistoryTemperatureHumidityList_Adv>(typeof(V_HistoryTemperatureHumidity), "", center);
 		}
 
 		public Result getHistoryAlarmEventList(byte center)
 		{
-			return history<V_HistoryAlarmEventList_Adv>(typeof(V_HistoryAlarmEvent), center);
+			return history<V_HistoryAlarmEventList_Adv>(typeof(V_HistoryAlarmEvent), "", center);
 		}
 
 		public Result getCenterVersion(byte center)
@@ -1575,7 +1576,7 @@ namespace PlantServer
 
 		public Result setClimate(V_ClimateList_Adv list, byte center)
 		{
-			return set(list, typeof(V_Climate), center + ".1");
+			return set(list, typeof(V_Climate), center.ToString());
 		}
 
 		public Result setExtraSystem(V_ExtraSystemList_Adv list, byte center, byte room)

@@ -1,3 +1,6 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.Misc;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Server_Communicator;
@@ -28,6 +31,48 @@ namespace ObdeNix.Tests
         public void PlantTypeWithoutPdaCounterpartBecomesNone()
         {
             Assert.Equal(ProcessControllerType.NONE, new PDAServerCommunicator(1).convertFromPlantTypeToProcessControllerType(PLANT_TYPE.FARM));
+        }
+    }
+
+    /// <summary>
+    /// The example examples/PdaServerProbe (008's PDAServerCommunicator) run as the README says,
+    /// from a copy of its folder whose config points it at the farm agent of the server stand-in.
+    /// </summary>
+    public class PdaServerProbeTests
+    {
+        [Fact]
+        public void ProbeRegistersAndPrintsTheProcessControllersOfThePlantServers()
+        {
+            // tests/ObdeNix.Tests/bin/<configuration> -> examples/PdaServerProbe/bin/<configuration>
+            DirectoryInfo testOutput = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            string built = Path.Combine(testOutput.Parent.Parent.Parent.Parent.FullName, "examples", "PdaServerProbe", "bin", testOutput.Name);
+            string folder = Path.Combine(Path.GetTempPath(), "PdaServerProbe" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            foreach (string file in Directory.GetFiles(built))
+                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
+            int agentPort = PlantServerProcess.freePort();
+            StartFormTests.setFarmAgentPort(Path.Combine(folder, "PdaServerProbe.exe.config"), agentPort);
+
+            using (new PlantServerProcess(agentPort))
+            {
+                ProcessStartInfo start = new ProcessStartInfo("mono", "PdaServerProbe.exe");
+                start.WorkingDirectory = folder;
+                start.UseShellExecute = false;
+                start.RedirectStandardOutput = true;
+                Process probe = Process.Start(start);
+                try
+                {
+                    Assert.True(probe.WaitForExit(60000), "the probe did not end");
+                    Assert.Equal(0, probe.ExitCode);
+                    Assert.Contains("Process controller 1: Plant 1, plant type NONE, farm 1 Demo farm", probe.StandardOutput.ReadToEnd());
+                }
+                finally
+                {
+                    if (!probe.HasExited)
+                        probe.Kill();
+                    Directory.Delete(folder, true);
+                }
+            }
         }
     }
 }

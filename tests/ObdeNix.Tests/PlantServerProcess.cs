@@ -48,7 +48,7 @@ namespace ObdeNix.Tests
 			return dir.FullName;
 		}
 
-		private static int freePort()
+		internal static int freePort()
 		{
 			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
 			listener.Start();

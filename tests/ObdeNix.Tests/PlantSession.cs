@@ -23,6 +23,7 @@ namespace ObdeNix.Tests
 		public readonly PlantServerProcess Server = new PlantServerProcess(13001);
 		public readonly StartForm Form;
 		private readonly Thread ui;
+		private bool stuck;
 
 		public PlantSession()
 		{
@@ -52,13 +53,15 @@ namespace ObdeNix.Tests
 		/// </summary>
 		public void Run(Action action)
 		{
+			Assert.False(stuck, "the UI thread is still held by an earlier job");
 			Exception error = null;
 			IAsyncResult done = Form.BeginInvoke(new MethodInvoker(() =>
 			{
 				try { action(); }
 				catch (Exception e) { error = e; }
 			}));
-			Assert.True(done.AsyncWaitHandle.WaitOne(60000), "the UI thread did not come back (a modal window open?)");
+			stuck = !done.AsyncWaitHandle.WaitOne(60000);
+			Assert.False(stuck, "the UI thread did not come back (a modal window open?)");
 			if (error != null)
 				throw new Exception("on the UI thread: " + error.Message, error);
 		}

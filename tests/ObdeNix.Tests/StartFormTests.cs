@@ -64,7 +64,7 @@ namespace ObdeNix.Tests
             }
         }
 
-        private static void setFarmAgentPort(string configFile, int port)
+        internal static void setFarmAgentPort(string configFile, int port)
         {
             XmlDocument config = new XmlDocument();
             config.Load(configFile);

@@ -30,6 +30,10 @@ namespace Lanrarex.Ixvario.UI.Data
         private System.Windows.Forms.Button btnInsertProgramProcess;
         private System.Windows.Forms.Button btnDeleteProcess;
         private System.Windows.Forms.CheckBox chbScrollTilLeftWhenLostFocus;
+        // The step editors sit in pnlControls, inside gbProgramLine inside pnlRight: four parent
+        // levels below this screen, where they send their edits (SuperProgramLine).
+        private System.Windows.Forms.Panel pnlRight;
+        private System.Windows.Forms.GroupBox gbProgramLine;
         private System.Windows.Forms.Panel pnlControls;
         private System.Windows.Forms.Splitter splitter1;
         public Lanrarex.Ixvario.UI.Grid.Grid grid1;
@@ -147,6 +151,8 @@ namespace Lanrarex.Ixvario.UI.Data
             this.btnInsertProgramProcess = new System.Windows.Forms.Button();
             this.btnDeleteProcess = new System.Windows.Forms.Button();
             this.chbScrollTilLeftWhenLostFocus = new System.Windows.Forms.CheckBox();
+            this.pnlRight = new System.Windows.Forms.Panel();
+            this.gbProgramLine = new System.Windows.Forms.GroupBox();
             this.pnlControls = new System.Windows.Forms.Panel();
             this.splitter1 = new System.Windows.Forms.Splitter();
             this.grid1 = new Lanrarex.Ixvario.UI.Grid.Grid();
@@ -311,15 +317,28 @@ namespace Lanrarex.Ixvario.UI.Data
             this.chbScrollTilLeftWhenLostFocus.KeyUp += new System.Windows.Forms.KeyEventHandler(this.chbScrollTilLeftWhenLostFocus_KeyUp);
             this.chbScrollTilLeftWhenLostFocus.MouseUp += new System.Windows.Forms.MouseEventHandler(this.chbScrollTilLeftWhenLostFocus_MouseUp);
             // 
+            // pnlRight
+            // 
+            this.pnlRight.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.pnlRight.Controls.Add(this.gbProgramLine);
+            this.pnlRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.pnlRight.Location = new System.Drawing.Point(544, 40);
+            this.pnlRight.Name = "pnlRight";
+            this.pnlRight.Size = new System.Drawing.Size(392, 528);
+            this.pnlRight.TabIndex = 2;
+            // 
+            // gbProgramLine
+            // 
+            this.gbProgramLine.Controls.Add(this.pnlControls);
+            this.gbProgramLine.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gbProgramLine.Name = "gbProgramLine";
+            // 
             // pnlControls
             // 
             this.pnlControls.AutoScroll = true;
             this.pnlControls.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.pnlControls.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pnlControls.Location = new System.Drawing.Point(544, 40);
+            this.pnlControls.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlControls.Name = "pnlControls";
-            this.pnlControls.Size = new System.Drawing.Size(392, 528);
-            this.pnlControls.TabIndex = 2;
             // 
             // splitter1
             // 
@@ -366,7 +385,7 @@ namespace Lanrarex.Ixvario.UI.Data
             // 
             this.Controls.Add(this.grid1);
             this.Controls.Add(this.splitter1);
-            this.Controls.Add(this.pnlControls);
+            this.Controls.Add(this.pnlRight);
             this.Controls.Add(this.panelBottom);
             this.Controls.Add(this.panelTop);
             this.Name = "ProgramProcessesCC";

@@ -1277,6 +1277,7 @@ namespace Lanrarex.Ixvario.UI.Dialog {
             this.iudFrom.Size = new System.Drawing.Size(144, 20);
             this.iudFrom.TabIndex = 0;
             this.iudFrom.Value = 1;
+            this.iudFrom.TextChanged += new System.EventHandler(this.iudFrom_TextChanged);
             // 
             // gbPrinterSettings
             // 
@@ -1309,6 +1310,7 @@ namespace Lanrarex.Ixvario.UI.Dialog {
             this.cbPrinter.Size = new System.Drawing.Size(336, 20);
             this.cbPrinter.TabIndex = 2;
             this.cbPrinter.ValueMember = "";
+            this.cbPrinter.TextChanged += new System.EventHandler(this.cbPrinter_TextChanged);
             // 
             // lblPrinter
             // 

@@ -908,19 +908,19 @@ namespace Lanrarex.Ixvario.UI.Util
 							ArrayList allItems = new ArrayList();
 							foreach (LogEvent logEventRecord in itemsToPrint)
 							{
-								// The field "no" is used as a bit mask of log groups: 1 is alarm,
-								// 2 warning, 4 normal, 8 system. Example: 5 prints alarms and
-								// normal events only.
-								if (logEventRecord.LogGroup == LOGEVENT_LOG_GROUP.ALARM && ((no & 0x1) > 0)) {
+								// The field "no" is used as a bit mask of log groups: 1 is hard
+								// alarm, 2 soft alarm, 4 manual operation, 8 operation status.
+								// Example: 5 prints hard alarms and manual operations only.
+								if (logEventRecord.LogGroup == LOGEVENT_LOG_GROUP.HARD_ALARM && ((no & 0x1) > 0)) {
 									allItems.Add(logEventRecord);
 								}
-								if (logEventRecord.LogGroup == LOGEVENT_LOG_GROUP.WARNING && ((no & 0x2) > 0)) {
+								if (logEventRecord.LogGroup == LOGEVENT_LOG_GROUP.SOFT_ALARM && ((no & 0x2) > 0)) {
 									allItems.Add(logEventRecord);
 								}
-								if (logEventRecord.LogGroup == LOGEVENT_LOG_GROUP.NORMAL && ((no & 0x4) > 0)) {
+								if (logEventRecord.LogGroup == LOGEVENT_LOG_GROUP.MANUAL_OPERATION && ((no & 0x4) > 0)) {
 									allItems.Add(logEventRecord);
 								}
-								if (logEventRecord.LogGroup == LOGEVENT_LOG_GROUP.SYSTEM && ((no & 0x8) > 0)) {
+								if (logEventRecord.LogGroup == LOGEVENT_LOG_GROUP.OPERATION_STATUS && ((no & 0x8) > 0)) {
 									allItems.Add(logEventRecord);
 								}
 							}

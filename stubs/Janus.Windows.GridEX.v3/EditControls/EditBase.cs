@@ -36,7 +36,10 @@ namespace Janus.Windows.GridEX.EditControls
         protected override void OnBackColorChanged(EventArgs e)
         {
             base.OnBackColorChanged(e);
-            this.editor.BackColor = this.BackColor;
+            // A colour inherited from a transparent parent stays on this control: the WinForms
+            // editor under it takes no transparent colour.
+            if (this.BackColor.A == 255)
+                this.editor.BackColor = this.BackColor;
         }
 
         protected override void OnForeColorChanged(EventArgs e)

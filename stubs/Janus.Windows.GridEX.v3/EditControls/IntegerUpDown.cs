@@ -20,6 +20,8 @@ namespace Janus.Windows.GridEX.EditControls
             this.upDown = upDown;
             upDown.Minimum = 0;
             upDown.Maximum = 100;
+            // The box's text is its number: TextChanged tells of a new number.
+            upDown.ValueChanged += delegate { this.OnTextChanged(EventArgs.Empty); };
         }
 
         /// <summary>The number; a value outside Minimum..Maximum is brought to the nearer end.</summary>

@@ -15,6 +15,7 @@ namespace Janus.Windows.GridEX.EditControls
         private readonly GridEX dropDownList = new GridEX();
         private object pendingValue;
         private bool selecting;
+        private string raisedText = string.Empty;
 
         public MultiColumnCombo()
             : this(new ComboBox())
@@ -30,7 +31,7 @@ namespace Janus.Windows.GridEX.EditControls
             combo.DrawItem += this.ComboDrawItem;
             combo.DropDown += delegate { this.SyncRows(); this.combo.DropDownWidth = this.ListWidth(); };
             combo.SelectedIndexChanged += this.ComboSelectedIndexChanged;
-            combo.TextChanged += delegate { this.OnTextChanged(EventArgs.Empty); };
+            combo.TextChanged += delegate { if (!this.selecting) this.RaiseTextChanged(); };
             this.dropDownList.LayoutChanged += delegate { this.SyncRows(); };
         }
 
@@ -78,6 +79,7 @@ namespace Janus.Windows.GridEX.EditControls
                 this.SelectByValue();
                 if (!object.Equals(old, this.Value))
                     this.OnValueChanged(EventArgs.Empty);
+                this.RaiseTextChanged();
             }
         }
 
@@ -184,6 +186,19 @@ namespace Janus.Windows.GridEX.EditControls
             this.pendingValue = null;
             if (this.combo.SelectedIndex >= 0 || old != null)
                 this.OnValueChanged(EventArgs.Empty);
+            this.RaiseTextChanged();
+        }
+
+        /// <summary>
+        /// TextChanged once the box shows another text; the ComboBox under it (Mono) does not raise
+        /// it when the chosen row changes.
+        /// </summary>
+        private void RaiseTextChanged()
+        {
+            if (this.combo.Text == this.raisedText)
+                return;
+            this.raisedText = this.combo.Text;
+            this.OnTextChanged(EventArgs.Empty);
         }
 
         private int ListWidth()

@@ -107,7 +107,8 @@ namespace Xceed.SmartUI.Controls.MenuBar
             view.Text = item.Text;
             if (item.OwnFont != null)
                 view.Font = item.OwnFont;
-            view.ForeColor = item.ForeColor.IsEmpty ? this.ForeColor : item.ForeColor;
+            // A disabled entry keeps the bar's colour, which the renderer greys.
+            view.ForeColor = item.ForeColor.IsEmpty || !item.Enabled ? this.ForeColor : item.ForeColor;
             if (item.Image != null)
                 view.Image = item.Image;
             else if (item.ImageIndex >= 0 && this.ImageList != null && item.ImageIndex < this.ImageList.Images.Count)
