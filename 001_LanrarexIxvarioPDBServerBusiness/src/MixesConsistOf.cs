@@ -418,7 +418,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 				this.FK_Mixes_ID, 
 				this.FK_Component_ID, 
 				this.DatoTid);
-			// Set after construction because no constructor takes these two strings.
+			// Set after construction because no constructor takes these three values.
 			clonedMixesConsistOf.ColorComponent = this.ColorComponent;
 			clonedMixesConsistOf.ComponentName = this.ComponentName;	
 			clonedMixesConsistOf.UpdateMixtureAtComponentEmpty = this.UpdateMixtureAtComponentEmpty;

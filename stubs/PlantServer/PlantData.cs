@@ -323,7 +323,10 @@ namespace PlantServer
 			return false;
 		}
 
-		/// <summary>Puts items in place of the held entities of the type that carry the tag.</summary>
+		/// <summary>
+		/// Puts items in place of the held entities of the type that carry the tag; tag "" stands
+		/// for the untagged ones.
+		/// </summary>
 		public void Replace(Type type, string tag, IEnumerable items)
 		{
 			lock (this)
@@ -331,7 +334,7 @@ namespace PlantServer
 				for (int i = top.Count - 1; i >= 0; i--)
 				{
 					Held held = (Held)top[i];
-					if (held.Entity.GetType() == type && held.Tags.Contains(tag))
+					if (held.Entity.GetType() == type && (held.Tags.Contains(tag) || (tag == "" && held.Tags.Count == 0)))
 						top.RemoveAt(i);
 				}
 				foreach (object item in items)

@@ -1395,10 +1395,11 @@ namespace PlantServer
 			return data.Items(type, center + "." + room);
 		}
 
+		/// <summary>Holds the items sent in place of the ones held there; the answer is what was sent, now held.</summary>
 		private Result set(IEnumerable items, Type type, string place)
 		{
 			data.Replace(type, place, items);
-			return done();
+			return ok(items);
 		}
 
 		/// <summary>Room number (byte) -> the room's list, for the rooms held under (prefix)centre.</summary>
@@ -1586,7 +1587,8 @@ namespace PlantServer
 
 		public Result setCenterSetup(V_CenterSetup v_CenterSetup, byte center)
 		{
-			return set(new object[] { v_CenterSetup }, typeof(V_CenterSetup), center.ToString());
+			set(new object[] { v_CenterSetup }, typeof(V_CenterSetup), center.ToString());
+			return ok(v_CenterSetup);
 		}
 
 		public Result setIO(V_IOList_Adv list, byte center)

@@ -230,7 +230,8 @@ namespace Lanrarex.Ixvario.UI.Grid.Print
         
         private void btnClose_Click(object sender, System.EventArgs e)
         {
-            this.Dispose();
+            // Closed, not disposed: under Mono a disposed modal window leaves its owners disabled.
+            this.Close();
         }
 
         private void btnPrint_Click(object sender, System.EventArgs e)

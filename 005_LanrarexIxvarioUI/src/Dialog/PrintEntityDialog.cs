@@ -576,7 +576,7 @@ namespace Lanrarex.Ixvario.UI.Dialog {
 
                     }
                     break;
-                case EntityType.PIPESEGMENT:
+                case EntityType.PEN:
                     if (coh.Plant_type == PLANT_TYPE.MILL)
                     {
                         SetTitle("Lanrarex.Ixvario.UI.Data.PenCC", "_Mill");

@@ -203,8 +203,6 @@ namespace Lanrarex.Ixvario.UI.Util
             }
             user = loggedInUser;
             hashLanguages = null;
-            // The login is the user's last operation until the next (StartForm.checkTimeout).
-            LastUsed = DateTime.Now;
             return CLIENT_ERROR.NO_ERROR;
         }
 

@@ -1,0 +1,413 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Lanrarex.Ixvario.PDBServer.BusinessEntities;
+using Lanrarex.Ixvario.UI.Util;
+using Xunit;
+
+namespace ObdeNix.Tests
+{
+	/// <summary>
+	/// The configuration and administration jobs of the Function and Help menus, and the session
+	/// jobs (log out, automatic logout, menu permissions, previous/next item). Tests that log out
+	/// log admin in again before they end, as the login screen does.
+	/// </summary>
+	[Collection("PlantSession")]
+	public class JobsAdministrationTests
+	{
+		private readonly PlantSession session;
+
+		public JobsAdministrationTests(PlantSession session)
+		{
+			this.session = session;
+		}
+
+		private static T member<T>(object owner, string name)
+		{
+			for (Type type = owner.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+				if (field != null)
+					return (T)field.GetValue(owner);
+			}
+			throw new MissingFieldException(owner.GetType().Name, name);
+		}
+
+		private static object call(object owner, string method, params object[] args)
+		{
+			for (Type type = owner.GetType(); type != null; type = type.BaseType)
+			{
+				MethodInfo info = type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+				if (info != null)
+					return info.Invoke(owner, args);
+			}
+			throw new MissingMethodException(owner.GetType().Name, method);
+		}
+
+		/// <summary>A click on a SmartUI item (task, menu item, tool), as its control raises it.</summary>
+		private static void click(Xceed.SmartUI.SmartItem item)
+		{
+			call(item, "PerformClick");
+		}
+
+		private static List<string> cells(Lanrarex.Ixvario.UI.Grid.Grid grid, string field)
+		{
+			return grid.gridControl1.DataRows.Cast<Xceed.Grid.DataRow>().Select(r => Convert.ToString(r.Cells[field].Value)).ToList();
+		}
+
+		/// <summary>
+		/// Runs start on the UI thread, which opens a modal window of type T; drive runs on the UI
+		/// thread (in the window's own message loop) once the window is up, and must close it.
+		/// </summary>
+		private void withModal<T>(Action start, Action<T> drive) where T : Form
+		{
+			Exception error = null;
+			bool driven = false;
+			Thread driver = new Thread(() =>
+			{
+				for (int i = 0; i < 150 && !Volatile.Read(ref driven); i++)
+				{
+					Thread.Sleep(200);
+					IAsyncResult done = session.Form.BeginInvoke(new MethodInvoker(() =>
+					{
+						T window = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+						if (window == null || driven)
+							return;
+						driven = true;
+						try { drive(window); }
+						catch (Exception e) { error = e; window.Close(); }
+					}));
+					done.AsyncWaitHandle.WaitOne(10000);
+				}
+			});
+			driver.IsBackground = true;
+			driver.Start();
+			session.Run(start);
+			driver.Join();
+			Assert.True(driven, typeof(T).Name + " did not open");
+			if (error != null)
+				throw new Exception("driving " + typeof(T).Name + ": " + error.Message, error);
+		}
+
+		/// <summary>Calls a handler of the main window, on the UI thread already.</summary>
+		private void handler(string name)
+		{
+			call(session.Form, name, null, null);
+		}
+
+		/// <summary>Logs in to Plant 1 again the way FarmOverviewCC.doLogin does.</summary>
+		private void logIn(string user, string password)
+		{
+			session.Run(() =>
+			{
+				Assert.Equal(CLIENT_ERROR.NO_ERROR, ClientObjectHolder.Instance.connectToServer(user, password, session.Server.Address, session.Server.Version));
+				Assert.True(session.Form.init(PLANT_TYPE.SINGLEPATH, 1, 1, "Plant 1", "Demo farm"));
+			});
+		}
+
+		private bool loggedOut()
+		{
+			return session.Get(() => session.Field<Control>("farmOverviewCC1").Visible && !session.Field<Control>("mainMenu").Visible);
+		}
+
+		private static UserData serverUser(string name)
+		{
+			Result users = ClientObjectHolder.Instance.sendSelectEntity(EntityType.USER);
+			return ((UserList)users.EntityObject).List.Cast<UserData>().FirstOrDefault(u => u.UserName == name);
+		}
+
+		[Fact]
+		public void UsersListsTheUsersAndAddsOneThroughTheNewUserDialog()
+		{
+			session.Click("miUsers_Click");
+			Control users = session.Field<Control>("userDataCC1");
+			Lanrarex.Ixvario.UI.Grid.Grid grid = member<Lanrarex.Ixvario.UI.Grid.Grid>(users, "gridUsers");
+			Assert.True(session.Get(() => users.Visible));
+			Assert.Equal(new List<string> { "admin", "operator", "olduser" }, session.Get(() => cells(grid, "UserName")));
+
+			withModal<Lanrarex.Ixvario.UI.Dialog.NewUserDialog>(
+				() => member<Button>(users, "btnNewUser").PerformClick(),
+				dialog =>
+				{
+					member<TextBox>(dialog, "txtName").Text = "milker";
+					member<TextBox>(dialog, "txtPassword").Text = "milk77";
+					member<TextBox>(dialog, "txtProfession").Text = "Herdsman";
+					member<Button>(dialog, "btnSave").PerformClick();
+				});
+
+			Assert.Equal(new List<string> { "admin", "operator", "olduser", "milker" }, session.Get(() => cells(grid, "UserName")));
+			UserData added = session.Get(() => serverUser("milker"));
+			Assert.Equal("milk77", added.UserPassword);
+			Assert.True(added.UserId > 3);
+		}
+
+		[Fact]
+		public void UserSettingsChangeTheLanguageOfTheLoggedInUser()
+		{
+			session.Click("miUserDataSettings_Click");
+			Control settings = session.Field<Control>("userDataSettingsCC1");
+			ComboBox language = member<ComboBox>(settings, "cbLanguage");
+			Assert.Equal("ENGLISH", session.Get(() => language.Text));
+			try
+			{
+				session.Run(() => language.SelectedItem = "DANISH");
+				Assert.Equal("DANISH", session.Get(() => serverUser("admin").Language));
+				Assert.Equal("DANISH", ClientObjectHolder.Instance.getUser().Language);
+			}
+			finally
+			{
+				session.Run(() => language.SelectedItem = "ENGLISH");
+			}
+			Assert.Equal("ENGLISH", session.Get(() => serverUser("admin").Language));
+		}
+
+		[Fact]
+		public void PlantSetupShowsTheScaleElementsAndSavesAClickedCheck()
+		{
+			session.Click("miPlantSetup_Click");
+			Control setup = session.Field<Control>("plantSetupCC1");
+			Xceed.SmartUI.Controls.CheckedListBox.SmartCheckedListBox list = member<Xceed.SmartUI.Controls.CheckedListBox.SmartCheckedListBox>(setup, "smartCheckedListBox1");
+			Assert.Equal(new[] { "agitator", "primarycomp", "alternativecomp" }, session.Get(() => list.Items.Cast<Xceed.SmartUI.SmartItem>().Select(i => i.Key).ToArray()));
+			Assert.Equal("Alternative component", session.Get(() => list.Items["alternativecomp"].Text));
+
+			// A click on the check box of the unchecked item, as the user makes it.
+			session.Run(() =>
+			{
+				int index = 2;
+				System.Drawing.Rectangle row = list.GetItemRectangle(index);
+				MouseEventArgs at = new MouseEventArgs(MouseButtons.Left, 1, row.X + 3, row.Y + row.Height / 2, 0);
+				call(list, "OnMouseDown", at);
+				call(list, "OnMouseUp", at);
+			});
+
+			Assert.True(session.Get(() => ((Xceed.SmartUI.Controls.CheckedListBox.CheckedListBoxItem)list.Items["alternativecomp"]).Checked));
+			PlantDefinitionList held = (PlantDefinitionList)session.Get(() => ClientObjectHolder.Instance.getPlantDefinition(1)).EntityObject;
+			Assert.Equal(1, held.List.Cast<PlantDefinition>().Single(d => d.ComponentName == "alternativecomp").Visible);
+		}
+
+		[Fact]
+		public void LanguageTranslatorShowsTheEditLanguageBesideTheReferenceTexts()
+		{
+			List<string> danish = null;
+			withModal<Lanrarex.Ixvario.UI.Dialog.TranslatorDialog>(
+				() => handler("miLanguageTranslator_Click"),
+				dialog =>
+				{
+					member<ComboBox>(dialog, "cbEditLanguage").SelectedItem = "DANISH";
+					Lanrarex.Ixvario.UI.Grid.Grid grid = member<Lanrarex.Ixvario.UI.Grid.Grid>(dialog, "grid1");
+					int users = cells(grid, "FieldName").IndexOf("miUsers");
+					danish = new List<string> { cells(grid, "CurrentText")[users], cells(grid, "NewText")[users] };
+					member<Button>(dialog, "btnCancel").PerformClick();
+				});
+			Assert.Equal(new List<string> { "Users", "Brugere" }, danish);
+		}
+
+		[Fact]
+		public void GeneralSettingsShowTheSettingsAndRemoteScalesAndSaveATypedValue()
+		{
+			session.Click("miGenerelSettings_Click");
+			Control settings = session.Field<Control>("generelSettingsCC");
+			Lanrarex.Ixvario.UI.Grid.Grid grid = member<Lanrarex.Ixvario.UI.Grid.Grid>(settings, "grid1");
+			Assert.Equal(new List<string> { "15" }, session.Get(() => cells(grid, "Value1")));
+
+			// The refresh rate typed into its cell, as the user does it.
+			session.Run(() =>
+			{
+				Xceed.Grid.DataRow row = grid.gridControl1.DataRows[0];
+				Xceed.Grid.Cell cell = row.Cells["Value1"];
+				cell.EnterEdit();
+				grid.gridControl1.Controls.OfType<TextBoxBase>().Single(c => c.Visible).Text = "20";
+				cell.LeaveEdit(true);
+				row.EndEdit();
+			});
+			Assert.Equal(20, ((SystemSettings)session.Get(() => ClientObjectHolder.Instance.getSystemSetting(LIQUID_SYSTEM_SETTINGS.TEMPERATURE_REFRESH_RATE)).EntityObject).Value1);
+
+			session.Run(() => click(member<Xceed.SmartUI.SmartItem>(settings, "taskRemoteScales")));
+			Assert.Equal(new List<string> { "Remote tank A", "Remote tank B" }, session.Get(() => cells(grid, "Name")));
+		}
+
+		[Fact]
+		public void BackupShowsTheServersBackupSettings()
+		{
+			session.Click("miBackup_Click");
+			Control backup = session.Field<Control>("backupCC1");
+			Assert.True(session.Get(() => backup.Visible));
+			Assert.Equal("/var/backup/auto", session.Get(() => member<TextBox>(backup, "txtLocationAuto").Text));
+			Assert.Equal("/var/backup/manual", session.Get(() => member<TextBox>(backup, "txtLocationManual").Text));
+			Assert.Equal(14m, session.Get(() => member<NumericUpDown>(backup, "numericUpDown1").Value));
+		}
+
+		[Fact]
+		public void InputOutputShowsTheIOsOfTheChosenTask()
+		{
+			session.Click("miInputOutputSettings_Click");
+			Control io = session.Field<Control>("inputOutputCC1");
+			session.Run(() => click(member<Xceed.SmartUI.SmartItem>(io, "taskSilo")));
+			Lanrarex.Ixvario.UI.Grid.Grid grid = member<Lanrarex.Ixvario.UI.Grid.Grid>(io, "gridTaskSilo");
+			Assert.True(session.Get(() => grid.Visible));
+			Assert.Equal(new List<string> { "Silo 1 alarm", "Silo 2 alarm" }, session.Get(() => cells(grid, "Name")));
+		}
+
+		[Fact]
+		public void TaringOfSectionOffersTheSections()
+		{
+			session.Click("miTaringOfSection_Click");
+			Control taring = session.Field<Control>("taringOfSectionCC");
+			Assert.True(session.Get(() => taring.Visible));
+			Assert.Equal(3, session.Get(() => ((IList)member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(taring, "cbSection").DataSource).Count));
+		}
+
+		[Fact]
+		public void TaringOfScaleOpens()
+		{
+			session.Click("miTaring_Click");
+			Assert.True(session.Get(() => session.Field<Control>("taringOfScaleCC1").Visible));
+		}
+
+		[Fact]
+		public void TaringOfFeedhopperOffersTheFeedhoppers()
+		{
+			session.Click("miTaringOfFeedhopper_Click");
+			Control taring = session.Field<Control>("taringOfFeedhopperCC");
+			Assert.True(session.Get(() => taring.Visible));
+			Assert.Equal(2, session.Get(() => ((IList)member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(taring, "cmbFeedhopperId").DataSource).Count));
+		}
+
+		[Fact]
+		public void TaskScheduleShowsTheServersIntervalsAndSavesAnEditedOne()
+		{
+			session.Click("miTaskSchedule_Click");
+			Control schedule = session.Field<Control>("taskScheduleCC");
+			Assert.True(session.Get(() => schedule.Visible));
+			Assert.Equal(new[] { "10", "15", "30", "30", "5" }, session.Get(() => new[] { "txtUpdateIntervalPh", "txtUpdateIntervalTemperature", "txtUpdateIntervalWaterUsage", "txtMixingInterval", "txtMixingTime" }.Select(n => member<Control>(schedule, n).Text).ToArray()));
+
+			session.Run(() =>
+			{
+				TextBox ph = member<TextBox>(schedule, "txtUpdateIntervalPh");
+				ph.Text = "12";
+				call(schedule, "txtUpdateIntervalPh_KeyUp", ph, new KeyEventArgs(Keys.Enter));
+			});
+			Assert.Equal(12, ((TaskSchedule)session.Get(() => ClientObjectHolder.Instance.getTaskScheduler()).EntityObject).UpdateIntervalPh);
+		}
+
+		[Fact]
+		public void FeedingValvesListTheValveGroups()
+		{
+			session.Click("miFeedingValves_Click");
+			Control valves = session.Field<Control>("feedingValveCC");
+			Assert.Equal(new List<string> { "Group east", "Group west" }, session.Get(() => cells(member<Lanrarex.Ixvario.UI.Grid.Grid>(valves, "grid1"), "ValveGroupName")));
+		}
+
+		[Fact]
+		public void BackgroundRefillParamsListTheRefills()
+		{
+			session.Click("miBackgroundRefillParams_Click");
+			Control refill = session.Field<Control>("backgroundRefillParamsCC");
+			Assert.Equal(new List<string> { "20", "15" }, session.Get(() => cells(member<Lanrarex.Ixvario.UI.Grid.Grid>(refill, "grid1"), "MaxTime")));
+		}
+
+		/// <summary>No Ixvario.chm is installed beside the program, so help shows nothing and no error.</summary>
+		[Fact]
+		public void HelpWithoutAHelpFileShowsNothing()
+		{
+			session.Click("miHelpIndex_Click");
+			Assert.Empty(session.Get(() => Application.OpenForms.Cast<Form>().Where(f => f != session.Form && f.Visible).ToList()));
+		}
+
+		[Fact]
+		public void AboutShowsTheServersVersion()
+		{
+			string versions = null;
+			withModal<Lanrarex.Ixvario.UI.Data.AboutForm>(
+				() => handler("miAbout_Click"),
+				about =>
+				{
+					versions = member<Label>(about, "lblVersions").Text;
+					member<Button>(about, "btnOK").PerformClick();
+				});
+			Assert.Contains("Server: PlantServer stand-in", versions);
+		}
+
+		[Fact]
+		public void FarmOverviewLogsOutOnlyWhenConfirmed()
+		{
+			withModal<Lanrarex.Ixvario.UI.Dialog.SimpleYesNoDialog>(() => handler("toolFarmOverview_Click"), d => member<Button>(d, "btnNo").PerformClick());
+			Assert.False(loggedOut());
+			try
+			{
+				withModal<Lanrarex.Ixvario.UI.Dialog.SimpleYesNoDialog>(() => handler("toolFarmOverview_Click"), d => member<Button>(d, "btnYes").PerformClick());
+				Assert.True(loggedOut());
+			}
+			finally
+			{
+				logIn("admin", "admin123");
+			}
+			Assert.False(loggedOut());
+		}
+
+		/// <summary>A user with automatic logout is logged out once idle as long as the set time, not before.</summary>
+		[Fact]
+		public void AutomaticLogoutLogsOutAnIdleUser()
+		{
+			try
+			{
+				// In one go on the UI thread, so the timer that checks cannot come in between.
+				session.Run(() =>
+				{
+					UserData user = ClientObjectHolder.Instance.getUser();
+					user.AutomaticLogoutEnabled = 1;
+					user.AutomaticLogoutTimeInMin = 5;
+					ClientObjectHolder.Instance.LastUsed = DateTime.Now.AddMinutes(-4);
+					call(session.Form, "checkTimeout");
+					Assert.True(session.Field<Control>("mainMenu").Visible);
+					ClientObjectHolder.Instance.LastUsed = DateTime.Now.AddMinutes(-5);
+					call(session.Form, "checkTimeout");
+					user.AutomaticLogoutEnabled = 0;
+				});
+				Assert.True(loggedOut());
+			}
+			finally
+			{
+				logIn("admin", "admin123");
+			}
+		}
+
+		[Fact]
+		public void MenusFollowThePermissionsOfTheLoggedInUser()
+		{
+			Func<string[]> enabled = () => session.Get(() => new[] { "miUsers", "miBackup", "miPlantSetup", "toolPen" }
+				.Where(n => session.Field<Xceed.SmartUI.SmartItem>(n).Enabled).ToArray());
+			session.Run(() => session.Form.doLogoutWork(false));
+			try
+			{
+				logIn("operator", "feed42");
+				// No user administration but for the administrators, no backup (none), plant setup
+				// kept as it is (read), the pen tool enabled (read).
+				Assert.Equal(new[] { "miPlantSetup", "toolPen" }, enabled());
+				session.Run(() => session.Form.doLogoutWork(false));
+			}
+			finally
+			{
+				logIn("admin", "admin123");
+			}
+			Assert.Equal(new[] { "miUsers", "miBackup", "miPlantSetup", "toolPen" }, enabled());
+		}
+
+		[Fact]
+		public void ArrowsStepThroughTheSections()
+		{
+			session.Click("miSections_Click");
+			Janus.Windows.GridEX.EditControls.MultiColumnCombo section = member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(session.Field<Control>("sectionCC1"), "cbSection");
+			List<string> keys = session.Get(() => ((ArrayList)section.DataSource).Cast<DictionaryEntry>().Select(d => d.Key.ToString()).ToList());
+			Assert.Equal(keys[0], session.Get(() => section.Value.ToString()));
+			session.Click("toolRightArrow_Click");
+			Assert.Equal(keys[1], session.Get(() => section.Value.ToString()));
+			session.Click("toolLeftArrow_Click");
+			Assert.Equal(keys[0], session.Get(() => section.Value.ToString()));
+		}
+	}
+}

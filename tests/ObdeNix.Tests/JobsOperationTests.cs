@@ -1,0 +1,246 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Lanrarex.Ixvario.PDBServer.BusinessEntities;
+using Lanrarex.Ixvario.UI.Dialog;
+using Lanrarex.Ixvario.UI.Util;
+using Xunit;
+
+namespace ObdeNix.Tests
+{
+	/// <summary>
+	/// The operation and monitoring jobs of the main window (program processes, scales, manual
+	/// operation, set-point, alarms, logs, expected consumption), each started from its menu
+	/// handler after a login.
+	/// </summary>
+	[Collection("PlantSession")]
+	public class JobsOperationTests
+	{
+		private readonly PlantSession session;
+
+		public JobsOperationTests(PlantSession session)
+		{
+			this.session = session;
+		}
+
+		/// <summary>A field of a screen or control, public or not.</summary>
+		private static T member<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+		}
+
+		private static void call(object owner, string method, params object[] args)
+		{
+			owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+		}
+
+		/// <summary>The data rows of a screen's grid1, visible or not.</summary>
+		private Xceed.Grid.Collections.DataRowList rows(string screen)
+		{
+			return member<Xceed.Grid.GridControl>(member<object>(session.Field<object>(screen), "grid1"), "gridControl1").DataRows;
+		}
+
+		/// <summary>
+		/// Starts a handler that shows a modal dialog and, while the dialog's own loop runs, drives the
+		/// dialog on the UI thread; the handler must have come back once drive closed the dialog.
+		/// </summary>
+		private void withDialog<T>(string handler, Action<T> drive) where T : Form
+		{
+			MethodInfo method = typeof(Lanrarex.Ixvario.UI.Data.StartForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
+			IAsyncResult shown = session.Form.BeginInvoke(new MethodInvoker(() => method.Invoke(session.Form, new object[2])));
+			T dialog = null;
+			for (int i = 0; i < 100 && dialog == null; i++)
+			{
+				Thread.Sleep(100);
+				dialog = session.Get(() => Application.OpenForms.OfType<T>().FirstOrDefault());
+			}
+			Assert.NotNull(dialog);
+			session.Run(() => drive(dialog));
+			Assert.True(shown.AsyncWaitHandle.WaitOne(10000), "the dialog is still open");
+		}
+
+		private static void waitFor(Func<bool> condition)
+		{
+			for (int i = 0; i < 100 && !condition(); i++)
+				Thread.Sleep(100);
+			Assert.True(condition());
+		}
+
+		[Fact]
+		public void ProgramProcessesShowsTheStepsAndSavesAStepEditedInItsEditor()
+		{
+			session.Click("miProgramProcesses_Click");
+			session.Run(() =>
+			{
+				object screen = session.Field<object>("programProcessesCC1");
+				Xceed.Grid.Collections.DataRowList steps = rows("programProcessesCC1");
+				Assert.Equal(25, steps.Count);
+				// Choosing step 2 (a pause) opens the pause editor with the step's minutes.
+				member<Xceed.Grid.GridControl>(member<object>(screen, "grid1"), "gridControl1").CurrentRow =
+					steps.Cast<Xceed.Grid.DataRow>().First(row => (int)row.Cells["StepNumber"].Value == 2);
+				Control editor = member<Control>(screen, "pause1");
+				TextBox minutes = member<TextBox>(editor, "txtPauseMinutsPause");
+				Assert.True(editor.Visible);
+				Assert.Equal("15", minutes.Text);
+				minutes.Text = "20";
+				call(editor, "txtKeyUp", minutes, new KeyEventArgs(Keys.Enter));
+			});
+			ProgramProcess process = (ProgramProcess)ClientObjectHolder.Instance.getProgramProcess(1).EntityObject;
+			Assert.Equal(20, ((Pause)process.ProgramLineHT[2]).PauseTimeInMinutes);
+		}
+
+		[Fact]
+		public void ProgramLineOverviewListsTheStepsOfEveryProcess()
+		{
+			session.Click("miProgramlineOverview_Click");
+			Assert.True(session.Get(() => session.Field<Control>("programLineOverview").Visible));
+			Assert.Equal(75, session.Get(() => rows("programLineOverview").Count));
+		}
+
+		[Fact]
+		public void ProgramProcessTimesShowTheLoggedRuns()
+		{
+			session.Click("miTimes_Click");
+			Assert.Equal(2, session.Get(() => rows("logProgramProcess1").Count));
+		}
+
+		[Fact]
+		public void ProgramClockShowsTheActualTimeAndSetsIt()
+		{
+			session.Click("miProgrammeringClock_Click");
+			DateTime tomorrow = DateTime.Today.AddDays(1);
+			session.Run(() =>
+			{
+				object clock = session.Field<object>("clockCC1");
+				Assert.InRange(member<DateTimePicker>(clock, "ActualTimedateTimePicker").Value, DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1));
+				member<MonthCalendar>(clock, "monthCalendar1").SelectionStart = tomorrow;
+				call(clock, "btnSaveActualTime_Click", null, EventArgs.Empty);
+			});
+			try
+			{
+				Assert.Equal(tomorrow, ClientObjectHolder.Instance.getActualTime().Date);
+			}
+			finally
+			{
+				ClientObjectHolder.Instance.setActualTime(DateTime.Now);
+			}
+		}
+
+		[Fact]
+		public void ScalesOffersTheScalesOfThePlantAndChoosesTheActiveOne()
+		{
+			session.Click("miControlpanel_Click");
+			session.Run(() =>
+			{
+				Janus.Windows.GridEX.EditControls.MultiColumnCombo scaleNo = member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(session.Field<object>("scalesCC1"), "cbScaleNo");
+				Assert.True(session.Field<Control>("scalesCC1").Visible);
+				Assert.Equal(new object[] { "1", "2" }, ((ArrayList)scaleNo.DataSource).Cast<DictionaryEntry>().Select(entry => entry.Key).ToArray());
+			});
+		}
+
+		[Fact]
+		public void ContentsOfScaleListsTheBatchesInTheScales()
+		{
+			session.Click("miContentsOfTank_Click");
+			Assert.Equal(new[] { 4, 1 }, session.Get(() => rows("scaleContentsCC1").Cast<Xceed.Grid.DataRow>().Select(row => (int)row.Cells["BatchNo"].Value).OrderByDescending(no => no).ToArray()));
+		}
+
+		[Fact]
+		public void ManualOperationOffersTheScalesByName()
+		{
+			session.Click("miManuelOperation_Click");
+			ArrayList scales = session.Get(() => (ArrayList)member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(session.Field<object>("manuelCC"), "cbScaleNo").DataSource);
+			Assert.Equal(new[] { "1 - Mixing tank 1", "2 - Mixing tank 2" }, scales.Cast<ThreeValDictionaryEntry>().Select(entry => entry.Display.ToString()).ToArray());
+		}
+
+		[Fact]
+		public void NewSetpointSendsTheEnteredSetpoint()
+		{
+			withDialog<NewSetpointDialog>("miNewSetpoint_Click", dialog =>
+			{
+				member<TextBox>(dialog, "txtNewSetpoint").Text = "42";
+				call(dialog, "btnOK_Click", null, EventArgs.Empty);
+			});
+			Assert.Equal(42, ClientObjectHolder.Instance.getSetpoint());
+		}
+
+		[Fact]
+		public void ResetAlarmShowsTheStandingAlarmAndResetsIt()
+		{
+			waitFor(() => EntityHolder.Instance.M_AlarmList.OfType<HardAlarm>().Any());
+			withDialog<ResetAlarmDialog>("miResetSetpoint_Click", dialog =>
+			{
+				Assert.Contains("Agitator of mixing tank 1 does not run", member<RichTextBox>(dialog, "txtAlarm").Text);
+				call(dialog, "btnResetAlarm_Click", null, EventArgs.Empty);
+				call(dialog, "btnClose_Click", null, EventArgs.Empty);
+			});
+			waitFor(() => !EntityHolder.Instance.M_AlarmList.OfType<HardAlarm>().Any());
+		}
+
+		[Fact]
+		public void EventsShowTheEventsOfTheChosenDays()
+		{
+			session.Click("miEvents_Click");
+			Assert.Equal(3, session.Get(() => rows("logEvents1").Cast<Xceed.Grid.DataRow>().Count(row => row.Visible)));
+		}
+
+		[Fact]
+		public void OrdersListTheLoggedOrders()
+		{
+			session.Click("miOrders_Click");
+			Assert.Equal(2, session.Get(() => rows("logOrders1").Count));
+		}
+
+		[Theory]
+		[InlineData("miExpectConsumptionOfComp_Click", "expectConsumptionOfCompCC")]
+		[InlineData("miExpectConsumptionOfMix_Click", "expectConsumptionOfMixCC")]
+		[InlineData("miExpectCriticalStockOfComp_Click", "expectCriticalStockOfCompCC")]
+		[InlineData("miExpectCriticalStockOfMix_Click", "expectCriticalStockOfMixCC")]
+		public void ExpectedConsumptionAndCriticalStockListTheServersForecast(string handler, string screen)
+		{
+			session.Click(handler);
+			Assert.True(session.Get(() => session.Field<Control>(screen).Visible));
+			Assert.Equal(2, session.Get(() => rows(screen).Count));
+		}
+
+		[Fact]
+		public void ProcessButtonsSwitchTheOverviewToTheirScale()
+		{
+			session.Click("btnProcess2_Click");
+			Assert.Equal("Mixing tank 2", session.Get(() => session.Field<TextBox>("txtStatusBarScaleName").Text));
+			Assert.Equal(2, ClientObjectHolder.Instance.ActiveTabOnStartForm);
+			session.Click("btnProcess1_Click");
+			Assert.Equal("Mixing tank 1", session.Get(() => session.Field<TextBox>("txtStatusBarScaleName").Text));
+		}
+
+		[Fact]
+		public void PlantOverviewShowsOneProcessButtonPerScaleAndOpensTheScalesOnAClick()
+		{
+			session.Run(() =>
+			{
+				Assert.NotNull(session.Field<PictureBox>("pictureBoxPlantOverview").Image);
+				Assert.True(session.Field<Control>("btnProcess2").Visible);
+				Assert.False(session.Field<Control>("btnProcess3").Visible);
+			});
+			// The drawing has click areas for the LM, OIL and FEED plants: the tank of an oil plant
+			// opens the scales.
+			session.Run(() =>
+			{
+				PLANT_TYPE type = ClientObjectHolder.Instance.Plant_type;
+				ClientObjectHolder.Instance.Plant_type = PLANT_TYPE.OIL;
+				try
+				{
+					call(session.Form, "pnlPlantOverview_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 500, 150, 0));
+				}
+				finally
+				{
+					ClientObjectHolder.Instance.Plant_type = type;
+				}
+				Assert.True(session.Field<Control>("scalesCC1").Visible);
+			});
+		}
+	}
+}
