@@ -6,7 +6,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Reflection;
 
 namespace NineRays.Reporting.Components
@@ -147,7 +149,10 @@ namespace NineRays.Reporting.Components
                 blocks.Add(ReportBlock.Picture(image));
         }
 
-        /// <summary>The texts of a row: its shown cells' values when it has Cells, its entries when it is a list or pair.</summary>
+        /// <summary>
+        /// The texts of a row: its shown cells' values in their columns' on-screen order (the order of the callers'
+        /// ColumnNames) when it has Cells, its entries when it is a list or pair.
+        /// </summary>
         private static string[] CellsOf(object row)
         {
             if (row == null)
@@ -163,7 +168,7 @@ namespace NineRays.Reporting.Components
             IEnumerable cells = cellsProperty != null ? cellsProperty.GetValue(row, null) as IEnumerable : row as IEnumerable;
             if (cells == null)
                 return new[] { row.ToString() };
-            List<string> texts = new List<string>();
+            List<KeyValuePair<int, string>> texts = new List<KeyValuePair<int, string>>();
             foreach (object cell in cells)
             {
                 if (cell == null)
@@ -171,17 +176,25 @@ namespace NineRays.Reporting.Components
                 if (!IsShown(cell))
                     continue;
                 PropertyInfo valueProperty = cell.GetType().GetProperty("Value");
-                texts.Add(Text(valueProperty != null ? valueProperty.GetValue(cell, null) : cell));
+                object position = ColumnProperty(cell, "VisibleIndex");
+                texts.Add(new KeyValuePair<int, string>(position is int ? (int)position : texts.Count, Text(valueProperty != null ? valueProperty.GetValue(cell, null) : cell)));
             }
-            return texts.ToArray();
+            return texts.OrderBy(text => text.Key).Select(text => text.Value).ToArray();
         }
 
         private static bool IsShown(object cell)
         {
+            object visible = ColumnProperty(cell, "Visible");
+            return !(visible is bool) || (bool)visible;
+        }
+
+        /// <summary>A property of the cell's ParentColumn; null when there is none.</summary>
+        private static object ColumnProperty(object cell, string name)
+        {
             PropertyInfo column = cell.GetType().GetProperty("ParentColumn");
             object parent = column != null ? column.GetValue(cell, null) : null;
-            PropertyInfo visible = parent != null ? parent.GetType().GetProperty("Visible") : null;
-            return visible == null || !(visible.GetValue(parent, null) is bool) || (bool)visible.GetValue(parent, null);
+            PropertyInfo property = parent != null ? parent.GetType().GetProperty(name) : null;
+            return property != null ? property.GetValue(parent, null) : null;
         }
 
         private static string[] ToStrings(IEnumerable values)
@@ -334,8 +347,14 @@ namespace NineRays.Reporting.Components
         protected override void OnPrintPage(PrintPageEventArgs e)
         {
             base.OnPrintPage(e);
-            // Printer graphics work in hundredths of an inch, like the layout.
+            // Printer graphics work in hundredths of an inch, like the layout. Mono (libgdiplus) draws
+            // text on them only right in points (else 100/72 too large and too far out, or not at all
+            // in a low rectangle), so the page is drawn in points, scaled to hundredths of an inch.
+            GraphicsState state = e.Graphics.Save();
+            e.Graphics.PageUnit = GraphicsUnit.Point;
+            e.Graphics.ScaleTransform(72f / 100f, 72f / 100f);
             this.layout.DrawPage(e.Graphics, e.MarginBounds, this.page++);
+            e.Graphics.Restore(state);
             e.HasMorePages = this.page < this.layout.PageCount;
         }
     }

@@ -42,6 +42,14 @@ namespace Xceed.Grid
             System.Drawing.Drawing2D.GraphicsState state = g.Save();
             try
             {
+                // On the printer's page Mono (libgdiplus) draws text 100/72 too large and too far
+                // out, and drops it from a low rectangle, unless the page unit is the point: the page
+                // is drawn in points, scaled to the same hundredths of an inch.
+                if (!PrintController.IsPreview)
+                {
+                    g.PageUnit = GraphicsUnit.Point;
+                    g.ScaleTransform(72f / 100f, 72f / 100f);
+                }
                 g.TranslateTransform(bounds.Left, 0);
                 g.IntersectClip(new Rectangle(0, bounds.Top, bounds.Width, bounds.Height));
                 int y = bounds.Top;

@@ -155,7 +155,16 @@ namespace Lanrarex.Ixvario.UI.Grid.Print
             // A cancelled page is neither decorated nor counted.
             if (!e.Cancel)
             {
+                // Mono draws text on the printer's page right only in points (else 100/72 too large
+                // and too far out), so the header is drawn in points scaled to hundredths of an inch.
+                System.Drawing.Drawing2D.GraphicsState state = e.Graphics.Save();
+                if (!PrintController.IsPreview)
+                {
+                    e.Graphics.PageUnit = GraphicsUnit.Point;
+                    e.Graphics.ScaleTransform(0.72F, 0.72F);
+                }
                 drawHeader(e.Graphics);
+                e.Graphics.Restore(state);
                 // Counted after drawing, so the footer shows totalPages + 1 for the page in
                 // progress.
                 totalPages++;
