@@ -59,12 +59,13 @@ namespace Lanrarex.Ixvario.UI.Grid.Print
 
         /// <summary>
         /// Landscape is applied before the first preparation because column widths are fitted to
-        /// the page bounds at that moment.
+        /// the page bounds at that moment. Mono prints on paper of the document's default page
+        /// settings, so landscape is set there as well as on the document's own page settings.
         /// </summary>
         public void Print(bool landscape)
         {
             if(landscape)
-                print.PageSettings.Landscape = true;
+                print.PageSettings.Landscape = print.DefaultPageSettings.Landscape = true;
             if (!gridPrepared)
                 newPrepareGrid(grid, 15);
             if (this.header != null)
@@ -76,7 +77,7 @@ namespace Lanrarex.Ixvario.UI.Grid.Print
         public void Preview(bool landscape)
         {
             if (landscape)
-                print.PageSettings.Landscape = true;
+                print.PageSettings.Landscape = print.DefaultPageSettings.Landscape = true;
             if (!gridPrepared)
                 newPrepareGrid(grid, 15);
             if (this.header != null)
