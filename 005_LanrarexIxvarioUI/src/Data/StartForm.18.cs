@@ -555,7 +555,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			PrintEntityDialog printEntityDialog = new PrintEntityDialog(true);
 			gridForPrint.gridControl1 = printEntityDialog.GetGrid();
 			
-			expectCriticalStockOfCompCC.buildGrid(gridForPrint);
+			expectCriticalStockOfMixCC.buildGrid(gridForPrint);
 			printEntityDialog.setEntityType(EntityType.ExpectCriticalStockOfMix);
 			printEntityDialog.ShowDialog();
 		}

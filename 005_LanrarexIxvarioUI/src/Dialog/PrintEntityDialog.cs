@@ -1682,13 +1682,13 @@ namespace Lanrarex.Ixvario.UI.Dialog {
                 {
                     try
                     {
-                        // The offset is measured from midnight today, so the time of day in the
-                        // picker adds a fraction of a day. For example, 14:00 today gives 0.58
-                        // days, and (int)(0.58 + 0.9999) = 1. 10:00 yesterday gives -0.42, and
-                        // (int)(-0.42 - 0.9999) = -1. Only exactly midnight today gives 0.
+                        // The offset is the picked day counted from today: the time of day in the
+                        // picker adds a fraction of a day, which is dropped. For example, 14:00
+                        // today gives 0.58 days and 0; 10:00 yesterday gives -0.42, and
+                        // (int)(-0.42 - 0.9999) = -1.
                         TimeSpan dateComparison = this.dtpFromDate.Value - new DateTime(System.DateTime.Now.Year, System.DateTime.Now.Month, System.DateTime.Now.Day);
                         if (dateComparison.TotalDays > 0)
-                            frompos = (int)(dateComparison.TotalDays + 0.9999);
+                            frompos = (int)dateComparison.TotalDays;
                         else
                             frompos = (int)(dateComparison.TotalDays - 0.9999);
                         // The period is the number of days to print. The picker only offers "1" to
@@ -1763,6 +1763,12 @@ namespace Lanrarex.Ixvario.UI.Dialog {
                 ((ScaleContentsCC)comboChooseOneSpecific.Tag).ForceBuildOfDetailGrids(tmpGrid);
             }
             else if (entitytype == EntityType.INPUTOUTPUT) {
+                // With no IO list chosen (none is offered for some plant types), the click does
+                // nothing.
+                if (comboChooseOneSpecific.Value == null)
+                {
+                    return;
+                }
 
                 //We might also need th weight. (for choosing a scale)
                 if ((IO_SETTINGS_TYPE)comboChooseOneSpecific.Value == IO_SETTINGS_TYPE.SCALE)

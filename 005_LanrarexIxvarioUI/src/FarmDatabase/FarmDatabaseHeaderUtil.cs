@@ -288,15 +288,6 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase {
                             MessageBox.Show(str, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         break;
-                    // A group period needs at least one component selected.
-                    case FARM_DB_RESULT.GROUP_PERIOD:
-                        if (loadFromIds.Count == 0) {
-                            ok = false;
-                            param = null;
-                            var str = ClientObjectHolder.Instance.getConstText((PDBServer.BusinessEntities.CLIENT_LANGUAGE)785, ClientObjectHolder.Instance.getUser().Language);
-                            MessageBox.Show(str, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        }
-                        break;
                 }
 
                 if (ok) {

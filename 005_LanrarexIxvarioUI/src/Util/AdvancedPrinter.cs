@@ -107,7 +107,9 @@ namespace Lanrarex.Ixvario.UI.Util
 							{
 								objs.Add(new HeaderLine(langPipes["Lanrarex.Ixvario.UI.Data.PipesCC"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
 							}
-							FilterRows(this.grid, startInterval, endInterval);
+							// Place 0 of the pipe list holds no pipe (the pipe screen hides its row),
+							// so pipe n is row n + 1.
+							FilterRows(this.grid, startInterval + 1, endInterval + 1);
 							break;
 						case EntityType.REFERENCE:
 							Hashtable langRef = ClientObjectHolder.Instance.getLanguage(ClientObjectHolder.Instance.getUser().Language, "Lanrarex.Ixvario.UI.Data.ReferencesCC");
