@@ -1,100 +1,255 @@
 using System;
 using System.Diagnostics;
 using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using FarmInterfaces;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
+using Lanrarex.Ixvario.UI.ComInterface;
 using Lanrarex.Ixvario.UI.Data;
 using Lanrarex.Ixvario.UI.Dialog;
+using Lanrarex.Ixvario.UI.FarmDatabase;
 using Lanrarex.Ixvario.UI.Grid.Print;
+using Lanrarex.Ixvario.UI.OverviewDB;
 using Lanrarex.Ixvario.UI.Util;
 using Janus.Windows.GridEX.EditControls;
+using NineRays.Reporting.Components;
+using NineRays.Reporting.View;
+using Xceed.SmartUI;
 using Xceed.SmartUI.Controls.CheckedListBox;
+using Xceed.SmartUI.Controls.TreeView;
 using Xunit;
 
 namespace ObdeNix.Tests
 {
 	/// <summary>
-	/// The Print menu and toolbar: each job opens the print dialog (modal), whose Preview shows the
-	/// pages in the preview window (modal too) and whose Print sends them to the default printer.
+	/// The Print menu and tool of the main window, the Print buttons of the farm database window and
+	/// the overview's print. A main window entry opens the print dialog (modal), whose Preview shows
+	/// the pages in the preview window (modal too) and whose Print sends them to the default printer;
+	/// the reports of the other windows open their preview, whose Print asks for the printer first.
+	/// Paper is checked on the PDF the CUPS PDF printer makes (pdftotext).
 	/// </summary>
 	[Collection("PlantSession")]
-	public class JobsPrintingTests
+	public class JobsPrintingTests : IDisposable
 	{
 		private readonly PlantSession session;
+		private readonly PLANT_TYPE plantType;
 
 		public JobsPrintingTests(PlantSession session)
 		{
 			this.session = session;
+			plantType = session.Get(() => ClientObjectHolder.Instance.Plant_type);
 		}
 
-		[Fact]
-		public void PensPrintPreviewShowsTheChosenPensOfTheScreensGrid()
+		public void Dispose()
 		{
-			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, "miPensPrint_Click"));
 			session.Run(() =>
+			{
+				// A job that failed may have left its modal windows open: the latest first.
+				foreach (Form window in Application.OpenForms.Cast<Form>().Where(f => f.Modal).Reverse().ToArray())
+					window.Close();
+				foreach (Form window in Application.OpenForms.Cast<Form>().Where(f => f is FarmMain || f is OverviewDBMain).ToArray())
+					window.Close();
+				ClientObjectHolder.Instance.Plant_type = plantType;
+			});
+		}
+
+		// ---- Print menu of the main window ----
+
+		[Fact]
+		public void PensPrintPutsTheChosenPensOnLandscapePaper()
+		{
+			string pdf = Paper("miPensPrint_Click", dialog =>
 			{
 				((IntegerUpDown)Member(dialog, "iudFrom")).Value = 2;
 				((IntegerUpDown)Member(dialog, "iudTo")).Value = 3;
-			});
-			Assert.Equal(new[] { "Pen 2", "Pen 3" }, Preview(dialog, "Name"));
+			}, "Pen 2", "Pen 3");
+			Assert.DoesNotContain("Pen 1", Tool("pdftotext", pdf + " -"));
+			Assert.Contains("841 x 595", Tool("pdfinfo", pdf));
 		}
 
 		[Fact]
-		public void EventsPrintPreviewFetchesTheEventsOfThePeriodAndGroups()
+		public void SectionsPrintPreviewShowsTheChosenSections()
 		{
-			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, "miEventsPrint_Click"));
-			session.Run(() =>
-			{
-				((DateTimePicker)Member(dialog, "dtpFromDate")).Value = DateTime.Today.AddDays(-1);
-				((ComboBox)Member(dialog, "cbPeriod")).SelectedItem = "2";
-				((CheckedListBoxItem)((SmartCheckedListBox)Member(dialog, "clbShowColumn")).Items["MANUAL_OPERATIONS"]).Checked = false;
-			});
-			// Yesterday's manual operation is left out; today's operation status is in.
-			Assert.Equal(new object[] { 3 }, Preview(dialog, "Id"));
+			Assert.Equal(new object[] { "Weaners east", "Finishers north" }, Preview("miSectionsPrint_Click", To(2), "Name"));
+		}
+
+		[Fact]
+		public void SectionSiloPrintPreviewShowsTheSectionSilos()
+		{
+			Assert.Equal(new object[] { "Section silo east" }, Preview("miSectionSiloPrint_Click", null, "Name"));
+		}
+
+		[Fact]
+		public void PipesPrintPreviewShowsTheChosenPipes()
+		{
+			Assert.Equal(new object[] { "Pipe 1", "Pipe 2" }, Preview("miPipeCircuitsPrint_Click", Specific(1, 2), "Name"));
+		}
+
+		[Fact]
+		public void ComponentsPrintPreviewShowsTheChosenComponents()
+		{
+			Assert.Equal(new object[] { "Wheat", "Soy meal" }, Preview("miComponentsPrint_Click", Specific(2, 3), "Name"));
+		}
+
+		[Fact]
+		public void DeliveryPlantOutletPrintPreviewShowsTheOutletsOfThePlant()
+		{
+			Assert.Equal(new object[] { 40, 85 }, Preview("miDeliveryPlantOutletPrint_Click", null, "DistanceInDiscsToOutlet"));
+		}
+
+		[Fact]
+		public void FeedhopperPrintPreviewShowsTheFeedhoppers()
+		{
+			Assert.Equal(new object[] { 1 }, Preview("miFeedhopperPrint_Click", null, "Id"));
+		}
+
+		[Fact]
+		public void SiloPrintPreviewShowsTheSilos()
+		{
+			Assert.Equal(new object[] { "Silo 1", "Silo 2", "Silo 3", "Mineral tank", "Vitamin tank" }, Preview("miSiloPrint_Click", null, "Name"));
+		}
+
+		[Fact]
+		public void MillSiloPrintPreviewShowsTheMixSilos()
+		{
+			Assert.Equal(new object[] { 1 }, Preview("miMillSiloPrint_Click", null, "MixsiloId"));
+		}
+
+		[Fact]
+		public void DfMixSiloPrintPreviewShowsTheMixSilos()
+		{
+			Assert.Equal(new object[] { 1 }, Preview("miDF_MixSiloPrint_Click", null, "MixsiloId"));
+		}
+
+		[Fact]
+		public void MixesPrintPreviewShowsTheChosenMixes()
+		{
+			Assert.Equal(new object[] { "Weaner mix", "Finisher mix" }, Preview("miMixesPrint_Click", To(2), "Name"));
+		}
+
+		[Fact]
+		public void CurvesPrintPreviewShowsTheChosenCurves()
+		{
+			Assert.Equal(new object[] { "Weaners", "Finishers" }, Preview("miCurvesPrint_Click", To(2), "Name"));
+		}
+
+		[Fact]
+		public void ProgramProcessesPrintPutsTheChosenProcessOnPaper()
+		{
+			string pdf = Paper("miProgramProcessesPrint_Click", null, "Morning feeding");
+			Assert.DoesNotContain("Evening feeding", Tool("pdftotext", pdf + " -"));
+		}
+
+		[Fact]
+		public void ProgramProcessTimesPrintPreviewShowsTheLoggedRuns()
+		{
+			Assert.Equal(new object[] { "Morning feeding", "Evening feeding" }, Preview("miTimesPrint_Click", null, "Name"));
+		}
+
+		[Fact]
+		public void ScalesPrintPreviewShowsTheChosenScales()
+		{
+			Assert.Equal(new object[] { "Mixing tank 1", "Mixing tank 2" }, Preview("miScalesPrint_Click", To(2), "Column1"));
 		}
 
 		[Fact]
 		public void ContentsPrintPreviewShowsTheChosenSegmentsBatches()
 		{
 			session.Click("miContentsOfTank_Click");
-			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, "miContentsOfTankPrint_Click"));
-			session.Run(() => ((MultiColumnCombo)Member(dialog, "comboChooseOneSpecific")).Value = PIPE_SEGMENT_TYPE.PIPE);
-			Assert.Equal(new object[] { 5 }, Preview(dialog, "BatchNo"));
+			Assert.Equal(new object[] { 5 }, Preview("miContentsOfTankPrint_Click", dialog => ((MultiColumnCombo)Member(dialog, "comboChooseOneSpecific")).Value = PIPE_SEGMENT_TYPE.PIPE, "BatchNo"));
 		}
 
 		[Fact]
-		public void MixesPrintSendsTheChosenMixesToThePrinter()
+		public void EventsPrintOfTodayStartsToday()
 		{
-			int jobs = PrinterJobs();
-			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, "miMixesPrint_Click"));
-			session.Run(() => ((MultiColumnCombo)Member(dialog, "cbTo")).Value = 2);
-			Closes(dialog, () => ((Button)Member(dialog, "btnPrint")).PerformClick());
-			Assert.Equal(new object[] { "Weaner mix", "Finisher mix" }, session.Get(() => VisibleCells(dialog, "Name")));
-			Assert.Equal(jobs + 1, PrinterJobs());
+			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, "miEventsPrint_Click"));
+			// The picker's own value: today, at the time of day it was opened.
+			session.Run(() => ((DateTimePicker)Member(dialog, "dtpFromDate")).Value = DateTime.Now);
+			string title = null;
+			Preview(dialog, frame => title = ((HeaderLine)((MyHeader)Member(Member(frame, "printDocument"), "header")).HeaderLines[0]).Key);
+			Assert.Contains("(" + DateTime.Today.ToShortDateString() + " - " + DateTime.Today.AddDays(1).ToShortDateString() + ")", title);
+		}
+
+		[Fact]
+		public void InputOutputPrintOfAPlantWithoutIoListsDoesNothing()
+		{
+			// The farm's "Controller" plant has Input - output printing, but none of the IO lists.
+			session.Run(() => ClientObjectHolder.Instance.Plant_type = PLANT_TYPE.FARM);
+			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, "miInputOutputSettingsPrint_Click"));
+			session.Run(() => ((Button)Member(dialog, "btnPreview")).PerformClick());
+			Assert.Empty(session.Get(() => Application.OpenForms.OfType<PreviewFrame>().ToArray()));
+			Closes(dialog, ((Button)Member(dialog, "btnClose")).PerformClick);
+		}
+
+		[Fact]
+		public void FeedingValvesPrintPreviewShowsTheChosenValveGroups()
+		{
+			Assert.Equal(new object[] { "Group east", "Group west" }, Preview("miFeedValveGroupPrint_Click", To(2), "ValveGroupName"));
+		}
+
+		[Fact]
+		public void RemoteScalesPrintPreviewShowsTheRemoteScales()
+		{
+			Assert.Equal(new object[] { "Remote tank A", "Remote tank B" }, Preview("miRemoteScalesPrint_Click", null, "Name"));
+		}
+
+		[Fact]
+		public void SystemSettingsPrintPutsTheSettingsOnPaper()
+		{
+			Paper("miSystemSettingsPrint_Click", null, "Temperature refresh rate");
+		}
+
+		[Fact]
+		public void ReferencesPrintPreviewShowsTheReferences()
+		{
+			Assert.Equal(new object[] { "Standard", "Trial" }, Preview("miReferencesPrint_Click", null, "Name"));
+		}
+
+		[Fact]
+		public void ComponentPerSectionPrintPreviewShowsTheComponentsOfTheChosenSection()
+		{
+			Assert.Equal(new object[] { "Soy meal", "Water" }, Preview("miComponentPerSectionPrint_Click", null, "Column2"));
+		}
+
+		[Fact]
+		public void ExpectConsumptionOfComponentPrintPreviewShowsTheComponents()
+		{
+			Assert.Equal(new object[] { "Barley", "Wheat" }, Preview("miExpectConsumptionOfCompPrint_Click", null, "ComponentName"));
+		}
+
+		[Fact]
+		public void ExpectConsumptionOfMixPrintPreviewShowsTheMixes()
+		{
+			Assert.Equal(new object[] { "Weaner mix", "Finisher mix" }, Preview("miExpectConsumptionOfMixPrint_Click", null, "MixName"));
+		}
+
+		[Fact]
+		public void ExpectCriticalStockOfComponentPrintPreviewShowsTheComponents()
+		{
+			Assert.Equal(new object[] { "Barley", "Soy meal" }, Preview("miExpectCriticalStockOfCompPrint_Click", null, "ComponentName"));
+		}
+
+		[Fact]
+		public void ExpectCriticalStockOfMixPrintPutsTheMixesOnPaper()
+		{
+			Paper("miExpectCriticalStockOfMixPrint_Click", null, "Weaner mix", "Sow mix");
 		}
 
 		[Fact]
 		public void VentilationPrintPreviewShowsTheCurveOfTheChosenRoom()
 		{
-			ClientObjectHolder coh = ClientObjectHolder.Instance;
-			PLANT_TYPE type = coh.Plant_type;
 			// Logged in to a ventilation plant as far as printing tells.
-			coh.Plant_type = PLANT_TYPE.VENTILATION;
-			try
-			{
-				session.Run(() => Invoke(session.Form, "btnV_Click", session.Field<object>("btnV1"), EventArgs.Empty));
-				session.Click("miV_TemperatureCurve_Click");
-				PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, "miV_Print_Click", session.Field<object>("miV_TemperatureCurvePrint"), null));
-				session.Run(() => ((NumericUpDown)Member(dialog, "numRoomNo")).Value = 2);
-				Assert.Equal(new object[] { (short)1, (short)60 }, Preview(dialog, "Day"));
-			}
-			finally
-			{
-				coh.Plant_type = type;
-			}
+			session.Run(() => ClientObjectHolder.Instance.Plant_type = PLANT_TYPE.VENTILATION);
+			session.Run(() => Invoke(session.Form, "btnV_Click", session.Field<object>("btnV1"), EventArgs.Empty));
+			session.Click("miV_TemperatureCurve_Click");
+			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, "miV_Print_Click", session.Field<object>("miV_TemperatureCurvePrint"), null));
+			session.Run(() => ((NumericUpDown)Member(dialog, "numRoomNo")).Value = 2);
+			Preview(dialog, null);
+			Assert.Equal(new object[] { (short)1, (short)60 }, session.Get(() => VisibleCells(dialog, "Day")));
 		}
 
 		[Fact]
@@ -106,19 +261,172 @@ namespace ObdeNix.Tests
 			Closes(dialog, dialog.Close);
 		}
 
+		// ---- Farm database window and overview ----
+
+		[Fact]
+		public void FarmDatabasePrintPutsTheShownRowsUnderTheirHeadingsOnPaper()
+		{
+			ConsumptionOfComponentCC screen = session.Get(() =>
+			{
+				FarmMain farm = OpenFarmDatabase();
+				Invoke(farm, "miConsumptionOfComponent_Click");
+				ConsumptionOfComponentCC shown = (ConsumptionOfComponentCC)Member(farm, "consumptionOfComponentCC");
+				shown.farmDatabaseHeader1.cbFarms.Value = "1";
+				shown.farmDatabaseHeader1.btnExecute.PerformClick();
+				return shown;
+			});
+			PreviewForm preview = Open<PreviewForm>(() => screen.farmDatabaseHeader1.btnPrint.PerformClick());
+			// The report's line under the headings: each value under its own column.
+			string[][] lines = session.Get(() => ReportLines((ReportGenerator)Member(FarmMain.Instance, "reportGenerator1")));
+			string[] headings = lines.First(line => line.Contains("CompName"));
+			string[] first = lines[Array.IndexOf(lines, headings) + 1];
+			Assert.Equal("Barley", first[Array.IndexOf(headings, "CompName")]);
+			Assert.Equal("12000", first[Array.IndexOf(headings, "SumKg")]);
+			PaperOfReport(preview, "Barley", "Wheat", "Soy meal");
+		}
+
+		[Fact]
+		public void GroupReportCanHoldTheGroupPeriod()
+		{
+			PrintGroupReportCC report = session.Get(() =>
+			{
+				FarmMain farm = OpenFarmDatabase();
+				Invoke(farm, "miGroupReport_Click");
+				PrintGroupReportCC shown = (PrintGroupReportCC)Member(farm, "printGroupReportCC");
+				((FarmDatabaseHeader)Member(shown, "farmDatabaseHeader1")).cbFarms.Value = "1";
+				// The fifth report of the list is the group period.
+				((CheckedListBox)Member(shown, "clbReportsToPrint")).SetItemChecked(4, true);
+				return shown;
+			});
+			PreviewForm preview = Open<PreviewForm>(() => report.btnPrint.PerformClick());
+			PaperOfReport(preview, "PigCount", "Barley", "Wheat");
+		}
+
+		[Fact]
+		public void OverviewPrintPutsTheShownRowsOnPaper()
+		{
+			DataSuperCC feed = session.Get(() =>
+			{
+				ClientObjectHolder.Instance.Plant_type = PLANT_TYPE.MASTER;
+				OverviewDBMain main = OverviewDBMain.Instance;
+				main.setData();
+				main.Show();
+				SmartTreeView tree = (SmartTreeView)Member(main, "treeViewStables");
+				Invoke(main, "treeViewStables_ItemClick", tree, new SmartItemClickEventArgs(((Node)tree.Items[0]).Items[0].Items[0].Items[0]));
+				return (DataSuperCC)Member(Member(main, "dataOverview"), "dataFeedCC");
+			});
+			string[] shown = session.Get(() => ((Lanrarex.Ixvario.UI.Grid.Grid)Member(feed, "grid1")).gridControl1.DataRows.Cast<Xceed.Grid.DataRow>()
+				.Select(row => "" + row.Cells[0].Value).ToArray());
+			Assert.NotEmpty(shown);
+			PreviewForm preview = Open<PreviewForm>(() => Invoke(feed, "btnPrint_Click"));
+			PaperOfReport(preview, shown);
+		}
+
+		// ---- helpers ----
+
+		private static Action<PrintEntityDialog> To(int to)
+		{
+			return dialog => ((MultiColumnCombo)Member(dialog, "cbTo")).Value = to;
+		}
+
+		private static Action<PrintEntityDialog> Specific(int from, int to)
+		{
+			return dialog =>
+			{
+				((IntegerUpDown)Member(dialog, "iudFrom")).Value = from;
+				((IntegerUpDown)Member(dialog, "iudTo")).Value = to;
+			};
+		}
+
 		/// <summary>
-		/// Presses Preview and reads the pages the preview window shows; returns the given column of
-		/// the rows printed, once both windows are closed again.
+		/// Opens a Print menu entry, chooses in its dialog, presses Preview and returns the given
+		/// column of the rows printed, once the preview and the dialog are closed again.
 		/// </summary>
-		private object[] Preview(PrintEntityDialog dialog, string column)
+		private object[] Preview(string handler, Action<PrintEntityDialog> choose, string column)
+		{
+			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, handler));
+			if (choose != null)
+				session.Run(() => choose(dialog));
+			Preview(dialog, null);
+			return session.Get(() => VisibleCells(dialog, column));
+		}
+
+		/// <summary>
+		/// Presses Preview, checks that the preview window shows pages, reads it, and closes the
+		/// preview and the dialog.
+		/// </summary>
+		private void Preview(PrintEntityDialog dialog, Action<PreviewFrame> read)
 		{
 			PreviewFrame frame = Open<PreviewFrame>(() => ((Button)Member(dialog, "btnPreview")).PerformClick());
 			int pages = session.Get(() => Render((PrintDocument)Member(frame, "printDocument")));
-			object[] rows = session.Get(() => VisibleCells(dialog, column));
+			if (read != null)
+				session.Run(() => read(frame));
 			Closes(frame, ((Button)Member(frame, "btnClose")).PerformClick);
 			Closes(dialog, ((Button)Member(dialog, "btnClose")).PerformClick);
 			Assert.True(pages > 0);
-			return rows;
+		}
+
+		/// <summary>
+		/// Opens a Print menu entry, chooses in its dialog and presses Print; returns the PDF the
+		/// printer made, once its text holds the given texts.
+		/// </summary>
+		private string Paper(string handler, Action<PrintEntityDialog> choose, params string[] texts)
+		{
+			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, handler));
+			if (choose != null)
+				session.Run(() => choose(dialog));
+			return Printed(() => Closes(dialog, ((Button)Member(dialog, "btnPrint")).PerformClick), texts);
+		}
+
+		/// <summary>Prints a report from its preview (confirming the printer), and closes the preview.</summary>
+		private void PaperOfReport(PreviewForm preview, params string[] texts)
+		{
+			Printed(() =>
+			{
+				Form printer = Open<Form>(() => Invoke(preview, "Print"), form => !(form is PreviewForm) && Buttons(form).Any(b => b.Text == "OK"));
+				Closes(printer, Buttons(printer).First(b => b.Text == "OK").PerformClick);
+			}, texts);
+			Closes(preview, preview.Close);
+		}
+
+		/// <summary>
+		/// Runs a print job and waits for the PDF printer's file of it: the first PDF written since
+		/// that holds all the texts (the printer is shared, so other jobs may land there too).
+		/// </summary>
+		private static string Printed(Action print, params string[] texts)
+		{
+			string folder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+			DateTime start = DateTime.Now.AddSeconds(-1);
+			print();
+			for (int i = 0; i < 300; i++)
+			{
+				if (Directory.Exists(folder))
+				{
+					foreach (string pdf in Directory.GetFiles(folder, "*.pdf").Where(f => File.GetLastWriteTime(f) >= start))
+					{
+						string text = Tool("pdftotext", pdf + " -");
+						if (texts.All(text.Contains))
+							return pdf;
+					}
+				}
+				Thread.Sleep(100);
+			}
+			throw new Exception("no PDF in " + folder + " holds " + string.Join(", ", texts));
+		}
+
+		/// <summary>Runs a tool of poppler-utils on a file and returns what it writes.</summary>
+		private static string Tool(string tool, string arguments)
+		{
+			ProcessStartInfo start = new ProcessStartInfo(tool, arguments);
+			start.UseShellExecute = false;
+			start.RedirectStandardOutput = true;
+			start.RedirectStandardError = true;
+			using (Process process = Process.Start(start))
+			{
+				string output = process.StandardOutput.ReadToEnd();
+				process.WaitForExit();
+				return output;
+			}
 		}
 
 		private static object[] VisibleCells(PrintEntityDialog dialog, string column)
@@ -126,11 +434,36 @@ namespace ObdeNix.Tests
 			return dialog.GetGrid().DataRows.Cast<Xceed.Grid.DataRow>().Where(r => r.Visible).Select(r => r.Cells[column].Value).ToArray();
 		}
 
+		/// <summary>The lines of a prepared report as its preview lays them out, each as its cells' texts.</summary>
+		private static string[][] ReportLines(ReportGenerator report)
+		{
+			System.Collections.IEnumerable blocks = (System.Collections.IEnumerable)report.GetType().GetProperty("Blocks", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(report, null);
+			return blocks.Cast<object>().Select(block => (string[])Member(block, "Cells")).Where(cells => cells != null).ToArray();
+		}
+
+		/// <summary>The farm database window as the "Controller" node of farm 1 opens it.</summary>
+		private static FarmMain OpenFarmDatabase()
+		{
+			FarmDatabaseCommunicator fdb = FarmDatabaseCommunicator.Instance;
+			IFarmServiceInterface farmDB = fdb.getFarmDatabase(1);
+			ClientObjectHolder.Instance.Plant_type = PLANT_TYPE.FARM;
+			fdb.setFarmDatabase(farmDB);
+			FarmMain farm = FarmMain.Instance;
+			farm.setData();
+			farm.Show();
+			return farm;
+		}
+
+		private T Open<T>(Action start) where T : Form
+		{
+			return Open<T>(start, form => true);
+		}
+
 		/// <summary>
 		/// Starts a job that opens a modal window of type T and returns the window once it is open;
 		/// the job's own call goes on inside the window's message loop.
 		/// </summary>
-		private T Open<T>(Action start) where T : Form
+		private T Open<T>(Action start, Func<T, bool> which) where T : Form
 		{
 			Exception error = null;
 			session.Form.BeginInvoke(new MethodInvoker(() => { try { start(); } catch (Exception e) { error = e; } }));
@@ -138,7 +471,7 @@ namespace ObdeNix.Tests
 			{
 				if (error != null)
 					throw new Exception("the job failed: " + error, error);
-				T form = session.Get(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible));
+				T form = session.Get(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && which(f)));
 				if (form != null)
 					return form;
 				Thread.Sleep(100);
@@ -155,16 +488,35 @@ namespace ObdeNix.Tests
 			Assert.False(session.Get(() => form.Visible));
 		}
 
+		private static Button[] Buttons(Control control)
+		{
+			return control.Controls.Cast<Control>().SelectMany(c => (c is Button ? new[] { (Button)c } : new Button[0]).Concat(Buttons(c))).ToArray();
+		}
+
 		private static object Member(object owner, string name)
 		{
-			return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+			for (Type type = owner.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+				if (field != null)
+					return field.GetValue(owner);
+			}
+			throw new MissingFieldException(owner.GetType().Name, name);
 		}
 
 		/// <summary>Calls a handler as its menu item, tool or button would (sender and event arguments, or none).</summary>
 		private static void Invoke(object owner, string handler, params object[] args)
 		{
-			MethodInfo method = owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-			method.Invoke(owner, args.Length > 0 ? args : new object[method.GetParameters().Length]);
+			for (Type type = owner.GetType(); type != null; type = type.BaseType)
+			{
+				MethodInfo method = type.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+				if (method != null)
+				{
+					method.Invoke(owner, args.Length > 0 ? args : new object[method.GetParameters().Length]);
+					return;
+				}
+			}
+			throw new MissingMethodException(owner.GetType().Name, handler);
 		}
 
 		/// <summary>Prints the document into page images, as the preview does; returns the page count.</summary>
@@ -174,20 +526,6 @@ namespace ObdeNix.Tests
 			document.PrintController = controller;
 			document.Print();
 			return controller.GetPreviewPageInfo().Length;
-		}
-
-		/// <summary>The jobs the printing system (CUPS) holds or has done.</summary>
-		private static int PrinterJobs()
-		{
-			ProcessStartInfo start = new ProcessStartInfo("lpstat", "-W all -o");
-			start.UseShellExecute = false;
-			start.RedirectStandardOutput = true;
-			using (Process lpstat = Process.Start(start))
-			{
-				string output = lpstat.StandardOutput.ReadToEnd();
-				lpstat.WaitForExit();
-				return output.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
-			}
 		}
 	}
 }
