@@ -49,9 +49,9 @@ namespace ObdeNix.Tests
 			session.Run(() =>
 			{
 				// A job that failed may have left its modal windows open: the latest first.
-				foreach (Form window in Application.OpenForms.Cast<Form>().Where(f => f.Modal).Reverse().ToArray())
+				foreach (Form window in Windows().Where(f => f.Modal).Reverse())
 					window.Close();
-				foreach (Form window in Application.OpenForms.Cast<Form>().Where(f => f is FarmMain || f is OverviewDBMain).ToArray())
+				foreach (Form window in Windows().Where(f => f is FarmMain || f is OverviewDBMain))
 					window.Close();
 				ClientObjectHolder.Instance.Plant_type = plantType;
 			});
@@ -181,7 +181,7 @@ namespace ObdeNix.Tests
 			session.Run(() => ClientObjectHolder.Instance.Plant_type = PLANT_TYPE.FARM);
 			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, "miInputOutputSettingsPrint_Click"));
 			session.Run(() => ((Button)Member(dialog, "btnPreview")).PerformClick());
-			Assert.Empty(session.Get(() => Application.OpenForms.OfType<PreviewFrame>().ToArray()));
+			Assert.Empty(session.Get(() => Windows().OfType<PreviewFrame>().ToArray()));
 			Closes(dialog, ((Button)Member(dialog, "btnClose")).PerformClick);
 		}
 
@@ -471,7 +471,7 @@ namespace ObdeNix.Tests
 			{
 				if (error != null)
 					throw new Exception("the job failed: " + error, error);
-				T form = session.Get(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && which(f)));
+				T form = session.Get(() => Windows().OfType<T>().FirstOrDefault(f => f.Visible && which(f)));
 				if (form != null)
 					return form;
 				Thread.Sleep(100);
@@ -486,6 +486,24 @@ namespace ObdeNix.Tests
 			for (int i = 0; i < 300 && session.Get(() => form.Visible); i++)
 				Thread.Sleep(100);
 			Assert.False(session.Get(() => form.Visible));
+		}
+
+		/// <summary>
+		/// The open windows. A window opened or closed on another thread meanwhile changes the list
+		/// under the reading (seen once in a run of the whole suite): it is read again then.
+		/// </summary>
+		private static Form[] Windows()
+		{
+			while (true)
+			{
+				try
+				{
+					return Application.OpenForms.Cast<Form>().ToArray();
+				}
+				catch (InvalidOperationException)
+				{
+				}
+			}
 		}
 
 		private static Button[] Buttons(Control control)
