@@ -1,6 +1,7 @@
 // Stands in for Belikov GenuineChannels: the client sinks of the gtcp:// channel. The message sink
-// in front of the binary formatter gives each call the tcp:// address of its object; the channel
-// sink between the formatter and the TCP transport raises the global connection events.
+// in front of the binary formatter gives each call the tcp:// address of its object and the
+// gtcp:// address of the calling host (GenuineUtility.CurrentRemoteUri on the other end); the
+// channel sink between the formatter and the TCP transport raises the global connection events.
 using System;
 using System.Collections;
 using System.IO;
@@ -13,10 +14,13 @@ namespace Belikov.GenuineChannels
 	internal class GenuineMessageSink : IMessageSink
 	{
 		private readonly IMessageSink next;
+		/// <summary>gtcp://host:port this host listens on.</summary>
+		private readonly string localUrl;
 
-		public GenuineMessageSink(IMessageSink next)
+		public GenuineMessageSink(IMessageSink next, string localUrl)
 		{
 			this.next = next;
+			this.localUrl = localUrl;
 		}
 
 		public IMessageSink NextSink
@@ -39,11 +43,14 @@ namespace Belikov.GenuineChannels
 		/// <summary>
 		/// The receiving TcpChannel finds the object only by a tcp:// or a bare object URI.
 		/// </summary>
-		private static void toTcp(IMessage msg)
+		private void toTcp(IMessage msg)
 		{
 			string uri = msg.Properties["__Uri"] as string;
 			if (uri != null)
 				msg.Properties["__Uri"] = GenuineTcpChannel.ToTcp(uri);
+			IMethodCallMessage call = msg as IMethodCallMessage;
+			if (call != null && localUrl != null)
+				call.LogicalCallContext.SetData(GenuineUtility.CallerKey, new GenuineUtility.Caller(localUrl));
 		}
 	}
 

@@ -87,7 +87,8 @@ namespace Belikov.GenuineChannels
 			if (url == null || !url.StartsWith(Scheme, StringComparison.OrdinalIgnoreCase))
 				return null;
 			IMessageSink formatterSink = tcpChannel.CreateMessageSink(ToTcp(url), null, out objectURI);
-			return formatterSink == null ? null : new GenuineMessageSink(formatterSink);
+			ChannelDataStore own = ChannelData as ChannelDataStore;
+			return formatterSink == null ? null : new GenuineMessageSink(formatterSink, own != null && own.ChannelUris.Length > 0 ? own.ChannelUris[0] : null);
 		}
 
 		public object ChannelData
