@@ -1,11 +1,14 @@
 // Stands in for the plant server's database: the plant's entities (001 BusinessEntities and the
 // 003 shared classes) held in memory, read at start from a plain text file whose head says how a
-// line reads. The services read and store entities here; nothing is written back to the file.
+// line reads; a server reads the lines of its own process controller. The services read and store
+// entities here; nothing is written back to the file. A backup writes what is held to a file of
+// its own (binary serialized), and a restore puts it back.
 using System;
 using System.Collections;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Text.RegularExpressions;
 using FarmDatabase.SharedClasses;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
@@ -14,6 +17,7 @@ namespace PlantServer
 {
 	public class PlantData
 	{
+		[Serializable]
 		private class Held
 		{
 			public object Entity;
@@ -21,6 +25,8 @@ namespace PlantServer
 		}
 
 		private static readonly Assembly[] assemblies = { typeof(UserData).Assembly, typeof(FarmDatabaseResult).Assembly };
+		/// <summary>Entity type name as written in the file -> type.</summary>
+		private static readonly Hashtable typeNames = new Hashtable();
 		private static readonly Regex header = new Regex(
 			@"^(?<type>[\w.+]+)(\((?<args>[^)]*)\))?(\s+@(?<tags>\S+))?" +
 			@"(\s+in\s+(?<ptype>[\w.+]+)(@(?<ptag>[^(\s]+))?\((?<pprop>\w+)=(?<pval>[^)]*)\)\.(?<member>\w+)(\[(?<key>\w+)\])?)?$");
@@ -32,14 +38,29 @@ namespace PlantServer
 		/// <summary>Language name -> form name -> field name -> text.</summary>
 		private readonly Hashtable texts = new Hashtable();
 
-		public static PlantData Load(string path)
+		/// <summary>
+		/// The lines of the file that belong to the server of process controller pcId: the lines
+		/// before the first "Plant | id, id, ..." line, the lines after a Plant line naming pcId (or
+		/// "*"), and every Text line.
+		/// </summary>
+		public static PlantData Load(string path, int pcId)
 		{
 			PlantData data = new PlantData();
 			string[] lines = File.ReadAllLines(path);
+			bool ours = true;
 			for (int i = 0; i < lines.Length; i++)
 			{
 				string line = lines[i].Trim();
 				if (line.Length == 0 || line.StartsWith("#"))
+					continue;
+				string head = line.Split('|')[0].Trim();
+				if (head == "Plant")
+				{
+					string ids = line.Substring(line.IndexOf('|') + 1).Trim();
+					ours = ids == "*" || Array.IndexOf(ids.Split(new char[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries), pcId.ToString()) >= 0;
+					continue;
+				}
+				if (!ours && head != "Text")
 					continue;
 				try
 				{
@@ -97,6 +118,14 @@ namespace PlantServer
 		}
 
 		private static Type findType(string name)
+		{
+			Type found = typeNames[name] as Type;
+			if (found == null)
+				typeNames[name] = found = searchType(name);
+			return found;
+		}
+
+		private static Type searchType(string name)
 		{
 			foreach (Assembly assembly in assemblies)
 			{
@@ -334,11 +363,11 @@ namespace PlantServer
 				for (int i = top.Count - 1; i >= 0; i--)
 				{
 					Held held = (Held)top[i];
-					if (held.Entity.GetType() == type && (held.Tags.Contains(tag) || (tag == "" && held.Tags.Count == 0)))
+					if (held.Entity.GetType() == type && (tag == "" ? held.Tags.Count == 0 : held.Tags.Contains(tag)))
 						top.RemoveAt(i);
 				}
 				foreach (object item in items)
-					top.Add(new Held { Entity = item, Tags = new ArrayList { tag } });
+					top.Add(new Held { Entity = item, Tags = tag == "" ? new ArrayList() : new ArrayList { tag } });
 			}
 		}
 
@@ -363,6 +392,38 @@ namespace PlantServer
 			foreach (object entity in Items(type))
 				max = Math.Max(max, Convert.ToInt32(Get(entity, idProperty)));
 			return max + 1;
+		}
+
+		/// <summary>Writes every held entity, with its tags, and the texts to the file.</summary>
+		public void Backup(string file)
+		{
+			lock (this)
+			{
+				lock (texts)
+				{
+					using (FileStream stream = File.Create(file))
+						new BinaryFormatter().Serialize(stream, new object[] { top, texts });
+				}
+			}
+		}
+
+		/// <summary>Puts what a backup file holds in place of what is held.</summary>
+		public void Restore(string file)
+		{
+			object[] saved;
+			using (FileStream stream = File.OpenRead(file))
+				saved = (object[])new BinaryFormatter().Deserialize(stream);
+			lock (this)
+			{
+				lock (texts)
+				{
+					top.Clear();
+					top.AddRange((ArrayList)saved[0]);
+					texts.Clear();
+					foreach (DictionaryEntry language in (Hashtable)saved[1])
+						texts[language.Key] = language.Value;
+				}
+			}
 		}
 
 		/// <summary>The names of the entity types held.</summary>

@@ -2,12 +2,17 @@
 // gtcp://host:port/ClientTCP). It answers from the plant held in PlantData and stores what the
 // client sends there, telling every attached client through IGuiCallback.pushEntityChanged. What
 // the real server measures on or computes from the machines (weights, alarms, running clocks,
-// taring, backups) is not rebuilt: those calls answer with what is held, or the plainest valid
-// answer. detach() cannot tell its caller apart, so a callback is dropped when it can no longer be
-// reached.
+// taring) is not rebuilt: those calls answer with what is held, or the plainest valid answer. A
+// backup writes the plant held to a file on the server PC's drive C:\, which is a folder of the
+// stand-in. detach() drops the callbacks of the calling client's host; a callback is also dropped
+// when it can no longer be reached.
 using System;
 using System.Collections;
+using System.IO;
+using System.Runtime.Remoting;
+using System.Runtime.Remoting.Channels;
 using System.Threading;
+using Belikov.GenuineChannels;
 using ComInterfaces;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 
@@ -25,11 +30,14 @@ namespace PlantServer
 		private int setpoint;
 		/// <summary>The language the translator last opened for editing.</summary>
 		private string editLanguage = "";
+		/// <summary>The folder that stands for the server PC's drive C:\.</summary>
+		private readonly string disk;
 
-		public PlantService(PlantData data, int pcId)
+		public PlantService(PlantData data, int pcId, string disk)
 		{
 			this.data = data;
 			this.pcId = pcId;
+			this.disk = disk;
 		}
 
 		public override object InitializeLifetimeService()
@@ -133,10 +141,7 @@ namespace PlantServer
 					catch (Exception e)
 					{
 						if (e is System.Net.Sockets.SocketException || e is System.Runtime.Remoting.RemotingException)
-						{
-							lock (callbacks)
-								callbacks.Remove(target);
-						}
+							drop(target);
 					}
 				});
 			}
@@ -146,6 +151,36 @@ namespace PlantServer
 		{
 			lock (callbacks)
 				return new ArrayList(callbacks);
+		}
+
+		/// <summary>
+		/// Drops the callback, found by reference: ArrayList.Remove would call Equals on the proxy,
+		/// a call to a client that may be gone.
+		/// </summary>
+		private void drop(IGuiCallback callback)
+		{
+			lock (callbacks)
+			{
+				for (int i = callbacks.Count - 1; i >= 0; i--)
+				{
+					if (ReferenceEquals(callbacks[i], callback))
+						callbacks.RemoveAt(i);
+				}
+			}
+		}
+
+		/// <summary>True when the callback lives on the host that listens at gtcp://host:port.</summary>
+		private static bool livesOn(IGuiCallback callback, string host)
+		{
+			if (!RemotingServices.IsTransparentProxy(callback))
+				return false;
+			foreach (object channelData in RemotingServices.GetObjRefForProxy((MarshalByRefObject)callback).ChannelInfo.ChannelData)
+			{
+				ChannelDataStore store = channelData as ChannelDataStore;
+				if (store != null && Array.IndexOf(store.ChannelUris, host) >= 0)
+					return true;
+			}
+			return false;
 		}
 
 		#endregion
@@ -184,8 +219,15 @@ namespace PlantServer
 				callbacks.Add(callback);
 		}
 
+		/// <summary>Drops the callbacks the calling client attached.</summary>
 		public void detach()
 		{
+			string caller = GenuineUtility.CurrentRemoteUri;
+			foreach (IGuiCallback callback in attached())
+			{
+				if (caller != null && livesOn(callback, caller))
+					drop(callback);
+			}
 		}
 
 		public void subscribeEntity(EntityType entity)
@@ -1339,46 +1381,98 @@ namespace PlantServer
 
 		#endregion
 
-		#region backup (the server PC's database and disks: not rebuilt)
+		#region backup (the server PC's drive C:\ is the folder disk)
+
+		private const string Drive = "C:\\";
+
+		/// <summary>The file or folder of disk that stands for a path on C:\, or null for another drive.</summary>
+		private string onDisk(string path)
+		{
+			if (path == null || !path.Trim().StartsWith(Drive, StringComparison.OrdinalIgnoreCase))
+				return null;
+			string rest = path.Trim().Substring(Drive.Length).Replace('\\', Path.DirectorySeparatorChar);
+			return rest.Length == 0 ? disk : Path.Combine(disk, rest);
+		}
+
+		/// <summary>The path on C:\ of a file or folder of disk.</summary>
+		private string onServer(string file)
+		{
+			return Drive + file.Substring(disk.Length).TrimStart(Path.DirectorySeparatorChar).Replace(Path.DirectorySeparatorChar, '\\');
+		}
+
+		private string[] onServer(string[] files)
+		{
+			Array.Sort(files);
+			for (int i = 0; i < files.Length; i++)
+				files[i] = onServer(files[i]);
+			return files;
+		}
+
+		/// <summary>The files (of the pattern) in the folder of the path on C:\; none when there is no such folder.</summary>
+		private string[] files(string path, string pattern)
+		{
+			string folder = onDisk(path);
+			return folder != null && Directory.Exists(folder) ? onServer(Directory.GetFiles(folder, pattern)) : new string[0];
+		}
 
 		public string[] getAutoBackupFilesToRestore()
 		{
-			return new string[0];
+			LanrarexSys sys = (LanrarexSys)first(typeof(LanrarexSys));
+			return sys != null ? files(sys.DbBackupPathAuto, "*") : new string[0];
 		}
 
 		public string[] getManualBackupFilesToRestore()
 		{
-			return new string[0];
+			LanrarexSys sys = (LanrarexSys)first(typeof(LanrarexSys));
+			return sys != null ? files(sys.DbBackupPathManual, "*") : new string[0];
 		}
 
+		/// <summary>
+		/// Writes the plant held, all data groups in one file, to backupName_yyyyMMdd_HHmmss.bak in
+		/// the folder backupLocation (made when missing); the answer is the file's path.
+		/// </summary>
 		public Result backupDatabase(string backupLocation, string backupName, bool oneFilePerDataGroup, ArrayList datagroupsAL)
 		{
-			return done();
+			string folder = onDisk(backupLocation);
+			if (folder == null)
+				return new Result();
+			Directory.CreateDirectory(folder);
+			string file = Path.Combine(folder, backupName + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".bak");
+			data.Backup(file);
+			return ok(onServer(file));
 		}
 
+		/// <summary>Puts the plant written to the backup file in place of the plant held.</summary>
 		public Result restoreDatabase(string restoreLocation)
 		{
+			string file = onDisk(restoreLocation);
+			if (file == null || !File.Exists(file))
+				return new Result();
+			data.Restore(file);
 			return done();
 		}
 
 		public string[] getBackupDirectorys(string path)
 		{
-			return new string[0];
+			string folder = onDisk(path);
+			return folder != null && Directory.Exists(folder) ? onServer(Directory.GetDirectories(folder)) : new string[0];
 		}
 
 		public DictionaryEntry getBackupDirectoryAndFiles(string path)
 		{
-			return new DictionaryEntry(new string[0], new string[0]);
+			return getBackupDirectoryAndFiles(path, "*");
 		}
 
 		public DictionaryEntry getBackupDirectoryAndFiles(string path, string filesSearchPattern)
 		{
-			return getBackupDirectoryAndFiles(path);
+			return new DictionaryEntry(getBackupDirectorys(path), files(path, filesSearchPattern));
 		}
 
+		/// <summary>The one drive, C:\ (its folder is made when missing).</summary>
 		public string[] getLogicalDrives()
 		{
-			return new string[0];
+			Directory.CreateDirectory(disk);
+			return new string[] { Drive };
 		}
 
 		#endregion

@@ -24,6 +24,7 @@ namespace ObdeNix.Tests
 		public JobsAdministrationTests(PlantSession session)
 		{
 			this.session = session;
+			session.LogIn("Plant 1");
 		}
 
 		private static T member<T>(object owner, string name)
@@ -236,8 +237,8 @@ namespace ObdeNix.Tests
 			session.Click("miBackup_Click");
 			Control backup = session.Field<Control>("backupCC1");
 			Assert.True(session.Get(() => backup.Visible));
-			Assert.Equal("/var/backup/auto", session.Get(() => member<TextBox>(backup, "txtLocationAuto").Text));
-			Assert.Equal("/var/backup/manual", session.Get(() => member<TextBox>(backup, "txtLocationManual").Text));
+			Assert.Equal(@"C:\Backup\Auto", session.Get(() => member<TextBox>(backup, "txtLocationAuto").Text));
+			Assert.Equal(@"C:\Backup\Manual", session.Get(() => member<TextBox>(backup, "txtLocationManual").Text));
 			Assert.Equal(14m, session.Get(() => member<NumericUpDown>(backup, "numericUpDown1").Value));
 		}
 
@@ -408,6 +409,60 @@ namespace ObdeNix.Tests
 			Assert.Equal(keys[1], session.Get(() => section.Value.ToString()));
 			session.Click("toolLeftArrow_Click");
 			Assert.Equal(keys[0], session.Get(() => section.Value.ToString()));
+		}
+
+		/// <summary>A plant's single settings (here the days backups are kept) come back as saved when their screen is opened again.</summary>
+		[Fact]
+		public void BackupDaysAreKeptAfterReopening()
+		{
+			session.LogIn("Plant 2");
+			session.Click("miBackup_Click");
+			Control backup = session.Field<Control>("backupCC1");
+			NumericUpDown days = member<NumericUpDown>(backup, "numericUpDown1");
+			decimal saved = session.Get(() => days.Value = days.Value + 1);
+			session.Run(() => call(backup, "btnClose_Click", null, EventArgs.Empty));
+			session.Click("miBackup_Click");
+			Assert.Equal(saved, session.Get(() => days.Value));
+		}
+
+		/// <summary>
+		/// A backup, then a restore of the file chosen in the restore dialog, brings back the plant as
+		/// it was backed up (here the days backups are kept, changed in between).
+		/// </summary>
+		[Fact]
+		public void RestoreOfTheChosenBackupBringsBackThePlantAsItWas()
+		{
+			session.LogIn("Plant 2");
+			session.Click("miBackup_Click");
+			Control backup = session.Field<Control>("backupCC1");
+			NumericUpDown days = member<NumericUpDown>(backup, "numericUpDown1");
+			decimal backedUp = session.Get(() => days.Value);
+			// The backup runs on a pool thread, which tells of its end in a message box there.
+			Form[] open = session.Get(() => Application.OpenForms.Cast<Form>().ToArray());
+			session.Run(() => call(backup, "btnBackup_Click", null, EventArgs.Empty));
+			Form told = null;
+			for (int i = 0; i < 100 && told == null; i++)
+			{
+				Thread.Sleep(100);
+				told = session.Get(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !open.Contains(f)));
+			}
+			Assert.NotNull(told);
+			told.Invoke(new MethodInvoker(told.Close));
+
+			session.Run(() => days.Value = backedUp + 1);
+			withModal<Lanrarex.Ixvario.UI.Dialog.CustomFolderBrowserDialog>(() => call(backup, "btnChooseBackupFile_Click", null, EventArgs.Empty), dialog =>
+			{
+				// From C:\ to the backup folder to the backup file, each chosen as a click chooses it.
+				foreach (string step in new[] { @"C:\Backup", @"C:\Backup\Manual", "file" })
+				{
+					dialog.smartTreeView2.SelectedItem = dialog.smartTreeView2.Items.Cast<Xceed.SmartUI.SmartItem>().First(item => item.Text == step || Equals(item.Tag, step));
+					call(dialog, "smartTreeView2_Click", null, EventArgs.Empty);
+				}
+			});
+			session.Run(() => call(backup, "btnRestore_Click", null, EventArgs.Empty));
+			session.Run(() => call(backup, "btnClose_Click", null, EventArgs.Empty));
+			session.Click("miBackup_Click");
+			Assert.Equal(backedUp, session.Get(() => days.Value));
 		}
 	}
 }

@@ -36,6 +36,7 @@ namespace ObdeNix.Tests
 		public JobsFarmWindowsTests(PlantSession session)
 		{
 			this.session = session;
+			session.LogIn("Plant 1");
 			plantType = session.Get(() => ClientObjectHolder.Instance.Plant_type);
 		}
 

@@ -20,6 +20,7 @@ namespace ObdeNix.Tests
 		public JobsMasterDataTests(PlantSession session)
 		{
 			this.session = session;
+			session.LogIn("Plant 1");
 		}
 
 		private static T member<T>(object owner, string name)

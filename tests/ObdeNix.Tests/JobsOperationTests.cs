@@ -24,6 +24,7 @@ namespace ObdeNix.Tests
 		public JobsOperationTests(PlantSession session)
 		{
 			this.session = session;
+			session.LogIn("Plant 1");
 		}
 
 		/// <summary>A field of a screen or control, public or not.</summary>

@@ -28,6 +28,7 @@ namespace ObdeNix.Tests
 		public JobsPrintingTests(PlantSession session)
 		{
 			this.session = session;
+			session.LogIn("Plant 1");
 		}
 
 		[Fact]
@@ -79,22 +80,12 @@ namespace ObdeNix.Tests
 		[Fact]
 		public void VentilationPrintPreviewShowsTheCurveOfTheChosenRoom()
 		{
-			ClientObjectHolder coh = ClientObjectHolder.Instance;
-			PLANT_TYPE type = coh.Plant_type;
-			// Logged in to a ventilation plant as far as printing tells.
-			coh.Plant_type = PLANT_TYPE.VENTILATION;
-			try
-			{
-				session.Run(() => Invoke(session.Form, "btnV_Click", session.Field<object>("btnV1"), EventArgs.Empty));
-				session.Click("miV_TemperatureCurve_Click");
-				PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, "miV_Print_Click", session.Field<object>("miV_TemperatureCurvePrint"), null));
-				session.Run(() => ((NumericUpDown)Member(dialog, "numRoomNo")).Value = 2);
-				Assert.Equal(new object[] { (short)1, (short)60 }, Preview(dialog, "Day"));
-			}
-			finally
-			{
-				coh.Plant_type = type;
-			}
+			session.LogIn("Stable ventilation");
+			session.Run(() => Invoke(session.Form, "btnV_Click", session.Field<object>("btnV1"), EventArgs.Empty));
+			session.Click("miV_TemperatureCurve_Click");
+			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, "miV_Print_Click", session.Field<object>("miV_TemperatureCurvePrint"), null));
+			session.Run(() => ((NumericUpDown)Member(dialog, "numRoomNo")).Value = 2);
+			Assert.Equal(new object[] { (short)1, (short)60 }, Preview(dialog, "Day"));
 		}
 
 		[Fact]

@@ -28,6 +28,7 @@ namespace ObdeNix.Tests
 		public JobsVentilationTests(PlantSession session)
 		{
 			this.session = session;
+			session.LogIn("Stable ventilation");
 			if (ClientObjectHolder.Instance.VentilationRoomCount == 0)
 				clickCentre1();
 		}

@@ -3,10 +3,19 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
+using System.Threading;
+using System.Windows.Forms;
 using Belikov.GenuineChannels;
+using ComInterfaces;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
+using Lanrarex.Ixvario.UI.ComInterface;
 using Lanrarex.Ixvario.UI.Util;
+using Xceed.SmartUI;
+using Xceed.SmartUI.Controls.TreeView;
 using Xunit;
 
 namespace ObdeNix.Tests
@@ -36,6 +45,59 @@ namespace ObdeNix.Tests
 		public void WrongPasswordIsRefused()
 		{
 			Assert.Equal(CLIENT_ERROR.PDB_LOGON_FAILED, ClientObjectHolder.Instance.connectToServer("admin", "admin124", server.Address, server.Version));
+		}
+
+		/// <summary>A client whose callback can no longer be reached when a change is pushed to it leaves the server running.</summary>
+		[Fact]
+		public void ServerOutlivesAClientThatWentAway()
+		{
+			IGuiServiceInterface plant = (IGuiServiceInterface)Activator.GetObject(typeof(IGuiServiceInterface), "gtcp://" + server.Address + "/ClientTCP");
+			GuiCallback callback = new GuiCallback();
+			plant.attach(callback);
+			RemotingServices.Disconnect(callback);
+			plant.updateSection((Section)plant.getSection(1).EntityObject, false);
+			Thread.Sleep(2000);
+			Assert.Equal(CLIENT_ERROR.NO_ERROR, ClientObjectHolder.Instance.connectToServer("admin", "admin123", server.Address, server.Version));
+		}
+	}
+
+	/// <summary>
+	/// The plants the stand-in serves, one of each kind, as the login screen lists them and as a
+	/// login to each shows them.
+	/// </summary>
+	[Collection("PlantSession")]
+	public class PlantLoginTests
+	{
+		private readonly PlantSession session;
+
+		public PlantLoginTests(PlantSession session)
+		{
+			this.session = session;
+		}
+
+		[Fact]
+		public void LoginTreeListsThePlantsUnderTheirKinds()
+		{
+			Control login = session.Field<Control>("farmOverviewCC1");
+			SmartTreeView tree = (SmartTreeView)login.GetType().GetField("smartTreeView1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(login);
+			string[] kinds = { "LIQUID_FEEDING", "LIQUID_MINERALS", "DRY_FEEDING", "MILL", "VENTILATION" };
+			Assert.Equal(new[] { "Plant 1, Plant 2", "Mineral plant", "Dry feeding plant", "Mill plant", "Stable ventilation" },
+				session.Get(() => kinds.Select(kind => string.Join(", ", tree.Items["nodeFarmParent"].Items["1"].Items[kind].Items.Cast<SmartItem>().Select(plant => plant.Text))).ToArray()));
+		}
+
+		[Theory]
+		[InlineData("Plant 1", PLANT_TYPE.LIQUID_FEEDING)]
+		[InlineData("Mineral plant", PLANT_TYPE.LIQUID_MINERALS)]
+		[InlineData("Dry feeding plant", PLANT_TYPE.DRY_FEEDING)]
+		[InlineData("Mill plant", PLANT_TYPE.MILL)]
+		[InlineData("Stable ventilation", PLANT_TYPE.VENTILATION)]
+		public void LoginToAPlantShowsItsMainWindow(string plant, PLANT_TYPE kind)
+		{
+			session.LogIn(plant);
+			Assert.Equal(kind, session.Get(() => ClientObjectHolder.Instance.Plant_type));
+			Assert.True(session.Get(() => session.Field<Control>("mainMenu").Visible && !session.Field<Control>("farmOverviewCC1").Visible));
+			// A ventilation plant shows its rooms in place of the plant's drawing.
+			Assert.Equal(kind == PLANT_TYPE.VENTILATION, session.Get(() => session.Field<Control>("gridVentilation").Visible));
 		}
 	}
 }

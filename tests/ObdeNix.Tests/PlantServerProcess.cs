@@ -4,6 +4,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.Remoting.Channels;
+using System.Xml;
 using Belikov.GenuineChannels;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Xunit;
@@ -11,11 +12,14 @@ using Xunit;
 namespace ObdeNix.Tests
 {
 	/// <summary>
-	/// The server stand-in (stubs/PlantServer) run as a process on free ports of 127.0.0.1.
+	/// The server stand-in (stubs/PlantServer) run as a process on free ports of 127.0.0.1, each
+	/// plant server of its config on one, with a drive C:\ (backups) of its own.
 	/// </summary>
 	public class PlantServerProcess : IDisposable
 	{
 		private readonly Process process;
+		private readonly string disk = Path.Combine(Path.GetTempPath(), "PlantServerDisk" + Guid.NewGuid().ToString("N"));
+		/// <summary>The address of Plant 1.</summary>
 		public readonly string Address;
 		public readonly string Version = typeof(UserData).Assembly.GetName().Version.ToString();
 
@@ -30,8 +34,18 @@ namespace ObdeNix.Tests
 			if (ChannelServices.GetChannel("gtcp") == null)
 				ChannelServices.RegisterChannel(new GenuineTcpChannel(0), false);
 			string exe = Path.Combine(repositoryRoot(), "stubs", "PlantServer", "bin", Path.GetFileName(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar)), "PlantServer.exe");
-			int plantPort = freePort();
-			ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\" FarmAgentPort=" + agentPort + " PlantPort=" + plantPort + " FarmPort=" + freePort());
+			string arguments = "\"" + exe + "\" FarmAgentPort=" + agentPort + " FarmPort=" + freePort() + " \"Disk=" + disk + "\"";
+			int plantPort = 0;
+			XmlDocument config = new XmlDocument();
+			config.Load(exe + ".config");
+			foreach (XmlElement add in config.SelectNodes("//appSettings/add[starts-with(@key, 'PlantPort.')]"))
+			{
+				int port = freePort();
+				arguments += " " + add.GetAttribute("key") + "=" + port;
+				if (add.GetAttribute("key") == "PlantPort.1")
+					plantPort = port;
+			}
+			ProcessStartInfo start = new ProcessStartInfo("mono", arguments);
 			start.UseShellExecute = false;
 			start.RedirectStandardOutput = true;
 			process = Process.Start(start);
@@ -61,6 +75,8 @@ namespace ObdeNix.Tests
 		{
 			process.Kill();
 			process.Dispose();
+			if (Directory.Exists(disk))
+				Directory.Delete(disk, true);
 		}
 	}
 }

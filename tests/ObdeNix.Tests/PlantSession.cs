@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -64,6 +65,25 @@ namespace ObdeNix.Tests
 			Assert.False(stuck, "the UI thread did not come back (a modal window open?)");
 			if (error != null)
 				throw new Exception("on the UI thread: " + error.Message, error);
+		}
+
+		/// <summary>
+		/// Logs admin in to the served plant of that name as FarmOverviewCC.doLogin does with the
+		/// plant chosen in the login tree (the farm agent's entry), after logging out of the plant
+		/// shown; nothing when that plant is shown already. Each test class starts on its plant so.
+		/// </summary>
+		public void LogIn(string plant)
+		{
+			Run(() =>
+			{
+				if (ClientObjectHolder.Instance.PcName == plant && Field<Control>("mainMenu").Visible)
+					return;
+				FarmAgent.PDBServer pdb = FarmAgentConnection.FarmAgentConnector.Instance.PDBsWithRemote.Values.Cast<FarmAgent.PDBServer>().First(p => p.PcName == plant);
+				Form.doLogoutWork(false);
+				Assert.Equal(CLIENT_ERROR.NO_ERROR, ClientObjectHolder.Instance.connectToServer("admin", "admin123", pdb.Ip + ":" + pdb.Port, Server.Version));
+				Assert.True(Form.init((PLANT_TYPE)pdb.Type, pdb.Id, pdb.FarmId, pdb.PcName, pdb.FarmName));
+				ClientObjectHolder.Instance.currentServerIP = pdb.Ip + ":" + pdb.Port;
+			});
 		}
 
 		public T Get<T>(Func<T> read)
