@@ -41,6 +41,7 @@ namespace ObdeNix.Tests
 		public JobsPrintingTests(PlantSession session)
 		{
 			this.session = session;
+			session.LogIn("Plant 1");
 			plantType = session.Get(() => ClientObjectHolder.Instance.Plant_type);
 		}
 
@@ -242,8 +243,7 @@ namespace ObdeNix.Tests
 		[Fact]
 		public void VentilationPrintPreviewShowsTheCurveOfTheChosenRoom()
 		{
-			// Logged in to a ventilation plant as far as printing tells.
-			session.Run(() => ClientObjectHolder.Instance.Plant_type = PLANT_TYPE.VENTILATION);
+			session.LogIn("Stable ventilation");
 			session.Run(() => Invoke(session.Form, "btnV_Click", session.Field<object>("btnV1"), EventArgs.Empty));
 			session.Click("miV_TemperatureCurve_Click");
 			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, "miV_Print_Click", session.Field<object>("miV_TemperatureCurvePrint"), null));
