@@ -190,6 +190,15 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         P_TARINGOFSCALECC = 182,
         P_TARINGOFSECTIONCC = 183,
         P_TASKSCHEDULECC = 184,
-        P_TRANSLATORDIALOG = 185
+        P_TRANSLATORDIALOG = 185,
+        P_V_TEMPERATURECURVECC = 186,
+        P_V_HUMIDITYCURVECC = 187,
+        P_V_MINIMUMVENTCC = 188,
+        P_V_SPRINKLINGCC = 189,
+        P_V_PRESSURECC = 190,
+        P_V_COOLINGCC = 191,
+        P_V_EXTRASYSTEMCC = 192,
+        P_V_MODESETTINGSCC = 193,
+        P_V_CLIMATE2ZONECC = 194
     }
 }

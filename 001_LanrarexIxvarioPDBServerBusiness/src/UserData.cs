@@ -1433,6 +1433,51 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			get { return getIntSetting(USER_SETTING.P_TARINGOFFEEDHOPPERCC); }
 			set { setSetting(USER_SETTING.P_TARINGOFFEEDHOPPERCC, value); }
 		}
+		public int P_v_temperaturecurvecc
+		{
+			get { return getIntSetting(USER_SETTING.P_V_TEMPERATURECURVECC); }
+			set { setSetting(USER_SETTING.P_V_TEMPERATURECURVECC, value); }
+		}
+		public int P_v_humiditycurvecc
+		{
+			get { return getIntSetting(USER_SETTING.P_V_HUMIDITYCURVECC); }
+			set { setSetting(USER_SETTING.P_V_HUMIDITYCURVECC, value); }
+		}
+		public int P_v_minimumventcc
+		{
+			get { return getIntSetting(USER_SETTING.P_V_MINIMUMVENTCC); }
+			set { setSetting(USER_SETTING.P_V_MINIMUMVENTCC, value); }
+		}
+		public int P_v_sprinklingcc
+		{
+			get { return getIntSetting(USER_SETTING.P_V_SPRINKLINGCC); }
+			set { setSetting(USER_SETTING.P_V_SPRINKLINGCC, value); }
+		}
+		public int P_v_pressurecc
+		{
+			get { return getIntSetting(USER_SETTING.P_V_PRESSURECC); }
+			set { setSetting(USER_SETTING.P_V_PRESSURECC, value); }
+		}
+		public int P_v_coolingcc
+		{
+			get { return getIntSetting(USER_SETTING.P_V_COOLINGCC); }
+			set { setSetting(USER_SETTING.P_V_COOLINGCC, value); }
+		}
+		public int P_v_extrasystemcc
+		{
+			get { return getIntSetting(USER_SETTING.P_V_EXTRASYSTEMCC); }
+			set { setSetting(USER_SETTING.P_V_EXTRASYSTEMCC, value); }
+		}
+		public int P_v_modesettingscc
+		{
+			get { return getIntSetting(USER_SETTING.P_V_MODESETTINGSCC); }
+			set { setSetting(USER_SETTING.P_V_MODESETTINGSCC, value); }
+		}
+		public int P_v_climate2zonecc
+		{
+			get { return getIntSetting(USER_SETTING.P_V_CLIMATE2ZONECC); }
+			set { setSetting(USER_SETTING.P_V_CLIMATE2ZONECC, value); }
+		}
 		#endregion
 
 		//##########################Serialization

@@ -497,7 +497,7 @@ namespace Lanrarex.Ixvario.UI.Data
 
       this.toolV_TemperatureCurve.ImageIndex = 35;
       this.toolV_TemperatureCurve.Key = "toolV_TemperatureCurve";
-      this.toolV_TemperatureCurve.Tag = "p_v_temperaturecurvecc";
+      this.toolV_TemperatureCurve.Tag = "P_v_temperaturecurvecc";
       this.toolV_TemperatureCurve.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.toolV_TemperatureCurve_Click);
 
       this.toolV_HumidityCurve.ImageIndex = 37;
@@ -517,7 +517,7 @@ namespace Lanrarex.Ixvario.UI.Data
 
       this.toolV_Pressure.ImageIndex = 39;
       this.toolV_Pressure.Key = "toolV_Pressure";
-      this.toolV_Pressure.Tag = "P_v_pressure";
+      this.toolV_Pressure.Tag = "P_v_pressurecc";
       this.toolV_Pressure.Click += new Xceed.SmartUI.SmartItemClickEventHandler(this.toolV_Pressure_Click);
 
       this.toolV_Cooling.ImageIndex = 40;
