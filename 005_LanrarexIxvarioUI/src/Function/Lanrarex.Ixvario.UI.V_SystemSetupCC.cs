@@ -21,7 +21,7 @@ namespace Lanrarex.Ixvario.UI.Function
 			this.InitializeComponent();
 			// Tag is set after InitializeComponent because that method clears Tag to an empty
 			// string.
-			this.Tag = "P_v_systemsetupcc";
+			this.Tag = "P_v_centersetupcc";
 			this.panel4.Visible = false;
 			this.btnCopy.Visible = false;
 			// Copy is hidden and Send is placed at a fixed left of 208 px.
