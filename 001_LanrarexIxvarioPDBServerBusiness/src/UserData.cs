@@ -389,7 +389,9 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		{ 
 			// Adding a key that is already present would throw in Hashtable.Add, so existing keys
 			// are overwritten instead. Null is a valid stored value and later reads as the
-			// getter's default.
+			// getter's default. The lock is the one the table's serialization takes, so a send of
+			// this user on another thread never sees the table change halfway.
+			lock (this.userSettings.SyncRoot)
 			if(this.userSettings.ContainsKey(settingType)) 
 			{ 
 				this.userSettings[settingType] = val;
