@@ -31,7 +31,9 @@ namespace Lanrarex.Ixvario.UI.Data
                 toolV_TemperatureCurve, toolV_HumidityCurve, toolV_MinimumVent, toolV_Sprinkling, toolV_Pressure,
                 toolV_Cooling, toolV_ExtraSystem, toolV_ModeSettings, toolV_Climate2zone };
 
-            // The items showAllToolBarAndMenuBars shows again for a feeding plant.
+            // The items showAllToolBarAndMenuBars shows again for a feeding plant, and the other
+            // items that open a feeding plant's screen. Sections, Input - output (and their print
+            // items) and the reset tool stay: for some ventilation types they open V_ screens.
             Xceed.SmartUI.SmartItem[] feedingItems = new Xceed.SmartUI.SmartItem[] {
                 miProgramProcessesPrint, miContentsOfTankPrint, miPipeCircuitsPrint, miPensPrint,
                 miFeedingValves, miMixes, miMixesPrint, miCurves, miCurvesPrint, toolMixes, toolCurves,
@@ -39,7 +41,17 @@ namespace Lanrarex.Ixvario.UI.Data
                 miExpectCriticalStockOfMix, miExpectConsumptionOfComp, miExpectCriticalStockOfComp, miBack,
                 toolMillSilo, miComponentPerSection, miComponentPerSectionPrint, toolContentsOfTank, toolTimes,
                 miTimes, miContentsOfTank, toolContainerBatch, toolPen, toolPipeCircuits, miPens, miPipeCircuits,
-                miProgramProcesses, toolProgramProcesses };
+                miProgramProcesses, toolProgramProcesses, miPlantSetup,
+                miSectionSilo, miAugerRedler, miComponents, miMP_Outlet, miDeliveryPlantOutlet, miFeedhopper,
+                miSilo, miMillSilo, miDF_MixSilo, miActiveDelivery, miScales, miNewSetpoint, miResetSetpoint,
+                miManuelOperation, miOrders, miProgramClock, miReferences, miBackgroundRefillParams,
+                miSectionSiloPrint, miComponentsPrint, miDeliveryPlantOutletPrint, miFeedhopperPrint, miSiloPrint,
+                miMillSiloPrint, miDF_MixSiloPrint, miTimesPrint, miScalesPrint, miFeedingValvesPrint,
+                miReferencesPrint, miExpectConsumptionOfCompPrint, miExpectConsumptionOfMixPrint,
+                miExpectCriticalStockOfCompPrint, miExpectCriticalStockOfMixPrint,
+                toolSectionSilo, toolAugerRedler, toolComponents, toolMPOutlet, toolDeliveryPlantOutlet,
+                toolFeedhopper, toolSilo, toolDF_MixSilo, toolActiveDelivery, toolControlpanel, toolSetSetPoint,
+                toolManuelOperation, toolOrders };
 
             foreach (Xceed.SmartUI.SmartItem item in ventilationItems)
             {
