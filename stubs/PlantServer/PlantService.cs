@@ -1461,11 +1461,19 @@ namespace PlantServer
 			return ok(list<V_RoomViewList_Adv>(held(typeof(V_RoomView), center)));
 		}
 
+		/// <summary>A centre no controller answers for: the controller's error.</summary>
+		private static Result unknownCentre()
+		{
+			Result refused = new Result();
+			refused.ErrorCode = ERROR_CODE.CONTROL_ERROR;
+			return refused;
+		}
+
 		/// <summary>The centre's one setup (the client puts it in a list itself).</summary>
 		public Result getCenterSetup(byte center)
 		{
 			ArrayList setups = held(typeof(V_CenterSetup), center);
-			return setups.Count > 0 ? ok(setups[0]) : new Result();
+			return setups.Count > 0 ? ok(setups[0]) : unknownCentre();
 		}
 
 		public Result getIOList(byte center)
@@ -1527,7 +1535,7 @@ namespace PlantServer
 		public Result getCenterVersion(byte center)
 		{
 			ArrayList versions = held(typeof(V_CenterVersion), center);
-			return versions.Count > 0 ? ok(versions[0]) : new Result();
+			return versions.Count > 0 ? ok(versions[0]) : unknownCentre();
 		}
 
 		public Result getAOList(byte center, byte room)
