@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Drawing.Printing;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -8,6 +9,7 @@ using System.Windows.Forms;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Lanrarex.Ixvario.UI.Data;
 using Lanrarex.Ixvario.UI.Dialog;
+using Lanrarex.Ixvario.UI.Grid.Print;
 using Lanrarex.Ixvario.UI.Util;
 using Xunit;
 using Grid = Lanrarex.Ixvario.UI.Grid.Grid;
@@ -50,6 +52,33 @@ namespace ObdeNix.Tests
 			});
 		}
 
+		/// <summary>Starts the job from its tool, which the admin's rights must have enabled.</summary>
+		private Grid openTool(string tool, string screen)
+		{
+			Assert.True(session.Get(() => session.Field<Xceed.SmartUI.SmartItem>(tool).Enabled), tool + " is disabled");
+			return open(tool + "_Click", screen);
+		}
+
+		/// <summary>Sends the screen's edits with its Send button.</summary>
+		private void send(V_SuperCC screen)
+		{
+			typeof(V_SuperCC).GetMethod("btnSend_Click", Private).Invoke(screen, new object[] { null, null });
+		}
+
+		/// <summary>The message boxes open (shown on any thread).</summary>
+		private Form[] messageBoxes()
+		{
+			return session.Get(() => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray());
+		}
+
+		private static int busyPoolThreads()
+		{
+			int available, io, max;
+			ThreadPool.GetAvailableThreads(out available, out io);
+			ThreadPool.GetMaxThreads(out max, out io);
+			return max - available;
+		}
+
 		/// <summary>A column's values, row by row, as text.</summary>
 		private string[] column(Grid grid, string field)
 		{
@@ -87,6 +116,37 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void CentreButtonSavesTheScreensLayoutsWithoutAnErrorBox()
+		{
+			open("miV_TemperatureCurve_Click", "v_TemperatureCurveCC");
+			try
+			{
+				// Each click has every V_ screen send the user's layouts on pool threads while the
+				// next screen changes its own layout; the clash does not come every time.
+				MethodInfo click = typeof(StartForm).GetMethod("btnV_Click", Private);
+				int idle = busyPoolThreads();
+				for (int round = 0; round < 10 && messageBoxes().Length == 0; round++)
+				{
+					session.Run(() =>
+					{
+						for (int i = 0; i < 3; i++)
+							click.Invoke(session.Form, new object[] { session.Field<Button>("btnV1"), EventArgs.Empty });
+					});
+					Thread.Sleep(300);
+				}
+				// The sends still queued would run into the next test (or the end of the run).
+				for (int i = 0; i < 300 && busyPoolThreads() > idle && messageBoxes().Length == 0; i++)
+					Thread.Sleep(100);
+				Assert.Empty(messageBoxes());
+			}
+			finally
+			{
+				foreach (Form box in messageBoxes())
+					box.BeginInvoke(new MethodInvoker(box.Close));
+			}
+		}
+
+		[Fact]
 		public void AVentilationPlantShowsTheVentilationMenusAndToolsInsteadOfTheFeedingOnes()
 		{
 			try
@@ -96,8 +156,10 @@ namespace ObdeNix.Tests
 				{
 					foreach (string item in new[] { "miV_TemperatureCurve", "miV_HistoryAlarmEvent", "miV_CenterSetup", "mmiCentralExhaustSystem", "toolV_Climate2zone" })
 						Assert.True(session.Field<Xceed.SmartUI.SmartItem>(item).Visible, item);
-					foreach (string item in new[] { "miPens", "miMixes", "toolPen" })
+					foreach (string item in new[] { "miPens", "miMixes", "toolPen", "miSectionSilo", "miAugerRedler", "miSilo", "miScales", "miOrders", "miSiloPrint", "miPlantSetup", "toolSilo", "toolOrders" })
 						Assert.False(session.Field<Xceed.SmartUI.SmartItem>(item).Visible, item);
+					foreach (string item in new[] { "miEvents", "miFarmOverview", "miUsers", "toolEvents", "toolPrint" })
+						Assert.True(session.Field<Xceed.SmartUI.SmartItem>(item).Visible, item);
 					Assert.True(session.Field<Control>("gbVentilationSelect").Visible);
 				});
 			}
@@ -116,7 +178,7 @@ namespace ObdeNix.Tests
 		[Fact]
 		public void TemperatureCurveEditedInRoom2IsSentForRoom2()
 		{
-			Grid grid = open("toolV_TemperatureCurve_Click", "v_TemperatureCurveCC");
+			Grid grid = openTool("toolV_TemperatureCurve", "v_TemperatureCurveCC");
 			session.Run(() =>
 			{
 				V_TemperatureCurveCC screen = session.Field<V_TemperatureCurveCC>("v_TemperatureCurveCC");
@@ -124,7 +186,7 @@ namespace ObdeNix.Tests
 				Xceed.Grid.DataRow day60 = grid.gridControl1.DataRows.Cast<Xceed.Grid.DataRow>().First(row => (short)row.Cells["Day"].Value == 60);
 				day60.Cells["Target"].Value = 19f;
 				day60.EndEdit();
-				typeof(V_SuperCC).GetMethod("btnSend_Click", Private).Invoke(screen, new object[] { null, null });
+				send(screen);
 			});
 
 			Assert.Equal(new[] { "22", "19" }, column(grid, "Target"));
@@ -140,9 +202,21 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void HumidityCurveToolShowsTheRoomsCurve()
+		{
+			Assert.Equal(new[] { "65", "60" }, column(openTool("toolV_HumidityCurve", "v_HumidityCurveCC"), "Target"));
+		}
+
+		[Fact]
 		public void MinimumVentilationShowsTheRoomsSteps()
 		{
 			Assert.Equal(new[] { "60", "90" }, column(open("miV_MinimumVent_Click", "v_MinimumVentCC"), "On"));
+		}
+
+		[Fact]
+		public void MinimumVentilationToolShowsTheRoomsSteps()
+		{
+			Assert.Equal(new[] { "60", "90" }, column(openTool("toolV_MinimumVent", "v_MinimumVentCC"), "On"));
 		}
 
 		[Fact]
@@ -152,15 +226,33 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void SprinklingToolShowsTheRoomsPeriods()
+		{
+			Assert.Equal(new[] { "80", "70" }, column(openTool("toolV_Sprinkling", "v_SprinklingCC"), "SetPercent"));
+		}
+
+		[Fact]
 		public void PressureShowsARowPerRoom()
 		{
 			Assert.Equal(new[] { "10", "15" }, column(open("miV_Pressure_Click", "v_PressureCC"), "MinVent"));
 		}
 
 		[Fact]
+		public void PressureToolShowsARowPerRoom()
+		{
+			Assert.Equal(new[] { "15", "20" }, column(openTool("toolV_Pressure", "v_PressureCC"), "TargetWarm"));
+		}
+
+		[Fact]
 		public void CoolingShowsTheRoomsPeriods()
 		{
 			Assert.Equal(new[] { "80", "85" }, column(open("miV_Cooling_Click", "v_CoolingCC"), "RH"));
+		}
+
+		[Fact]
+		public void CoolingToolShowsTheRoomsPeriods()
+		{
+			Assert.Equal(new[] { "80", "85" }, column(openTool("toolV_Cooling", "v_CoolingCC"), "RH"));
 		}
 
 		[Fact]
@@ -171,9 +263,15 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void ExtraSystemToolShowsTheRoomsPeriods()
+		{
+			Assert.Equal(new[] { "5", "5" }, column(openTool("toolV_ExtraSystem", "v_ExtraSystemCC"), "On"));
+		}
+
+		[Fact]
 		public void ModeSettingsShowTheRoomsButNotTheCentralExhaust()
 		{
-			Grid grid = open("toolV_ModeSettings_Click", "v_ModeSettingsCC");
+			Grid grid = openTool("toolV_ModeSettings", "v_ModeSettingsCC");
 			Assert.Equal(new[] { "Room2" }, rooms(grid));
 			Assert.Equal("40", value(grid, "PreWashingOutput", "Room2"));
 		}
@@ -181,7 +279,7 @@ namespace ObdeNix.Tests
 		[Fact]
 		public void Climate2ZoneShowsTheRoomsButNotTheCentralExhaust()
 		{
-			Grid grid = open("toolV_Climate2zone_Click", "v_Climate2zoneCC");
+			Grid grid = openTool("toolV_Climate2zone", "v_Climate2zoneCC");
 			Assert.Equal(new[] { "Room2" }, rooms(grid));
 			Assert.Equal("16", value(grid, "TemperatureStart", "Room2"));
 		}
@@ -238,6 +336,8 @@ namespace ObdeNix.Tests
 			Grid grid = open("miV_Service_Click", "v_ServiceCC");
 			Assert.Equal(new[] { "Room1", "Room2" }, rooms(grid));
 			Assert.Equal("25", value(grid, "MinimumMotorSpeed", "Room2"));
+			// The temperatures are the room's sensors, from the room view.
+			Assert.Equal("20.3", value(grid, "Temperature1", "Room2"));
 		}
 
 		[Fact]
@@ -247,23 +347,86 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
-		public void CentreSetupShowsTheCentresSetup()
+		public void CentreSetupShowsTheCentresSetupAndKeepsAnEditAfterSend()
 		{
-			Assert.Equal("2", value(open("miV_CenterSetup_Click", "v_CenterSetupCC"), "NumberOfRooms", "Room1"));
+			Grid grid = open("miV_CenterSetup_Click", "v_CenterSetupCC");
+			Assert.Equal("2", value(grid, "NumberOfRooms", "Room1"));
+			session.Run(() =>
+			{
+				Xceed.Grid.DataRow row = grid.gridControl1.DataRows.Cast<Xceed.Grid.DataRow>().First(r => (string)r.Cells["SourcePropertyDisplayName"].Value == "OutdoorTemperature");
+				row.Cells["Room1"].Value = (byte)7;
+				row.EndEdit();
+				send(session.Field<V_SuperCC>("v_CenterSetupCC"));
+			});
+
+			Assert.Equal("7", value(grid, "OutdoorTemperature", "Room1"));
+			Assert.Equal(7, ((V_CenterSetup)((IList)ClientObjectHolder.Instance.getCenterSetup(1).EntityObject)[0]).OutdoorTemperature);
+		}
+
+		[Fact]
+		public void CentreSetupPrintPreviewsTheCentresSetup()
+		{
+			MethodInfo print = typeof(StartForm).GetMethod("miV_Print_Click", Private);
+			ClientObjectHolder coh = ClientObjectHolder.Instance;
+			PLANT_TYPE type = coh.Plant_type;
+			// Logged in to a ventilation plant as far as printing tells.
+			coh.Plant_type = PLANT_TYPE.VENTILATION;
+			try
+			{
+				PrintEntityDialog dialog = modal<PrintEntityDialog>(() => print.Invoke(session.Form, new object[] { session.Field<object>("miV_CenterSetupPrint"), null }));
+				Assert.Contains("NumberOfRooms", session.Get(() => dialog.GetGrid().DataRows.Cast<Xceed.Grid.DataRow>().Select(r => (string)r.Cells["SourcePropertyDisplayName"].Value).ToArray()));
+				PreviewFrame frame = modal<PreviewFrame>(() => ((Button)member(dialog, "btnPreview")).PerformClick());
+				int pages = session.Get(() =>
+				{
+					PreviewPrintController controller = new PreviewPrintController();
+					PrintDocument document = (PrintDocument)member(frame, "printDocument");
+					document.PrintController = controller;
+					document.Print();
+					return controller.GetPreviewPageInfo().Length;
+				});
+				closes(frame, ((Button)member(frame, "btnClose")).PerformClick);
+				closes(dialog, ((Button)member(dialog, "btnClose")).PerformClick);
+				Assert.True(pages > 0);
+			}
+			finally
+			{
+				coh.Plant_type = type;
+			}
+		}
+
+		/// <summary>Starts a job that opens a modal window of type T; gives the window once it shows.</summary>
+		private T modal<T>(Action start) where T : Form
+		{
+			session.Form.BeginInvoke(new MethodInvoker(() => start()));
+			for (int i = 0; i < 100; i++)
+			{
+				Thread.Sleep(100);
+				T form = session.Get(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible));
+				if (form != null)
+					return form;
+			}
+			throw new Exception(typeof(T).Name + " did not open");
+		}
+
+		/// <summary>Runs an action that ends a modal window and waits until the window is gone.</summary>
+		private void closes(Form form, Action action)
+		{
+			session.Form.BeginInvoke(new MethodInvoker(action));
+			for (int i = 0; i < 100 && session.Get(() => form.Visible); i++)
+				Thread.Sleep(100);
+			Assert.False(session.Get(() => form.Visible));
+		}
+
+		private static object member(object owner, string name)
+		{
+			return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
 		}
 
 		[Fact]
 		public void CentreVersionShowsTheCentresVersions()
 		{
 			MethodInfo click = typeof(StartForm).GetMethod("miV_CenterVersion_Click", Private);
-			session.Form.BeginInvoke(new MethodInvoker(() => click.Invoke(session.Form, new object[2])));
-			Form dialog = null;
-			for (int i = 0; dialog == null && i < 100; i++)
-			{
-				Thread.Sleep(100);
-				dialog = session.Get(() => Application.OpenForms.OfType<V_CenterVersionDialog>().FirstOrDefault());
-			}
-			Assert.NotNull(dialog);
+			Form dialog = modal<V_CenterVersionDialog>(() => click.Invoke(session.Form, new object[2]));
 			string[] shown = session.Get(() => new[] { dialog.Controls["lblSoftwareValue"].Text, dialog.Controls["lblCommunicationValue"].Text, dialog.Controls["lblU8Value"].Text });
 			session.Run(dialog.Close);
 			Assert.Equal(new[] { "2.1", "1.4", "U8-7" }, shown);
@@ -284,11 +447,24 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
-		public void CentralExhaustRelayShowsOnlyTheExhaust()
+		public void CentralExhaustRelayShowsOnlyTheExhaustAndKeepsTheChosenRelayType()
 		{
 			Grid grid = open("miV_Exhaust_Rely_Click", "v_CentralExhaust_RelyCC");
 			Assert.Equal(new[] { "Room1" }, rooms(grid));
-			Assert.Equal("NONE", value(grid, "RelayType1", "Room1"));
+			Assert.Equal("FAN_1", value(grid, "RelayType1", "Room1"));
+			session.Run(() =>
+			{
+				Xceed.Grid.DataRow row = grid.gridControl1.DataRows.Cast<Xceed.Grid.DataRow>().First(r => (string)r.Cells["SourcePropertyDisplayName"].Value == "RelayType1");
+				IList offered = (IList)((Xceed.Grid.Editors.GridComboBox)row.Cells["Room1"].CellEditor).DataSource;
+				Assert.Equal(new[] { "NONE", "FAN_1", "FAN_2", "FAN_3", "FAN_4", "FAN_5", "EXTRA_SYSTEM", "ALARM", "TRIAC" },
+					offered.Cast<DictionaryEntry>().Select(entry => entry.Key.ToString()).ToArray());
+				row.Cells["Room1"].Value = offered.Cast<DictionaryEntry>().Last().Key;
+				row.EndEdit();
+				send(session.Field<V_SuperCC>("v_CentralExhaust_RelyCC"));
+			});
+
+			Assert.Equal("TRIAC", value(grid, "RelayType1", "Room1"));
+			Assert.Equal("TRIAC", ((IList)ClientObjectHolder.Instance.getVentilationEntityList("V_IOCC", 1, 1).EntityObject).Cast<V_IO>().First().RelayType1.ToString());
 		}
 	}
 }
