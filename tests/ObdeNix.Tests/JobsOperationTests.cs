@@ -216,6 +216,23 @@ namespace ObdeNix.Tests
 			Assert.Equal("Mixing tank 1", session.Get(() => session.Field<TextBox>("txtStatusBarScaleName").Text));
 		}
 
+		/// <summary>The tank of scale 1 is filled in the plant picture's green running colour.</summary>
+		[Fact]
+		public void PlantPictureShowsTheTankOfTheFirstScaleAfterLogin()
+		{
+			int green = session.Get(() =>
+			{
+				System.Drawing.Bitmap picture = (System.Drawing.Bitmap)session.Field<PictureBox>("pictureBoxPlantOverview").Image;
+				int count = 0;
+				for (int x = 475; x <= 595; x++)
+					for (int y = 220; y <= 360; y++)
+						if (picture.GetPixel(x, y).ToArgb() == System.Drawing.Color.Green.ToArgb())
+							count++;
+				return count;
+			});
+			Assert.True(green > 0, "no tank is drawn");
+		}
+
 		[Fact]
 		public void PlantOverviewShowsOneProcessButtonPerScaleAndOpensTheScalesOnAClick()
 		{

@@ -111,7 +111,7 @@ namespace Lanrarex.Ixvario.UI.Util
         }
 
         public int NoOfActiveScalesOnPlant { get; set; }
-        public int ActiveTabOnStartForm { get; set; }
+        public int ActiveTabOnStartForm { get; set; } = 1;
         public bool StartFormIsLoaded { get; set; }
         public bool KeepManualOperationAlive { get; set; }
         public DateTime LastUsed { get; set; }
