@@ -190,6 +190,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         P_TARINGOFSCALECC = 182,
         P_TARINGOFSECTIONCC = 183,
         P_TASKSCHEDULECC = 184,
-        P_TRANSLATORDIALOG = 185
+        P_TRANSLATORDIALOG = 185,
+        GUISETTINGS_LOGPROGPROCESS_ACTUELTIME = 186
     }
 }

@@ -668,12 +668,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		}
 		public string Guisettings_logprogprocessActuelTime
 		{
-			// Shares GUISETTINGS_LOGPROGPROCESS_DATE with Guisettings_logprogprocess_date. After a
-			// string is stored here, that DateTime getter's cast fails and it returns the current
-			// time. After a DateTime is stored there, this getter returns the date's ToString
-			// text.
-			get { return this.getStringSetting(USER_SETTING.GUISETTINGS_LOGPROGPROCESS_DATE); }
-			set { this.setSetting(USER_SETTING.GUISETTINGS_LOGPROGPROCESS_DATE, value.Replace("'", "")); }
+			get { return this.getStringSetting(USER_SETTING.GUISETTINGS_LOGPROGPROCESS_ACTUELTIME); }
+			set { this.setSetting(USER_SETTING.GUISETTINGS_LOGPROGPROCESS_ACTUELTIME, value.Replace("'", "")); }
 		}
 		public string Guisettings_comp_per_section
 		{

@@ -108,6 +108,32 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void ProgramProcessTimesKeepTheChosenDateAfterTheStartTimeView()
+		{
+			DateTime day = DateTime.Today.AddDays(-2);
+			object screen = session.Field<object>("logProgramProcess1");
+			Action<string> close = mode => session.Run(() =>
+			{
+				member<RadioButton>(screen, mode).Checked = true;
+				call(screen, "btnClose_Click", null, EventArgs.Empty);
+			});
+			session.Click("miTimes_Click");
+			session.Run(() => member<DateTimePicker>(screen, "dateTimePicker1").Value = day);
+			close("rbShowLogTime");
+			session.Click("miTimes_Click");
+			close("rbShowActualTime");
+			session.Click("miTimes_Click");
+			try
+			{
+				Assert.Equal(day, session.Get(() => member<DateTimePicker>(screen, "dateTimePicker1").Value.Date));
+			}
+			finally
+			{
+				close("rbShowLogTime");
+			}
+		}
+
+		[Fact]
 		public void ProgramClockShowsTheActualTimeAndSetsIt()
 		{
 			session.Click("miProgrammeringClock_Click");
