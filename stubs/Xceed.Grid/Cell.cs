@@ -209,9 +209,9 @@ namespace Xceed.Grid
             get
             {
                 Cell template = TemplateCell;
-                if (template != null && template.HasOwnReadOnly && template.ReadOnly)
-                    return true;
-                return (column.HasOwnReadOnly && column.ReadOnly) || row.ReadOnly;
+                if (template != null && template.HasOwnReadOnly)
+                    return template.ReadOnly;
+                return column.HasOwnReadOnly ? column.ReadOnly : row.ReadOnly;
             }
         }
 

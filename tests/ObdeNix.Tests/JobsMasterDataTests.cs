@@ -1,5 +1,8 @@
+using System;
 using System.Collections;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Lanrarex.Ixvario.UI.Util;
@@ -174,10 +177,13 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
-		public void ComponentPerSectionShowsTheComponentsOfTheFirstSection()
+		public void ComponentPerSectionShowsTheComponentsOfTheFirstSectionAndSavesAnEditedAmount()
 		{
 			Xceed.Grid.GridControl components = grid(open("miComponentPerSection_Click", "componentPerSectionCC"));
 			Assert.Equal(2, shownRows(components));
+			type(components, 0, "Amount", "5");
+			int id = session.Get(() => EntityHolder.Instance.M_ComponentPerSectionList_Adv[0].Id);
+			Assert.Equal(5.0, heldValue("ComponentPerSection", "Id", id, "Amount"));
 		}
 
 		[Fact]
