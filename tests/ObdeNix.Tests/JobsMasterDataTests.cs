@@ -249,11 +249,15 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
-		public void ContainerBatchShowsTheAmountsInTheFirstScale()
+		public void ContainerBatchShowsTheBatchesInTheFirstScaleAndTheirTotals()
 		{
 			Control screen = open("toolContainerBatch_Click", "containerBatchCC");
 			Assert.Equal("120", text(screen, "txtScaleBatchAmout"));
 			Assert.Equal("300", text(screen, "txtTankBatchAmout"));
+			Func<string, double[]> amounts = name => session.Get(() => grid(screen, name).DataRows.Cast<Xceed.Grid.DataRow>()
+				.Select(row => Convert.ToDouble(row.Cells["ComponentAmount"].Value)).OrderBy(amount => amount).ToArray());
+			Assert.Equal(new[] { 40.0, 80.0 }, amounts("gridScaleContainerBatch"));
+			Assert.Equal(new[] { 100.0, 200.0 }, amounts("gridTankContainerBatch"));
 		}
 
 		[Fact]

@@ -208,6 +208,7 @@ namespace Lanrarex.Ixvario.UI.Util
 							else if (eno is ScaleList)
 							{
 								lock(M_ScaleList) M_ScaleList = (ScaleList) eno;
+								fillContainerBatchLists();
 							}
 							#endregion ScaleList = new ScaleList();
 

@@ -358,6 +358,8 @@ namespace Lanrarex.Ixvario.UI.Util
                                 }
                             }
                         }
+                        if (entity is Scale)
+                            fillContainerBatchLists();
                     }
                 }
             }
@@ -365,6 +367,33 @@ namespace Lanrarex.Ixvario.UI.Util
             {
                 GUI_Logger.Instance.logMessage("Message: " + e.Message + "\nStackTrace: " + e.StackTrace);
                 throw;
+            }
+        }
+
+        /// <summary>
+        /// The rows the container batch screen shows beside the totals it sums from scale 1: the
+        /// components of the batch in the scale and of the batch in its tank.
+        /// </summary>
+        private void fillContainerBatchLists()
+        {
+            Scale scale = getScale(1);
+            fillBatchConsistOfList(M_ScaleContainerBatchList, scale != null ? scale.ScaleContainerBatch : null);
+            fillBatchConsistOfList(M_TankContainerBatchList, scale != null ? scale.TankContainerBatch : null);
+        }
+
+        private static void fillBatchConsistOfList(BatchConsistOfList_Adv list, Batch batch)
+        {
+            lock (list)
+            {
+                list.Clear();
+                if (batch != null)
+                {
+                    foreach (System.Collections.DictionaryEntry entry in batch.BatchConsistOfHT)
+                    {
+                        if (entry.Value is BatchConsistOf)
+                            list.Add((BatchConsistOf)entry.Value);
+                    }
+                }
             }
         }
 
