@@ -19,7 +19,10 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         CHINA = 11,
         CIBUS = 12,
         COMPONENT_HANDLING = 13,
-        COMPOUND = 14,
+        // Pipe circuits build their liquid feeding columns and From/To range under this name
+        // (PipesCC.buildGrid); its saveGridSettings stores the same pipe settings for every plant
+        // that is not a mill or delivery plant, as the "compound plant".
+        COMPOUND = SINGLEPATH,
         CONFIGURATION_PLANT = 15,
         ColdMix = 16,
         Confectionery_plant_type = 17,

@@ -261,6 +261,33 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void PipeCircuitsShowOnlyThePipesInTheFromToRange()
+		{
+			Lanrarex.Ixvario.UI.Grid.Grid pipes = member<Lanrarex.Ixvario.UI.Grid.Grid>(open("miPipeCircuits_Click", "pipesCC1"), "grid1");
+			Assert.Equal(99m, session.Get(() => pipes.numericUpDownTo.Value));
+			try
+			{
+				session.Run(() => pipes.numericUpDownFrom.Value = 2);
+				Assert.Equal(1, shownRows(pipes.gridControl1));
+			}
+			finally
+			{
+				// The range is saved in the background; the next change waits for it to land.
+				savedPipeFrom(2);
+				session.Run(() => pipes.numericUpDownFrom.Value = 1);
+				savedPipeFrom(1);
+			}
+		}
+
+		private static void savedPipeFrom(int from)
+		{
+			Func<bool> saved = () => ((UserList)ClientObjectHolder.Instance.sendSelectEntity(EntityType.USER).EntityObject).List
+				.Cast<UserData>().Single(user => user.UserName == "admin").Guisettings_pipe_from == from;
+			for (int i = 0; i < 50 && !saved(); i++)
+				Thread.Sleep(100);
+		}
+
+		[Fact]
 		public void MixesShowTheFirstMixAndSaveAnEditedComponentAmount()
 		{
 			Control screen = open("miMixes_Click", "mixesCC1");
