@@ -912,6 +912,8 @@ namespace PlantServer
 			sow.SowId = sowId;
 			sow.PenId = pen.Id;
 			sow.PcId = pcId;
+			// The pen counts its sows; its own range check refuses a sow too many.
+			((Pen)held).NoOfSows = ((Pen)held).SowHT.Count + (((Pen)held).SowHT.ContainsKey(sowId) ? 0 : 1);
 			((Pen)held).SowHT[sowId] = sow;
 			push(EntityType.PEN, held, Status.UPDATED);
 			return ok(held);

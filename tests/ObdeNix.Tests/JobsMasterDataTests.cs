@@ -288,6 +288,33 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void AddSowOpensOnTheChosenPenAndCountsTheSowInIt()
+		{
+			Control screen = open("miPens_Click", "penCC1");
+			Xceed.Grid.GridControl pens = grid(screen);
+			session.Run(() => pens.CurrentRow = pens.DataRows.Cast<Xceed.Grid.DataRow>().First(row => (int)row.Cells["Id"].Value == 6));
+			MethodInfo addSow = screen.GetType().GetMethod("button1_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+			IAsyncResult added = session.Form.BeginInvoke(new MethodInvoker(() => addSow.Invoke(screen, new object[2])));
+			Lanrarex.Ixvario.UI.Dialog.AddSowDialog dialog = null;
+			for (int i = 0; i < 100 && dialog == null; i++)
+			{
+				Thread.Sleep(100);
+				dialog = session.Get(() => Application.OpenForms.OfType<Lanrarex.Ixvario.UI.Dialog.AddSowDialog>().FirstOrDefault(f => f.Visible));
+			}
+			Assert.NotNull(dialog);
+			decimal shownPen = 0;
+			session.Run(() =>
+			{
+				shownPen = member<NumericUpDown>(dialog, "numPen").Value;
+				member<TextBox>(dialog, "txtSowId").Text = "1003";
+				dialog.GetType().GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[2]);
+			});
+			Assert.True(added.AsyncWaitHandle.WaitOne(10000), "the dialog is still open");
+			Assert.Equal(6m, shownPen);
+			Assert.Equal(3, heldValue("Pen", "Id", 6, "NoOfSows"));
+		}
+
+		[Fact]
 		public void MixesShowTheFirstMixAndSaveAnEditedComponentAmount()
 		{
 			Control screen = open("miMixes_Click", "mixesCC1");

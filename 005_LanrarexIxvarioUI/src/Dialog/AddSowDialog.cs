@@ -23,6 +23,9 @@ namespace Lanrarex.Ixvario.UI.Dialog
 		{
 			InitializeComponent();
 			doInheritedWork(); // Gets language
+			int pen = chosenPen(Lanrarex.Ixvario.UI.Data.StartForm.Instance);
+			if (pen >= numPen.Minimum && pen <= numPen.Maximum)
+				numPen.Value = pen;
 		}
 
 		protected override void Dispose( bool disposing )
@@ -199,6 +202,24 @@ namespace Lanrarex.Ixvario.UI.Dialog
 				}
 			}
 			return null;
+		}
+
+		/// <summary>
+		/// The pen of the row chosen in the shown pen screen under parent, the screen the dialog
+		/// is opened from; 0 when there is none.
+		/// </summary>
+		private static int chosenPen(Control parent)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				Lanrarex.Ixvario.UI.Data.PenCC pens = child as Lanrarex.Ixvario.UI.Data.PenCC;
+				if (pens != null && pens.Visible && pens.grid1.gridControl1.CurrentRow is Xceed.Grid.DataRow)
+					return System.Convert.ToInt32(((Xceed.Grid.DataRow)pens.grid1.gridControl1.CurrentRow).Cells["Id"].Value);
+				int pen = chosenPen(child);
+				if (pen != 0)
+					return pen;
+			}
+			return 0;
 		}
 
 		/// <summary>
