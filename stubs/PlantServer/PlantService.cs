@@ -330,9 +330,16 @@ namespace PlantServer
 
 		#region users
 
+		/// <summary>The active users: deleting a user only makes it inactive.</summary>
 		public Result getAllUserData()
 		{
-			return all<UserList>(typeof(UserData));
+			ArrayList active = new ArrayList();
+			foreach (UserData user in data.Items(typeof(UserData)))
+			{
+				if (user.IsActive == 1)
+					active.Add(user);
+			}
+			return ok(list<UserList>(active));
 		}
 
 		public Result getUserData(int userId)

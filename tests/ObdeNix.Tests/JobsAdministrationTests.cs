@@ -120,26 +120,60 @@ namespace ObdeNix.Tests
 			return ((UserList)users.EntityObject).List.Cast<UserData>().FirstOrDefault(u => u.UserName == name);
 		}
 
+		/// <summary>
+		/// The inactive seeded user is not listed. A refused entry (no password) keeps the new-user
+		/// dialog open with what was typed; its message box is closed as the user would.
+		/// </summary>
 		[Fact]
-		public void UsersListsTheUsersAndAddsOneThroughTheNewUserDialog()
+		public void UsersListsTheActiveUsersAndAddsOneThroughTheNewUserDialog()
 		{
 			session.Click("miUsers_Click");
 			Control users = session.Field<Control>("userDataCC1");
 			Lanrarex.Ixvario.UI.Grid.Grid grid = member<Lanrarex.Ixvario.UI.Grid.Grid>(users, "gridUsers");
 			Assert.True(session.Get(() => users.Visible));
-			Assert.Equal(new List<string> { "admin", "operator", "olduser" }, session.Get(() => cells(grid, "UserName")));
+			Assert.Equal(new List<string> { "admin", "operator" }, session.Get(() => cells(grid, "UserName")));
 
-			withModal<Lanrarex.Ixvario.UI.Dialog.NewUserDialog>(
-				() => member<Button>(users, "btnNewUser").PerformClick(),
-				dialog =>
+			IAsyncResult opened = session.Form.BeginInvoke(new MethodInvoker(() => call(users, "btnNewUser_Click", null, null)));
+			Lanrarex.Ixvario.UI.Dialog.NewUserDialog dialog = null;
+			for (int i = 0; i < 100 && dialog == null; i++)
+			{
+				Thread.Sleep(100);
+				dialog = session.Get(() => Application.OpenForms.OfType<Lanrarex.Ixvario.UI.Dialog.NewUserDialog>().FirstOrDefault(f => f.Visible));
+			}
+			Assert.NotNull(dialog);
+			bool finished = false;
+			Thread closer = new Thread(() =>
+			{
+				for (int i = 0; i < 50 && !Volatile.Read(ref finished); i++)
 				{
-					member<TextBox>(dialog, "txtName").Text = "milker";
-					member<TextBox>(dialog, "txtPassword").Text = "milk77";
-					member<TextBox>(dialog, "txtProfession").Text = "Herdsman";
-					member<Button>(dialog, "btnSave").PerformClick();
-				});
+					Thread.Sleep(200);
+					session.Form.BeginInvoke(new MethodInvoker(() =>
+					{
+						foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+							box.Close();
+					}));
+				}
+			});
+			closer.IsBackground = true;
+			closer.Start();
+			session.Run(() =>
+			{
+				member<TextBox>(dialog, "txtName").Text = "milker";
+				call(dialog, "btnSaveBatch_Click", null, null);
+			});
+			bool keptOpen = session.Get(() => dialog.Visible && member<TextBox>(dialog, "txtName").Text == "milker");
+			session.Run(() =>
+			{
+				member<TextBox>(dialog, "txtPassword").Text = "milk77";
+				member<TextBox>(dialog, "txtProfession").Text = "Herdsman";
+				call(dialog, "btnSaveBatch_Click", null, null);
+			});
+			Assert.True(opened.AsyncWaitHandle.WaitOne(10000), "the dialog is still open");
+			Volatile.Write(ref finished, true);
+			closer.Join();
+			Assert.True(keptOpen, "the refused entry closed the dialog");
 
-			Assert.Equal(new List<string> { "admin", "operator", "olduser", "milker" }, session.Get(() => cells(grid, "UserName")));
+			Assert.Equal(new List<string> { "admin", "operator", "milker" }, session.Get(() => cells(grid, "UserName")));
 			UserData added = session.Get(() => serverUser("milker"));
 			Assert.Equal("milk77", added.UserPassword);
 			Assert.True(added.UserId > 3);

@@ -313,10 +313,6 @@ namespace Lanrarex.Ixvario.UI.Dialog
 
         private void btnSaveBatch_Click(object sender, System.EventArgs e)
         {
-            // On a modal form, setting DialogResult closes it once this handler returns.
-            // NewUserDialog_Closing then cancels that close while noError is false, so a failed
-            // check keeps the dialog open.
-            this.DialogResult = DialogResult.No;
             int infotext = -1;
             noError = true;
 
