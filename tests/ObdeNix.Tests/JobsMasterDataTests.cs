@@ -76,6 +76,23 @@ namespace ObdeNix.Tests
 			});
 		}
 
+		/// <summary>
+		/// Waits until the server holds the user's settings as the client does: screens send them
+		/// in the background, and a next change must not come while they are being sent.
+		/// </summary>
+		private void waitForSavedSettings()
+		{
+			Func<bool> saved = () =>
+			{
+				Hashtable mine = session.Get(() => new Hashtable(ClientObjectHolder.Instance.getUser().UserSettings));
+				Hashtable held = ((UserList)ClientObjectHolder.Instance.sendSelectEntity(EntityType.USER).EntityObject).List
+					.Cast<UserData>().Single(user => user.UserName == "admin").UserSettings;
+				return mine.Count == held.Count && mine.Keys.Cast<object>().All(key => Equals(mine[key], held[key]));
+			};
+			for (int i = 0; i < 50 && !saved(); i++)
+				Thread.Sleep(100);
+		}
+
 		/// <summary>Types text into a box of the screen and presses Enter.</summary>
 		private void enter(Control screen, string box, string text)
 		{
@@ -265,6 +282,7 @@ namespace ObdeNix.Tests
 		{
 			Lanrarex.Ixvario.UI.Grid.Grid pipes = member<Lanrarex.Ixvario.UI.Grid.Grid>(open("miPipeCircuits_Click", "pipesCC1"), "grid1");
 			Assert.Equal(99m, session.Get(() => pipes.numericUpDownTo.Value));
+			waitForSavedSettings();
 			try
 			{
 				session.Run(() => pipes.numericUpDownFrom.Value = 2);
@@ -272,19 +290,10 @@ namespace ObdeNix.Tests
 			}
 			finally
 			{
-				// The range is saved in the background; the next change waits for it to land.
-				savedPipeFrom(2);
+				waitForSavedSettings();
 				session.Run(() => pipes.numericUpDownFrom.Value = 1);
-				savedPipeFrom(1);
+				waitForSavedSettings();
 			}
-		}
-
-		private static void savedPipeFrom(int from)
-		{
-			Func<bool> saved = () => ((UserList)ClientObjectHolder.Instance.sendSelectEntity(EntityType.USER).EntityObject).List
-				.Cast<UserData>().Single(user => user.UserName == "admin").Guisettings_pipe_from == from;
-			for (int i = 0; i < 50 && !saved(); i++)
-				Thread.Sleep(100);
 		}
 
 		[Fact]

@@ -62,6 +62,23 @@ namespace ObdeNix.Tests
 			Assert.True(shown.AsyncWaitHandle.WaitOne(10000), "the dialog is still open");
 		}
 
+		/// <summary>
+		/// Waits until the server holds the user's settings as the client does: screens send them
+		/// in the background, and a next change must not come while they are being sent.
+		/// </summary>
+		private void waitForSavedSettings()
+		{
+			Func<bool> saved = () =>
+			{
+				Hashtable mine = session.Get(() => new Hashtable(ClientObjectHolder.Instance.getUser().UserSettings));
+				Hashtable held = ((UserList)ClientObjectHolder.Instance.sendSelectEntity(EntityType.USER).EntityObject).List
+					.Cast<UserData>().Single(user => user.UserName == "admin").UserSettings;
+				return mine.Count == held.Count && mine.Keys.Cast<object>().All(key => Equals(mine[key], held[key]));
+			};
+			for (int i = 0; i < 50 && !saved(); i++)
+				Thread.Sleep(100);
+		}
+
 		private static void waitFor(Func<bool> condition)
 		{
 			for (int i = 0; i < 100 && !condition(); i++)
@@ -112,16 +129,21 @@ namespace ObdeNix.Tests
 		{
 			DateTime day = DateTime.Today.AddDays(-2);
 			object screen = session.Field<object>("logProgramProcess1");
-			Action<string> close = mode => session.Run(() =>
+			Action<string> choose = mode => session.Run(() => member<RadioButton>(screen, mode).Checked = true);
+			Action close = () =>
 			{
-				member<RadioButton>(screen, mode).Checked = true;
-				call(screen, "btnClose_Click", null, EventArgs.Empty);
-			});
+				waitForSavedSettings();
+				session.Run(() => call(screen, "btnClose_Click", null, EventArgs.Empty));
+				waitForSavedSettings();
+			};
 			session.Click("miTimes_Click");
+			waitForSavedSettings();
 			session.Run(() => member<DateTimePicker>(screen, "dateTimePicker1").Value = day);
-			close("rbShowLogTime");
+			close();
 			session.Click("miTimes_Click");
-			close("rbShowActualTime");
+			waitForSavedSettings();
+			choose("rbShowActualTime");
+			close();
 			session.Click("miTimes_Click");
 			try
 			{
@@ -129,7 +151,9 @@ namespace ObdeNix.Tests
 			}
 			finally
 			{
-				close("rbShowLogTime");
+				waitForSavedSettings();
+				choose("rbShowLogTime");
+				close();
 			}
 		}
 
