@@ -199,6 +199,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         P_V_COOLINGCC = 191,
         P_V_EXTRASYSTEMCC = 192,
         P_V_MODESETTINGSCC = 193,
-        P_V_CLIMATE2ZONECC = 194
+        P_V_CLIMATE2ZONECC = 194,
+        GUISETTINGS_LOGPROGPROCESS_ACTUELTIME = 195
     }
 }

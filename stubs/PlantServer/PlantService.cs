@@ -372,9 +372,16 @@ namespace PlantServer
 
 		#region users
 
+		/// <summary>The active users: deleting a user only makes it inactive.</summary>
 		public Result getAllUserData()
 		{
-			return all<UserList>(typeof(UserData));
+			ArrayList active = new ArrayList();
+			foreach (UserData user in data.Items(typeof(UserData)))
+			{
+				if (user.IsActive == 1)
+					active.Add(user);
+			}
+			return ok(list<UserList>(active));
 		}
 
 		public Result getUserData(int userId)
@@ -954,6 +961,8 @@ namespace PlantServer
 			sow.SowId = sowId;
 			sow.PenId = pen.Id;
 			sow.PcId = pcId;
+			// The pen counts its sows; its own range check refuses a sow too many.
+			((Pen)held).NoOfSows = ((Pen)held).SowHT.Count + (((Pen)held).SowHT.ContainsKey(sowId) ? 0 : 1);
 			((Pen)held).SowHT[sowId] = sow;
 			push(EntityType.PEN, held, Status.UPDATED);
 			return ok(held);

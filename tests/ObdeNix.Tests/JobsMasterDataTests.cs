@@ -1,5 +1,8 @@
+using System;
 using System.Collections;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Lanrarex.Ixvario.UI.Util;
@@ -72,6 +75,23 @@ namespace ObdeNix.Tests
 				cell.LeaveEdit(true);
 				dataRow.EndEdit();
 			});
+		}
+
+		/// <summary>
+		/// Waits until the server holds the user's settings as the client does: screens send them
+		/// in the background, and a next change must not come while they are being sent.
+		/// </summary>
+		private void waitForSavedSettings()
+		{
+			Func<bool> saved = () =>
+			{
+				Hashtable mine = session.Get(() => new Hashtable(ClientObjectHolder.Instance.getUser().UserSettings));
+				Hashtable held = ((UserList)ClientObjectHolder.Instance.sendSelectEntity(EntityType.USER).EntityObject).List
+					.Cast<UserData>().Single(user => user.UserName == "admin").UserSettings;
+				return mine.Count == held.Count && mine.Keys.Cast<object>().All(key => Equals(mine[key], held[key]));
+			};
+			for (int i = 0; i < 50 && !saved(); i++)
+				Thread.Sleep(100);
 		}
 
 		/// <summary>Types text into a box of the screen and presses Enter.</summary>
@@ -175,10 +195,13 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
-		public void ComponentPerSectionShowsTheComponentsOfTheFirstSection()
+		public void ComponentPerSectionShowsTheComponentsOfTheFirstSectionAndSavesAnEditedAmount()
 		{
 			Xceed.Grid.GridControl components = grid(open("miComponentPerSection_Click", "componentPerSectionCC"));
 			Assert.Equal(2, shownRows(components));
+			type(components, 0, "Amount", "5");
+			int id = session.Get(() => EntityHolder.Instance.M_ComponentPerSectionList_Adv[0].Id);
+			Assert.Equal(5.0, heldValue("ComponentPerSection", "Id", id, "Amount"));
 		}
 
 		[Fact]
@@ -244,11 +267,61 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
-		public void ContainerBatchShowsTheAmountsInTheFirstScale()
+		public void ContainerBatchShowsTheBatchesInTheFirstScaleAndTheirTotals()
 		{
 			Control screen = open("toolContainerBatch_Click", "containerBatchCC");
 			Assert.Equal("120", text(screen, "txtScaleBatchAmout"));
 			Assert.Equal("300", text(screen, "txtTankBatchAmout"));
+			Func<string, double[]> amounts = name => session.Get(() => grid(screen, name).DataRows.Cast<Xceed.Grid.DataRow>()
+				.Select(row => Convert.ToDouble(row.Cells["ComponentAmount"].Value)).OrderBy(amount => amount).ToArray());
+			Assert.Equal(new[] { 40.0, 80.0 }, amounts("gridScaleContainerBatch"));
+			Assert.Equal(new[] { 100.0, 200.0 }, amounts("gridTankContainerBatch"));
+		}
+
+		[Fact]
+		public void PipeCircuitsShowOnlyThePipesInTheFromToRange()
+		{
+			Lanrarex.Ixvario.UI.Grid.Grid pipes = member<Lanrarex.Ixvario.UI.Grid.Grid>(open("miPipeCircuits_Click", "pipesCC1"), "grid1");
+			Assert.Equal(99m, session.Get(() => pipes.numericUpDownTo.Value));
+			waitForSavedSettings();
+			try
+			{
+				session.Run(() => pipes.numericUpDownFrom.Value = 2);
+				Assert.Equal(1, shownRows(pipes.gridControl1));
+			}
+			finally
+			{
+				waitForSavedSettings();
+				session.Run(() => pipes.numericUpDownFrom.Value = 1);
+				waitForSavedSettings();
+			}
+		}
+
+		[Fact]
+		public void AddSowOpensOnTheChosenPenAndCountsTheSowInIt()
+		{
+			Control screen = open("miPens_Click", "penCC1");
+			Xceed.Grid.GridControl pens = grid(screen);
+			session.Run(() => pens.CurrentRow = pens.DataRows.Cast<Xceed.Grid.DataRow>().First(row => (int)row.Cells["Id"].Value == 6));
+			MethodInfo addSow = screen.GetType().GetMethod("button1_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+			IAsyncResult added = session.Form.BeginInvoke(new MethodInvoker(() => addSow.Invoke(screen, new object[2])));
+			Lanrarex.Ixvario.UI.Dialog.AddSowDialog dialog = null;
+			for (int i = 0; i < 100 && dialog == null; i++)
+			{
+				Thread.Sleep(100);
+				dialog = session.Get(() => Application.OpenForms.OfType<Lanrarex.Ixvario.UI.Dialog.AddSowDialog>().FirstOrDefault(f => f.Visible));
+			}
+			Assert.NotNull(dialog);
+			decimal shownPen = 0;
+			session.Run(() =>
+			{
+				shownPen = member<NumericUpDown>(dialog, "numPen").Value;
+				member<TextBox>(dialog, "txtSowId").Text = "1003";
+				dialog.GetType().GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[2]);
+			});
+			Assert.True(added.AsyncWaitHandle.WaitOne(10000), "the dialog is still open");
+			Assert.Equal(6m, shownPen);
+			Assert.Equal(3, heldValue("Pen", "Id", 6, "NoOfSows"));
 		}
 
 		[Fact]
