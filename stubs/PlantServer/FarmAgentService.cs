@@ -38,6 +38,8 @@ namespace PlantServer
 			PDBServer server = new PDBServer(ip, port, PCTYPE.PDB_SERVER, Dns.GetHostName(), pc.FarmName, pc.Id, pc.FK_Farm_ID, serverType);
 			server.PcName = pc.Name;
 			server.Type = (int)pc.PlantType;
+			// The SMSGateWay rows are the plant server's own table; the master is listed without.
+			server.HasSmsGateway = serverType == SERVER_TYPE.PDB_SERVER && data.Items(typeof(SMSGateWay)).Count > 0;
 			return server;
 		}
 

@@ -1,13 +1,20 @@
 // Stands in for the farm database service (FarmInterfaces.IFarmServiceInterface at
 // gtcp://host:port/FarmDatabaseTCP), which gathers the plants' data into its own database and
-// sums it up per farm. Not rebuilt: the results it answers with are the rows PlantServer.data
-// holds under the result's FARM_DB_RESULT name, within the asked dates (the group report's totals
-// are worked out from those rows); farms, sows and components come from the plant held there.
+// sums it up per farm. Not rebuilt: what it gathered are the rows PlantServer.data holds under
+// their FARM_DB_RESULT name and farm ("farm1"; a row with a FarmId of its own needs no tag): the
+// components' and mixes' days, the group and batch periods (batch periods tagged with their
+// batch, "batch1") and the dead pigs. From them it answers the rows of the asked farm, dates,
+// groups, pens, components and batches, and works out the sums over the days, the nutrients
+// (from the analyses of the component batches in use), the period and group report totals and
+// the overview data; sows come from the plant held there.
 using System;
 using System.Collections;
+using System.Reflection;
 using FarmDatabase.SharedClasses;
 using FarmInterfaces;
+using Lanrarex.Ixvario.OverviewDB.SharedClasses;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
+using OverviewDB = Lanrarex.Ixvario.OverviewDB.SharedClasses;
 
 namespace PlantServer
 {
@@ -31,28 +38,185 @@ namespace PlantServer
 		}
 
 		/// <summary>
-		/// The rows held for resultType dated within the parameters' dates, with their sums.
+		/// The rows of resultType that fit the parameters, with their totals; the sums of components
+		/// and mixes and the nutrients are worked out from the days.
 		/// </summary>
 		public FarmDatabaseResult getData(FilterParameters parameters, FARM_DB_RESULT resultType)
 		{
-			if (resultType == FARM_DB_RESULT.GROUP_REPORT_TOTALS)
-				return groupReportTotals(parameters);
+			switch (resultType)
+			{
+				case FARM_DB_RESULT.GROUP_REPORT_TOTALS:
+					return groupReportTotals(parameters);
+				case FARM_DB_RESULT.SUM_USAGE_FOR_COMPONENTS:
+					return withSums(sumsPer(rows(parameters, FARM_DB_RESULT.USAGE_COMPONENT_OVER_TIME), "Component", "CompName", typeof(ResultComponentsSum)));
+				case FARM_DB_RESULT.SUM_USAGE_MIXES:
+					return mixSums(withSums(sumsPer(rows(parameters, FARM_DB_RESULT.USAGE_MIXES_OVER_TIME), "Mixid", "MixName", typeof(ResultMixSum))));
+				case FARM_DB_RESULT.SUM_ANALYSE_VALUES:
+					return nutrients(parameters);
+				case FARM_DB_RESULT.GROUP_PERIOD:
+				case FARM_DB_RESULT.COMPONENTBATCH_PERIOD:
+					return periodTotals(rows(parameters, resultType));
+			}
+			return withSums(rows(parameters, resultType));
+		}
+
+		/// <summary>
+		/// The held rows of resultType of the parameters' farm, dated within its dates (by day), of
+		/// its groups and pens (-1: no bound), components and batches (none listed: all), in order.
+		/// </summary>
+		private ArrayList rows(FilterParameters parameters, FARM_DB_RESULT resultType)
+		{
 			ArrayList rows = new ArrayList();
-			double[] sums = new double[totals.Length];
 			foreach (object row in data.Items(null, resultType.ToString()))
 			{
-				System.Reflection.PropertyInfo date = row.GetType().GetProperty("Date", typeof(DateTime));
-				if (date != null && ((DateTime)date.GetValue(row, null) < parameters.DateFrom.Date || (DateTime)date.GetValue(row, null) > parameters.DateTo))
-					continue;
-				rows.Add(row);
+				PropertyInfo date = row.GetType().GetProperty("Date", typeof(DateTime));
+				DateTime day = date != null ? ((DateTime)date.GetValue(row, null)).Date : parameters.DateFrom.Date;
+				int group = Math.Max(number(row, "GroupId", null), number(row, "Group", null));
+				if (number(row, "FarmId", "farm") == parameters.FarmId && day >= parameters.DateFrom.Date && day <= parameters.DateTo.Date
+					&& within(group, parameters.GroupIdFrom, parameters.GroupIdTo) && within(number(row, "PenId", null), parameters.PenIdFrom, parameters.PenIdTo)
+					&& listed(number(row, "ComponentId", null), parameters.ComponentIds) && listed(number(row, "ComponentBatchId", "batch"), parameters.ComponentBatchNos))
+					rows.Add(row);
+			}
+			if (rows.Count > 0 && rows[0] is IComparable)
+				rows.Sort();
+			return rows;
+		}
+
+		/// <summary>
+		/// The int property of the row, else the number of its tag starting with tagPrefix; -1 when
+		/// it has neither.
+		/// </summary>
+		private int number(object row, string property, string tagPrefix)
+		{
+			PropertyInfo info = row.GetType().GetProperty(property, typeof(int));
+			if (info != null)
+				return (int)info.GetValue(row, null);
+			foreach (string tag in tagPrefix != null ? data.Tags(row) : new ArrayList())
+			{
+				int value;
+				if (tag.StartsWith(tagPrefix) && int.TryParse(tag.Substring(tagPrefix.Length), out value))
+					return value;
+			}
+			return -1;
+		}
+
+		private static bool within(int value, int from, int to)
+		{
+			return value == -1 || ((from == -1 || value >= from) && (to == -1 || value <= to));
+		}
+
+		private static bool listed(int value, ArrayList chosen)
+		{
+			return value == -1 || chosen == null || chosen.Count == 0 || chosen.Contains(value);
+		}
+
+		/// <summary>The rows with the totals of their SumKg, SumFEsv, SumFEdr and SumPrice.</summary>
+		private static FarmDatabaseResult withSums(ArrayList rows)
+		{
+			double[] sums = new double[totals.Length];
+			foreach (object row in rows)
+			{
 				for (int i = 0; i < totals.Length; i++)
 				{
-					System.Reflection.PropertyInfo total = row.GetType().GetProperty(totals[i], typeof(double));
+					PropertyInfo total = row.GetType().GetProperty(totals[i], typeof(double));
 					if (total != null)
 						sums[i] += (double)total.GetValue(row, null);
 				}
 			}
 			return new FarmDatabaseResult(rows, sums[0], sums[1], sums[2], sums[3]);
+		}
+
+		/// <summary>
+		/// One row of sumType (id, name, SumKg, SumFEsv, SumFEdr, SumPrice) per id of the days, each
+		/// summing the days of its id; in order of id.
+		/// </summary>
+		private static ArrayList sumsPer(ArrayList days, string id, string name, Type sumType)
+		{
+			SortedList sums = new SortedList();
+			foreach (object day in days)
+			{
+				object key = PlantData.Get(day, id);
+				if (!sums.ContainsKey(key))
+					sums[key] = Activator.CreateInstance(sumType, key, PlantData.Get(day, name), 0.0, 0.0, 0.0, 0.0);
+				foreach (string total in totals)
+				{
+					PropertyInfo sum = sumType.GetProperty(total);
+					sum.SetValue(sums[key], (double)sum.GetValue(sums[key], null) + (double)PlantData.Get(day, total), null);
+				}
+			}
+			return new ArrayList(sums.Values);
+		}
+
+		/// <summary>Each mix's share in percent of the totals.</summary>
+		private static FarmDatabaseResult mixSums(FarmDatabaseResult result)
+		{
+			foreach (ResultMixSum mix in result.ResultList)
+			{
+				mix.ProcentSumKg = percent(mix.SumKg, result.TotalKg);
+				mix.ProcentSumFEsv = percent(mix.SumFEsv, result.TotalFEsv);
+				mix.ProcentSumFEdr = percent(mix.SumFEdr, result.TotalFEdr);
+				mix.ProcentSumPrice = percent(mix.SumPrice, result.TotalPrice);
+			}
+			return result;
+		}
+
+		private static double percent(double part, double total)
+		{
+			return total > 0 ? part * 100 / total : 0;
+		}
+
+		/// <summary>
+		/// The analysis values (1-13) of the feed the components' days consumed: per value, the
+		/// average over the kg of the days whose batch in use has that value analysed (not 0).
+		/// </summary>
+		private FarmDatabaseResult nutrients(FilterParameters parameters)
+		{
+			double[] amounts = new double[14], kgs = new double[14];
+			foreach (ResultComponentsSumOverTime day in rows(parameters, FARM_DB_RESULT.USAGE_COMPONENT_OVER_TIME))
+			{
+				ComponentBatchInfo inUse = null;
+				foreach (ComponentBatchInfo batch in getComponentBatch(parameters.FarmId, day.Component) ?? new ArrayList())
+				{
+					if (batch.DeliveryDate.Date <= day.Date && (inUse == null || batch.DeliveryDate > inUse.DeliveryDate))
+						inUse = batch;
+				}
+				for (int i = 1; inUse != null && i < amounts.Length; i++)
+				{
+					double analysed = (double)PlantData.Get(inUse, "Ana_v_" + i);
+					if (analysed != 0)
+					{
+						amounts[i] += day.SumKg * analysed;
+						kgs[i] += day.SumKg;
+					}
+				}
+			}
+			ArrayList values = new ArrayList();
+			for (int i = 1; i < amounts.Length; i++)
+			{
+				if (kgs[i] > 0)
+					values.Add(new AnaValue(i, amounts[i] / kgs[i]));
+			}
+			return new FarmDatabaseResult(values, 0, 0, 0, 0);
+		}
+
+		/// <summary>
+		/// The periods (group or batch periods) with the totals the screens show in place of the
+		/// sums: the pigs' average weight, the average pig count and the feeding days.
+		/// </summary>
+		private static FarmDatabaseResult periodTotals(ArrayList periods)
+		{
+			double weight = 0, pigs = 0;
+			ArrayList days = new ArrayList();
+			foreach (object period in periods)
+			{
+				int count = (int)PlantData.Get(period, "PigCount");
+				weight += count * (double)PlantData.Get(period, "AvgWeight");
+				pigs += count;
+				DateTime day = ((DateTime)PlantData.Get(period, "Date")).Date;
+				if (!days.Contains(day))
+					days.Add(day);
+			}
+			return new FarmDatabaseResult(periods, pigs > 0 ? weight / pigs : 0, periods.Count > 0 ? pigs / periods.Count : 0, days.Count, 0);
 		}
 
 		/// <summary>
@@ -105,18 +269,27 @@ namespace PlantServer
 			return sows;
 		}
 
+		/// <summary>The components the farm's days hold, in order of id.</summary>
 		public ArrayList getComponents(int farmId)
 		{
-			ArrayList components = new ArrayList();
-			foreach (Component component in data.Items(typeof(Component)))
-				components.Add(new ComponentInfo(component.Id, component.Name));
-			return components;
+			SortedList components = new SortedList();
+			foreach (ResultComponentsSumOverTime day in data.Items(typeof(ResultComponentsSumOverTime)))
+			{
+				if (number(day, "FarmId", "farm") == farmId)
+					components[day.Component] = new ComponentInfo(day.Component, day.CompName);
+			}
+			return new ArrayList(components.Values);
 		}
 
-		/// <summary>The batches held for the component (tagged with its id); null when none.</summary>
+		/// <summary>The batches held for the component (tagged with its id) on the farm; null when none.</summary>
 		public ArrayList getComponentBatch(int farmId, int componentId)
 		{
-			ArrayList batches = data.Items(typeof(ComponentBatchInfo), componentId.ToString());
+			ArrayList batches = new ArrayList();
+			foreach (ComponentBatchInfo batch in data.Items(typeof(ComponentBatchInfo), componentId.ToString()))
+			{
+				if (number(batch, "FarmId", "farm") == farmId)
+					batches.Add(batch);
+			}
 			return batches.Count > 0 ? batches : null;
 		}
 
@@ -151,9 +324,81 @@ namespace PlantServer
 			return true;
 		}
 
+		/// <summary>
+		/// What the overview master retrieves of the farm: the groups and sections of its
+		/// controllers (each section with the number of its group, pig counts from the newest
+		/// feeding day) and their scales, with their days newer than the controller's date in
+		/// pcRetrievalDates (all days when it has none), and the controllers as retrieved now.
+		/// </summary>
 		public FarmOverviewData getFarmOverviewData(int farmId, ArrayList pcRetrievalDates)
 		{
-			return new FarmOverviewData();
+			FarmOverviewData overview = new FarmOverviewData();
+			Hashtable fetched = new Hashtable();
+			foreach (PcIdFetchDate date in pcRetrievalDates ?? new ArrayList())
+				fetched[date.PcId] = date.LastFetchDate;
+			foreach (FarmOverviewNavigation.Farm farm in data.Items(typeof(FarmOverviewNavigation.Farm)))
+			{
+				foreach (FarmOverviewNavigation.ProcessController pc in farm.Id == farmId ? farm.ProcessControllers : new ArrayList())
+				{
+					DateTime since = fetched.ContainsKey(pc.Id) ? (DateTime)fetched[pc.Id] : DateTime.MinValue;
+					foreach (FarmOverviewNavigation.Group group in data.Items(typeof(FarmOverviewNavigation.Group)))
+					{
+						if (group.PcId == pc.Id)
+							overview.Groups.Add(new OverviewDB.Group(group.AutoId, group.Id, DateTime.Now, pigCount(days("FeedingGroups", pc.Id, group.Id, DateTime.MinValue)), group.StartDate, group.EndDate));
+					}
+					Hashtable groupNos = OverviewService.GroupNumbers(data, pc.Id);
+					foreach (FarmOverviewNavigation.Section section in data.Items(typeof(FarmOverviewNavigation.Section)))
+					{
+						if (section.PcId != pc.Id)
+							continue;
+						int groupNo = groupNos.ContainsKey(section.GroupId) ? (int)groupNos[section.GroupId] : -1;
+						overview.Sections.Add(new OverviewDB.Section(section.AutoId, DateTime.Now, farmId, pc.Id, section.Id, section.Name, pigCount(days("FeedingSections", pc.Id, section.Id, DateTime.MinValue)), groupNo));
+						foreach (DayFeedingResult day in days("FeedingSections", pc.Id, section.Id, since))
+							overview.FeedingUsage.Add(new OverviewDB.FeedingUsage(-1, groupNo, section.Id, day.Date, day.Kg, day.Fesv, day.Fedr, pc.Id, farmId));
+						foreach (DayClockResult day in days("WaterSections", pc.Id, section.Id, since))
+							overview.WaterUsage.Add(new OverviewDB.WaterUsage(-1, groupNo, section.Id, pc.Id, day.Date, day.Clock, day.Val));
+						foreach (DayDeadResult day in days("DeadSections", pc.Id, section.Id, since))
+							overview.DeadPigs.Add(new OverviewDB.DeadPigs(-1, pc.Id, groupNo, section.Id, day.Date, day.DeadPigCount, day.Val));
+						foreach (DayClockResult day in days("TemperatureSections", pc.Id, section.Id, since))
+							overview.Temperaturs.Add(new OverviewDB.Temperature(-1, section.Id, pc.Id, day.Date, day.Clock, day.Val));
+					}
+					foreach (FarmOverviewNavigation.Scale scale in pc.Scales)
+					{
+						overview.Scales.Add(new OverviewDB.Scale(scale.Id, pc.Id, scale.ScaleId, ""));
+						foreach (DayClockResult day in days("PhScales", pc.Id, scale.ScaleId, since))
+							overview.PhValues.Add(new OverviewDB.ScalePH(-1, farmId, pc.Id, scale.ScaleId, day.Date, day.Clock, day.Val));
+					}
+					overview.PcidList.Add(new OverviewDB.ProcessControllerRetrievalDate(farmId, pc.Id, DateTime.Now));
+				}
+			}
+			return overview;
+		}
+
+		/// <summary>The days of the overview's result rows of the kind for the id on the controller, newer than since.</summary>
+		private ArrayList days(string kind, int pcId, int id, DateTime since)
+		{
+			ArrayList days = new ArrayList();
+			foreach (object row in OverviewService.Held(data, kind, pcId, id))
+			{
+				foreach (DayResult day in (ArrayList)PlantData.Get(row, "Values"))
+				{
+					if (day.Date > since)
+						days.Add(day);
+				}
+			}
+			return days;
+		}
+
+		/// <summary>The pig count of the newest of the feeding days; 0 when there are none.</summary>
+		private static int pigCount(ArrayList feedingDays)
+		{
+			DayFeedingResult newest = null;
+			foreach (DayFeedingResult day in feedingDays)
+			{
+				if (newest == null || day.Date > newest.Date)
+					newest = day;
+			}
+			return newest != null ? newest.PigCount : 0;
 		}
 
 		private bool onFarm(int pcId, int farmId)
