@@ -105,7 +105,8 @@ namespace Xceed.Editors
 
     /// <summary>
     /// A date box: the text area shows Value as a short date, the drop-down button opens the
-    /// calendar, and a date picked there or typed in the text area becomes Value.
+    /// calendar, and a date picked there or typed in the text area becomes Value. Value is a date:
+    /// the time of day of a DateTime set is dropped, as the callers count days from it.
     /// </summary>
     public class WinDatePicker : Control, ISupportInitialize
     {
@@ -158,8 +159,8 @@ namespace Xceed.Editors
             get { return value; }
             set
             {
-                bool changed = this.value != value;
-                this.value = value;
+                bool changed = this.value != value.Date;
+                this.value = value.Date;
                 ShowValue();
                 if (changed && ValueChanged != null)
                     ValueChanged(this, EventArgs.Empty);
@@ -190,14 +191,14 @@ namespace Xceed.Editors
         private void DropDownControl_DatePicked(object sender, EventArgs e)
         {
             dropDown.Close();
-            Value = dropDownControl.SelectedDate.Date.Add(value.TimeOfDay);
+            Value = dropDownControl.SelectedDate;
         }
 
         private void TextBoxArea_Validating(object sender, CancelEventArgs e)
         {
             DateTime typed;
             if (DateTime.TryParse(textBoxArea.Text, CultureInfo.CurrentCulture, DateTimeStyles.None, out typed))
-                Value = typed.Date.Add(value.TimeOfDay);
+                Value = typed;
             else
                 ShowValue();
         }

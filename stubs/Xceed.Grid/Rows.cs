@@ -455,7 +455,8 @@ namespace Xceed.Grid
 
     /// <summary>
     /// A header row to type a new row in. EndEdit adds a data row with the typed values to the grid
-    /// and empties the insertion row.
+    /// (and, when the grid shows a list, a new item holding them to the list) and empties the
+    /// insertion row.
     /// </summary>
     public class InsertionRow : CellRow
     {
@@ -478,12 +479,41 @@ namespace Xceed.Grid
             if (owner == null)
                 return;
             DataRow added = owner.DataRows.AddNew();
+            added.boundItem = NewItem(owner.DataSource as IList);
             for (int i = 0; i < Cells.Count; i++)
             {
                 added.Cells[i].Value = Cells[i].Value;
                 Cells[i].SetValue(null, true);
             }
             added.EndEdit();
+        }
+
+        /// <summary>
+        /// A new item of the list's item type (its typed indexer's, else its first item's), added
+        /// to the list; made by the item type's constructor with the fewest parameters, given
+        /// their default values. Null when the grid shows no such list.
+        /// </summary>
+        private static object NewItem(IList list)
+        {
+            if (list == null || list is IBindingList || list.IsReadOnly || list.IsFixedSize)
+                return null;
+            System.Reflection.PropertyInfo indexer = list.GetType().GetProperty("Item", new Type[] { typeof(int) });
+            Type type = indexer != null && indexer.PropertyType != typeof(object) ? indexer.PropertyType : list.Count > 0 && list[0] != null ? list[0].GetType() : null;
+            System.Reflection.ConstructorInfo constructor = null;
+            foreach (System.Reflection.ConstructorInfo candidate in type != null && !type.IsAbstract ? type.GetConstructors() : new System.Reflection.ConstructorInfo[0])
+            {
+                if (constructor == null || candidate.GetParameters().Length < constructor.GetParameters().Length)
+                    constructor = candidate;
+            }
+            if (constructor == null)
+                return null;
+            System.Reflection.ParameterInfo[] parameters = constructor.GetParameters();
+            object[] arguments = new object[parameters.Length];
+            for (int i = 0; i < parameters.Length; i++)
+                arguments[i] = parameters[i].ParameterType.IsValueType ? Activator.CreateInstance(parameters[i].ParameterType) : null;
+            object item = constructor.Invoke(arguments);
+            list.Add(item);
+            return item;
         }
 
         public override void CancelEdit()

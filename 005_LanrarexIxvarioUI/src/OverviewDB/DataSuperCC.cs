@@ -669,6 +669,11 @@ namespace Lanrarex.Ixvario.UI.OverviewDB
 		{
 			if (OverviewDatabaseCommunicator.Instance.LastResult != null && OverviewDatabaseCommunicator.Instance.LastSearchParams != null)
 			{
+				// Grid settings are saved before fillList and fillGrid rebind the grid, so the
+				// user's current column layout is stored rather than replaced by the defaults.
+				// The lists are filled before the combos are reset, as a reset redraws the chart.
+				saveGridSettings();
+				fillList();
                 try
                 {
                     // Selecting index 0 throws when a combo has no entries. That is ignored so the
@@ -678,10 +683,6 @@ namespace Lanrarex.Ixvario.UI.OverviewDB
                     this.comboDeadSort.SelectedIndex = 0;
                 }
                 catch { }
-				// Grid settings are saved before fillList and fillGrid rebind the grid, so the
-				// user's current column layout is stored rather than replaced by the defaults.
-				saveGridSettings();
-				fillList();
 				fillGrid();
                 fillChart();
 			}

@@ -801,11 +801,11 @@ namespace Lanrarex.Ixvario.UI.OverviewDB
 		}
 
 		/// <summary>
-		/// Dispose does not raise Closing, so this path skips the hide-and-return handling below.
+		/// Closing hides the window and brings the start form back (OverviewDBMain_Closing).
 		/// </summary>
 		private void miClose_Click(object sender, SmartItemClickEventArgs e)
 		{
-			base.Dispose();
+			this.Close();
 		}
 
 
