@@ -3,6 +3,8 @@ using System.Collections;
 using System.Runtime.Remoting.Channels;
 using System.Threading;
 using Belikov.GenuineChannels;
+using FarmAgentConnection;
+using FarmAgentInterface;
 using Model;
 using Server_Communicator;
 
@@ -17,12 +19,28 @@ namespace PdaServerProbe
 	{
 		public static int Main(string[] args)
 		{
-			int farmId = args.Length > 0 ? int.Parse(args[0]) : 1;
-			int port = args.Length > 1 ? int.Parse(args[1]) : 0;
+			int farmId = 1;
+			int port = 0;
+			if (args.Length > 2 || (args.Length > 0 && !int.TryParse(args[0], out farmId)) || (args.Length > 1 && !int.TryParse(args[1], out port)))
+			{
+				Console.WriteLine("Usage: PdaServerProbe.exe [farm id (1)] [port to listen on (0: any free)]");
+				return 2;
+			}
 
-			ChannelServices.RegisterChannel(new GenuineTcpChannel(port), false);
+			GenuineTcpChannel channel = new GenuineTcpChannel(port);
+			ChannelServices.RegisterChannel(channel, false);
+			// The agent is told the port the channel listens on, a free one when 0 was asked.
+			port = new Uri(((ChannelDataStore)channel.ChannelData).ChannelUris[0]).Port;
+			bool agentFound = false;
+			FarmAgentConnector.Instance.connected += delegate { agentFound = true; };
 			PDAServerCommunicator communicator = new PDAServerCommunicator(farmId);
 			communicator.connectToFarmAgent(port);
+			if (!agentFound)
+			{
+				Console.WriteLine("No farm agent answers on this machine (port " + FarmAgentSettings.Port + ").");
+				return 1;
+			}
+			Console.WriteLine("Registered with the farm agent as PDA server of farm " + farmId + " on port " + port + ".");
 
 			// The agent may list the plant servers a little later than the connection comes up.
 			ArrayList pdbIds = communicator.getAllPdbIds();
