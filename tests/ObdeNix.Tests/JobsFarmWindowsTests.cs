@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -57,7 +58,65 @@ namespace ObdeNix.Tests
 			ConsumptionOfComponentCC screen = farmScreen<ConsumptionOfComponentCC>("miConsumptionOfComponent_Click", "consumptionOfComponentCC");
 			execute(screen.farmDatabaseHeader1);
 			Assert.Equal(3, rows(screen.grid1));
-			Assert.Equal("24000", screen.txtTotalKg.Text);
+			Assert.Equal("1635", screen.txtTotalKg.Text);
+		}
+
+		[Fact]
+		public void ConsumptionOfComponentShowsTheChosenFarmsComponents()
+		{
+			ConsumptionOfComponentCC screen = farmScreen<ConsumptionOfComponentCC>("miConsumptionOfComponent_Click", "consumptionOfComponentCC");
+			execute(screen.farmDatabaseHeader1, 2);
+			Assert.Equal(2, rows(screen.grid1));
+			Assert.Equal("880", screen.txtTotalKg.Text);
+		}
+
+		[Fact]
+		public void ConsumptionOfComponentSumsTheDaysOfTheChosenDates()
+		{
+			ConsumptionOfComponentCC screen = farmScreen<ConsumptionOfComponentCC>("miConsumptionOfComponent_Click", "consumptionOfComponentCC");
+			session.Run(() =>
+			{
+				screen.farmDatabaseHeader1.dtpFromDate.Value = DateTime.Today.AddDays(-45);
+				screen.farmDatabaseHeader1.dtpToDate.Value = DateTime.Today.AddDays(-30);
+			});
+			execute(screen.farmDatabaseHeader1);
+			Assert.Equal(2, rows(screen.grid1));
+			Assert.Equal("670", screen.txtTotalKg.Text);
+		}
+
+		/// <summary>
+		/// The farm database window makes its screens on its first open after the login from the
+		/// "Controller" node, which fetches the texts anew; the chart's Y axis is chosen by them.
+		/// </summary>
+		[Fact]
+		public void ConsumptionOfComponentMadeAfterTheLoginDrawsItsBars()
+		{
+			ConsumptionOfComponentCC screen = session.Get(() =>
+			{
+				Assert.Equal(CLIENT_ERROR.NO_ERROR, ClientObjectHolder.Instance.connectToServer("admin", "admin123", session.Server.Address, session.Server.Version));
+				return new ConsumptionOfComponentCC();
+			});
+			try
+			{
+				FarmMain farm = openFarmDatabase();
+				session.Run(() =>
+				{
+					farm.Controls.Add(screen);
+					screen.setData();
+				});
+				execute(screen.farmDatabaseHeader1);
+				Assert.Equal("Kg", session.Get(() => screen.chart1.chartfx.AxisY.Title.Text));
+				Assert.Equal(820, session.Get(() => screen.chart1.chartfx.Value[1, 0]));
+			}
+			finally
+			{
+				// The plant login of the session again, as the login screen makes it.
+				session.Run(() =>
+				{
+					screen.Dispose();
+					Assert.True(session.Form.init(PLANT_TYPE.SINGLEPATH, 1, 1, "Plant 1", "Demo farm"));
+				});
+			}
 		}
 
 		[Fact]
@@ -65,7 +124,7 @@ namespace ObdeNix.Tests
 		{
 			ConsumptionOfNutrientCC screen = farmScreen<ConsumptionOfNutrientCC>("miConsumptionOfNutrient_Click", "consumptionOfNutrientCC");
 			execute(screen.farmDatabaseHeader1);
-			Assert.Equal(3, rows(screen.grid1));
+			Assert.Equal(5, rows(screen.grid1));
 		}
 
 		[Fact]
@@ -74,7 +133,8 @@ namespace ObdeNix.Tests
 			ConsumptionOfMixesCC screen = farmScreen<ConsumptionOfMixesCC>("miConsumptionOfMixes_Click", "consumptionOfMixesCC");
 			execute(screen.farmDatabaseHeader1);
 			Assert.Equal(2, rows(screen.grid1));
-			Assert.Equal("19000", screen.txtTotalKg.Text);
+			Assert.Equal("3270", screen.txtTotalKg.Text);
+			Assert.Equal(31.2, session.Get(() => Math.Round((double)screen.grid1.gridControl1.DataRows[0].Cells["ProcentSumKg"].Value, 1)));
 		}
 
 		[Fact]
@@ -82,7 +142,7 @@ namespace ObdeNix.Tests
 		{
 			ConsumptionOfMixesTimeCC screen = farmScreen<ConsumptionOfMixesTimeCC>("miConsumptionOfMixesTime_Click", "consumptionOfMixesTimeCC");
 			execute(screen.farmDatabaseHeader1);
-			Assert.Equal(2, rows(screen.grid1));
+			Assert.Equal(4, rows(screen.grid1));
 		}
 
 		[Fact]
@@ -90,7 +150,7 @@ namespace ObdeNix.Tests
 		{
 			ConsumptionOfComponentTimeCC screen = farmScreen<ConsumptionOfComponentTimeCC>("miConsumptionOfComponentTime_Click", "consumptionOfComponentTimeCC");
 			execute(screen.farmDatabaseHeader1);
-			Assert.Equal(2, rows(screen.grid1));
+			Assert.Equal(6, rows(screen.grid1));
 		}
 
 		[Fact]
@@ -107,6 +167,7 @@ namespace ObdeNix.Tests
 				header.btnExecute.PerformClick();
 			});
 			Assert.Equal(2, rows(screen.grid1));
+			Assert.Equal(new[] { "42.7", "350", "2" }, session.Get(() => new[] { screen.txtAverageWeight.Text, screen.txtAveragePigCount.Text, screen.txtFeedingDays.Text }));
 		}
 
 		[Fact]
@@ -121,6 +182,7 @@ namespace ObdeNix.Tests
 				header.btnExecute.PerformClick();
 			});
 			Assert.Equal(2, rows(screen.grid1));
+			Assert.Equal(new[] { "30.8", "299.5", "2" }, session.Get(() => new[] { screen.txtAverageWeight.Text, screen.txtAveragePigCount.Text, screen.txtFeedingDays.Text }));
 		}
 
 		[Fact]
@@ -210,13 +272,16 @@ namespace ObdeNix.Tests
 		public void GoToGroupShowsTheGroupOfTheSection()
 		{
 			OverviewDBMain main = openOverview();
-			session.Run(() =>
+			DataOverviewCC overview = session.Get(() =>
 			{
 				Node section = (Node)((Node)tree(main).Items[0]).Items[0].Items[0].Items[0];
+				click(main, section);
 				section.Selected = true;
-				invoke(main, "miGotoGroup_Click");
+				return (DataOverviewCC)member(main, "dataOverview");
 			});
-			DataOverviewCC overview = session.Get(() => (DataOverviewCC)member(main, "dataOverview"));
+			// A feed type other than the first is chosen for the section before going to its group.
+			session.Run(() => ((ComboBox)member(member(overview, "dataFeedCC"), "comboType")).SelectedIndex = 1);
+			withoutMessageBox(() => invoke(main, "miGotoGroup_Click"));
 			Assert.Equal(1, session.Get(() => overview.SearchParams.Groups.Count));
 			Assert.Equal(2, rows(overview, "dataFeedCC"));
 		}
@@ -267,6 +332,62 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void ChartPointsSitOnTheirDateLabels()
+		{
+			DataOverviewCC overview = showSection();
+			SortedList days = session.Get(() => (SortedList)((ArrayList)member(member(overview, "dataFeedCC"), "chartList"))[0]);
+			// One point for each of the ten date labels from ten days back, each at its day's start.
+			Assert.Equal(10, days.Count);
+			Assert.All(days.Keys.Cast<DateTime>(), day => Assert.Equal(TimeSpan.Zero, day.TimeOfDay));
+		}
+
+		[Fact]
+		public void CloseBringsTheLoginScreenBack()
+		{
+			OverviewDBMain main = openOverview();
+			try
+			{
+				session.Run(() =>
+				{
+					// The login hides the start form when it opens the overview.
+					session.Form.Hide();
+					invoke(main, "miClose_Click");
+				});
+				Assert.True(session.Get(() => session.Form.Visible));
+				Assert.False(session.Get(() => main.Visible || main.IsDisposed));
+			}
+			finally
+			{
+				session.Run(() => session.Form.Show());
+			}
+		}
+
+		[Fact]
+		public void SettingsKeepAGroupingTypedIntoTheGrid()
+		{
+			OverviewDBMain main = openOverview();
+			SettingsDialogCC settings = open<SettingsDialogCC>(() => invoke(main, "miSettings_Click"));
+			Assert.Equal(2, session.Get(() => ((Grid)member(settings, "grid2")).gridControl1.DataRows.Count));
+			session.Run(() =>
+			{
+				Xceed.Grid.InsertionRow row = (Xceed.Grid.InsertionRow)member(settings, "insertionRow");
+				row.Cells["Name"].Value = "Sows";
+				row.Cells["StartGroupNo"].Value = 5;
+				row.Cells["EndGroupNo"].Value = 6;
+				row.EndEdit();
+				((Button)member(settings, "btnSave")).PerformClick();
+			});
+			// The settings job reloads the tree once the dialog has closed.
+			string[] plant1 = null;
+			for (int i = 0; i < 100 && (plant1 == null || !plant1.Contains("Sows")); i++)
+			{
+				Thread.Sleep(100);
+				plant1 = session.Get(() => Application.OpenForms.OfType<SettingsDialogCC>().Any() ? null : ((Node)tree(main).Items[0]).Items.Cast<Node>().Select(n => n.Text).ToArray());
+			}
+			Assert.Equal(new[] { "Weaners", "Finishers", "Sows" }, plant1.Take(3));
+		}
+
+		[Fact]
 		public void DataPrintPreviewHoldsTheShownRows()
 		{
 			DataOverviewCC overview = showSection();
@@ -303,31 +424,39 @@ namespace ObdeNix.Tests
 			T screen = session.Get(() =>
 			{
 				invoke(farm, menuHandler);
-				return (T)member(farm, screenField);
+				T shown = (T)member(farm, screenField);
+				// The window is kept between tests: dates chosen in an earlier one are set back.
+				foreach (FarmDatabaseHeader header in shown.Controls.Find("farmDatabaseHeader1", true).OfType<FarmDatabaseHeader>())
+					FarmDatabaseHeaderUtil.Instance.buildDateTimePickers(header);
+				return shown;
 			});
 			Assert.True(session.Get(() => screen.Visible));
 			return screen;
 		}
 
 		/// <summary>Chooses the farm in a screen's header and runs the search.</summary>
-		private void execute(FarmDatabaseHeader header)
+		private void execute(FarmDatabaseHeader header, int farmId = FarmId)
 		{
-			session.Run(() =>
+			withoutMessageBox(() =>
 			{
-				header.cbFarms.Value = FarmId.ToString();
+				header.cbFarms.Value = farmId.ToString();
 				header.btnExecute.PerformClick();
 			});
 		}
 
-		/// <summary>The master overview as the "Master" node opens it; it shows the first farm.</summary>
+		/// <summary>The master overview as the "Master" node opens it, showing farm 1.</summary>
 		private OverviewDBMain openOverview()
 		{
 			return session.Get(() =>
 			{
 				ClientObjectHolder.Instance.Plant_type = PLANT_TYPE.MASTER;
 				OverviewDBMain main = OverviewDBMain.Instance;
+				// The window is kept between tests: a selection made in an earlier one is dropped.
+				invoke(main, "clearSelection");
 				main.setData();
 				main.Show();
+				ComboBox farms = (ComboBox)member(main, "cbFarm");
+				farms.SelectedItem = farms.Items.OfType<Lanrarex.Ixvario.OverviewDB.SharedClasses.FarmOverviewNavigation.Farm>().First(f => f.Id == FarmId);
 				return main;
 			});
 		}
@@ -382,6 +511,32 @@ namespace ObdeNix.Tests
 				Thread.Sleep(100);
 			}
 			throw new Exception(typeof(T).Name + " did not open", error);
+		}
+
+		/// <summary>
+		/// Runs a job on the UI thread and fails if it shows a message box (which is closed again).
+		/// </summary>
+		private void withoutMessageBox(Action job)
+		{
+			IAsyncResult done = session.Form.BeginInvoke(job);
+			string shown = null;
+			while (!done.AsyncWaitHandle.WaitOne(100) && shown == null)
+			{
+				shown = session.Get(() =>
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox") && f.Visible);
+					if (box == null)
+						return null;
+					// Mono's box draws its message: it is read from the box's own string fields.
+					string text = string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+						.Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box)));
+					box.Close();
+					return text;
+				});
+			}
+			Assert.True(done.AsyncWaitHandle.WaitOne(60000), "the job did not come back");
+			session.Form.EndInvoke(done);
+			Assert.Null(shown);
 		}
 
 		private static object member(object owner, string name)

@@ -43,6 +43,37 @@ namespace ObdeNix.Tests
         [Fact]
         public void ProbeRegistersAndPrintsTheProcessControllersOfThePlantServers()
         {
+            int agentPort = PlantServerProcess.freePort();
+            using (new PlantServerProcess(agentPort))
+            {
+                string output;
+                Assert.Equal(0, runProbe("", agentPort, out output));
+                Assert.Contains("Process controller 1: Plant 1, plant type NONE, farm 1 Demo farm", output);
+            }
+        }
+
+        [Fact]
+        public void ProbeWithAFarmIdThatIsNoNumberPrintsItsUsage()
+        {
+            string output;
+            Assert.Equal(2, runProbe("abc", PlantServerProcess.freePort(), out output));
+            Assert.StartsWith("Usage: PdaServerProbe.exe [farm id (1)]", output);
+        }
+
+        [Fact]
+        public void ProbeWithNoFarmAgentSaysSo()
+        {
+            string output;
+            Assert.Equal(1, runProbe("", PlantServerProcess.freePort(), out output));
+            Assert.Contains("No farm agent answers", output);
+        }
+
+        /// <summary>
+        /// Runs the probe with the arguments from a copy of its folder whose config points it at
+        /// the farm agent port; its exit code, and its output in output.
+        /// </summary>
+        private static int runProbe(string arguments, int agentPort, out string output)
+        {
             // tests/ObdeNix.Tests/bin/<configuration> -> examples/PdaServerProbe/bin/<configuration>
             DirectoryInfo testOutput = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             string built = Path.Combine(testOutput.Parent.Parent.Parent.Parent.FullName, "examples", "PdaServerProbe", "bin", testOutput.Name);
@@ -50,28 +81,24 @@ namespace ObdeNix.Tests
             Directory.CreateDirectory(folder);
             foreach (string file in Directory.GetFiles(built))
                 File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
-            int agentPort = PlantServerProcess.freePort();
             StartFormTests.setFarmAgentPort(Path.Combine(folder, "PdaServerProbe.exe.config"), agentPort);
 
-            using (new PlantServerProcess(agentPort))
+            ProcessStartInfo start = new ProcessStartInfo("mono", "PdaServerProbe.exe " + arguments);
+            start.WorkingDirectory = folder;
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            Process probe = Process.Start(start);
+            try
             {
-                ProcessStartInfo start = new ProcessStartInfo("mono", "PdaServerProbe.exe");
-                start.WorkingDirectory = folder;
-                start.UseShellExecute = false;
-                start.RedirectStandardOutput = true;
-                Process probe = Process.Start(start);
-                try
-                {
-                    Assert.True(probe.WaitForExit(60000), "the probe did not end");
-                    Assert.Equal(0, probe.ExitCode);
-                    Assert.Contains("Process controller 1: Plant 1, plant type NONE, farm 1 Demo farm", probe.StandardOutput.ReadToEnd());
-                }
-                finally
-                {
-                    if (!probe.HasExited)
-                        probe.Kill();
-                    Directory.Delete(folder, true);
-                }
+                Assert.True(probe.WaitForExit(60000), "the probe did not end");
+                output = probe.StandardOutput.ReadToEnd();
+                return probe.ExitCode;
+            }
+            finally
+            {
+                if (!probe.HasExited)
+                    probe.Kill();
+                Directory.Delete(folder, true);
             }
         }
     }
