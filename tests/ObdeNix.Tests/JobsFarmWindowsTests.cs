@@ -91,15 +91,16 @@ namespace ObdeNix.Tests
 		[Fact]
 		public void ConsumptionOfComponentMadeAfterTheLoginDrawsItsBars()
 		{
-			ConsumptionOfComponentCC screen = session.Get(() =>
-			{
-				Assert.Equal(CLIENT_ERROR.NO_ERROR, ClientObjectHolder.Instance.connectToServer("admin", "admin123", session.Server.Address, session.Server.Version));
-				return new ConsumptionOfComponentCC();
-			});
+			ConsumptionOfComponentCC screen = null;
 			try
 			{
+				withoutMessageBox(() =>
+				{
+					Assert.Equal(CLIENT_ERROR.NO_ERROR, ClientObjectHolder.Instance.connectToServer("admin", "admin123", session.Server.Address, session.Server.Version));
+					screen = new ConsumptionOfComponentCC();
+				});
 				FarmMain farm = openFarmDatabase();
-				session.Run(() =>
+				withoutMessageBox(() =>
 				{
 					farm.Controls.Add(screen);
 					screen.setData();
@@ -113,7 +114,8 @@ namespace ObdeNix.Tests
 				// The plant login of the session again, as the login screen makes it.
 				session.Run(() =>
 				{
-					screen.Dispose();
+					if (screen != null)
+						screen.Dispose();
 					Assert.True(session.Form.init(PLANT_TYPE.SINGLEPATH, 1, 1, "Plant 1", "Demo farm"));
 				});
 			}
