@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -48,6 +49,22 @@ namespace ObdeNix.Tests
 					window.Close();
 				ClientObjectHolder.Instance.Plant_type = plantType;
 			});
+			// The screens send the user's grid layouts in the background: the next job starts
+			// once the server holds them, so no send is still reading the user when it changes.
+			Stopwatch waited = Stopwatch.StartNew();
+			while (waited.ElapsedMilliseconds < 10000 && session.Get(() => layouts(ClientObjectHolder.Instance.getUser()) != layouts(serverUser())))
+				Thread.Sleep(100);
+		}
+
+		private static string layouts(UserData user)
+		{
+			return string.Join("|", typeof(UserData).GetProperties().Where(p => p.Name.StartsWith("Guisettings_") && p.PropertyType == typeof(string)).Select(p => p.GetValue(user, null)));
+		}
+
+		private static UserData serverUser()
+		{
+			UserData user = ClientObjectHolder.Instance.getUser();
+			return ((UserList)ClientObjectHolder.Instance.sendSelectEntity(EntityType.USER).EntityObject).List.Cast<UserData>().First(u => u.UserId == user.UserId);
 		}
 
 		// ---- Farm database ("Controller") ----
