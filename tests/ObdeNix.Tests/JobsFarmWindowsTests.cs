@@ -114,6 +114,7 @@ namespace ObdeNix.Tests
 				withoutMessageBox(() =>
 				{
 					Assert.Equal(CLIENT_ERROR.NO_ERROR, ClientObjectHolder.Instance.connectToServer("admin", "admin123", session.Server.Address, session.Server.Version));
+					FarmDatabaseCommunicator.Instance.setFarmDatabase(FarmDatabaseCommunicator.Instance.getFarmDatabase(FarmId));
 					screen = new ConsumptionOfComponentCC();
 				});
 				FarmMain farm = openFarmDatabase();

@@ -202,7 +202,8 @@ namespace Lanrarex.Ixvario.UI.Util
                 return CLIENT_ERROR.PDB_LOGON_FAILED;
             }
             user = loggedInUser;
-            hashLanguages = null;
+            // The texts of the server logged in to; screens made from here on read them.
+            hashLanguages = serverCommunicator.getHashLanguages();
             return CLIENT_ERROR.NO_ERROR;
         }
 
@@ -254,7 +255,7 @@ namespace Lanrarex.Ixvario.UI.Util
         #region Languages
 
         /// <summary>
-        /// The language tables, fetched from the server on first use after a login.
+        /// The language tables, fetched at the login (from the server when there are none).
         /// </summary>
         public Hashtable getHashLanguages()
         {
@@ -280,13 +281,13 @@ namespace Lanrarex.Ixvario.UI.Util
         }
 
         /// <summary>
-        /// The texts of one form (field name -> text) in the given language, the tables fetched
-        /// on first use after a login. Empty when the language or the form has none.
+        /// The texts of one form (field name -> text) in the given language. Empty when the
+        /// language or the form has none.
         /// </summary>
         public Hashtable getLanguage(string language, string formName)
         {
             Hashtable forms = null;
-            if (language != null && getHashLanguages() != null)
+            if (hashLanguages != null && language != null)
             {
                 forms = hashLanguages[language] as Hashtable;
             }
