@@ -38,6 +38,7 @@ namespace ObdeNix.Tests
 		public JobsFarmWindowsTests(PlantSession session)
 		{
 			this.session = session;
+			settle();
 			plantType = session.Get(() => ClientObjectHolder.Instance.Plant_type);
 		}
 
@@ -49,11 +50,20 @@ namespace ObdeNix.Tests
 					window.Close();
 				ClientObjectHolder.Instance.Plant_type = plantType;
 			});
-			// The screens send the user's grid layouts in the background: the next job starts
-			// once the server holds them, so no send is still reading the user when it changes.
+			settle();
+		}
+
+		/// <summary>
+		/// The screens send the user (with its grid layouts) in the background: a job starts once
+		/// the server holds the layouts and a last send of unchanged ones has had time to end, so
+		/// no send still reads the user when the job changes it.
+		/// </summary>
+		private void settle()
+		{
 			Stopwatch waited = Stopwatch.StartNew();
 			while (waited.ElapsedMilliseconds < 10000 && session.Get(() => layouts(ClientObjectHolder.Instance.getUser()) != layouts(serverUser())))
 				Thread.Sleep(100);
+			Thread.Sleep(500);
 		}
 
 		private static string layouts(UserData user)
