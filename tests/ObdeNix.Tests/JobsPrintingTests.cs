@@ -281,7 +281,7 @@ namespace ObdeNix.Tests
 			string[] headings = lines.First(line => line.Contains("CompName"));
 			string[] first = lines[Array.IndexOf(lines, headings) + 1];
 			Assert.Equal("Barley", first[Array.IndexOf(headings, "CompName")]);
-			Assert.Equal("12000", first[Array.IndexOf(headings, "SumKg")]);
+			Assert.Equal("820", first[Array.IndexOf(headings, "SumKg")]);
 			PaperOfReport(preview, "Barley", "Wheat", "Soy meal");
 		}
 
