@@ -705,6 +705,9 @@ namespace Lanrarex.Ixvario.UI.Data
                 // The keep-alive flag is cleared before its timer is disposed.
                 coh.KeepManualOperationAlive = false;
                 this.timerManualOperationKeepAlive.Dispose();
+                // Mono's Application.Exit raises Closing on this form again (it has no guard for a
+                // call from a Closing handler): taken off first, or the calls recurse until the stack overflows.
+                this.Closing -= new CancelEventHandler(this.StartForm_Closing);
                 Application.Exit();
             }
             catch (Exception exc)
