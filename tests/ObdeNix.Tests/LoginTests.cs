@@ -99,5 +99,85 @@ namespace ObdeNix.Tests
 			// A ventilation plant shows its rooms in place of the plant's drawing.
 			Assert.Equal(kind == PLANT_TYPE.VENTILATION, session.Get(() => session.Field<Control>("gridVentilation").Visible));
 		}
+
+		[Fact]
+		public void LoginScreenLogsInToThePlantChosenInTheTree()
+		{
+			session.Run(logOut);
+			try
+			{
+				Assert.Null(messageOf(() => login("Plant 1", "admin", "admin123")));
+				Assert.True(session.Get(() => session.Field<Control>("mainMenu").Visible && !session.Field<Control>("farmOverviewCC1").Visible));
+				Assert.Equal("Plant 1", session.Get(() => ClientObjectHolder.Instance.PcName));
+			}
+			finally
+			{
+				session.LogIn("Plant 1");
+			}
+		}
+
+		[Fact]
+		public void LoginScreenRefusesAnEmptyUserName()
+		{
+			session.Run(logOut);
+			try
+			{
+				string told = messageOf(() => login("Plant 1", "", "admin123"));
+				Assert.Equal("Please enter logon information.", told);
+				Assert.True(session.Get(() => session.Field<Control>("farmOverviewCC1").Visible && !session.Field<Control>("mainMenu").Visible));
+			}
+			finally
+			{
+				session.LogIn("Plant 1");
+			}
+		}
+
+		/// <summary>On the UI thread: logs out to the login screen as Data > Farm overview does once confirmed.</summary>
+		private void logOut()
+		{
+			session.Form.doLogoutWork(false);
+			typeof(Lanrarex.Ixvario.UI.Data.StartForm).GetMethod("showFarmOverviewCC", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(session.Form, null);
+		}
+
+		/// <summary>On the UI thread: chooses the plant in the login tree, types the user and presses Login.</summary>
+		private void login(string plant, string user, string password)
+		{
+			// The version the library check of StartForm.Main reads from BusinessEntities.dll.
+			Lanrarex.Ixvario.UI.Data.StartForm.businessEntitiesVersion = session.Server.Version;
+			Control screen = session.Field<Control>("farmOverviewCC1");
+			SmartTreeView tree = (SmartTreeView)screen.GetType().GetField("smartTreeView1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+			tree.SelectedItem = tree.Items["nodeFarmParent"].Items["1"].Items["LIQUID_FEEDING"].Items.Cast<SmartItem>().First(item => item.Text == plant);
+			((TextBox)screen.GetType().GetField("txtUserName").GetValue(screen)).Text = user;
+			((TextBox)screen.GetType().GetField("txtPassword").GetValue(screen)).Text = password;
+			screen.GetType().GetMethod("btnLogin_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { null, EventArgs.Empty });
+		}
+
+		/// <summary>
+		/// Runs a job on the UI thread that shows a message box; answers the box's text once the
+		/// box is closed (as the user closes it) and the job has come back.
+		/// </summary>
+		private string messageOf(Action job)
+		{
+			IAsyncResult done = session.Form.BeginInvoke(job);
+			string text = null;
+			for (int i = 0; i < 300 && text == null && !done.IsCompleted; i++)
+			{
+				Thread.Sleep(100);
+				text = session.Get(() =>
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+					if (box == null)
+						return null;
+					// Mono's box draws its message: it is read from the box's own string field.
+					string message = box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+						.Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).FirstOrDefault(t => !string.IsNullOrEmpty(t) && t != box.Text);
+					box.Close();
+					return message;
+				});
+			}
+			Assert.True(done.AsyncWaitHandle.WaitOne(60000), "the job did not come back");
+			session.Form.EndInvoke(done);
+			return text;
+		}
 	}
 }
