@@ -973,6 +973,15 @@ namespace PlantServer
 			object held = data.Find(typeof(Pen), "Id", newSow.PenId);
 			if (held == null)
 				return new Result();
+			// A sow given another pen (the pens' move dialog) leaves the pen it was in.
+			foreach (Pen pen in data.Items(typeof(Pen)))
+			{
+				if (pen != held && pen.SowHT.ContainsKey(newSow.SowId))
+				{
+					pen.SowHT.Remove(newSow.SowId);
+					push(EntityType.PEN, pen, Status.UPDATED);
+				}
+			}
 			((Pen)held).SowHT[newSow.SowId] = newSow;
 			push(EntityType.PEN, held, Status.UPDATED);
 			return ok(held);

@@ -40,6 +40,29 @@ namespace ObdeNix.Tests
 			return shown;
 		}
 
+		private static void call(object owner, string method)
+		{
+			owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[2]);
+		}
+
+		/// <summary>
+		/// Presses a button of the screen that opens a modal dialog; drive runs on the UI thread in
+		/// the dialog's own loop and must close it. The button's handler must have come back then.
+		/// </summary>
+		private void withDialog<T>(Control screen, string handler, Action<T> drive) where T : Form
+		{
+			IAsyncResult shown = session.Form.BeginInvoke(new MethodInvoker(() => call(screen, handler)));
+			T dialog = null;
+			for (int i = 0; i < 100 && dialog == null; i++)
+			{
+				Thread.Sleep(100);
+				dialog = session.Get(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible));
+			}
+			Assert.NotNull(dialog);
+			session.Run(() => drive(dialog));
+			Assert.True(shown.AsyncWaitHandle.WaitOne(10000), "the dialog is still open");
+		}
+
 		private Xceed.Grid.GridControl grid(Control screen, string name = "grid1")
 		{
 			return member<Lanrarex.Ixvario.UI.Grid.Grid>(screen, name).gridControl1;
@@ -303,25 +326,107 @@ namespace ObdeNix.Tests
 			Control screen = open("miPens_Click", "penCC1");
 			Xceed.Grid.GridControl pens = grid(screen);
 			session.Run(() => pens.CurrentRow = pens.DataRows.Cast<Xceed.Grid.DataRow>().First(row => (int)row.Cells["Id"].Value == 6));
-			MethodInfo addSow = screen.GetType().GetMethod("button1_Click", BindingFlags.Instance | BindingFlags.NonPublic);
-			IAsyncResult added = session.Form.BeginInvoke(new MethodInvoker(() => addSow.Invoke(screen, new object[2])));
-			Lanrarex.Ixvario.UI.Dialog.AddSowDialog dialog = null;
-			for (int i = 0; i < 100 && dialog == null; i++)
-			{
-				Thread.Sleep(100);
-				dialog = session.Get(() => Application.OpenForms.OfType<Lanrarex.Ixvario.UI.Dialog.AddSowDialog>().FirstOrDefault(f => f.Visible));
-			}
-			Assert.NotNull(dialog);
 			decimal shownPen = 0;
-			session.Run(() =>
+			withDialog<Lanrarex.Ixvario.UI.Dialog.AddSowDialog>(screen, "button1_Click", dialog =>
 			{
 				shownPen = member<NumericUpDown>(dialog, "numPen").Value;
 				member<TextBox>(dialog, "txtSowId").Text = "1003";
-				dialog.GetType().GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[2]);
+				call(dialog, "btnOK_Click");
 			});
-			Assert.True(added.AsyncWaitHandle.WaitOne(10000), "the dialog is still open");
 			Assert.Equal(6m, shownPen);
 			Assert.Equal(3, heldValue("Pen", "Id", 6, "NoOfSows"));
+		}
+
+		[Fact]
+		public void DeleteSowListsTheSowsOfTheChosenPenAndTakesTheChosenOneOut()
+		{
+			Control screen = open("miPens_Click", "penCC1");
+			string[] left = null;
+			try
+			{
+				withDialog<Lanrarex.Ixvario.UI.Dialog.DeleteSowDialog>(screen, "btnDeleteSow_Click", dialog =>
+				{
+					ListBox sows = member<ListBox>(dialog, "listBoxSows");
+					member<NumericUpDown>(dialog, "numPen").Value = 6;
+					sows.SelectedItem = sows.Items.Cast<Sow>().Single(sow => sow.SowId == "1002");
+					call(dialog, "btnDelete_Click");
+					left = sows.Items.Cast<Sow>().Select(sow => sow.SowId).ToArray();
+					call(dialog, "btnClose_Click");
+				});
+				Assert.Contains("1001", left);
+				Assert.DoesNotContain("1002", left);
+				Assert.False(((Hashtable)heldValue("Pen", "Id", 6, "SowHT")).ContainsKey("1002"));
+			}
+			finally
+			{
+				ClientObjectHolder.Instance.insertSow((Pen)held("Pen", "Id", 6), "1002");
+			}
+		}
+
+		[Fact]
+		public void MoveSowMovesTheChosenSowToTheOtherPen()
+		{
+			Control screen = open("miPens_Click", "penCC1");
+			string[] inPen5 = null;
+			try
+			{
+				withDialog<Lanrarex.Ixvario.UI.Dialog.MoveSowDialog>(screen, "btnAddSows_Click", dialog =>
+				{
+					Xceed.SmartUI.Controls.OptionList.SmartOptionList from = member<Xceed.SmartUI.Controls.OptionList.SmartOptionList>(dialog, "smartOptionList1");
+					Xceed.SmartUI.Controls.OptionList.SmartOptionList to = member<Xceed.SmartUI.Controls.OptionList.SmartOptionList>(dialog, "smartOptionList2");
+					member<NumericUpDown>(dialog, "numericUpDown1").Value = 6;
+					member<NumericUpDown>(dialog, "numericUpDown2").Value = 5;
+					from.SelectedItem = from.Items.Cast<Xceed.SmartUI.SmartItem>().Single(item => item.Text == "1001");
+					call(dialog, "btnMoveFromLeftToRight_Click");
+					inPen5 = to.Items.Cast<Xceed.SmartUI.SmartItem>().Select(item => item.Text).ToArray();
+					call(dialog, "btnClose_Click");
+				});
+				Assert.Equal(new[] { "1001" }, inPen5);
+				Assert.True(((Hashtable)heldValue("Pen", "Id", 5, "SowHT")).ContainsKey("1001"));
+				Assert.False(((Hashtable)heldValue("Pen", "Id", 6, "SowHT")).ContainsKey("1001"));
+			}
+			finally
+			{
+				Sow sow = (Sow)((Hashtable)heldValue("Pen", "Id", 5, "SowHT"))["1001"];
+				if (sow != null)
+				{
+					sow.PenId = 6;
+					ClientObjectHolder.Instance.updateSow(sow);
+				}
+			}
+		}
+
+		[Fact]
+		public void SowSearchNamesThePenThatHoldsTheSow()
+		{
+			Control screen = open("miPens_Click", "penCC1");
+			string found = null;
+			withDialog<Lanrarex.Ixvario.UI.Dialog.SowSearchDialog>(screen, "btnSowSearch_Click", dialog =>
+			{
+				member<TextBox>(dialog, "txtSowId").Text = "1002";
+				call(dialog, "btnSearch_Click");
+				found = member<Label>(dialog, "lblResult").Text;
+				call(dialog, "btnClose_Click");
+			});
+			Assert.Equal("Pen: 6", found);
+		}
+
+		[Fact]
+		public void PensShowOnlyThePensInTheFromToRange()
+		{
+			Lanrarex.Ixvario.UI.Grid.Grid pens = member<Lanrarex.Ixvario.UI.Grid.Grid>(open("miPens_Click", "penCC1"), "grid1");
+			waitForSavedSettings();
+			try
+			{
+				session.Run(() => pens.numericUpDownFrom.Value = 3);
+				Assert.Equal(4, shownRows(pens.gridControl1));
+			}
+			finally
+			{
+				waitForSavedSettings();
+				session.Run(() => pens.numericUpDownFrom.Value = 1);
+				waitForSavedSettings();
+			}
 		}
 
 		[Fact]
@@ -358,11 +463,14 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
-		public void BackReopensTheSectionMixAndCurveLastSeen()
+		public void BackReopensTheSectionMixCurveAndProgramProcessLastSeen()
 		{
 			Control sections = open("miSections_Click", "sectionCC1");
 			Control mixes = open("miMixes_Click", "mixesCC1");
 			Control curves = open("miCurves_Click", "curvesCC1");
+			Control processes = open("miProgramProcesses_Click", "programProcessesCC1");
+			session.Run(() => member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(processes, "multiColumnCombo1").SelectedIndex = 1);
+			open("miCurves_Click", "curvesCC1");
 			session.Run(() => member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(curves, "cbCurveNo").SelectedIndex = 1);
 			open("miMixes_Click", "mixesCC1");
 			session.Run(() => member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(mixes, "cbMixes").SelectedIndex = 1);
@@ -376,6 +484,8 @@ namespace ObdeNix.Tests
 			Assert.Equal(heldValue("Mixes", "MixId", 2, "Name"), text(mixes, "txtName"));
 			open("miBackCurve_Click", "curvesCC1");
 			Assert.Equal(heldValue("Curve", "Id", 2, "Name"), text(curves, "txtName"));
+			open("miBackProgramprocess_Click", "programProcessesCC1");
+			Assert.Equal("Evening feeding", text(processes, "txtName"));
 		}
 	}
 }
