@@ -433,7 +433,7 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
-		public void ArrowsStepThroughTheSections()
+		public void ArrowsAndF7F8StepThroughTheSections()
 		{
 			session.Click("miSections_Click");
 			Janus.Windows.GridEX.EditControls.MultiColumnCombo section = member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(session.Field<Control>("sectionCC1"), "cbSection");
@@ -442,6 +442,11 @@ namespace ObdeNix.Tests
 			session.Click("toolRightArrow_Click");
 			Assert.Equal(keys[1], session.Get(() => section.Value.ToString()));
 			session.Click("toolLeftArrow_Click");
+			Assert.Equal(keys[0], session.Get(() => section.Value.ToString()));
+			// F8 and F7 as the keys are let go on the main window.
+			session.Run(() => call(session.Form, "StartForm_KeyUp", session.Form, new KeyEventArgs(Keys.F8)));
+			Assert.Equal(keys[1], session.Get(() => section.Value.ToString()));
+			session.Run(() => call(session.Form, "StartForm_KeyUp", session.Form, new KeyEventArgs(Keys.F7)));
 			Assert.Equal(keys[0], session.Get(() => section.Value.ToString()));
 		}
 

@@ -45,13 +45,13 @@ namespace ObdeNix.Tests
 		}
 
 		/// <summary>
-		/// Starts a handler that shows a modal dialog and, while the dialog's own loop runs, drives the
+		/// Starts a handler (with its event arguments, or none) that shows a modal dialog and, while the dialog's own loop runs, drives the
 		/// dialog on the UI thread; the handler must have come back once drive closed the dialog.
 		/// </summary>
-		private void withDialog<T>(string handler, Action<T> drive) where T : Form
+		private void withDialog<T>(string handler, Action<T> drive, EventArgs args = null) where T : Form
 		{
 			MethodInfo method = typeof(Lanrarex.Ixvario.UI.Data.StartForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
-			IAsyncResult shown = session.Form.BeginInvoke(new MethodInvoker(() => method.Invoke(session.Form, new object[2])));
+			IAsyncResult shown = session.Form.BeginInvoke(new MethodInvoker(() => method.Invoke(session.Form, new object[] { null, args })));
 			T dialog = null;
 			for (int i = 0; i < 100 && dialog == null; i++)
 			{
@@ -229,6 +229,18 @@ namespace ObdeNix.Tests
 				call(dialog, "btnClose_Click", null, EventArgs.Empty);
 			});
 			waitFor(() => !EntityHolder.Instance.M_AlarmList.OfType<HardAlarm>().Any());
+		}
+
+		[Fact]
+		public void F11OpensTheNewSetpointDialog()
+		{
+			withDialog<NewSetpointDialog>("StartForm_KeyUp", dialog => call(dialog, "btnClose_Click", null, EventArgs.Empty), new KeyEventArgs(Keys.F11));
+		}
+
+		[Fact]
+		public void F12OpensTheResetAlarmDialog()
+		{
+			withDialog<ResetAlarmDialog>("StartForm_KeyUp", dialog => call(dialog, "btnClose_Click", null, EventArgs.Empty), new KeyEventArgs(Keys.F12));
 		}
 
 		[Fact]
