@@ -181,6 +181,52 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void UsersKeepAProfessionTypedIntoTheGrid()
+		{
+			session.Click("miUsers_Click");
+			Lanrarex.Ixvario.UI.Grid.Grid grid = member<Lanrarex.Ixvario.UI.Grid.Grid>(session.Field<Control>("userDataCC1"), "gridUsers");
+			Action<string> type = profession => session.Run(() =>
+			{
+				Xceed.Grid.DataRow row = grid.gridControl1.DataRows[cells(grid, "UserName").IndexOf("operator")];
+				Xceed.Grid.Cell cell = row.Cells["Profession"];
+				cell.EnterEdit();
+				grid.gridControl1.Controls.OfType<TextBoxBase>().Single(c => c.Visible).Text = profession;
+				cell.LeaveEdit(true);
+				row.EndEdit();
+			});
+			type("Feeder");
+			try
+			{
+				Assert.Equal("Feeder", session.Get(() => serverUser("operator").Profession));
+			}
+			finally
+			{
+				type("Operator");
+			}
+		}
+
+		/// <summary>A user deleted in the grid (its Delete cell, confirmed) is no longer shown nor active.</summary>
+		[Fact]
+		public void UsersDeleteTheChosenUserOnceConfirmed()
+		{
+			UserData leaver = new UserData();
+			leaver.UserName = "leaver";
+			leaver.UserPassword = "secret";
+			leaver.Language = "ENGLISH";
+			Assert.True(session.Get(() => ClientObjectHolder.Instance.insertUserData(leaver)).Succeed);
+			session.Click("miUsers_Click");
+			Lanrarex.Ixvario.UI.Grid.Grid grid = member<Lanrarex.Ixvario.UI.Grid.Grid>(session.Field<Control>("userDataCC1"), "gridUsers");
+			Xceed.Grid.DataRow row = session.Get(() => grid.gridControl1.DataRows[cells(grid, "UserName").IndexOf("leaver")]);
+			withModal<Lanrarex.Ixvario.UI.Dialog.SimpleYesNoDialog>(() =>
+			{
+				grid.gridControl1.CurrentRow = row;
+				call(session.Field<Control>("userDataCC1"), "gridUsers_dataCellClickEvent", row.Cells["Delete_Gui"], EventArgs.Empty);
+			}, d => member<Button>(d, "btnYes").PerformClick());
+			Assert.False(session.Get(() => row.Visible));
+			Assert.Null(session.Get(() => serverUser("leaver")));
+		}
+
+		[Fact]
 		public void UserSettingsChangeTheLanguageOfTheLoggedInUser()
 		{
 			session.Click("miUserDataSettings_Click");
