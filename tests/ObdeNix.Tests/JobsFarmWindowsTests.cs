@@ -8,7 +8,9 @@ using System.Windows.Forms;
 using FarmDatabase.SharedClasses;
 using FarmInterfaces;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
+using Lanrarex.Ixvario.OverviewDB.SharedClasses;
 using Lanrarex.Ixvario.UI.ComInterface;
+using Lanrarex.Ixvario.UI.Data;
 using Lanrarex.Ixvario.UI.FarmDatabase;
 using Lanrarex.Ixvario.UI.OverviewDB;
 using Lanrarex.Ixvario.UI.Util;
@@ -239,6 +241,73 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void AdministrationRunNowShowsTheFetchLogAgain()
+		{
+			AdministrationCC screen = farmScreen<AdministrationCC>("miAdministration_Click", "admin");
+			withoutMessageBox(() => ((Button)member(screen, "btnRunNow")).PerformClick());
+			Assert.Equal(2, rows(screen.grid1));
+		}
+
+		/// <summary>The Print of each data screen previews the rows the screen shows.</summary>
+		[Theory]
+		[InlineData("miConsumptionOfNutrient_Click", "consumptionOfNutrientCC")]
+		[InlineData("miConsumptionOfMixes_Click", "consumptionOfMixesCC")]
+		[InlineData("miConsumptionOfMixesTime_Click", "consumptionOfMixesTimeCC")]
+		[InlineData("miConsumptionOfComponentTime_Click", "consumptionOfComponentTimeCC")]
+		[InlineData("miBatchPeriod_Click", "batchPeriodCC")]
+		[InlineData("miGroupPeriod_Click", "groupPeriodCC")]
+		[InlineData("miDeadPigs_Click", "deadPigsCC")]
+		public void DataScreenPrintPreviewHoldsTheShownRows(string menuHandler, string screenField)
+		{
+			Control screen = farmScreen<Control>(menuHandler, screenField);
+			FarmDatabaseHeader header = (FarmDatabaseHeader)member(screen, "farmDatabaseHeader1");
+			if (screen is BatchPeriodCC || screen is GroupPeriodCC)
+			{
+				// The batch and group periods are of the component (and batch) chosen.
+				session.Run(() =>
+				{
+					header.cbFarms.Value = FarmId.ToString();
+					header.listBoxComponentID.SelectedIndex = 1;
+					if (screen is BatchPeriodCC)
+					{
+						header.btnGetBatch.PerformClick();
+						header.listBoxBatchNo.SelectedIndex = 1;
+					}
+					header.btnExecute.PerformClick();
+				});
+			}
+			else
+				execute(header);
+			int shown = rows((Grid)member(screen, "grid1"));
+			Assert.True(shown > 0);
+			PreviewForm preview = open<PreviewForm>(() => header.btnPrint.PerformClick());
+			ReportGenerator report = (ReportGenerator)member(FarmMain.Instance, "reportGenerator1");
+			session.Run(() => preview.Close());
+			Assert.Equal(shown, session.Get(() => ((DataRowList)report.DataSources["Rows"]).Count));
+		}
+
+		[Fact]
+		public void FarmDatabaseCloseBringsTheLoginScreenBack()
+		{
+			FarmMain farm = openFarmDatabase();
+			try
+			{
+				session.Run(() =>
+				{
+					// The login hides the start form when it opens the farm database.
+					session.Form.Hide();
+					invoke(farm, "miClose_Click");
+				});
+				Assert.True(session.Get(() => session.Form.Visible));
+				Assert.False(session.Get(() => farm.Visible));
+			}
+			finally
+			{
+				session.Run(() => session.Form.Show());
+			}
+		}
+
+		[Fact]
 		public void GroupReportPreviewHoldsTheCheckedReportsAndTheGroupTotals()
 		{
 			PrintGroupReportCC screen = farmScreen<PrintGroupReportCC>("miGroupReport_Click", "printGroupReportCC");
@@ -285,6 +354,41 @@ namespace ObdeNix.Tests
 			DataOverviewCC overview = showSection();
 			session.Run(() => invoke(overview, "tabDead_Click"));
 			Assert.Equal(2, rows(overview, "dataDeadCC"));
+		}
+
+		[Fact]
+		public void FeedTypeShowsTheChosenFeedUnitInTheChart()
+		{
+			DataOverviewCC overview = showSection();
+			DataSuperCC feed = (DataSuperCC)member(overview, "dataFeedCC");
+			session.Run(() => ((ComboBox)member(feed, "comboType")).SelectedValue = FEED_VIEW.FEDR);
+			// The first day of the section's line that has feeding (the days without have none).
+			SortedList days = session.Get(() => (SortedList)((ArrayList)member(feed, "chartList"))[0]);
+			int point = days.Values.Cast<object>().ToList().FindIndex(day => day is WrapperDayFeedingResult);
+			WrapperDayFeedingResult fed = (WrapperDayFeedingResult)days.GetByIndex(point);
+			SoftwareFX.ChartFX.Chart chart = ((Lanrarex.Ixvario.UI.Chart.Chart)member(feed, "chart1")).chartfx;
+			Assert.NotEqual(fed.Kg, fed.Fedr);
+			Assert.Equal(fed.Fedr, session.Get(() => chart.Value[0, point]));
+		}
+
+		[Fact]
+		public void FromDateShowsTheDaysFromThatDate()
+		{
+			DataOverviewCC overview = showSection();
+			Xceed.Editors.WinDatePicker from = (Xceed.Editors.WinDatePicker)member(overview, "datePickerFrom");
+			DateTime before = session.Get(() => from.Value);
+			try
+			{
+				session.Run(() => from.Value = DateTime.Today.AddDays(-3));
+				DataSuperCC feed = (DataSuperCC)member(overview, "dataFeedCC");
+				SortedList days = session.Get(() => (SortedList)((ArrayList)member(feed, "chartList"))[0]);
+				Assert.Equal(DateTime.Today.AddDays(-3), days.Keys.Cast<DateTime>().First());
+			}
+			finally
+			{
+				// The window is kept between tests, and a section chosen takes the picker's dates.
+				session.Run(() => from.Value = before);
+			}
 		}
 
 		[Fact]
@@ -360,6 +464,44 @@ namespace ObdeNix.Tests
 			});
 			DateTime clock = session.Get(() => OverviewDatabaseCommunicator.Instance.getExecuteClock());
 			Assert.Equal(new TimeSpan(4, 15, 0), clock.TimeOfDay);
+		}
+
+		[Fact]
+		public void SettingsSaveTheAlarmLimits()
+		{
+			OverviewDBMain main = openOverview();
+			SettingsDialogCC settings = open<SettingsDialogCC>(() => invoke(main, "miSettings_Click"));
+			AlarmSettings before = session.Get(() => OverviewDatabaseCommunicator.Instance.getAlarmSettings());
+			try
+			{
+				session.Run(() =>
+				{
+					Grid limits = (Grid)member(settings, "grid1");
+					Xceed.Grid.DataRow row = limits.gridControl1.DataRows.Cast<Xceed.Grid.DataRow>().First(r => (ALARM_RESULT_TYPE)r.Cells["Type"].Value == ALARM_RESULT_TYPE.TEMPERATURE);
+					Xceed.Grid.Cell cell = row.Cells["ValueAbove"];
+					cell.EnterEdit();
+					limits.gridControl1.Controls.OfType<TextBoxBase>().Single(c => c.Visible).Text = "28";
+					cell.LeaveEdit(true);
+					row.EndEdit();
+					((Button)member(settings, "btnSave")).PerformClick();
+				});
+				Assert.Equal(28.0, session.Get(() => OverviewDatabaseCommunicator.Instance.getAlarmSettings()).Temperature.ValueAbove);
+			}
+			finally
+			{
+				session.Run(() => OverviewDatabaseCommunicator.Instance.setAlarmSettings(before));
+			}
+		}
+
+		[Fact]
+		public void AboutShowsTheVersions()
+		{
+			OverviewDBMain main = openOverview();
+			AboutForm about = open<AboutForm>(() => invoke(main, "miAbout_Click"));
+			string versions = session.Get(() => ((Label)member(about, "lblVersions")).Text);
+			session.Run(() => ((Button)member(about, "btnOK")).PerformClick());
+			Assert.StartsWith("Client: ", versions);
+			Assert.Contains("Server: PlantServer stand-in", versions);
 		}
 
 		[Fact]
