@@ -1,5 +1,8 @@
+using System;
 using System.Collections;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
 using Lanrarex.Ixvario.UI.Util;
@@ -57,20 +60,22 @@ namespace ObdeNix.Tests
 		/// <summary>Types text into a cell as the user does: opens its editor, types, leaves it and the row.</summary>
 		private void type(Xceed.Grid.GridControl grid, int row, string field, string text)
 		{
-			session.Run(() =>
-			{
-				Xceed.Grid.DataRow dataRow = grid.DataRows[row];
-				Xceed.Grid.Cell cell = dataRow.Cells[field];
-				cell.EnterEdit();
-				TextBoxBase editor = null;
-				foreach (Control control in grid.Controls)
-					if (control.Visible && control is TextBoxBase)
-						editor = (TextBoxBase)control;
-				Assert.NotNull(editor);
-				editor.Text = text;
-				cell.LeaveEdit(true);
-				dataRow.EndEdit();
-			});
+			session.Run(() => edit(grid, row, field, text));
+		}
+
+		private static void edit(Xceed.Grid.GridControl grid, int row, string field, string text)
+		{
+			Xceed.Grid.DataRow dataRow = grid.DataRows[row];
+			Xceed.Grid.Cell cell = dataRow.Cells[field];
+			cell.EnterEdit();
+			TextBoxBase editor = null;
+			foreach (Control control in grid.Controls)
+				if (control.Visible && control is TextBoxBase)
+					editor = (TextBoxBase)control;
+			Assert.NotNull(editor);
+			editor.Text = text;
+			cell.LeaveEdit(true);
+			dataRow.EndEdit();
 		}
 
 		/// <summary>Types text into a box of the screen and presses Enter.</summary>
@@ -134,6 +139,33 @@ namespace ObdeNix.Tests
 			Assert.Equal(6, shownRows(pens));
 			type(pens, 0, "NoOfPigs", "31");
 			Assert.Equal(31, heldValue("Pen", "Id", 1, "NoOfPigs"));
+		}
+
+		[Fact]
+		public void PensRefuseANumberOfPigsOutOfRangeWithItsText()
+		{
+			Control screen = open("miPens_Click", "penCC1");
+			Xceed.Grid.GridControl pens = grid(screen);
+			object before = heldValue("Pen", "Id", 2, "NoOfPigs");
+			IAsyncResult typing = session.Form.BeginInvoke(new MethodInvoker(() => edit(pens, 1, "NoOfPigs", "10000")));
+			string shown = null;
+			for (int i = 0; i < 100 && shown == null; i++)
+			{
+				Thread.Sleep(100);
+				// The refusal is a message box (Mono's MessageBoxForm keeps its text in msgbox_text).
+				shown = session.Get(() =>
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+					if (box == null)
+						return null;
+					string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+					box.Close();
+					return text;
+				});
+			}
+			Assert.True(typing.AsyncWaitHandle.WaitOne(10000));
+			Assert.Equal("Number of pigs must be between -1 and 9999.", shown);
+			Assert.Equal(before, heldValue("Pen", "Id", 2, "NoOfPigs"));
 		}
 
 		[Fact]
