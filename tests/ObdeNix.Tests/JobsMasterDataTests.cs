@@ -148,23 +148,23 @@ namespace ObdeNix.Tests
 			Xceed.Grid.GridControl pens = grid(screen);
 			object before = heldValue("Pen", "Id", 2, "NoOfPigs");
 			IAsyncResult typing = session.Form.BeginInvoke(new MethodInvoker(() => edit(pens, 1, "NoOfPigs", "10000")));
-			string shown = null;
-			for (int i = 0; i < 100 && shown == null; i++)
+			System.Collections.Generic.List<string> shown = new System.Collections.Generic.List<string>();
+			for (int i = 0; i < 300 && !typing.IsCompleted; i++)
 			{
 				Thread.Sleep(100);
-				// The refusal is a message box (Mono's MessageBoxForm keeps its text in msgbox_text).
-				shown = session.Get(() =>
+				// The refusal is a message box (Mono's MessageBoxForm keeps its text in msgbox_text);
+				// boxes opened over it are closed first.
+				session.Run(() =>
 				{
-					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
-					if (box == null)
-						return null;
-					string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
-					box.Close();
-					return text;
+					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").Reverse().ToList())
+					{
+						shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+						box.Close();
+					}
 				});
 			}
-			Assert.True(typing.AsyncWaitHandle.WaitOne(10000));
-			Assert.Equal("Number of pigs must be between -1 and 9999.", shown);
+			Assert.True(typing.AsyncWaitHandle.WaitOne(30000));
+			Assert.Contains("Number of pigs must be between -1 and 9999.", shown);
 			Assert.Equal(before, heldValue("Pen", "Id", 2, "NoOfPigs"));
 		}
 

@@ -64,11 +64,14 @@ namespace ObdeNix.Tests
 				.Where(c => c.FieldName.StartsWith("Room") && c.Visible).Select(c => c.FieldName).OrderBy(n => n).ToArray());
 		}
 
-		/// <summary>In a grid with a row per property: the property's value in a room column, as text.</summary>
+		/// <summary>
+		/// In a grid with a row per property: the property's value in a room column, as text. Once the
+		/// grid has put in the property's text, it keeps the property name in the cell's Tag.
+		/// </summary>
 		private string value(Grid grid, string property, string room)
 		{
 			return session.Get(() => Convert.ToString(grid.gridControl1.DataRows.Cast<Xceed.Grid.DataRow>()
-				.First(row => (string)row.Cells["SourcePropertyDisplayName"].Value == property).Cells[room].Value, CultureInfo.InvariantCulture));
+				.First(row => Convert.ToString(row.Cells["SourcePropertyDisplayName"].Tag ?? row.Cells["SourcePropertyDisplayName"].Value) == property).Cells[room].Value, CultureInfo.InvariantCulture));
 		}
 
 		[Fact]
