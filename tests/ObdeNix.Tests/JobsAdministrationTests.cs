@@ -24,6 +24,7 @@ namespace ObdeNix.Tests
 		public JobsAdministrationTests(PlantSession session)
 		{
 			this.session = session;
+			session.LogIn("Plant 1");
 		}
 
 		private static T member<T>(object owner, string name)
@@ -120,26 +121,60 @@ namespace ObdeNix.Tests
 			return ((UserList)users.EntityObject).List.Cast<UserData>().FirstOrDefault(u => u.UserName == name);
 		}
 
+		/// <summary>
+		/// The inactive seeded user is not listed. A refused entry (no password) keeps the new-user
+		/// dialog open with what was typed; its message box is closed as the user would.
+		/// </summary>
 		[Fact]
-		public void UsersListsTheUsersAndAddsOneThroughTheNewUserDialog()
+		public void UsersListsTheActiveUsersAndAddsOneThroughTheNewUserDialog()
 		{
 			session.Click("miUsers_Click");
 			Control users = session.Field<Control>("userDataCC1");
 			Lanrarex.Ixvario.UI.Grid.Grid grid = member<Lanrarex.Ixvario.UI.Grid.Grid>(users, "gridUsers");
 			Assert.True(session.Get(() => users.Visible));
-			Assert.Equal(new List<string> { "admin", "operator", "olduser" }, session.Get(() => cells(grid, "UserName")));
+			Assert.Equal(new List<string> { "admin", "operator" }, session.Get(() => cells(grid, "UserName")));
 
-			withModal<Lanrarex.Ixvario.UI.Dialog.NewUserDialog>(
-				() => member<Button>(users, "btnNewUser").PerformClick(),
-				dialog =>
+			IAsyncResult opened = session.Form.BeginInvoke(new MethodInvoker(() => call(users, "btnNewUser_Click", null, null)));
+			Lanrarex.Ixvario.UI.Dialog.NewUserDialog dialog = null;
+			for (int i = 0; i < 100 && dialog == null; i++)
+			{
+				Thread.Sleep(100);
+				dialog = session.Get(() => Application.OpenForms.OfType<Lanrarex.Ixvario.UI.Dialog.NewUserDialog>().FirstOrDefault(f => f.Visible));
+			}
+			Assert.NotNull(dialog);
+			bool finished = false;
+			Thread closer = new Thread(() =>
+			{
+				for (int i = 0; i < 50 && !Volatile.Read(ref finished); i++)
 				{
-					member<TextBox>(dialog, "txtName").Text = "milker";
-					member<TextBox>(dialog, "txtPassword").Text = "milk77";
-					member<TextBox>(dialog, "txtProfession").Text = "Herdsman";
-					member<Button>(dialog, "btnSave").PerformClick();
-				});
+					Thread.Sleep(200);
+					session.Form.BeginInvoke(new MethodInvoker(() =>
+					{
+						foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+							box.Close();
+					}));
+				}
+			});
+			closer.IsBackground = true;
+			closer.Start();
+			session.Run(() =>
+			{
+				member<TextBox>(dialog, "txtName").Text = "milker";
+				call(dialog, "btnSaveBatch_Click", null, null);
+			});
+			bool keptOpen = session.Get(() => dialog.Visible && member<TextBox>(dialog, "txtName").Text == "milker");
+			session.Run(() =>
+			{
+				member<TextBox>(dialog, "txtPassword").Text = "milk77";
+				member<TextBox>(dialog, "txtProfession").Text = "Herdsman";
+				call(dialog, "btnSaveBatch_Click", null, null);
+			});
+			Assert.True(opened.AsyncWaitHandle.WaitOne(10000), "the dialog is still open");
+			Volatile.Write(ref finished, true);
+			closer.Join();
+			Assert.True(keptOpen, "the refused entry closed the dialog");
 
-			Assert.Equal(new List<string> { "admin", "operator", "olduser", "milker" }, session.Get(() => cells(grid, "UserName")));
+			Assert.Equal(new List<string> { "admin", "operator", "milker" }, session.Get(() => cells(grid, "UserName")));
 			UserData added = session.Get(() => serverUser("milker"));
 			Assert.Equal("milk77", added.UserPassword);
 			Assert.True(added.UserId > 3);
@@ -236,8 +271,8 @@ namespace ObdeNix.Tests
 			session.Click("miBackup_Click");
 			Control backup = session.Field<Control>("backupCC1");
 			Assert.True(session.Get(() => backup.Visible));
-			Assert.Equal("/var/backup/auto", session.Get(() => member<TextBox>(backup, "txtLocationAuto").Text));
-			Assert.Equal("/var/backup/manual", session.Get(() => member<TextBox>(backup, "txtLocationManual").Text));
+			Assert.Equal(@"C:\Backup\Auto", session.Get(() => member<TextBox>(backup, "txtLocationAuto").Text));
+			Assert.Equal(@"C:\Backup\Manual", session.Get(() => member<TextBox>(backup, "txtLocationManual").Text));
 			Assert.Equal(14m, session.Get(() => member<NumericUpDown>(backup, "numericUpDown1").Value));
 		}
 
@@ -419,6 +454,60 @@ namespace ObdeNix.Tests
 			Assert.Equal(keys[1], session.Get(() => section.Value.ToString()));
 			session.Click("toolLeftArrow_Click");
 			Assert.Equal(keys[0], session.Get(() => section.Value.ToString()));
+		}
+
+		/// <summary>A plant's single settings (here the days backups are kept) come back as saved when their screen is opened again.</summary>
+		[Fact]
+		public void BackupDaysAreKeptAfterReopening()
+		{
+			session.LogIn("Plant 2");
+			session.Click("miBackup_Click");
+			Control backup = session.Field<Control>("backupCC1");
+			NumericUpDown days = member<NumericUpDown>(backup, "numericUpDown1");
+			decimal saved = session.Get(() => days.Value = days.Value + 1);
+			session.Run(() => call(backup, "btnClose_Click", null, EventArgs.Empty));
+			session.Click("miBackup_Click");
+			Assert.Equal(saved, session.Get(() => days.Value));
+		}
+
+		/// <summary>
+		/// A backup, then a restore of the file chosen in the restore dialog, brings back the plant as
+		/// it was backed up (here the days backups are kept, changed in between).
+		/// </summary>
+		[Fact]
+		public void RestoreOfTheChosenBackupBringsBackThePlantAsItWas()
+		{
+			session.LogIn("Plant 2");
+			session.Click("miBackup_Click");
+			Control backup = session.Field<Control>("backupCC1");
+			NumericUpDown days = member<NumericUpDown>(backup, "numericUpDown1");
+			decimal backedUp = session.Get(() => days.Value);
+			// The backup runs on a pool thread, which tells of its end in a message box there.
+			Form[] open = session.Get(() => Application.OpenForms.Cast<Form>().ToArray());
+			session.Run(() => call(backup, "btnBackup_Click", null, EventArgs.Empty));
+			Form told = null;
+			for (int i = 0; i < 100 && told == null; i++)
+			{
+				Thread.Sleep(100);
+				told = session.Get(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !open.Contains(f)));
+			}
+			Assert.NotNull(told);
+			told.Invoke(new MethodInvoker(told.Close));
+
+			session.Run(() => days.Value = backedUp + 1);
+			withModal<Lanrarex.Ixvario.UI.Dialog.CustomFolderBrowserDialog>(() => call(backup, "btnChooseBackupFile_Click", null, EventArgs.Empty), dialog =>
+			{
+				// From C:\ to the backup folder to the backup file, each chosen as a click chooses it.
+				foreach (string step in new[] { @"C:\Backup", @"C:\Backup\Manual", "file" })
+				{
+					dialog.smartTreeView2.SelectedItem = dialog.smartTreeView2.Items.Cast<Xceed.SmartUI.SmartItem>().First(item => item.Text == step || Equals(item.Tag, step));
+					call(dialog, "smartTreeView2_Click", null, EventArgs.Empty);
+				}
+			});
+			session.Run(() => call(backup, "btnRestore_Click", null, EventArgs.Empty));
+			session.Run(() => call(backup, "btnClose_Click", null, EventArgs.Empty));
+			session.Click("miBackup_Click");
+			Assert.Equal(backedUp, session.Get(() => days.Value));
 		}
 	}
 }

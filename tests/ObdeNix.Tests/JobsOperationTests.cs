@@ -24,6 +24,7 @@ namespace ObdeNix.Tests
 		public JobsOperationTests(PlantSession session)
 		{
 			this.session = session;
+			session.LogIn("Plant 1");
 		}
 
 		/// <summary>A field of a screen or control, public or not.</summary>
@@ -60,6 +61,23 @@ namespace ObdeNix.Tests
 			Assert.NotNull(dialog);
 			session.Run(() => drive(dialog));
 			Assert.True(shown.AsyncWaitHandle.WaitOne(10000), "the dialog is still open");
+		}
+
+		/// <summary>
+		/// Waits until the server holds the user's settings as the client does: screens send them
+		/// in the background, and a next change must not come while they are being sent.
+		/// </summary>
+		private void waitForSavedSettings()
+		{
+			Func<bool> saved = () =>
+			{
+				Hashtable mine = session.Get(() => new Hashtable(ClientObjectHolder.Instance.getUser().UserSettings));
+				Hashtable held = ((UserList)ClientObjectHolder.Instance.sendSelectEntity(EntityType.USER).EntityObject).List
+					.Cast<UserData>().Single(user => user.UserName == "admin").UserSettings;
+				return mine.Count == held.Count && mine.Keys.Cast<object>().All(key => Equals(mine[key], held[key]));
+			};
+			for (int i = 0; i < 50 && !saved(); i++)
+				Thread.Sleep(100);
 		}
 
 		private static void waitFor(Func<bool> condition)
@@ -105,6 +123,39 @@ namespace ObdeNix.Tests
 		{
 			session.Click("miTimes_Click");
 			Assert.Equal(2, session.Get(() => rows("logProgramProcess1").Count));
+		}
+
+		[Fact]
+		public void ProgramProcessTimesKeepTheChosenDateAfterTheStartTimeView()
+		{
+			DateTime day = DateTime.Today.AddDays(-2);
+			object screen = session.Field<object>("logProgramProcess1");
+			Action<string> choose = mode => session.Run(() => member<RadioButton>(screen, mode).Checked = true);
+			Action close = () =>
+			{
+				waitForSavedSettings();
+				session.Run(() => call(screen, "btnClose_Click", null, EventArgs.Empty));
+				waitForSavedSettings();
+			};
+			session.Click("miTimes_Click");
+			waitForSavedSettings();
+			session.Run(() => member<DateTimePicker>(screen, "dateTimePicker1").Value = day);
+			close();
+			session.Click("miTimes_Click");
+			waitForSavedSettings();
+			choose("rbShowActualTime");
+			close();
+			session.Click("miTimes_Click");
+			try
+			{
+				Assert.Equal(day, session.Get(() => member<DateTimePicker>(screen, "dateTimePicker1").Value.Date));
+			}
+			finally
+			{
+				waitForSavedSettings();
+				choose("rbShowLogTime");
+				close();
+			}
 		}
 
 		[Fact]
@@ -214,6 +265,23 @@ namespace ObdeNix.Tests
 			Assert.Equal(2, ClientObjectHolder.Instance.ActiveTabOnStartForm);
 			session.Click("btnProcess1_Click");
 			Assert.Equal("Mixing tank 1", session.Get(() => session.Field<TextBox>("txtStatusBarScaleName").Text));
+		}
+
+		/// <summary>The tank of scale 1 is filled in the plant picture's green running colour.</summary>
+		[Fact]
+		public void PlantPictureShowsTheTankOfTheFirstScaleAfterLogin()
+		{
+			int green = session.Get(() =>
+			{
+				System.Drawing.Bitmap picture = (System.Drawing.Bitmap)session.Field<PictureBox>("pictureBoxPlantOverview").Image;
+				int count = 0;
+				for (int x = 475; x <= 595; x++)
+					for (int y = 220; y <= 360; y++)
+						if (picture.GetPixel(x, y).ToArgb() == System.Drawing.Color.Green.ToArgb())
+							count++;
+				return count;
+			});
+			Assert.True(green > 0, "no tank is drawn");
 		}
 
 		[Fact]
