@@ -357,7 +357,7 @@ namespace ObdeNix.Tests
 			Assert.Equal("2", value(grid, "NumberOfRooms", "Room1"));
 			session.Run(() =>
 			{
-				Xceed.Grid.DataRow row = grid.gridControl1.DataRows.Cast<Xceed.Grid.DataRow>().First(r => (string)r.Cells["SourcePropertyDisplayName"].Value == "OutdoorTemperature");
+				Xceed.Grid.DataRow row = grid.gridControl1.DataRows.Cast<Xceed.Grid.DataRow>().First(r => Convert.ToString(r.Cells["SourcePropertyDisplayName"].Tag) == "OutdoorTemperature");
 				row.Cells["Room1"].Value = (byte)7;
 				row.EndEdit();
 				send(session.Field<V_SuperCC>("v_CenterSetupCC"));
@@ -378,7 +378,7 @@ namespace ObdeNix.Tests
 			try
 			{
 				PrintEntityDialog dialog = modal<PrintEntityDialog>(() => print.Invoke(session.Form, new object[] { session.Field<object>("miV_CenterSetupPrint"), null }));
-				Assert.Contains("NumberOfRooms", session.Get(() => dialog.GetGrid().DataRows.Cast<Xceed.Grid.DataRow>().Select(r => (string)r.Cells["SourcePropertyDisplayName"].Value).ToArray()));
+				Assert.Contains("Number of rooms", session.Get(() => dialog.GetGrid().DataRows.Cast<Xceed.Grid.DataRow>().Select(r => (string)r.Cells["SourcePropertyDisplayName"].Value).ToArray()));
 				PreviewFrame frame = modal<PreviewFrame>(() => ((Button)member(dialog, "btnPreview")).PerformClick());
 				int pages = session.Get(() =>
 				{
@@ -458,7 +458,7 @@ namespace ObdeNix.Tests
 			Assert.Equal("FAN_1", value(grid, "RelayType1", "Room1"));
 			session.Run(() =>
 			{
-				Xceed.Grid.DataRow row = grid.gridControl1.DataRows.Cast<Xceed.Grid.DataRow>().First(r => (string)r.Cells["SourcePropertyDisplayName"].Value == "RelayType1");
+				Xceed.Grid.DataRow row = grid.gridControl1.DataRows.Cast<Xceed.Grid.DataRow>().First(r => Convert.ToString(r.Cells["SourcePropertyDisplayName"].Tag) == "RelayType1");
 				IList offered = (IList)((Xceed.Grid.Editors.GridComboBox)row.Cells["Room1"].CellEditor).DataSource;
 				Assert.Equal(new[] { "NONE", "FAN_1", "FAN_2", "FAN_3", "FAN_4", "FAN_5", "EXTRA_SYSTEM", "ALARM", "TRIAC" },
 					offered.Cast<DictionaryEntry>().Select(entry => entry.Key.ToString()).ToArray());
