@@ -1,16 +1,85 @@
 namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 {
     /// <summary>
-    /// CLIENT_LANGUAGE values, stored as ints; keep the numbers when adding members.
+    /// Keys of the constant texts: getConstText looks a text up by the member's name. Where the
+    /// code asks for a text by number ((CLIENT_LANGUAGE)N, getConstText(N, ...)) the member it
+    /// means has that number (commented above it); no two members share a number. Nothing
+    /// stores or sends the numbers.
     /// </summary>
     public enum CLIENT_LANGUAGE
     {
-        A0646 = 0,
-        A0647 = 1,
-        A0648 = 2,
-        A0649 = 3,
-        A0650 = 4,
-        A0653 = 5,
+        // SiloCC.cs:1732 an active batch is clicked: only an inactive batch can be activated
+        A0019 = 19,
+        // SiloCC.cs:1737 yes/no before an inactive batch is activated
+        A0020 = 20,
+        // SiloCC.cs:810 Silos grid, column Id ("Silonr")
+        A0206 = 206,
+        // SiloCC.cs:811 Silos grid, column Name ("Navn")
+        A0207 = 207,
+        // SiloCC.cs:812 Silos grid, column MaxLimit ("Max")
+        A0208 = 208,
+        // SiloCC.cs:829 Silos grid, column AlarmLimit ("Alarmgrense")
+        A0209 = 209,
+        // SiloCC.cs:823 Silos grid of Biolab, column AlarmLimit ("Min")
+        A0210 = 210,
+        // SiloCC.cs:827 Silos grid, column ActualContentKg ("Aktuelt innhold")
+        A0211 = 211,
+        // SiloCC.cs:828 Silos grid, column TotalConsumption ("Totalforbruk")
+        A0212 = 212,
+        // SiloCC.cs:821 Silos grid of Biolab, column ActualContentKg ("Aktuel mengde")
+        A0213 = 213,
+        // SiloCC.cs:822 Silos grid of Biolab, column TotalConsumption ("Tot. forbruk")
+        A0214 = 214,
+        // SiloCC.cs:813 Silos grid, column ScaleId ("Tas ut Vekt")
+        A0215 = 215,
+        // SiloCC.cs:814 Silos grid, column PcId ("Tas ut Pc")
+        A0216 = 216,
+        // SiloCC.cs:815 Silos grid, column IntakeAtPcId ("leveres inn fra PC")
+        A0217 = 217,
+        // SiloCC.cs:816 Silos grid, column IntakeAtScaleId ("leveres inn fra vekt")
+        A0218 = 218,
+        // PrintEntityDialog.cs:2043 pipe valve choice PIPE_INPUT_OUTPUT.PL1
+        A0220 = 220,
+        // PrintEntityDialog.cs:2045 pipe valve choice PIPE_INPUT_OUTPUT.PL2
+        A0221 = 221,
+        // PrintEntityDialog.cs:2044 pipe valve choice PIPE_INPUT_OUTPUT.PL3
+        A0222 = 222,
+        // PrintEntityDialog.cs:2046 pipe valve choice PIPE_INPUT_OUTPUT.PL4
+        A0223 = 223,
+        // PrintEntityDialog.cs:2042 pipe valve choice PIPE_INPUT_OUTPUT.PL7
+        A0228 = 228,
+        // SiloCC.cs:876 batch grid, column BatchNo (BATCH_n is 240 + n, below)
+        A0241 = 241,
+        // SiloCC.cs:1040 Silos grid row validation error ("Ugyldig verdi")
+        A0355 = 355,
+        // StartForm.6.cs:324 grid context menu, 1st entry (OverviewDBMain.cs:999 names it A0646)
+        A0646 = 646,
+        // StartForm.6.cs:326 grid context menu, 2nd entry (OverviewDBMain.cs:1000)
+        A0647 = 647,
+        // StartForm.6.cs:328 grid context menu, 3rd entry (OverviewDBMain.cs:1001)
+        A0648 = 648,
+        // StartForm.6.cs:330 grid context menu, 4th entry (OverviewDBMain.cs:1002)
+        A0649 = 649,
+        // StartForm.6.cs:332 grid context menu, 5th entry (OverviewDBMain.cs:1003)
+        A0650 = 650,
+        // StartForm.6.cs:334 grid context menu, 6th entry (OverviewDBMain.cs:1004)
+        A0653 = 653,
+        // SiloCC.cs:1162 yes/no title when a batch amount is set to 0
+        A0725 = 725,
+        // SiloCC.cs:1163 yes/no text when a batch amount is set to 0
+        A0726 = 726,
+        // FarmDatabaseHeaderUtil.cs:287 batch period run with no batch chosen
+        A0786 = 786,
+        // FarmDatabaseHeaderUtil.cs:299 farm database run with no farm chosen
+        A0787 = 787,
+        // SiloCC.cs:817 Silos grid, column MixSiloId ("Tas ut blandesilo")
+        A0882 = 882,
+        // PrintEntityDialog.cs:232 ventilation print title, before the centre number
+        A0948 = 948,
+        // PrintEntityDialog.cs:1851 ventilation print header, before the room number
+        A0949 = 949,
+        // SiloCC.cs:1305 yes/no text when a silo name is cleared (ComponentCC: COMPONENT_NAME_WILL_BE_EMPTY)
+        A0968 = 968,
         ACTIVE = 6,
         ACTUAL = 7,
         ACTUAL_CONTENT = 8,
@@ -23,9 +92,9 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         AFTERFLOWKG_LM = 15,
         ALARM_AKNOW = 16,
         ALARM_INACTIVE = 17,
-        ALARM_KEYWORD = 18,
-        ALARM_PAUSED = 19,
-        ALTERNATIVE_ACTUAL = 20,
+        ALARM_KEYWORD = 1290,
+        ALARM_PAUSED = 1291,
+        ALTERNATIVE_ACTUAL = 1292,
         ALTERNATIVE_INGREDIENT_NO = 21,
         ALTERNATIVE_SETPOINT = 22,
         ALTERNATIVE_STOCK_NO = 23,
@@ -38,7 +107,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         ANOTHER_WEATHER_DATA_SHOULD_BE_USED = 30,
         ANTAL_DAGE = 31,
         APPLICATION_CURRENT_FARM = 32,
-        ARE_YOU_SURE = 33,
+        // SiloCC.cs:1304 yes/no title when a silo name is cleared, as ComponentCC.cs:1998 asks
+        ARE_YOU_SURE = 977,
         ASH = 34,
         AUGER = 35,
         AUGER_followfeed = 36,
@@ -61,27 +131,47 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         BAG1_FRONT = 53,
         BAG2_FRONT = 54,
         BATCHNUMBERS = 55,
-        BATCH_10 = 56,
-        BATCH_11 = 57,
-        BATCH_12 = 58,
-        BATCH_13 = 59,
-        BATCH_14 = 60,
-        BATCH_15 = 61,
-        BATCH_16 = 62,
-        BATCH_17 = 63,
-        BATCH_18 = 64,
-        BATCH_19 = 65,
+        // SiloCC.cs:881 batch grid, column Amount; GroupPeriodCC titles it BATCH_10 (both add "_LIQUID_MINERALS" to the name)
+        BATCH_10 = 250,
+        // SiloCC.cs:882 batch grid, column SumKg; GroupPeriodCC titles it BATCH_11 (both add "_LIQUID_MINERALS" to the name)
+        BATCH_11 = 251,
+        // SiloCC.cs:883 batch grid, column Ana_v_1; GroupPeriodCC titles it BATCH_12
+        BATCH_12 = 252,
+        // SiloCC.cs:884 batch grid, column Ana_v_2; GroupPeriodCC titles it BATCH_13
+        BATCH_13 = 253,
+        // SiloCC.cs:885 batch grid, column Ana_v_3; GroupPeriodCC titles it BATCH_14
+        BATCH_14 = 254,
+        // SiloCC.cs:886 batch grid, column Ana_v_4; GroupPeriodCC titles it BATCH_15
+        BATCH_15 = 255,
+        // SiloCC.cs:887 batch grid, column Ana_v_5; GroupPeriodCC titles it BATCH_16
+        BATCH_16 = 256,
+        // SiloCC.cs:888 batch grid, column Ana_v_6; GroupPeriodCC titles it BATCH_17
+        BATCH_17 = 257,
+        // SiloCC.cs:889 batch grid, column Ana_v_7; GroupPeriodCC titles it BATCH_18
+        BATCH_18 = 258,
+        // SiloCC.cs:890 batch grid, column Ana_v_8; GroupPeriodCC titles it BATCH_19
+        BATCH_19 = 259,
         BATCH_2 = 66,
-        BATCH_20 = 67,
-        BATCH_21 = 68,
-        BATCH_22 = 69,
-        BATCH_23 = 70,
-        BATCH_3 = 71,
-        BATCH_5 = 72,
-        BATCH_6 = 73,
-        BATCH_7 = 74,
-        BATCH_8 = 75,
-        BATCH_9 = 76,
+        // SiloCC.cs:891 batch grid, column Ana_v_9; GroupPeriodCC titles it BATCH_20
+        BATCH_20 = 260,
+        // SiloCC.cs:892 batch grid, column Ana_v_10; GroupPeriodCC titles it BATCH_21
+        BATCH_21 = 261,
+        // SiloCC.cs:893 batch grid, column Ana_v_11; GroupPeriodCC titles it BATCH_22
+        BATCH_22 = 262,
+        // SiloCC.cs:894 batch grid, column Ana_v_12; GroupPeriodCC titles it BATCH_23
+        BATCH_23 = 263,
+        // SiloCC.cs:896 batch grid, column Status; GroupPeriodCC titles it BATCH_3
+        BATCH_3 = 243,
+        // SiloCC.cs:895 batch grid, column SiloId; GroupPeriodCC titles it BATCH_5
+        BATCH_5 = 245,
+        // SiloCC.cs:877 batch grid, column DeliveryDate; GroupPeriodCC titles it BATCH_6
+        BATCH_6 = 246,
+        // SiloCC.cs:878 batch grid, column SupplierName; GroupPeriodCC titles it BATCH_7
+        BATCH_7 = 247,
+        // SiloCC.cs:879 batch grid, column SupplierBatchNo; GroupPeriodCC titles it BATCH_8
+        BATCH_8 = 248,
+        // SiloCC.cs:880 batch grid, column Price; GroupPeriodCC titles it BATCH_9
+        BATCH_9 = 249,
         BATCH_CONIST_OF_ID = 77,
         BATCH_CONSIST_FK_BATCH_ID = 78,
         BATCH_CONSIST_FK_COMPONENT_BATCH_ID = 79,
@@ -211,29 +301,29 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         COMBO_SILO_SENSORS_LOW_SENSOR = 203,
         COMBO_SILO_SENSORS_MED_SENSOR = 204,
         COMMENT_SEGREGATION = 205,
-        COMPONENT_AMOUNT = 206,
-        COMPONENT_GROUP_HEADING = 207,
-        COMPONENT_ID = 208,
-        COMPONENT_INTAKE = 209,
-        COMPONENT_NAME = 210,
-        COMPONENT_NAME_WILL_BE_EMPTY = 211,
-        COMPONENT_TYPE = 212,
-        COMP_SILO1 = 213,
-        COMP_SILO1_1 = 214,
-        COMP_SILO2 = 215,
-        COMP_SILO3 = 216,
-        COM_RECIRCULATION_CONT = 217,
-        COM_RECIRCULATION_FORW = 218,
+        COMPONENT_AMOUNT = 1293,
+        COMPONENT_GROUP_HEADING = 1294,
+        COMPONENT_ID = 1295,
+        COMPONENT_INTAKE = 1296,
+        COMPONENT_NAME = 1297,
+        COMPONENT_NAME_WILL_BE_EMPTY = 1298,
+        COMPONENT_TYPE = 1299,
+        COMP_SILO1 = 1300,
+        COMP_SILO1_1 = 1301,
+        COMP_SILO2 = 1302,
+        COMP_SILO3 = 1303,
+        COM_RECIRCULATION_CONT = 1304,
+        COM_RECIRCULATION_FORW = 1305,
         COM_RECIRCULATION_REV = 219,
-        CONFLICTING_DATA = 220,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_127 = 221,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_128 = 222,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_129 = 223,
+        CONFLICTING_DATA = 1306,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_127 = 1307,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_128 = 1308,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_129 = 1309,
         CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_130 = 224,
         CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_131 = 225,
         CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_132 = 226,
         CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_133 = 227,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_134 = 228,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_134 = 1310,
         CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_135 = 229,
         CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_136 = 230,
         CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_137 = 231,
@@ -246,29 +336,29 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_144 = 238,
         CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_145 = 239,
         CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_146 = 240,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_147 = 241,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_147 = 1311,
         CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_148 = 242,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_149 = 243,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_149 = 1312,
         CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_150 = 244,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_151 = 245,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_152 = 246,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_153 = 247,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_154 = 248,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_155 = 249,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_156 = 250,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_157 = 251,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_158 = 252,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_159 = 253,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_160 = 254,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_161 = 255,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_162 = 256,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_163 = 257,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_164 = 258,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_165 = 259,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_523 = 260,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_524 = 261,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_525 = 262,
-        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_526 = 263,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_151 = 1313,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_152 = 1314,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_153 = 1315,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_154 = 1316,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_155 = 1317,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_156 = 1318,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_157 = 1319,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_158 = 1320,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_159 = 1321,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_160 = 1322,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_161 = 1323,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_162 = 1324,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_163 = 1325,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_164 = 1326,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_165 = 1327,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_523 = 1328,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_524 = 1329,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_525 = 1330,
+        CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_526 = 1331,
         CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_961 = 264,
         CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_962 = 265,
         CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_981 = 266,
@@ -360,7 +450,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         DIG_DigitalSpeed0 = 352,
         DIG_DigitalSpeed1 = 353,
         DIG_DigitalSpeed2 = 354,
-        DIG_DigitalSpeed3 = 355,
+        DIG_DigitalSpeed3 = 1332,
         DIG_No = 356,
         DIG_Percentage = 357,
         DIG_PipeIsPrimary = 358,
@@ -551,10 +641,10 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         GRD_LastIntakeCalculatedKg = 543,
         GRD_LastPenId = 544,
         GRD_LastValve = 545,
-        GRD_LightTime = 546,
-        GRD_Liquid = 547,
-        GRD_Log = 548,
-        GRD_LogicIOId = 549,
+        GRD_LightTime = 1333,
+        GRD_Liquid = 1334,
+        GRD_Log = 1335,
+        GRD_LogicIOId = 1336,
         GRD_LogicState = 550,
         GRD_MaxAfterflow = 551,
         GRD_MaxLimit = 552,
@@ -651,14 +741,14 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         INFO_ETC = 643,
         INFO_NOTMATCH_RULE = 644,
         INFO_NO_BATCH_FOUND = 645,
-        INFO_NO_DATA = 646,
-        INFO_PLEASE_SETUP_IOMODULENO_AS_TRUE_VALUE = 647,
-        INFO_RESTORE_NOT_SUCCEED = 648,
-        INFO_RESTORE_NOT_SUCCEED_BACKUP_FIRST = 649,
-        INFO_TEXT_IXVARIO_2 = 650,
+        INFO_NO_DATA = 1337,
+        INFO_PLEASE_SETUP_IOMODULENO_AS_TRUE_VALUE = 1338,
+        INFO_RESTORE_NOT_SUCCEED = 1339,
+        INFO_RESTORE_NOT_SUCCEED_BACKUP_FIRST = 1340,
+        INFO_TEXT_IXVARIO_2 = 1341,
         INGREDIENT_NO = 651,
         INITIAL_TYPE = 652,
-        INTAKERATE = 653,
+        INTAKERATE = 1342,
         INTAKERATE_LM = 654,
         INTAKE_CHANGE = 655,
         INTAKE_STANDARD = 656,
@@ -730,8 +820,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         LIT_ERRORINDATA = 722,
         LIT_FEEDDISTRIBUTIONRATE = 723,
         LIT_FIRSTOUTLETID = 724,
-        LIT_FIRSTVALVECORR = 725,
-        LIT_FK_BATCHFLOW_ID = 726,
+        LIT_FIRSTVALVECORR = 1343,
+        LIT_FK_BATCHFLOW_ID = 1344,
         LIT_FK_BATCHPIPE_ID = 727,
         LIT_FK_BATCHRECIRKULATION_ID = 728,
         LIT_FLOWVOLUME = 729,
@@ -791,10 +881,14 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         LOGEVENT_COLUMN_STEPNO = 783,
         LOGEVENT_COLUMN_TYPE = 784,
         LOGEVENT_COLUMN_USERNAME = 785,
-        LOGEVENT_TEXT_BOX_HARD_ALARMS = 786,
-        LOGEVENT_TEXT_BOX_MANUAL_OPERATIONS = 787,
-        LOGEVENT_TEXT_BOX_OPERATION_STATUS = 788,
-        LOGEVENT_TEXT_BOX_SOFT_ALARMS = 789,
+        // PrintEntityDialog.cs:613 events print item HARD_ALARMS, as LogEvents.cs titles it
+        LOGEVENT_TEXT_BOX_HARD_ALARMS = 549,
+        // PrintEntityDialog.cs:643 events print item MANUAL_OPERATIONS, as LogEvents.cs titles it
+        LOGEVENT_TEXT_BOX_MANUAL_OPERATIONS = 546,
+        // PrintEntityDialog.cs:656 events print item OPERATION_STATUS, as LogEvents.cs titles it
+        LOGEVENT_TEXT_BOX_OPERATION_STATUS = 547,
+        // PrintEntityDialog.cs:630 events print item SOFT_ALARMS, as LogEvents.cs titles it
+        LOGEVENT_TEXT_BOX_SOFT_ALARMS = 548,
         LOGGROUP_BAD = 790,
         LOGGROUP_MESSAGE = 791,
         LOGGROUP_NOT_ACTIVE = 792,
@@ -887,7 +981,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         Opristning_hestpair_strutopp_anse = 879,
         Outlet_EDIT_DoseFeederDiscPosition = 880,
         Outlet_EDIT_EmptyingTime = 881,
-        Outlet_EDIT_OutletId = 882,
+        Outlet_EDIT_OutletId = 1345,
         Outlet_EDIT_OutletName = 883,
         Outlet_EDIT_OutletType = 884,
         P139 = 885,
@@ -953,8 +1047,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         Pump_Forward = 945,
         Pump_Forward_READ_NEXT_STEP = 946,
         Pump_Reverse = 947,
-        Pump_Reverse_READ_NEXT_STEP = 948,
-        QUANTITY_IS_DELETED_WHEN_PEN_IS_ASSIGNED_NEW_PIGS = 949,
+        Pump_Reverse_READ_NEXT_STEP = 1346,
+        QUANTITY_IS_DELETED_WHEN_PEN_IS_ASSIGNED_NEW_PIGS = 1347,
         QUANTITY_IS_VALID_WHILE_PEN_IS_NOT_EMPTY = 950,
         RBT_PenDumpValve = 951,
         RBT_PenEmptyAir = 952,
@@ -973,7 +1067,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         REMOTE_SCALE = 965,
         REPAINT_TYPE = 966,
         REPLACEMENT_FACTOR = 967,
-        REPORT_TYPE_FARM_REPORT = 968,
+        REPORT_TYPE_FARM_REPORT = 1348,
         RESIDUE_FREE_INTAKE_OFF_OWN_INTAKE = 969,
         RESIDUE_FREE_INTAKE_OFF_PEN_INTAKE = 970,
         RESULT_OPERATION_RESET_FAILED_MESSAGE = 971,
@@ -982,7 +1076,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         Restmaengder_beregnes_i_forhold_til_rest = 974,
         Restmaengder_ignoreres = 975,
         SATELLITE_TANK = 976,
-        SATELLITE_TANK_SCALE_NO = 977,
+        SATELLITE_TANK_SCALE_NO = 1349,
         SATELLITE_TANK_WEIGHT = 978,
         SCALE = 979,
         SCALES2_LblActualMillPower = 980,
@@ -1038,7 +1132,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         SUMMATION_UNIT_SECONDS = 1030,
         SUM_KG = 1031,
         SUPPLIER = 1032,
-        SUPPLIER_BATCH_ALREADY_IN_DATABASE = 1033,
+        // SiloCC.cs:1223 SupplierBatchNo refused; NewBatchDialog shows this member for that refusal
+        SUPPLIER_BATCH_ALREADY_IN_DATABASE = 18,
         SUPPLIER_BATCH_NO = 1034,
         SYNCHRONIZATION = 1035,
         Scale_1 = 1036,
