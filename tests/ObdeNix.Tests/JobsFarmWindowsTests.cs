@@ -217,6 +217,18 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void GroupPeriodWithoutAFarmAsksForOne()
+		{
+			GroupPeriodCC screen = farmScreen<GroupPeriodCC>("miGroupPeriod_Click", "groupPeriodCC");
+			string shown = messageBox(() =>
+			{
+				screen.farmDatabaseHeader1.cbFarms.Value = null;
+				screen.farmDatabaseHeader1.btnExecute.PerformClick();
+			});
+			Assert.Contains("Choose a farm.", shown);
+		}
+
+		[Fact]
 		public void DeadPigsShowsTheDaysWithDeaths()
 		{
 			DeadPigsCC screen = farmScreen<DeadPigsCC>("miDeadPigs_Click", "deadPigsCC");
@@ -549,6 +561,15 @@ namespace ObdeNix.Tests
 		/// </summary>
 		private void withoutMessageBox(Action job)
 		{
+			Assert.Null(messageBox(job));
+		}
+
+		/// <summary>
+		/// Runs a job on the UI thread and answers the text of the message box it shows (closed
+		/// again), or null when it shows none.
+		/// </summary>
+		private string messageBox(Action job)
+		{
 			IAsyncResult done = session.Form.BeginInvoke(job);
 			string shown = null;
 			while (!done.AsyncWaitHandle.WaitOne(100) && shown == null)
@@ -567,7 +588,7 @@ namespace ObdeNix.Tests
 			}
 			Assert.True(done.AsyncWaitHandle.WaitOne(60000), "the job did not come back");
 			session.Form.EndInvoke(done);
-			Assert.Null(shown);
+			return shown;
 		}
 
 		private static object member(object owner, string name)

@@ -243,6 +243,13 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void SilosTitleTheirColumns()
+		{
+			Xceed.Grid.GridControl silos = grid(open("miSilo_Click", "siloCC1"), "gridSilo");
+			Assert.Equal(new[] { "Silo no.", "Actual content" }, session.Get(() => new[] { silos.Columns["Id"].Title, silos.Columns["ActualContentKg"].Title }));
+		}
+
+		[Fact]
 		public void MillSiloShowsTheFirstMixSiloWithItsBatchesAndSavesAnEditedBox()
 		{
 			Control screen = open("miMillSilo_Click", "millSilo");
