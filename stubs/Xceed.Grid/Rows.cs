@@ -262,6 +262,7 @@ namespace Xceed.Grid
             savedValues = null;
             Changed();
             RaiseEditEnded();
+            RaiseDataRowChanged();
         }
 
         public override void CancelEdit()
@@ -307,6 +308,14 @@ namespace Xceed.Grid
         internal override void OnCellValueSet(Cell cell)
         {
             Changed();
+            RaiseDataRowChanged();
+        }
+
+        private void RaiseDataRowChanged()
+        {
+            GridControl grid = GridControl;
+            if (grid != null && this != ParentGrid.DataRowTemplate)
+                grid.OnDataRowChanged(ParentGrid);
         }
 
         internal override Cell CreateCell(Column column)
