@@ -86,13 +86,13 @@ namespace Janus.Windows.GridEX.EditControls
         /// <summary>DisplayMember of the chosen row; setting it chooses the row showing that text.</summary>
         public override string Text
         {
-            get { return this.combo != null ? this.combo.Text : string.Empty; }
+            get { return this.combo != null ? this.ItemText(this.combo.SelectedItem) : string.Empty; }
             set
             {
                 this.SyncRows();
                 for (int i = 0; i < this.combo.Items.Count; i++)
                 {
-                    if (this.combo.GetItemText(this.combo.Items[i]) == value)
+                    if (this.ItemText(this.combo.Items[i]) == value)
                     {
                         this.combo.SelectedIndex = i;
                         return;
@@ -163,7 +163,7 @@ namespace Janus.Windows.GridEX.EditControls
             if (this.pendingValue != null)
             {
                 for (int i = 0; i < this.combo.Items.Count && index < 0; i++)
-                    if (object.Equals(GridEX.GetMember(this.combo.Items[i], this.ValueMember), this.pendingValue))
+                    if (SameValue(GridEX.GetMember(this.combo.Items[i], this.ValueMember), this.pendingValue))
                         index = i;
             }
             this.selecting = true;
@@ -175,6 +175,23 @@ namespace Janus.Windows.GridEX.EditControls
             finally
             {
                 this.selecting = false;
+            }
+        }
+
+        /// <summary>A row's value matches a value set in another type when the set value converts to the row's type ("2" and 2).</summary>
+        private static bool SameValue(object rowValue, object value)
+        {
+            if (object.Equals(rowValue, value))
+                return true;
+            if (rowValue == null || value == null || !(value is IConvertible))
+                return false;
+            try
+            {
+                return object.Equals(rowValue, Convert.ChangeType(value, rowValue.GetType(), System.Globalization.CultureInfo.InvariantCulture));
+            }
+            catch (Exception)
+            {
+                return false;
             }
         }
 
@@ -195,10 +212,17 @@ namespace Janus.Windows.GridEX.EditControls
         /// </summary>
         private void RaiseTextChanged()
         {
-            if (this.combo.Text == this.raisedText)
+            if (this.Text == this.raisedText)
                 return;
-            this.raisedText = this.combo.Text;
+            this.raisedText = this.Text;
             this.OnTextChanged(EventArgs.Empty);
+        }
+
+        /// <summary>The DisplayMember of a row as text; empty when the row has none.</summary>
+        private string ItemText(object row)
+        {
+            object text = row != null ? GridEX.GetMember(row, this.DisplayMember) : null;
+            return text != null ? text.ToString() : string.Empty;
         }
 
         private int ListWidth()
@@ -221,7 +245,7 @@ namespace Janus.Windows.GridEX.EditControls
                 const TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.NoPrefix | TextFormatFlags.EndEllipsis;
                 if (inBox || this.dropDownList.Columns.Count == 0)
                 {
-                    TextRenderer.DrawText(e.Graphics, this.combo.GetItemText(row), e.Font, e.Bounds, color, flags);
+                    TextRenderer.DrawText(e.Graphics, this.ItemText(row), e.Font, e.Bounds, color, flags);
                 }
                 else
                 {
