@@ -299,7 +299,25 @@ namespace ObdeNix.Tests
 		{
 			session.Click("miFeedingValves_Click");
 			Control valves = session.Field<Control>("feedingValveCC");
-			Assert.Equal(new List<string> { "Group east", "Group west" }, session.Get(() => cells(member<Lanrarex.Ixvario.UI.Grid.Grid>(valves, "grid1"), "ValveGroupName")));
+			Lanrarex.Ixvario.UI.Grid.Grid grid = member<Lanrarex.Ixvario.UI.Grid.Grid>(valves, "grid1");
+			Assert.Equal(new List<string> { "Group east", "Group west" }, session.Get(() => cells(grid, "ValveGroupName")));
+
+			// A valve's name typed into the detail grid of its group goes to the server.
+			session.Run(() =>
+			{
+				Xceed.Grid.DetailGrid detail = grid.gridControl1.DataRows[0].DetailGrids[0];
+				detail.Expand();
+				Xceed.Grid.DataRow valve = detail.DataRows.Cast<Xceed.Grid.DataRow>().Single(r => (int)r.Cells["Id"].Value == 1);
+				Xceed.Grid.Cell name = valve.Cells["Name"];
+				name.EnterEdit();
+				TextBoxBase editor = grid.gridControl1.Controls.OfType<TextBoxBase>().Single(c => c.Visible);
+				editor.Text = "North valve";
+				name.LeaveEdit(true);
+				valve.EndEdit();
+			});
+			session.Click("miFeedingValves_Click");
+			FeedingValveGroupsList held = session.Get(() => ClientObjectHolder.Instance.getStartupPackage(PLANT_TYPE.SINGLEPATH).OfType<FeedingValveGroupsList>().Single());
+			Assert.Equal("North valve", ((FeedingValve)held.List.Cast<FeedingValveGroups>().Single(g => g.Id == 1).FeedingValvesHT[1]).Name);
 		}
 
 		[Fact]

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
@@ -134,6 +135,17 @@ namespace ObdeNix.Tests
 			Assert.Equal(6, shownRows(pens));
 			type(pens, 0, "NoOfPigs", "31");
 			Assert.Equal(31, heldValue("Pen", "Id", 1, "NoOfPigs"));
+
+			// Go to section opens the section of the chosen pen, its number in the Section no. box.
+			session.Run(() =>
+			{
+				pens.CurrentRow = pens.DataRows.Cast<Xceed.Grid.DataRow>().First(r => (int)r.Cells["Section_Id"].Value == 2);
+				member<Button>(screen, "btnGoToSection").PerformClick();
+			});
+			Control sections = session.Field<Control>("sectionCC1");
+			Assert.True(session.Get(() => sections.Visible));
+			Assert.Equal(heldValue("Section", "Id", 2, "Name"), text(sections, "txtName"));
+			Assert.Equal("2", text(sections, "cbSection"));
 		}
 
 		[Fact]
@@ -261,6 +273,12 @@ namespace ObdeNix.Tests
 			object component = session.Get(() => components.DataRows[0].Cells["FK_Component_ID"].Value);
 			Hashtable lines = (Hashtable)heldValue("Mixes", "MixId", mix, "MixesConsistOfHT");
 			Assert.Equal(45.0, ((MixesConsistOf)lines[component]).ComponentAmount);
+			// The total follows the edit, and every slice of the pie shows its component's colour.
+			Assert.Equal(lines.Values.Cast<MixesConsistOf>().Sum(l => l.ComponentAmount).ToString("N"), text(screen, "txtTotal"));
+			SoftwareFX.ChartFX.Chart pie = session.Get(() => member<Lanrarex.Ixvario.UI.Chart.Chart>(screen, "chart1").chartfx);
+			int[] colours = session.Get(() => EntityHolder.Instance.M_MixesConsistOfList_Adv.Cast<MixesConsistOf>().Where(l => l.ComponentAmount > 0)
+				.Select(l => (int)heldValue("Component", "Id", l.FK_Component_ID, "Color")).ToArray());
+			Assert.Equal(colours, session.Get(() => Enumerable.Range(0, colours.Length).Select(i => pie.Point[i].Color.ToArgb()).ToArray()));
 		}
 
 		[Fact]

@@ -61,8 +61,12 @@ namespace ObdeNix.Tests
 		{
 			session.Click("miContentsOfTank_Click");
 			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, "miContentsOfTankPrint_Click"));
-			session.Run(() => ((MultiColumnCombo)Member(dialog, "comboChooseOneSpecific")).Value = PIPE_SEGMENT_TYPE.PIPE);
+			MultiColumnCombo segments = (MultiColumnCombo)Member(dialog, "comboChooseOneSpecific");
+			string shown = session.Get(() => segments.Text);
+			session.Run(() => segments.Value = PIPE_SEGMENT_TYPE.PIPE);
 			Assert.Equal(new object[] { 5 }, Preview(dialog, "BatchNo"));
+			// The combo showed the first segment type by its text.
+			Assert.Equal("Scale", shown);
 		}
 
 		[Fact]
