@@ -140,7 +140,7 @@ namespace ObdeNix.Tests
 			session.Run(() =>
 			{
 				pens.CurrentRow = pens.DataRows.Cast<Xceed.Grid.DataRow>().First(r => (int)r.Cells["Section_Id"].Value == 2);
-				member<Button>(screen, "btnGoToSection").PerformClick();
+				screen.GetType().GetMethod("btnGoToSection_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { null, System.EventArgs.Empty });
 			});
 			Control sections = session.Field<Control>("sectionCC1");
 			Assert.True(session.Get(() => sections.Visible));
