@@ -41,7 +41,7 @@ namespace ObdeNix.Tests
         [Fact]
         public void DatabaseLocationIsReadFromSettingIni()
         {
-            File.WriteAllText(settingFile, "LOCATION:dbhost\r\n\r\nDATABASE:overview\r\n");
+            writeSettings("LOCATION:dbhost\r\n\r\nDATABASE:overview\r\n");
             try
             {
                 Assert.Equal("server=dbhost;database=overview;", SystemSettingsHolder.GetDatabaseLocation());
@@ -79,7 +79,15 @@ namespace ObdeNix.Tests
         /// </summary>
         private static void useUnreachableDatabase()
         {
-            File.WriteAllText(settingFile, "LOCATION:127.0.0.1,1\r\nDATABASE:overview;Connect Timeout=1\r\n");
+            writeSettings("LOCATION:127.0.0.1,1\r\nDATABASE:overview;Connect Timeout=1\r\n");
+        }
+
+        private static void writeSettings(string text)
+        {
+            // GetDatabaseLocation leaves its reader of the file open until the reader is collected.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            File.WriteAllText(settingFile, text);
         }
     }
 }
