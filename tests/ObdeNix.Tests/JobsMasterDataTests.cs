@@ -84,20 +84,22 @@ namespace ObdeNix.Tests
 		/// <summary>Types text into a cell as the user does: opens its editor, types, leaves it and the row.</summary>
 		private void type(Xceed.Grid.GridControl grid, int row, string field, string text)
 		{
-			session.Run(() =>
-			{
-				Xceed.Grid.DataRow dataRow = grid.DataRows[row];
-				Xceed.Grid.Cell cell = dataRow.Cells[field];
-				cell.EnterEdit();
-				TextBoxBase editor = null;
-				foreach (Control control in grid.Controls)
-					if (control.Visible && control is TextBoxBase)
-						editor = (TextBoxBase)control;
-				Assert.NotNull(editor);
-				editor.Text = text;
-				cell.LeaveEdit(true);
-				dataRow.EndEdit();
-			});
+			session.Run(() => edit(grid, row, field, text));
+		}
+
+		private static void edit(Xceed.Grid.GridControl grid, int row, string field, string text)
+		{
+			Xceed.Grid.DataRow dataRow = grid.DataRows[row];
+			Xceed.Grid.Cell cell = dataRow.Cells[field];
+			cell.EnterEdit();
+			TextBoxBase editor = null;
+			foreach (Control control in grid.Controls)
+				if (control.Visible && control is TextBoxBase)
+					editor = (TextBoxBase)control;
+			Assert.NotNull(editor);
+			editor.Text = text;
+			cell.LeaveEdit(true);
+			dataRow.EndEdit();
 		}
 
 		/// <summary>
@@ -178,6 +180,44 @@ namespace ObdeNix.Tests
 			Assert.Equal(6, shownRows(pens));
 			type(pens, 0, "NoOfPigs", "31");
 			Assert.Equal(31, heldValue("Pen", "Id", 1, "NoOfPigs"));
+
+			// Go to section opens the section of the chosen pen, its number in the Section no. box.
+			session.Run(() =>
+			{
+				pens.CurrentRow = pens.DataRows.Cast<Xceed.Grid.DataRow>().First(r => (int)r.Cells["Section_Id"].Value == 2);
+				screen.GetType().GetMethod("btnGoToSection_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { null, System.EventArgs.Empty });
+			});
+			Control sections = session.Field<Control>("sectionCC1");
+			Assert.True(session.Get(() => sections.Visible));
+			Assert.Equal(heldValue("Section", "Id", 2, "Name"), text(sections, "txtName"));
+			Assert.Equal("2", text(sections, "cbSection"));
+		}
+
+		[Fact]
+		public void PensRefuseANumberOfPigsOutOfRangeWithItsText()
+		{
+			Control screen = open("miPens_Click", "penCC1");
+			Xceed.Grid.GridControl pens = grid(screen);
+			object before = heldValue("Pen", "Id", 2, "NoOfPigs");
+			IAsyncResult typing = session.Form.BeginInvoke(new MethodInvoker(() => edit(pens, 1, "NoOfPigs", "10000")));
+			System.Collections.Generic.List<string> shown = new System.Collections.Generic.List<string>();
+			for (int i = 0; i < 300 && !typing.IsCompleted; i++)
+			{
+				Thread.Sleep(100);
+				// The refusal is a message box (Mono's MessageBoxForm keeps its text in msgbox_text);
+				// boxes opened over it are closed first.
+				session.Run(() =>
+				{
+					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").Reverse().ToList())
+					{
+						shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+						box.Close();
+					}
+				});
+			}
+			Assert.True(typing.AsyncWaitHandle.WaitOne(30000));
+			Assert.Contains("Number of pigs must be between -1 and 9999.", shown);
+			Assert.Equal(before, heldValue("Pen", "Id", 2, "NoOfPigs"));
 		}
 
 		[Fact]
@@ -234,6 +274,13 @@ namespace ObdeNix.Tests
 			Assert.Equal(5, shownRows(silos));
 			type(silos, 0, "AlarmLimit", "1100");
 			Assert.Equal(1100.0, heldValue("Silo", "Id", 1, "AlarmLimit"));
+		}
+
+		[Fact]
+		public void SilosTitleTheirColumns()
+		{
+			Xceed.Grid.GridControl silos = grid(open("miSilo_Click", "siloCC1"), "gridSilo");
+			Assert.Equal(new[] { "Silo no.", "Actual content" }, session.Get(() => new[] { silos.Columns["Id"].Title, silos.Columns["ActualContentKg"].Title }));
 		}
 
 		[Fact]
@@ -440,6 +487,12 @@ namespace ObdeNix.Tests
 			object component = session.Get(() => components.DataRows[0].Cells["FK_Component_ID"].Value);
 			Hashtable lines = (Hashtable)heldValue("Mixes", "MixId", mix, "MixesConsistOfHT");
 			Assert.Equal(45.0, ((MixesConsistOf)lines[component]).ComponentAmount);
+			// The total follows the edit, and every slice of the pie shows its component's colour.
+			Assert.Equal(lines.Values.Cast<MixesConsistOf>().Sum(l => l.ComponentAmount).ToString("N"), text(screen, "txtTotal"));
+			SoftwareFX.ChartFX.Chart pie = session.Get(() => member<Lanrarex.Ixvario.UI.Chart.Chart>(screen, "chart1").chartfx);
+			int[] colours = session.Get(() => EntityHolder.Instance.M_MixesConsistOfList_Adv.Cast<MixesConsistOf>().Where(l => l.ComponentAmount > 0)
+				.Select(l => (int)heldValue("Component", "Id", l.FK_Component_ID, "Color")).ToArray());
+			Assert.Equal(colours, session.Get(() => Enumerable.Range(0, colours.Length).Select(i => pie.Point[i].Color.ToArgb()).ToArray()));
 		}
 
 		[Fact]

@@ -161,7 +161,15 @@ namespace ObdeNix.Tests
 		public void ContentsPrintPreviewShowsTheChosenSegmentsBatches()
 		{
 			session.Click("miContentsOfTank_Click");
-			Assert.Equal(new object[] { 5 }, Preview("miContentsOfTankPrint_Click", dialog => ((MultiColumnCombo)Member(dialog, "comboChooseOneSpecific")).Value = PIPE_SEGMENT_TYPE.PIPE, "BatchNo"));
+			string shown = null;
+			Assert.Equal(new object[] { 5 }, Preview("miContentsOfTankPrint_Click", dialog =>
+			{
+				MultiColumnCombo segments = (MultiColumnCombo)Member(dialog, "comboChooseOneSpecific");
+				shown = segments.Text;
+				segments.Value = PIPE_SEGMENT_TYPE.PIPE;
+			}, "BatchNo"));
+			// The combo showed the first segment type by its text.
+			Assert.Equal("Scale", shown);
 		}
 
 		[Fact]
