@@ -1,7 +1,10 @@
 namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 {
     /// <summary>
-    /// PLANT_TYPE values, stored as ints; keep the numbers when adding members.
+    /// PLANT_TYPE values, stored as ints; keep the numbers when adding members. A name the screens
+    /// use for one of the login tree's plant kinds (LIQUID_FEEDING = SINGLEPATH, LIQUID_MINERALS,
+    /// DRY_FEEDING, MILL; FarmOverviewCC.cs) takes that kind's value; the comment above it says where
+    /// the code shows it. ToString() gives one of the names of a value.
     /// </summary>
     public enum PLANT_TYPE
     {
@@ -12,7 +15,9 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         BIOFILT = 4,
         BIO_GYLLEBASE_PLANT = 5,
         BIO_PLANT = 6,
-        BIRD_FARM = 7,
+        // Print > Input-Output lists the DF section, section silo, delivery and DF mix silo tasks, and mix silos
+        // print under DF_MixSiloCC (PrintEntityDialog.cs:273, 512).
+        BIRD_FARM = DRY_FEEDING,
         Biolab = 8,
         CCC_H = 9,
         CHEESE = 10,
@@ -28,28 +33,43 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         DBMS_FINDFEED = 20,
         DEFAULT = 21,
         DELIVERY_PLANT = 22,
-        DE_PLANT = 23,
-        DF1 = 24,
-        DFM = 25,
+        // Remote scales fed through a pipe (PipeId, LocalScaleId, AfterflowInKg: GenerelSettingsCC.cs:352,
+        // AdvancedPrinter.2.cs:515) and events printed with program process and step (AdvancedPrinter.2.cs:960).
+        DE_PLANT = SINGLEPATH,
+        // I/O shows the DF section, section silo, mix silo, delivery outlet and delivery plant tasks
+        // (InputOutputCC.4.cs:412).
+        DF1 = DRY_FEEDING,
+        // The overview weight goes to lblDFScaleActual_Value (StartForm.12.cs:399).
+        DFM = DRY_FEEDING,
         DF_ON_LINE = 26,
         DF_PLANT = 27,
         DKRON = 28,
         DROP = 29,
-        DRY_FEED = 30,
+        // Scales gives help on the DF group boxes (ScalesCC.6.cs:166).
+        DRY_FEED = DRY_FEEDING,
         DRY_FEEDING = 31,
-        DRY_INGREDIENTS = 32,
+        // The plant picture is drawn by drawDryFeedPlant (StartForm.9.cs:66).
+        DRY_INGREDIENTS = DRY_FEEDING,
         DUAL = 33,
         Diagonalmixer = 34,
-        Digestion = 35,
+        // Scales loads the scale chosen in cbScaleNo (ScalesCC.9.cs:428), the selector of the liquid feeding panel
+        // (panel2 in pnlLiquidFeedingTopLeft: ScalesCC.2.cs:426, ScalesCC.Designer.cs:1085, 1103).
+        Digestion = SINGLEPATH,
         Digestion_SWB = 36,
-        Drop_Release = 37,
-        DryAdition_1Mill_2Mixer = 38,
+        // Plant picture tooltips on 475..595 x 120..220 and 244..394 (StartForm.10.cs:580), the scale and
+        // tank the LIQUID_MINERALS picture draws (StartForm.9.cs:1755).
+        Drop_Release = LIQUID_MINERALS,
+        // Plant picture tooltips on the upper and lower mixer 485..585 x 245..345 (StartForm.10.cs:653), the
+        // containers the LIQUID_MIX picture draws.
+        DryAdition_1Mill_2Mixer = MILL,
         Dry_Feed_Plant = 39,
         DustFree = 40,
         FARM = 41,
         FARM_BATCH = 42,
         FARM_SILO = 43,
-        FARROWROOM = 44,
+        // Pens keeps the pen's mix silo (PenCC.cs:591); mix silos feed the dry feeding pens (P_df_mixsilocc in
+        // UserDataCC.cs:518, the mix silo selector of PULP in ManuelCC.2.cs:335).
+        FARROWROOM = DRY_FEEDING,
         FEED = 45,
         FEEDLOT = 46,
         FINISHER = 47,
@@ -57,37 +77,54 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         Feed_plant_type = 49,
         GRAIN = 50,
         GRANULA = 51,
-        GROUPCONTROLLER = 52,
+        // I/O shows the outlet, auger and mix silo tasks (InputOutputCC.4.cs:481), the list Print > Input-Output
+        // gives MILL (PrintEntityDialog.cs:547).
+        GROUPCONTROLLER = MILL,
         HATCHERY = 53,
         HJA_PLANT = 54,
-        HJB_PLANT = 55,
+        // Events printed without scale, program process and step (AdvancedPrinter.2.cs:968): the mineral plant
+        // has no program steps (no case in GUI_Message.2.cs:137, no P_programprocessescc for SCALE); remote scales without
+        // pipe (GenerelSettingsCC.cs:347).
+        HJB_PLANT = LIQUID_MINERALS,
         HORSE_FARM = 56,
         HT = 57,
         HUSK = 58,
         HYDROPONIK = 59,
-        IS2IO = 60,
-        IxvaRio_BATCH = 61,
+        // I/O shows the feeding valve, stable light, pipe circuit, section temperature and water tasks
+        // (InputOutputCC.4.cs:439): the pipes, valves and sections of liquid feeding; Print > Input-Output lists them for OUTLET_FARM.
+        IS2IO = SINGLEPATH,
+        // Events without scale, program process and step, as HJB_PLANT prints them, and the weight titled for
+        // two scales, the mineral scale and tank (LogEvents.cs:773, 802).
+        IxvaRio_BATCH = LIQUID_MINERALS,
         IxvaRio_SILO = 62,
         KO0 = 63,
-        KO1 = 64,
+        // Manual operation shows agitator speed, component and pen, pipe and scale number and hides the dry feeding,
+        // mill and mineral boxes (ManuelCC.2.cs:45).
+        KO1 = SINGLEPATH,
         KRIBDE = 65,
         LANLENEX = 66,
         LARGE_PC_CONTROL = 67,
         LIGHT_PLANT = 68,
-        LIQUIDMINERAL = 69,
-        LIQUIDMINERALS = 70,
+        // Print > Input-Output lists the liquid minerals and scale tasks (PrintEntityDialog.cs:559), the
+        // tasks the I/O screen shows for LIQUIDMINERALS.
+        LIQUIDMINERAL = LIQUID_MINERALS,
+        // I/O opens IO_SETTINGS_TYPE.LIQUID_MINERALS and shows only the liquid minerals and scale tasks
+        // (InputOutputCC.4.cs:53, 461).
+        LIQUIDMINERALS = LIQUID_MINERALS,
         // The plant picture draws liquid feeding plants under this name (see LIQUID_FEEDING).
         LIQUID_FEED = SINGLEPATH,
         // The login tree files liquid feeding plants under this name; the plant server reports them as SINGLEPATH.
         LIQUID_FEEDING = SINGLEPATH,
         LIQUID_MEAL_PLANT = 73,
         LIQUID_MINERALS = 74,
-        LIQUID_MIX = 75,
+        // The plant picture fills the mix silos from MPViewDelivery and draws the mill (StartForm.9.cs:2006).
+        LIQUID_MIX = MILL,
         LM = 76,
         LMMODE = 77,
         Liquid_plant_type = 78,
         MACOTA = 79,
-        MASHCAR = 80,
+        // Manual operation shows the mill box (ManuelCC.2.cs:68).
+        MASHCAR = MILL,
         MASTER = 81,
         MC = 82,
         MEDIUM_MIT = 83,
@@ -95,50 +132,75 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         MILK_PLANT = 85,
         MILL = 86,
         MILLER = 87,
-        MILL_PLANT = 88,
+        // Scales reads the scale from cbScaleNo_Mill, the selector of pnlMill (ScalesCC.10.cs:21).
+        MILL_PLANT = MILL,
         MIR = 89,
-        MIXER = 90,
+        // Users offers the pen, pipe, section, curve, feeding valve and program process screens and none of dry
+        // feeding or the mill (UserDataCC.cs:535).
+        MIXER = SINGLEPATH,
         MMC_F = 91,
-        MMC_G = 92,
+        // The overview weight goes to lbl_LM_Scale_value (StartForm.12.cs:407), shown in grams beside the
+        // mineral scale (StartForm.2.cs:945).
+        MMC_G = LIQUID_MINERALS,
         MM_PLANT = 93,
         MULTIPLE_FARM_GANTRY_ONLY = 94,
         MULTIPLE_FARM_GANTRY_ONLY_CONTROL_ROOM = 95,
-        Mill = 96,
+        // Scales loads the scale chosen in cbScaleNo_Mill, the selector of pnlMill (ScalesCC.9.cs:473).
+        Mill = MILL,
         Mill_jigging = 97,
         Mill_thinbed = 98,
         Mixfarm = 99,
         NIR = 100,
         OIL = 101,
-        OUTLET_FARM = 102,
+        // Print > Input-Output lists the tasks the I/O screen shows for IS2IO (PrintEntityDialog.cs:533,
+        // InputOutputCC.4.cs:439).
+        OUTLET_FARM = SINGLEPATH,
         Obsaza = 103,
         Operations = 104,
         Operations_FRIENDLY = 105,
-        PC3 = 106,
+        // Taring of scale keeps the mill group and refreshes the settings of the chosen scale (TaringOfScaleCC.cs:1144,
+        // 2232): each liquid feeding tank has a mill (txtMillBoostLimit in the liquid feeding panel of Scales) and its own
+        // ScaleSettings (startup package, EntityHolder.2.cs:41).
+        PC3 = SINGLEPATH,
         PC4 = 107,
         PHAR_FORMULATION = 108,
         PIGS = 109,
-        PLAN = 110,
-        PLANT_DRYFEED = 111,
-        PLANT_MIXING = 112,
-        PLANT_MIXPOINT = 113,
+        // Pens keeps the sow, distribution, summation and deviation columns and the full valve state list
+        // (PenCC.cs:477, 643); FARROWROOM is the layout with the pen's mix silo.
+        PLAN = SINGLEPATH,
+        // Program steps of the dry feeding (GUI_Message.2.cs:140), whose editors work on delivery plants.
+        PLANT_DRYFEED = DRY_FEEDING,
+        // Program steps of feed distribution, water dosage, tank emptying, residue-free feeding and batch change
+        // on a pipe (GUI_Message.2.cs:164), whose editors work on pens, pipes and feeding valves.
+        PLANT_MIXING = SINGLEPATH,
+        // Program steps on mix silos and outlets (GUI_Message.2.cs:196), the MP_Mixsilo and MP_Outlet that
+        // Mill_Silo and Mill_OutletCC edit (P_mill_silo, P_mill_outlet for MILL in UserDataCC.cs:559).
+        PLANT_MIXPOINT = MILL,
         PROCESS_PLUS = 114,
-        PULP = 115,
+        // Manual operation shows drive unit, feed hopper and dry feed weight and builds the feed hopper, delivery
+        // plant, section silo and mix silo selectors (ManuelCC.2.cs:30, 335).
+        PULP = DRY_FEEDING,
         Prefarm = 116,
         Premix_plant_type = 117,
-        Pressed_Diet_2_Mixer = 118,
+        // Plant picture tooltips on the mixing tank 475..595 x 220..360 (StartForm.10.cs:221), the tank the
+        // LIQUID_FEED picture draws (StartForm.9.cs:76).
+        Pressed_Diet_2_Mixer = SINGLEPATH,
         REPHRASE = 119,
         RM_M4 = 120,
         ROD_MILL = 121,
         SALTONG = 122,
         SAMPLING = 123,
-        SCALE = 124,
+        // Users offers components, scales, taring, silos, the LM container batch and I/O, and no pens, pipes,
+        // sections or program processes (UserDataCC.cs:548).
+        SCALE = LIQUID_MINERALS,
         SEPERATTANKE = 125,
         SILO = 126,
         SINGLEPATH = 127,
         SINGLEPATH_V10 = 128,
         SINGLEPATH_V9 = 129,
         SLAUGHTER = 130,
-        SLUSH = 131,
+        // Scales focuses cbScaleNo_Mill, the selector of pnlMill (ScalesCC.6.cs:128).
+        SLUSH = MILL,
         SMALL_A_FORCE_PLC = 132,
         SMALL_A_TRiLOGI_PLC = 133,
         SOWPLANT = 134,
@@ -147,12 +209,17 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         SWINE = 137,
         SYNCHROTRON = 138,
         TWOPATH = 139,
-        TYPE_ANIMAL_FEED = 140,
-        TYPE_DRY_MIX = 141,
-        TYPE_GRAIN = 142,
-        TYPE_GROUNDNUT = 143,
+        // Scales shows the liquid minerals panel pnlLiquidMineralsTop1 (ScalesCC.7.cs:59).
+        TYPE_ANIMAL_FEED = LIQUID_MINERALS,
+        // Scales selects the active scale in cbScaleNo_Mill, the selector of pnlMill (ScalesCC.8.cs:189, 275).
+        TYPE_DRY_MIX = MILL,
+        // Scales shows the mill panel pnlMill (ScalesCC.7.cs:69).
+        TYPE_GRAIN = MILL,
+        // Scales shows the dry feeding panel pnlDF (ScalesCC.7.cs:23).
+        TYPE_GROUNDNUT = DRY_FEEDING,
         TYPE_LIQUID = 144,
-        TYPE_MILASSES_OR_2_LIQUIDS = 145,
+        // Scales shows the liquid feeding panels pnlLiquidFeedingTop1/2 (ScalesCC.7.cs:49).
+        TYPE_MILASSES_OR_2_LIQUIDS = SINGLEPATH,
         VENTILATION = 146,
         VIRK_DK_PLANT = 147,
         WEIGHT = 148,
