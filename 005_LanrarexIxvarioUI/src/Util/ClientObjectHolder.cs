@@ -280,12 +280,16 @@ namespace Lanrarex.Ixvario.UI.Util
         }
 
         /// <summary>
-        /// The texts of one form (field name -> text) in the given language. Empty when the
-        /// language or the form has none.
+        /// The texts of one form (field name -> text) in the given language, from the language
+        /// tables (fetched on first use after a login). Empty when the language or the form has none.
         /// </summary>
         public Hashtable getLanguage(string language, string formName)
         {
             Hashtable forms = null;
+            if (hashLanguages == null && user != null)
+            {
+                getHashLanguages();
+            }
             if (hashLanguages != null && language != null)
             {
                 forms = hashLanguages[language] as Hashtable;
