@@ -146,6 +146,21 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void UsersOfferTheScreensOfThePlantInTheSeeAndEditLists()
+		{
+			session.Click("miUsers_Click");
+			Control users = session.Field<Control>("userDataCC1");
+			foreach (string list in new[] { "smartCheckedListBoxSee", "smartCheckedListBoxEdit" })
+			{
+				List<string> screens = session.Get(() => member<Xceed.SmartUI.Controls.CheckedListBox.SmartCheckedListBox>(users, list).Items
+					.Cast<Xceed.SmartUI.SmartItem>().Select(item => item.Text).ToList());
+				Assert.Equal(33, screens.Count);
+				Assert.Contains("Pens", screens);
+				Assert.Contains("Program processes", screens);
+			}
+		}
+
+		[Fact]
 		public void UserSettingsChangeTheLanguageOfTheLoggedInUser()
 		{
 			session.Click("miUserDataSettings_Click");
@@ -262,10 +277,13 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
-		public void TaringOfScaleOpens()
+		public void TaringOfScaleShowsTheFirstScaleOfThePlant()
 		{
 			session.Click("miTaring_Click");
-			Assert.True(session.Get(() => session.Field<Control>("taringOfScaleCC1").Visible));
+			Control taring = session.Field<Control>("taringOfScaleCC1");
+			Assert.True(session.Get(() => taring.Visible));
+			Assert.Equal(2, session.Get(() => ((IList)member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(taring, "cbScaleNo").DataSource).Count));
+			Assert.Equal("Mixing tank 1", session.Get(() => member<TextBox>(taring, "txtName").Text));
 		}
 
 		[Fact]

@@ -132,6 +132,8 @@ namespace ObdeNix.Tests
 			Control screen = open("miPens_Click", "penCC1");
 			Xceed.Grid.GridControl pens = grid(screen);
 			Assert.Equal(6, shownRows(pens));
+			// The audit columns are not shown.
+			Assert.Null(session.Get(() => pens.Columns["Tid"]));
 			type(pens, 0, "NoOfPigs", "31");
 			Assert.Equal(31, heldValue("Pen", "Id", 1, "NoOfPigs"));
 		}

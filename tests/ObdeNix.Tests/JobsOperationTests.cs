@@ -93,11 +93,28 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void ProgramProcessesOfferTheStepTypesOfTheLiquidFeedingPlant()
+		{
+			session.Click("miProgramProcesses_Click");
+			string[] offered = session.Get(() =>
+			{
+				Xceed.Grid.GridControl grid = member<Xceed.Grid.GridControl>(member<object>(session.Field<object>("programProcessesCC1"), "grid1"), "gridControl1");
+				return ((IList)((ComboBox)grid.Columns["TypeStr"].CellEditor).DataSource).Cast<DictionaryEntry>().Select(entry => (string)entry.Value).ToArray();
+			});
+			Assert.Equal(29, offered.Length);
+			Assert.Contains("Feed distribution", offered);
+			Assert.Contains("Water dosage", offered);
+		}
+
+		[Fact]
 		public void ProgramLineOverviewListsTheStepsOfEveryProcess()
 		{
 			session.Click("miProgramlineOverview_Click");
 			Assert.True(session.Get(() => session.Field<Control>("programLineOverview").Visible));
 			Assert.Equal(75, session.Get(() => rows("programLineOverview").Count));
+			// Step 2 of the morning feeding is a pause; the default steps show no type.
+			Assert.Equal(new[] { "Pause" }, session.Get(() => rows("programLineOverview").Cast<Xceed.Grid.DataRow>()
+				.Select(row => row.Cells["ProgramLineType"].Value as string).Where(type => !string.IsNullOrEmpty(type)).ToArray()));
 		}
 
 		[Fact]
@@ -139,6 +156,16 @@ namespace ObdeNix.Tests
 				Assert.True(session.Field<Control>("scalesCC1").Visible);
 				Assert.Equal(new object[] { "1", "2" }, ((ArrayList)scaleNo.DataSource).Cast<DictionaryEntry>().Select(entry => entry.Key).ToArray());
 			});
+		}
+
+		[Fact]
+		public void ScalesShowTheValuesOfTheChosenScale()
+		{
+			session.Click("miControlpanel_Click");
+			object scales = session.Field<object>("scalesCC1");
+			session.Run(() => member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(scales, "cbScaleNo").Value = "2");
+			Assert.Equal("2000", session.Get(() => member<Control>(scales, "txtMaximumTank").Text));
+			Assert.Equal("Mixing tank 2", session.Get(() => member<Control>(scales, "txtName").Text));
 		}
 
 		[Fact]

@@ -98,6 +98,17 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void InputOutputPrintOffersTheInputOutputTasksOfThePlant()
+		{
+			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, "miInputOutputSettingsPrint_Click"));
+			object[] tasks = session.Get(() => ((System.Collections.IList)((MultiColumnCombo)Member(dialog, "comboChooseOneSpecific")).DataSource)
+				.Cast<System.Collections.DictionaryEntry>().Select(entry => entry.Key).ToArray());
+			Closes(dialog, ((Button)Member(dialog, "btnClose")).PerformClick);
+			Assert.Equal(11, tasks.Length);
+			Assert.Contains("Pipe circuits valves", tasks);
+		}
+
+		[Fact]
 		public void ToolPrintPrintsTheActiveScreen()
 		{
 			session.Click("miCurves_Click");
