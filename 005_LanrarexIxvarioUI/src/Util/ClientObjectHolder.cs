@@ -202,7 +202,9 @@ namespace Lanrarex.Ixvario.UI.Util
                 return CLIENT_ERROR.PDB_LOGON_FAILED;
             }
             user = loggedInUser;
-            hashLanguages = null;
+            // The plant's texts are read while the login builds the plant (GUI_Message, before
+            // StartForm.init asks for them), so they are fetched with the login.
+            hashLanguages = serverCommunicator.getHashLanguages();
             return CLIENT_ERROR.NO_ERROR;
         }
 
@@ -254,7 +256,7 @@ namespace Lanrarex.Ixvario.UI.Util
         #region Languages
 
         /// <summary>
-        /// The language tables, fetched from the server on first use after a login.
+        /// The language tables, fetched from the server with the login (or on first use when none are held).
         /// </summary>
         public Hashtable getHashLanguages()
         {
@@ -280,16 +282,12 @@ namespace Lanrarex.Ixvario.UI.Util
         }
 
         /// <summary>
-        /// The texts of one form (field name -> text) in the given language, from the language
-        /// tables (fetched on first use after a login). Empty when the language or the form has none.
+        /// The texts of one form (field name -> text) in the given language. Empty when the
+        /// language or the form has none.
         /// </summary>
         public Hashtable getLanguage(string language, string formName)
         {
             Hashtable forms = null;
-            if (hashLanguages == null && user != null)
-            {
-                getHashLanguages();
-            }
             if (hashLanguages != null && language != null)
             {
                 forms = hashLanguages[language] as Hashtable;
