@@ -202,7 +202,8 @@ namespace Lanrarex.Ixvario.UI.Util
                 return CLIENT_ERROR.PDB_LOGON_FAILED;
             }
             user = loggedInUser;
-            // The texts of the server logged in to; screens made from here on read them.
+            // The plant's texts are read while the login builds the plant (GUI_Message, before
+            // StartForm.init asks for them), so they are fetched with the login.
             hashLanguages = serverCommunicator.getHashLanguages();
             return CLIENT_ERROR.NO_ERROR;
         }
@@ -255,7 +256,7 @@ namespace Lanrarex.Ixvario.UI.Util
         #region Languages
 
         /// <summary>
-        /// The language tables, fetched at the login (from the server when there are none).
+        /// The language tables, fetched from the server with the login (or on first use when none are held).
         /// </summary>
         public Hashtable getHashLanguages()
         {
