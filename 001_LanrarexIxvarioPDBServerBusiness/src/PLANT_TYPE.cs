@@ -179,7 +179,10 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         // Program steps on mix silos and outlets (GUI_Message.2.cs:196), the MP_Mixsilo and MP_Outlet that
         // Mill_Silo and Mill_OutletCC edit (P_mill_silo, P_mill_outlet for MILL in UserDataCC.cs:559).
         PLANT_MIXPOINT = MILL,
-        PROCESS_PLUS = 114,
+        // Components keeps the component group that liquid feeding's mix intake doses by (GUI_Message.2.cs:164,
+        // GUI_Message.6.cs:66) and gives each tank's equipment its mill speed and the logic I/O of the
+        // component equipment the I/O screen lists for IS2IO (ComponentCC.cs:642, 1129; InputOutputCC.4.cs:439).
+        PROCESS_PLUS = SINGLEPATH,
         // Manual operation shows drive unit, feed hopper and dry feed weight and builds the feed hopper, delivery
         // plant, section silo and mix silo selectors (ManuelCC.2.cs:30, 335).
         PULP = DRY_FEEDING,

@@ -255,6 +255,11 @@ namespace ObdeNix.Tests
 		{
 			Xceed.Grid.GridControl components = grid(open("miComponents_Click", "componentCC1"));
 			Assert.Equal(4, shownRows(components));
+			// The + sign opens a component's dosing on each tank (its EquipmentListHT); Water has none.
+			session.Run(() => components.DataRows[0].DetailGrids[0].Expand());
+			Assert.Equal("1: 20 s, 2: 25 s", session.Get(() => string.Join(", ", components.DataRows[0].DetailGrids[0].DataRows.Cast<Xceed.Grid.DataRow>()
+				.Select(r => r.Cells["Scale"].Value + ": " + r.Cells["TimeInSec"].Value + " s").OrderBy(t => t))));
+			Assert.Equal(Xceed.Grid.ShowPlusMinus.Never, session.Get(() => components.DataRows[3].ShowPlusMinus));
 			type(components, 0, "IntakeRate", "13");
 			Assert.Equal(13.0, heldValue("Component", "Id", 1, "IntakeRate"));
 		}
