@@ -110,7 +110,10 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         Mill_jigging = 97,
         Mill_thinbed = 98,
         Mixfarm = 99,
-        NIR = 100,
+        // The prints of the V_ screens: only under this name does the printer put in the title the print
+        // dialog builds for a ventilation plant's screen, centre and room, and show the rows' enum cells
+        // as text (AdvancedPrinter.cs:89, 320; PrintEntityDialog.cs:230-232, 1849-1852).
+        NIR = VENTILATION,
         OIL = 101,
         OUTLET_FARM = 102,
         Obsaza = 103,

@@ -253,6 +253,18 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void VentilationPrintPutsItsTitleAndEveryColumnOfTheRoomsPressureOnPaper()
+		{
+			session.LogIn("Stable ventilation");
+			session.Run(() => Invoke(session.Form, "btnV_Click", session.Field<object>("btnV1"), EventArgs.Empty));
+			string title = session.Get(() => session.Field<SmartItem>("miV_PressurePrint").Text);
+			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, "miV_Print_Click", session.Field<object>("miV_PressurePrint"), null));
+			string pdf = Printed(() => Closes(dialog, ((Button)Member(dialog, "btnPrint")).PerformClick), title + " - ");
+			// The widest V_ rows: room 2's pressure from Pid to TempCold, the last column.
+			Assert.Matches(@"(?m)^2\s+2\s+15\s+25\s+10\s+40\s+20\s+30\s+5\s+24\s+14\s*$", Tool("pdftotext", "-layout " + pdf + " -"));
+		}
+
+		[Fact]
 		public void ToolPrintPrintsTheActiveScreen()
 		{
 			session.Click("miCurves_Click");

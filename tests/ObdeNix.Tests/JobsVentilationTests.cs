@@ -467,5 +467,73 @@ namespace ObdeNix.Tests
 			Assert.Equal("TRIAC", value(grid, "RelayType1", "Room1"));
 			Assert.Equal("TRIAC", ((IList)ClientObjectHolder.Instance.getVentilationEntityList("V_IOCC", 1, 1).EntityObject).Cast<V_IO>().First().RelayType1.ToString());
 		}
+
+		/// <summary>
+		/// Opens a print dialog, presses Preview and gives the given column of the rows printed, once
+		/// the preview, which must show pages, and the dialog are closed again.
+		/// </summary>
+		private string[] printPreview(Action open, string field)
+		{
+			PrintEntityDialog dialog = modal<PrintEntityDialog>(open);
+			PreviewFrame frame = modal<PreviewFrame>(() => ((Button)member(dialog, "btnPreview")).PerformClick());
+			int pages = session.Get(() =>
+			{
+				PreviewPrintController controller = new PreviewPrintController();
+				PrintDocument document = (PrintDocument)member(frame, "printDocument");
+				document.PrintController = controller;
+				document.Print();
+				return controller.GetPreviewPageInfo().Length;
+			});
+			string[] printed = session.Get(() => dialog.GetGrid().DataRows.Cast<Xceed.Grid.DataRow>().Where(r => r.Visible)
+				.Select(r => Convert.ToString(r.Cells[field].Value, CultureInfo.InvariantCulture)).ToArray());
+			closes(frame, ((Button)member(frame, "btnClose")).PerformClick);
+			closes(dialog, ((Button)member(dialog, "btnClose")).PerformClick);
+			Assert.True(pages > 0);
+			return printed;
+		}
+
+		/// <summary>The Print menu's V_ entry, as its item calls it.</summary>
+		private Action printEntry(string item)
+		{
+			MethodInfo print = typeof(StartForm).GetMethod("miV_Print_Click", Private);
+			return () => print.Invoke(session.Form, new object[] { session.Field<object>(item), null });
+		}
+
+		[Fact]
+		public void LevelPrintPreviewShowsTheRoomsSteps()
+		{
+			Assert.Equal(new[] { "20", "60" }, printPreview(printEntry("miV_LevelPrint"), "Exhaust"));
+		}
+
+		[Fact]
+		public void HistoryTemperaturePrintPreviewShowsTheRoomsDays()
+		{
+			Assert.Equal(new[] { "24.8", "24.6" }, printPreview(printEntry("miV_HistoryTemperaturePrint"), "Average"));
+		}
+
+		[Fact]
+		public void CentralExhaustAnalogOutPrintsFromTheToolWithTheExhaustsOutputs()
+		{
+			open("miV_Exhaust_AnalogOut_Click", "v_CentralExhaust_CalibrateAnalogOutCC");
+			MethodInfo print = typeof(StartForm).GetMethod("toolPrint_Click", Private);
+			Assert.Equal(new[] { "1", "2" }, printPreview(() => print.Invoke(session.Form, new object[2]), "Number"));
+		}
+
+		[Fact]
+		public void CentralExhaustAnalogOutKeepsAnEditAfterSend()
+		{
+			Grid grid = open("miV_Exhaust_AnalogOut_Click", "v_CentralExhaust_CalibrateAnalogOutCC");
+			session.Run(() =>
+			{
+				Xceed.Grid.DataRow output1 = grid.gridControl1.DataRows.Cast<Xceed.Grid.DataRow>().First();
+				output1.Cells["MinVoltage"].Value = Convert.ChangeType(1, output1.Cells["MinVoltage"].Value.GetType());
+				output1.EndEdit();
+				send(session.Field<V_SuperCC>("v_CentralExhaust_CalibrateAnalogOutCC"));
+			});
+
+			Assert.Equal("1", column(grid, "MinVoltage")[0]);
+			// Sent to the centre's central exhaust room.
+			Assert.Equal(1f, ((IList)ClientObjectHolder.Instance.getVentilationEntityList("V_CentralExhaust_CalibrateAnalogOutCC", 1, 1).EntityObject).Cast<V_AO>().First().MinVoltage);
+		}
 	}
 }
