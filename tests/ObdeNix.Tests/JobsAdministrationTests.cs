@@ -181,6 +181,67 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void UsersKeepAProfessionTypedIntoTheGrid()
+		{
+			session.Click("miUsers_Click");
+			Lanrarex.Ixvario.UI.Grid.Grid grid = member<Lanrarex.Ixvario.UI.Grid.Grid>(session.Field<Control>("userDataCC1"), "gridUsers");
+			Action<string> type = profession => session.Run(() =>
+			{
+				Xceed.Grid.DataRow row = grid.gridControl1.DataRows[cells(grid, "UserName").IndexOf("operator")];
+				Xceed.Grid.Cell cell = row.Cells["Profession"];
+				cell.EnterEdit();
+				grid.gridControl1.Controls.OfType<TextBoxBase>().Single(c => c.Visible).Text = profession;
+				cell.LeaveEdit(true);
+				row.EndEdit();
+			});
+			type("Feeder");
+			try
+			{
+				Assert.Equal("Feeder", session.Get(() => serverUser("operator").Profession));
+			}
+			finally
+			{
+				type("Operator");
+			}
+		}
+
+		/// <summary>A user deleted in the grid (its Delete cell, confirmed) is no longer shown nor active.</summary>
+		[Fact]
+		public void UsersDeleteTheChosenUserOnceConfirmed()
+		{
+			UserData leaver = new UserData();
+			leaver.UserName = "leaver";
+			leaver.UserPassword = "secret";
+			leaver.Language = "ENGLISH";
+			Assert.True(session.Get(() => ClientObjectHolder.Instance.insertUserData(leaver)).Succeed);
+			session.Click("miUsers_Click");
+			Lanrarex.Ixvario.UI.Grid.Grid grid = member<Lanrarex.Ixvario.UI.Grid.Grid>(session.Field<Control>("userDataCC1"), "gridUsers");
+			Xceed.Grid.DataRow row = session.Get(() => grid.gridControl1.DataRows[cells(grid, "UserName").IndexOf("leaver")]);
+			withModal<Lanrarex.Ixvario.UI.Dialog.SimpleYesNoDialog>(() =>
+			{
+				grid.gridControl1.CurrentRow = row;
+				call(session.Field<Control>("userDataCC1"), "gridUsers_dataCellClickEvent", row.Cells["Delete_Gui"], EventArgs.Empty);
+			}, d => member<Button>(d, "btnYes").PerformClick());
+			Assert.False(session.Get(() => row.Visible));
+			Assert.Null(session.Get(() => serverUser("leaver")));
+		}
+
+		[Fact]
+		public void UsersOfferTheScreensOfThePlantInTheSeeAndEditLists()
+		{
+			session.Click("miUsers_Click");
+			Control users = session.Field<Control>("userDataCC1");
+			foreach (string list in new[] { "smartCheckedListBoxSee", "smartCheckedListBoxEdit" })
+			{
+				List<string> screens = session.Get(() => member<Xceed.SmartUI.Controls.CheckedListBox.SmartCheckedListBox>(users, list).Items
+					.Cast<Xceed.SmartUI.SmartItem>().Select(item => item.Text).ToList());
+				Assert.Equal(33, screens.Count);
+				Assert.Contains("Pens", screens);
+				Assert.Contains("Program processes", screens);
+			}
+		}
+
+		[Fact]
 		public void UserSettingsChangeTheLanguageOfTheLoggedInUser()
 		{
 			session.Click("miUserDataSettings_Click");
@@ -277,14 +338,25 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
-		public void InputOutputShowsTheIOsOfTheChosenTask()
+		public void InputOutputShowsTheIOsOfEachTask()
 		{
 			session.Click("miInputOutputSettings_Click");
 			Control io = session.Field<Control>("inputOutputCC1");
-			session.Run(() => click(member<Xceed.SmartUI.SmartItem>(io, "taskSilo")));
-			Lanrarex.Ixvario.UI.Grid.Grid grid = member<Lanrarex.Ixvario.UI.Grid.Grid>(io, "gridTaskSilo");
-			Assert.True(session.Get(() => grid.Visible));
-			Assert.Equal(new List<string> { "Silo 1 alarm", "Silo 2 alarm" }, session.Get(() => cells(grid, "Name")));
+			Xceed.SmartUI.SmartItem group = member<Xceed.SmartUI.SmartItem>(io, "group1");
+			List<string> empty = new List<string>();
+			// Pipe circuits is left out: its combo offers pipe types (InputOutputCC setupPipeCombo) that
+			// its row filter (InputOutputCC.8.cs PIPE_CIRCUITS_VALVES) never shows.
+			foreach (Xceed.SmartUI.SmartItem task in session.Get(() => group.Items.Cast<Xceed.SmartUI.SmartItem>().Where(t => t.Visible && t.Key != "taskPipeCircuits").ToList()))
+			{
+				session.Run(() => click(task));
+				int shown = session.Get(() => io.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+					.Where(f => f.FieldType == typeof(Lanrarex.Ixvario.UI.Grid.Grid)).Select(f => (Lanrarex.Ixvario.UI.Grid.Grid)f.GetValue(io))
+					.Where(g => g.Visible).Sum(g => g.gridControl1.DataRows.Cast<Xceed.Grid.DataRow>().Count(r => r.Visible)));
+				if (shown == 0)
+					empty.Add(task.Key);
+			}
+			Assert.True(empty.Count == 0, "No rows in " + string.Join(", ", empty));
+			Assert.Equal(new List<string> { "Silo 1 alarm", "Silo 2 alarm" }, session.Get(() => cells(member<Lanrarex.Ixvario.UI.Grid.Grid>(io, "gridTaskSilo"), "Name")));
 		}
 
 		[Fact]
@@ -297,10 +369,13 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
-		public void TaringOfScaleOpens()
+		public void TaringOfScaleShowsTheFirstScaleOfThePlant()
 		{
 			session.Click("miTaring_Click");
-			Assert.True(session.Get(() => session.Field<Control>("taringOfScaleCC1").Visible));
+			Control taring = session.Field<Control>("taringOfScaleCC1");
+			Assert.True(session.Get(() => taring.Visible));
+			Assert.Equal(2, session.Get(() => ((IList)member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(taring, "cbScaleNo").DataSource).Count));
+			Assert.Equal("Mixing tank 1", session.Get(() => member<TextBox>(taring, "txtName").Text));
 		}
 
 		[Fact]
@@ -334,7 +409,25 @@ namespace ObdeNix.Tests
 		{
 			session.Click("miFeedingValves_Click");
 			Control valves = session.Field<Control>("feedingValveCC");
-			Assert.Equal(new List<string> { "Group east", "Group west" }, session.Get(() => cells(member<Lanrarex.Ixvario.UI.Grid.Grid>(valves, "grid1"), "ValveGroupName")));
+			Lanrarex.Ixvario.UI.Grid.Grid grid = member<Lanrarex.Ixvario.UI.Grid.Grid>(valves, "grid1");
+			Assert.Equal(new List<string> { "Group east", "Group west" }, session.Get(() => cells(grid, "ValveGroupName")));
+
+			// A valve's name typed into the detail grid of its group goes to the server.
+			session.Run(() =>
+			{
+				Xceed.Grid.DetailGrid detail = grid.gridControl1.DataRows[0].DetailGrids[0];
+				detail.Expand();
+				Xceed.Grid.DataRow valve = detail.DataRows.Cast<Xceed.Grid.DataRow>().Single(r => (int)r.Cells["Id"].Value == 1);
+				Xceed.Grid.Cell name = valve.Cells["Name"];
+				name.EnterEdit();
+				TextBoxBase editor = grid.gridControl1.Controls.OfType<TextBoxBase>().Single(c => c.Visible);
+				editor.Text = "North valve";
+				name.LeaveEdit(true);
+				valve.EndEdit();
+			});
+			session.Click("miFeedingValves_Click");
+			FeedingValveGroupsList held = session.Get(() => ClientObjectHolder.Instance.getStartupPackage(PLANT_TYPE.SINGLEPATH).OfType<FeedingValveGroupsList>().Single());
+			Assert.Equal("North valve", ((FeedingValve)held.List.Cast<FeedingValveGroups>().Single(g => g.Id == 1).FeedingValvesHT[1]).Name);
 		}
 
 		[Fact]
@@ -433,7 +526,7 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
-		public void ArrowsStepThroughTheSections()
+		public void ArrowsAndF7F8StepThroughTheSections()
 		{
 			session.Click("miSections_Click");
 			Janus.Windows.GridEX.EditControls.MultiColumnCombo section = member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(session.Field<Control>("sectionCC1"), "cbSection");
@@ -442,6 +535,11 @@ namespace ObdeNix.Tests
 			session.Click("toolRightArrow_Click");
 			Assert.Equal(keys[1], session.Get(() => section.Value.ToString()));
 			session.Click("toolLeftArrow_Click");
+			Assert.Equal(keys[0], session.Get(() => section.Value.ToString()));
+			// F8 and F7 as the keys are let go on the main window.
+			session.Run(() => call(session.Form, "StartForm_KeyUp", session.Form, new KeyEventArgs(Keys.F8)));
+			Assert.Equal(keys[1], session.Get(() => section.Value.ToString()));
+			session.Run(() => call(session.Form, "StartForm_KeyUp", session.Form, new KeyEventArgs(Keys.F7)));
 			Assert.Equal(keys[0], session.Get(() => section.Value.ToString()));
 		}
 

@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -6,7 +8,9 @@ using System.Windows.Forms;
 using FarmDatabase.SharedClasses;
 using FarmInterfaces;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
+using Lanrarex.Ixvario.OverviewDB.SharedClasses;
 using Lanrarex.Ixvario.UI.ComInterface;
+using Lanrarex.Ixvario.UI.Data;
 using Lanrarex.Ixvario.UI.FarmDatabase;
 using Lanrarex.Ixvario.UI.OverviewDB;
 using Lanrarex.Ixvario.UI.Util;
@@ -37,6 +41,7 @@ namespace ObdeNix.Tests
 		{
 			this.session = session;
 			session.LogIn("Plant 1");
+			settle();
 			plantType = session.Get(() => ClientObjectHolder.Instance.Plant_type);
 		}
 
@@ -48,6 +53,31 @@ namespace ObdeNix.Tests
 					window.Close();
 				ClientObjectHolder.Instance.Plant_type = plantType;
 			});
+			settle();
+		}
+
+		/// <summary>
+		/// The screens send the user (with its grid layouts) in the background: a job starts once
+		/// the server holds the layouts and a last send of unchanged ones has had time to end, so
+		/// no send still reads the user when the job changes it.
+		/// </summary>
+		private void settle()
+		{
+			Stopwatch waited = Stopwatch.StartNew();
+			while (waited.ElapsedMilliseconds < 10000 && session.Get(() => layouts(ClientObjectHolder.Instance.getUser()) != layouts(serverUser())))
+				Thread.Sleep(100);
+			Thread.Sleep(500);
+		}
+
+		private static string layouts(UserData user)
+		{
+			return string.Join("|", typeof(UserData).GetProperties().Where(p => p.Name.StartsWith("Guisettings_") && p.PropertyType == typeof(string)).Select(p => p.GetValue(user, null)));
+		}
+
+		private static UserData serverUser()
+		{
+			UserData user = ClientObjectHolder.Instance.getUser();
+			return ((UserList)ClientObjectHolder.Instance.sendSelectEntity(EntityType.USER).EntityObject).List.Cast<UserData>().First(u => u.UserId == user.UserId);
 		}
 
 		// ---- Farm database ("Controller") ----
@@ -58,7 +88,68 @@ namespace ObdeNix.Tests
 			ConsumptionOfComponentCC screen = farmScreen<ConsumptionOfComponentCC>("miConsumptionOfComponent_Click", "consumptionOfComponentCC");
 			execute(screen.farmDatabaseHeader1);
 			Assert.Equal(3, rows(screen.grid1));
-			Assert.Equal("24000", screen.txtTotalKg.Text);
+			Assert.Equal("1635", screen.txtTotalKg.Text);
+		}
+
+		[Fact]
+		public void ConsumptionOfComponentShowsTheChosenFarmsComponents()
+		{
+			ConsumptionOfComponentCC screen = farmScreen<ConsumptionOfComponentCC>("miConsumptionOfComponent_Click", "consumptionOfComponentCC");
+			execute(screen.farmDatabaseHeader1, 2);
+			Assert.Equal(2, rows(screen.grid1));
+			Assert.Equal("880", screen.txtTotalKg.Text);
+		}
+
+		[Fact]
+		public void ConsumptionOfComponentSumsTheDaysOfTheChosenDates()
+		{
+			ConsumptionOfComponentCC screen = farmScreen<ConsumptionOfComponentCC>("miConsumptionOfComponent_Click", "consumptionOfComponentCC");
+			session.Run(() =>
+			{
+				screen.farmDatabaseHeader1.dtpFromDate.Value = DateTime.Today.AddDays(-45);
+				screen.farmDatabaseHeader1.dtpToDate.Value = DateTime.Today.AddDays(-30);
+			});
+			execute(screen.farmDatabaseHeader1);
+			Assert.Equal(2, rows(screen.grid1));
+			Assert.Equal("670", screen.txtTotalKg.Text);
+		}
+
+		/// <summary>
+		/// The farm database window makes its screens on its first open after the login from the
+		/// "Controller" node, which fetches the texts anew; the chart's Y axis is chosen by them.
+		/// </summary>
+		[Fact]
+		public void ConsumptionOfComponentMadeAfterTheLoginDrawsItsBars()
+		{
+			ConsumptionOfComponentCC screen = null;
+			try
+			{
+				withoutMessageBox(() =>
+				{
+					Assert.Equal(CLIENT_ERROR.NO_ERROR, ClientObjectHolder.Instance.connectToServer("admin", "admin123", session.Server.Address, session.Server.Version));
+					FarmDatabaseCommunicator.Instance.setFarmDatabase(FarmDatabaseCommunicator.Instance.getFarmDatabase(FarmId));
+					screen = new ConsumptionOfComponentCC();
+				});
+				FarmMain farm = openFarmDatabase();
+				withoutMessageBox(() =>
+				{
+					farm.Controls.Add(screen);
+					screen.setData();
+				});
+				execute(screen.farmDatabaseHeader1);
+				Assert.Equal("Kg", session.Get(() => screen.chart1.chartfx.AxisY.Title.Text));
+				Assert.Equal(820, session.Get(() => screen.chart1.chartfx.Value[1, 0]));
+			}
+			finally
+			{
+				// The plant login of the session again, as the login screen makes it.
+				session.Run(() =>
+				{
+					if (screen != null)
+						screen.Dispose();
+					Assert.True(session.Form.init(PLANT_TYPE.SINGLEPATH, 1, 1, "Plant 1", "Demo farm"));
+				});
+			}
 		}
 
 		[Fact]
@@ -66,7 +157,7 @@ namespace ObdeNix.Tests
 		{
 			ConsumptionOfNutrientCC screen = farmScreen<ConsumptionOfNutrientCC>("miConsumptionOfNutrient_Click", "consumptionOfNutrientCC");
 			execute(screen.farmDatabaseHeader1);
-			Assert.Equal(3, rows(screen.grid1));
+			Assert.Equal(5, rows(screen.grid1));
 		}
 
 		[Fact]
@@ -75,7 +166,8 @@ namespace ObdeNix.Tests
 			ConsumptionOfMixesCC screen = farmScreen<ConsumptionOfMixesCC>("miConsumptionOfMixes_Click", "consumptionOfMixesCC");
 			execute(screen.farmDatabaseHeader1);
 			Assert.Equal(2, rows(screen.grid1));
-			Assert.Equal("19000", screen.txtTotalKg.Text);
+			Assert.Equal("3270", screen.txtTotalKg.Text);
+			Assert.Equal(31.2, session.Get(() => Math.Round((double)screen.grid1.gridControl1.DataRows[0].Cells["ProcentSumKg"].Value, 1)));
 		}
 
 		[Fact]
@@ -83,7 +175,7 @@ namespace ObdeNix.Tests
 		{
 			ConsumptionOfMixesTimeCC screen = farmScreen<ConsumptionOfMixesTimeCC>("miConsumptionOfMixesTime_Click", "consumptionOfMixesTimeCC");
 			execute(screen.farmDatabaseHeader1);
-			Assert.Equal(2, rows(screen.grid1));
+			Assert.Equal(4, rows(screen.grid1));
 		}
 
 		[Fact]
@@ -91,7 +183,7 @@ namespace ObdeNix.Tests
 		{
 			ConsumptionOfComponentTimeCC screen = farmScreen<ConsumptionOfComponentTimeCC>("miConsumptionOfComponentTime_Click", "consumptionOfComponentTimeCC");
 			execute(screen.farmDatabaseHeader1);
-			Assert.Equal(2, rows(screen.grid1));
+			Assert.Equal(6, rows(screen.grid1));
 		}
 
 		[Fact]
@@ -108,6 +200,7 @@ namespace ObdeNix.Tests
 				header.btnExecute.PerformClick();
 			});
 			Assert.Equal(2, rows(screen.grid1));
+			Assert.Equal(new[] { "42.7", "350", "2" }, session.Get(() => new[] { screen.txtAverageWeight.Text, screen.txtAveragePigCount.Text, screen.txtFeedingDays.Text }));
 		}
 
 		[Fact]
@@ -122,6 +215,19 @@ namespace ObdeNix.Tests
 				header.btnExecute.PerformClick();
 			});
 			Assert.Equal(2, rows(screen.grid1));
+			Assert.Equal(new[] { "30.8", "299.5", "2" }, session.Get(() => new[] { screen.txtAverageWeight.Text, screen.txtAveragePigCount.Text, screen.txtFeedingDays.Text }));
+		}
+
+		[Fact]
+		public void GroupPeriodWithoutAFarmAsksForOne()
+		{
+			GroupPeriodCC screen = farmScreen<GroupPeriodCC>("miGroupPeriod_Click", "groupPeriodCC");
+			string shown = messageBox(() =>
+			{
+				screen.farmDatabaseHeader1.cbFarms.Value = null;
+				screen.farmDatabaseHeader1.btnExecute.PerformClick();
+			});
+			Assert.Contains("Choose a farm.", shown);
 		}
 
 		[Fact]
@@ -144,6 +250,73 @@ namespace ObdeNix.Tests
 			});
 			DateTime clock = session.Get(() => FarmDatabaseCommunicator.Instance.getExecuteClock());
 			Assert.Equal(new TimeSpan(5, 30, 0), clock.TimeOfDay);
+		}
+
+		[Fact]
+		public void AdministrationRunNowShowsTheFetchLogAgain()
+		{
+			AdministrationCC screen = farmScreen<AdministrationCC>("miAdministration_Click", "admin");
+			withoutMessageBox(() => ((Button)member(screen, "btnRunNow")).PerformClick());
+			Assert.Equal(2, rows(screen.grid1));
+		}
+
+		/// <summary>The Print of each data screen previews the rows the screen shows.</summary>
+		[Theory]
+		[InlineData("miConsumptionOfNutrient_Click", "consumptionOfNutrientCC")]
+		[InlineData("miConsumptionOfMixes_Click", "consumptionOfMixesCC")]
+		[InlineData("miConsumptionOfMixesTime_Click", "consumptionOfMixesTimeCC")]
+		[InlineData("miConsumptionOfComponentTime_Click", "consumptionOfComponentTimeCC")]
+		[InlineData("miBatchPeriod_Click", "batchPeriodCC")]
+		[InlineData("miGroupPeriod_Click", "groupPeriodCC")]
+		[InlineData("miDeadPigs_Click", "deadPigsCC")]
+		public void DataScreenPrintPreviewHoldsTheShownRows(string menuHandler, string screenField)
+		{
+			Control screen = farmScreen<Control>(menuHandler, screenField);
+			FarmDatabaseHeader header = (FarmDatabaseHeader)member(screen, "farmDatabaseHeader1");
+			if (screen is BatchPeriodCC || screen is GroupPeriodCC)
+			{
+				// The batch and group periods are of the component (and batch) chosen.
+				session.Run(() =>
+				{
+					header.cbFarms.Value = FarmId.ToString();
+					header.listBoxComponentID.SelectedIndex = 1;
+					if (screen is BatchPeriodCC)
+					{
+						header.btnGetBatch.PerformClick();
+						header.listBoxBatchNo.SelectedIndex = 1;
+					}
+					header.btnExecute.PerformClick();
+				});
+			}
+			else
+				execute(header);
+			int shown = rows((Grid)member(screen, "grid1"));
+			Assert.True(shown > 0);
+			PreviewForm preview = open<PreviewForm>(() => header.btnPrint.PerformClick());
+			ReportGenerator report = (ReportGenerator)member(FarmMain.Instance, "reportGenerator1");
+			session.Run(() => preview.Close());
+			Assert.Equal(shown, session.Get(() => ((DataRowList)report.DataSources["Rows"]).Count));
+		}
+
+		[Fact]
+		public void FarmDatabaseCloseBringsTheLoginScreenBack()
+		{
+			FarmMain farm = openFarmDatabase();
+			try
+			{
+				session.Run(() =>
+				{
+					// The login hides the start form when it opens the farm database.
+					session.Form.Hide();
+					invoke(farm, "miClose_Click");
+				});
+				Assert.True(session.Get(() => session.Form.Visible));
+				Assert.False(session.Get(() => farm.Visible));
+			}
+			finally
+			{
+				session.Run(() => session.Form.Show());
+			}
 		}
 
 		[Fact]
@@ -196,6 +369,41 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void FeedTypeShowsTheChosenFeedUnitInTheChart()
+		{
+			DataOverviewCC overview = showSection();
+			DataSuperCC feed = (DataSuperCC)member(overview, "dataFeedCC");
+			session.Run(() => ((ComboBox)member(feed, "comboType")).SelectedValue = FEED_VIEW.FEDR);
+			// The first day of the section's line that has feeding (the days without have none).
+			SortedList days = session.Get(() => (SortedList)((ArrayList)member(feed, "chartList"))[0]);
+			int point = days.Values.Cast<object>().ToList().FindIndex(day => day is WrapperDayFeedingResult);
+			WrapperDayFeedingResult fed = (WrapperDayFeedingResult)days.GetByIndex(point);
+			SoftwareFX.ChartFX.Chart chart = ((Lanrarex.Ixvario.UI.Chart.Chart)member(feed, "chart1")).chartfx;
+			Assert.NotEqual(fed.Kg, fed.Fedr);
+			Assert.Equal(fed.Fedr, session.Get(() => chart.Value[0, point]));
+		}
+
+		[Fact]
+		public void FromDateShowsTheDaysFromThatDate()
+		{
+			DataOverviewCC overview = showSection();
+			Xceed.Editors.WinDatePicker from = (Xceed.Editors.WinDatePicker)member(overview, "datePickerFrom");
+			DateTime before = session.Get(() => from.Value);
+			try
+			{
+				session.Run(() => from.Value = DateTime.Today.AddDays(-3));
+				DataSuperCC feed = (DataSuperCC)member(overview, "dataFeedCC");
+				SortedList days = session.Get(() => (SortedList)((ArrayList)member(feed, "chartList"))[0]);
+				Assert.Equal(DateTime.Today.AddDays(-3), days.Keys.Cast<DateTime>().First());
+			}
+			finally
+			{
+				// The window is kept between tests, and a section chosen takes the picker's dates.
+				session.Run(() => from.Value = before);
+			}
+		}
+
+		[Fact]
 		public void ChosenScaleShowsItsPh()
 		{
 			OverviewDBMain main = openOverview();
@@ -211,13 +419,16 @@ namespace ObdeNix.Tests
 		public void GoToGroupShowsTheGroupOfTheSection()
 		{
 			OverviewDBMain main = openOverview();
-			session.Run(() =>
+			DataOverviewCC overview = session.Get(() =>
 			{
 				Node section = (Node)((Node)tree(main).Items[0]).Items[0].Items[0].Items[0];
+				click(main, section);
 				section.Selected = true;
-				invoke(main, "miGotoGroup_Click");
+				return (DataOverviewCC)member(main, "dataOverview");
 			});
-			DataOverviewCC overview = session.Get(() => (DataOverviewCC)member(main, "dataOverview"));
+			// A feed type other than the first is chosen for the section before going to its group.
+			session.Run(() => ((ComboBox)member(member(overview, "dataFeedCC"), "comboType")).SelectedIndex = 1);
+			withoutMessageBox(() => invoke(main, "miGotoGroup_Click"));
 			Assert.Equal(1, session.Get(() => overview.SearchParams.Groups.Count));
 			Assert.Equal(2, rows(overview, "dataFeedCC"));
 		}
@@ -268,6 +479,100 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void SettingsSaveTheAlarmLimits()
+		{
+			OverviewDBMain main = openOverview();
+			SettingsDialogCC settings = open<SettingsDialogCC>(() => invoke(main, "miSettings_Click"));
+			AlarmSettings before = session.Get(() => OverviewDatabaseCommunicator.Instance.getAlarmSettings());
+			try
+			{
+				session.Run(() =>
+				{
+					Grid limits = (Grid)member(settings, "grid1");
+					Xceed.Grid.DataRow row = limits.gridControl1.DataRows.Cast<Xceed.Grid.DataRow>().First(r => (ALARM_RESULT_TYPE)r.Cells["Type"].Value == ALARM_RESULT_TYPE.TEMPERATURE);
+					Xceed.Grid.Cell cell = row.Cells["ValueAbove"];
+					cell.EnterEdit();
+					limits.gridControl1.Controls.OfType<TextBoxBase>().Single(c => c.Visible).Text = "28";
+					cell.LeaveEdit(true);
+					row.EndEdit();
+					((Button)member(settings, "btnSave")).PerformClick();
+				});
+				Assert.Equal(28.0, session.Get(() => OverviewDatabaseCommunicator.Instance.getAlarmSettings()).Temperature.ValueAbove);
+			}
+			finally
+			{
+				session.Run(() => OverviewDatabaseCommunicator.Instance.setAlarmSettings(before));
+			}
+		}
+
+		[Fact]
+		public void AboutShowsTheVersions()
+		{
+			OverviewDBMain main = openOverview();
+			AboutForm about = open<AboutForm>(() => invoke(main, "miAbout_Click"));
+			string versions = session.Get(() => ((Label)member(about, "lblVersions")).Text);
+			session.Run(() => ((Button)member(about, "btnOK")).PerformClick());
+			Assert.StartsWith("Client: ", versions);
+			Assert.Contains("Server: PlantServer stand-in", versions);
+		}
+
+		[Fact]
+		public void ChartPointsSitOnTheirDateLabels()
+		{
+			DataOverviewCC overview = showSection();
+			SortedList days = session.Get(() => (SortedList)((ArrayList)member(member(overview, "dataFeedCC"), "chartList"))[0]);
+			// One point for each of the ten date labels from ten days back, each at its day's start.
+			Assert.Equal(10, days.Count);
+			Assert.All(days.Keys.Cast<DateTime>(), day => Assert.Equal(TimeSpan.Zero, day.TimeOfDay));
+		}
+
+		[Fact]
+		public void CloseBringsTheLoginScreenBack()
+		{
+			OverviewDBMain main = openOverview();
+			try
+			{
+				session.Run(() =>
+				{
+					// The login hides the start form when it opens the overview.
+					session.Form.Hide();
+					invoke(main, "miClose_Click");
+				});
+				Assert.True(session.Get(() => session.Form.Visible));
+				Assert.False(session.Get(() => main.Visible || main.IsDisposed));
+			}
+			finally
+			{
+				session.Run(() => session.Form.Show());
+			}
+		}
+
+		[Fact]
+		public void SettingsKeepAGroupingTypedIntoTheGrid()
+		{
+			OverviewDBMain main = openOverview();
+			SettingsDialogCC settings = open<SettingsDialogCC>(() => invoke(main, "miSettings_Click"));
+			Assert.Equal(2, session.Get(() => ((Grid)member(settings, "grid2")).gridControl1.DataRows.Count));
+			session.Run(() =>
+			{
+				Xceed.Grid.InsertionRow row = (Xceed.Grid.InsertionRow)member(settings, "insertionRow");
+				row.Cells["Name"].Value = "Sows";
+				row.Cells["StartGroupNo"].Value = 5;
+				row.Cells["EndGroupNo"].Value = 6;
+				row.EndEdit();
+				((Button)member(settings, "btnSave")).PerformClick();
+			});
+			// The settings job reloads the tree once the dialog has closed.
+			string[] plant1 = null;
+			for (int i = 0; i < 100 && (plant1 == null || !plant1.Contains("Sows")); i++)
+			{
+				Thread.Sleep(100);
+				plant1 = session.Get(() => Application.OpenForms.OfType<SettingsDialogCC>().Any() ? null : ((Node)tree(main).Items[0]).Items.Cast<Node>().Select(n => n.Text).ToArray());
+			}
+			Assert.Equal(new[] { "Weaners", "Finishers", "Sows" }, plant1.Take(3));
+		}
+
+		[Fact]
 		public void DataPrintPreviewHoldsTheShownRows()
 		{
 			DataOverviewCC overview = showSection();
@@ -304,31 +609,39 @@ namespace ObdeNix.Tests
 			T screen = session.Get(() =>
 			{
 				invoke(farm, menuHandler);
-				return (T)member(farm, screenField);
+				T shown = (T)member(farm, screenField);
+				// The window is kept between tests: dates chosen in an earlier one are set back.
+				foreach (FarmDatabaseHeader header in shown.Controls.Find("farmDatabaseHeader1", true).OfType<FarmDatabaseHeader>())
+					FarmDatabaseHeaderUtil.Instance.buildDateTimePickers(header);
+				return shown;
 			});
 			Assert.True(session.Get(() => screen.Visible));
 			return screen;
 		}
 
 		/// <summary>Chooses the farm in a screen's header and runs the search.</summary>
-		private void execute(FarmDatabaseHeader header)
+		private void execute(FarmDatabaseHeader header, int farmId = FarmId)
 		{
-			session.Run(() =>
+			withoutMessageBox(() =>
 			{
-				header.cbFarms.Value = FarmId.ToString();
+				header.cbFarms.Value = farmId.ToString();
 				header.btnExecute.PerformClick();
 			});
 		}
 
-		/// <summary>The master overview as the "Master" node opens it; it shows the first farm.</summary>
+		/// <summary>The master overview as the "Master" node opens it, showing farm 1.</summary>
 		private OverviewDBMain openOverview()
 		{
 			return session.Get(() =>
 			{
 				ClientObjectHolder.Instance.Plant_type = PLANT_TYPE.MASTER;
 				OverviewDBMain main = OverviewDBMain.Instance;
+				// The window is kept between tests: a selection made in an earlier one is dropped.
+				invoke(main, "clearSelection");
 				main.setData();
 				main.Show();
+				ComboBox farms = (ComboBox)member(main, "cbFarm");
+				farms.SelectedItem = farms.Items.OfType<Lanrarex.Ixvario.OverviewDB.SharedClasses.FarmOverviewNavigation.Farm>().First(f => f.Id == FarmId);
 				return main;
 			});
 		}
@@ -383,6 +696,41 @@ namespace ObdeNix.Tests
 				Thread.Sleep(100);
 			}
 			throw new Exception(typeof(T).Name + " did not open", error);
+		}
+
+		/// <summary>
+		/// Runs a job on the UI thread and fails if it shows a message box (which is closed again).
+		/// </summary>
+		private void withoutMessageBox(Action job)
+		{
+			Assert.Null(messageBox(job));
+		}
+
+		/// <summary>
+		/// Runs a job on the UI thread and answers the text of the message box it shows (closed
+		/// again), or null when it shows none.
+		/// </summary>
+		private string messageBox(Action job)
+		{
+			IAsyncResult done = session.Form.BeginInvoke(job);
+			string shown = null;
+			while (!done.AsyncWaitHandle.WaitOne(100) && shown == null)
+			{
+				shown = session.Get(() =>
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox") && f.Visible);
+					if (box == null)
+						return null;
+					// Mono's box draws its message: it is read from the box's own string fields.
+					string text = string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+						.Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box)));
+					box.Close();
+					return text;
+				});
+			}
+			Assert.True(done.AsyncWaitHandle.WaitOne(60000), "the job did not come back");
+			session.Form.EndInvoke(done);
+			return shown;
 		}
 
 		private static object member(object owner, string name)

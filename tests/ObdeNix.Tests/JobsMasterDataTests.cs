@@ -40,6 +40,29 @@ namespace ObdeNix.Tests
 			return shown;
 		}
 
+		private static void call(object owner, string method)
+		{
+			owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[2]);
+		}
+
+		/// <summary>
+		/// Presses a button of the screen that opens a modal dialog; drive runs on the UI thread in
+		/// the dialog's own loop and must close it. The button's handler must have come back then.
+		/// </summary>
+		private void withDialog<T>(Control screen, string handler, Action<T> drive) where T : Form
+		{
+			IAsyncResult shown = session.Form.BeginInvoke(new MethodInvoker(() => call(screen, handler)));
+			T dialog = null;
+			for (int i = 0; i < 100 && dialog == null; i++)
+			{
+				Thread.Sleep(100);
+				dialog = session.Get(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible));
+			}
+			Assert.NotNull(dialog);
+			session.Run(() => drive(dialog));
+			Assert.True(shown.AsyncWaitHandle.WaitOne(10000), "the dialog is still open");
+		}
+
 		private Xceed.Grid.GridControl grid(Control screen, string name = "grid1")
 		{
 			return member<Lanrarex.Ixvario.UI.Grid.Grid>(screen, name).gridControl1;
@@ -61,20 +84,22 @@ namespace ObdeNix.Tests
 		/// <summary>Types text into a cell as the user does: opens its editor, types, leaves it and the row.</summary>
 		private void type(Xceed.Grid.GridControl grid, int row, string field, string text)
 		{
-			session.Run(() =>
-			{
-				Xceed.Grid.DataRow dataRow = grid.DataRows[row];
-				Xceed.Grid.Cell cell = dataRow.Cells[field];
-				cell.EnterEdit();
-				TextBoxBase editor = null;
-				foreach (Control control in grid.Controls)
-					if (control.Visible && control is TextBoxBase)
-						editor = (TextBoxBase)control;
-				Assert.NotNull(editor);
-				editor.Text = text;
-				cell.LeaveEdit(true);
-				dataRow.EndEdit();
-			});
+			session.Run(() => edit(grid, row, field, text));
+		}
+
+		private static void edit(Xceed.Grid.GridControl grid, int row, string field, string text)
+		{
+			Xceed.Grid.DataRow dataRow = grid.DataRows[row];
+			Xceed.Grid.Cell cell = dataRow.Cells[field];
+			cell.EnterEdit();
+			TextBoxBase editor = null;
+			foreach (Control control in grid.Controls)
+				if (control.Visible && control is TextBoxBase)
+					editor = (TextBoxBase)control;
+			Assert.NotNull(editor);
+			editor.Text = text;
+			cell.LeaveEdit(true);
+			dataRow.EndEdit();
 		}
 
 		/// <summary>
@@ -153,8 +178,48 @@ namespace ObdeNix.Tests
 			Control screen = open("miPens_Click", "penCC1");
 			Xceed.Grid.GridControl pens = grid(screen);
 			Assert.Equal(6, shownRows(pens));
+			// The audit columns are not shown.
+			Assert.Null(session.Get(() => pens.Columns["Tid"]));
 			type(pens, 0, "NoOfPigs", "31");
 			Assert.Equal(31, heldValue("Pen", "Id", 1, "NoOfPigs"));
+
+			// Go to section opens the section of the chosen pen, its number in the Section no. box.
+			session.Run(() =>
+			{
+				pens.CurrentRow = pens.DataRows.Cast<Xceed.Grid.DataRow>().First(r => (int)r.Cells["Section_Id"].Value == 2);
+				screen.GetType().GetMethod("btnGoToSection_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { null, System.EventArgs.Empty });
+			});
+			Control sections = session.Field<Control>("sectionCC1");
+			Assert.True(session.Get(() => sections.Visible));
+			Assert.Equal(heldValue("Section", "Id", 2, "Name"), text(sections, "txtName"));
+			Assert.Equal("2", text(sections, "cbSection"));
+		}
+
+		[Fact]
+		public void PensRefuseANumberOfPigsOutOfRangeWithItsText()
+		{
+			Control screen = open("miPens_Click", "penCC1");
+			Xceed.Grid.GridControl pens = grid(screen);
+			object before = heldValue("Pen", "Id", 2, "NoOfPigs");
+			IAsyncResult typing = session.Form.BeginInvoke(new MethodInvoker(() => edit(pens, 1, "NoOfPigs", "10000")));
+			System.Collections.Generic.List<string> shown = new System.Collections.Generic.List<string>();
+			for (int i = 0; i < 300 && !typing.IsCompleted; i++)
+			{
+				Thread.Sleep(100);
+				// The refusal is a message box (Mono's MessageBoxForm keeps its text in msgbox_text);
+				// boxes opened over it are closed first.
+				session.Run(() =>
+				{
+					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").Reverse().ToList())
+					{
+						shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+						box.Close();
+					}
+				});
+			}
+			Assert.True(typing.AsyncWaitHandle.WaitOne(30000));
+			Assert.Contains("Number of pigs must be between -1 and 9999.", shown);
+			Assert.Equal(before, heldValue("Pen", "Id", 2, "NoOfPigs"));
 		}
 
 		[Fact]
@@ -211,6 +276,13 @@ namespace ObdeNix.Tests
 			Assert.Equal(5, shownRows(silos));
 			type(silos, 0, "AlarmLimit", "1100");
 			Assert.Equal(1100.0, heldValue("Silo", "Id", 1, "AlarmLimit"));
+		}
+
+		[Fact]
+		public void SilosTitleTheirColumns()
+		{
+			Xceed.Grid.GridControl silos = grid(open("miSilo_Click", "siloCC1"), "gridSilo");
+			Assert.Equal(new[] { "Silo no.", "Actual content" }, session.Get(() => new[] { silos.Columns["Id"].Title, silos.Columns["ActualContentKg"].Title }));
 		}
 
 		[Fact]
@@ -303,25 +375,107 @@ namespace ObdeNix.Tests
 			Control screen = open("miPens_Click", "penCC1");
 			Xceed.Grid.GridControl pens = grid(screen);
 			session.Run(() => pens.CurrentRow = pens.DataRows.Cast<Xceed.Grid.DataRow>().First(row => (int)row.Cells["Id"].Value == 6));
-			MethodInfo addSow = screen.GetType().GetMethod("button1_Click", BindingFlags.Instance | BindingFlags.NonPublic);
-			IAsyncResult added = session.Form.BeginInvoke(new MethodInvoker(() => addSow.Invoke(screen, new object[2])));
-			Lanrarex.Ixvario.UI.Dialog.AddSowDialog dialog = null;
-			for (int i = 0; i < 100 && dialog == null; i++)
-			{
-				Thread.Sleep(100);
-				dialog = session.Get(() => Application.OpenForms.OfType<Lanrarex.Ixvario.UI.Dialog.AddSowDialog>().FirstOrDefault(f => f.Visible));
-			}
-			Assert.NotNull(dialog);
 			decimal shownPen = 0;
-			session.Run(() =>
+			withDialog<Lanrarex.Ixvario.UI.Dialog.AddSowDialog>(screen, "button1_Click", dialog =>
 			{
 				shownPen = member<NumericUpDown>(dialog, "numPen").Value;
 				member<TextBox>(dialog, "txtSowId").Text = "1003";
-				dialog.GetType().GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[2]);
+				call(dialog, "btnOK_Click");
 			});
-			Assert.True(added.AsyncWaitHandle.WaitOne(10000), "the dialog is still open");
 			Assert.Equal(6m, shownPen);
 			Assert.Equal(3, heldValue("Pen", "Id", 6, "NoOfSows"));
+		}
+
+		[Fact]
+		public void DeleteSowListsTheSowsOfTheChosenPenAndTakesTheChosenOneOut()
+		{
+			Control screen = open("miPens_Click", "penCC1");
+			string[] left = null;
+			try
+			{
+				withDialog<Lanrarex.Ixvario.UI.Dialog.DeleteSowDialog>(screen, "btnDeleteSow_Click", dialog =>
+				{
+					ListBox sows = member<ListBox>(dialog, "listBoxSows");
+					member<NumericUpDown>(dialog, "numPen").Value = 6;
+					sows.SelectedItem = sows.Items.Cast<Sow>().Single(sow => sow.SowId == "1002");
+					call(dialog, "btnDelete_Click");
+					left = sows.Items.Cast<Sow>().Select(sow => sow.SowId).ToArray();
+					call(dialog, "btnClose_Click");
+				});
+				Assert.Contains("1001", left);
+				Assert.DoesNotContain("1002", left);
+				Assert.False(((Hashtable)heldValue("Pen", "Id", 6, "SowHT")).ContainsKey("1002"));
+			}
+			finally
+			{
+				ClientObjectHolder.Instance.insertSow((Pen)held("Pen", "Id", 6), "1002");
+			}
+		}
+
+		[Fact]
+		public void MoveSowMovesTheChosenSowToTheOtherPen()
+		{
+			Control screen = open("miPens_Click", "penCC1");
+			string[] inPen5 = null;
+			try
+			{
+				withDialog<Lanrarex.Ixvario.UI.Dialog.MoveSowDialog>(screen, "btnAddSows_Click", dialog =>
+				{
+					Xceed.SmartUI.Controls.OptionList.SmartOptionList from = member<Xceed.SmartUI.Controls.OptionList.SmartOptionList>(dialog, "smartOptionList1");
+					Xceed.SmartUI.Controls.OptionList.SmartOptionList to = member<Xceed.SmartUI.Controls.OptionList.SmartOptionList>(dialog, "smartOptionList2");
+					member<NumericUpDown>(dialog, "numericUpDown1").Value = 6;
+					member<NumericUpDown>(dialog, "numericUpDown2").Value = 5;
+					from.SelectedItem = from.Items.Cast<Xceed.SmartUI.SmartItem>().Single(item => item.Text == "1001");
+					call(dialog, "btnMoveFromLeftToRight_Click");
+					inPen5 = to.Items.Cast<Xceed.SmartUI.SmartItem>().Select(item => item.Text).ToArray();
+					call(dialog, "btnClose_Click");
+				});
+				Assert.Equal(new[] { "1001" }, inPen5);
+				Assert.True(((Hashtable)heldValue("Pen", "Id", 5, "SowHT")).ContainsKey("1001"));
+				Assert.False(((Hashtable)heldValue("Pen", "Id", 6, "SowHT")).ContainsKey("1001"));
+			}
+			finally
+			{
+				Sow sow = (Sow)((Hashtable)heldValue("Pen", "Id", 5, "SowHT"))["1001"];
+				if (sow != null)
+				{
+					sow.PenId = 6;
+					ClientObjectHolder.Instance.updateSow(sow);
+				}
+			}
+		}
+
+		[Fact]
+		public void SowSearchNamesThePenThatHoldsTheSow()
+		{
+			Control screen = open("miPens_Click", "penCC1");
+			string found = null;
+			withDialog<Lanrarex.Ixvario.UI.Dialog.SowSearchDialog>(screen, "btnSowSearch_Click", dialog =>
+			{
+				member<TextBox>(dialog, "txtSowId").Text = "1002";
+				call(dialog, "btnSearch_Click");
+				found = member<Label>(dialog, "lblResult").Text;
+				call(dialog, "btnClose_Click");
+			});
+			Assert.Equal("Pen: 6", found);
+		}
+
+		[Fact]
+		public void PensShowOnlyThePensInTheFromToRange()
+		{
+			Lanrarex.Ixvario.UI.Grid.Grid pens = member<Lanrarex.Ixvario.UI.Grid.Grid>(open("miPens_Click", "penCC1"), "grid1");
+			waitForSavedSettings();
+			try
+			{
+				session.Run(() => pens.numericUpDownFrom.Value = 3);
+				Assert.Equal(4, shownRows(pens.gridControl1));
+			}
+			finally
+			{
+				waitForSavedSettings();
+				session.Run(() => pens.numericUpDownFrom.Value = 1);
+				waitForSavedSettings();
+			}
 		}
 
 		[Fact]
@@ -335,6 +489,12 @@ namespace ObdeNix.Tests
 			object component = session.Get(() => components.DataRows[0].Cells["FK_Component_ID"].Value);
 			Hashtable lines = (Hashtable)heldValue("Mixes", "MixId", mix, "MixesConsistOfHT");
 			Assert.Equal(45.0, ((MixesConsistOf)lines[component]).ComponentAmount);
+			// The total follows the edit, and every slice of the pie shows its component's colour.
+			Assert.Equal(lines.Values.Cast<MixesConsistOf>().Sum(l => l.ComponentAmount).ToString("N"), text(screen, "txtTotal"));
+			SoftwareFX.ChartFX.Chart pie = session.Get(() => member<Lanrarex.Ixvario.UI.Chart.Chart>(screen, "chart1").chartfx);
+			int[] colours = session.Get(() => EntityHolder.Instance.M_MixesConsistOfList_Adv.Cast<MixesConsistOf>().Where(l => l.ComponentAmount > 0)
+				.Select(l => (int)heldValue("Component", "Id", l.FK_Component_ID, "Color")).ToArray());
+			Assert.Equal(colours, session.Get(() => Enumerable.Range(0, colours.Length).Select(i => pie.Point[i].Color.ToArgb()).ToArray()));
 		}
 
 		[Fact]
@@ -358,11 +518,14 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
-		public void BackReopensTheSectionMixAndCurveLastSeen()
+		public void BackReopensTheSectionMixCurveAndProgramProcessLastSeen()
 		{
 			Control sections = open("miSections_Click", "sectionCC1");
 			Control mixes = open("miMixes_Click", "mixesCC1");
 			Control curves = open("miCurves_Click", "curvesCC1");
+			Control processes = open("miProgramProcesses_Click", "programProcessesCC1");
+			session.Run(() => member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(processes, "multiColumnCombo1").SelectedIndex = 1);
+			open("miCurves_Click", "curvesCC1");
 			session.Run(() => member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(curves, "cbCurveNo").SelectedIndex = 1);
 			open("miMixes_Click", "mixesCC1");
 			session.Run(() => member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(mixes, "cbMixes").SelectedIndex = 1);
@@ -376,6 +539,8 @@ namespace ObdeNix.Tests
 			Assert.Equal(heldValue("Mixes", "MixId", 2, "Name"), text(mixes, "txtName"));
 			open("miBackCurve_Click", "curvesCC1");
 			Assert.Equal(heldValue("Curve", "Id", 2, "Name"), text(curves, "txtName"));
+			open("miBackProgramprocess_Click", "programProcessesCC1");
+			Assert.Equal("Evening feeding", text(processes, "txtName"));
 		}
 	}
 }

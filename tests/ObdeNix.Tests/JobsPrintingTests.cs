@@ -161,7 +161,15 @@ namespace ObdeNix.Tests
 		public void ContentsPrintPreviewShowsTheChosenSegmentsBatches()
 		{
 			session.Click("miContentsOfTank_Click");
-			Assert.Equal(new object[] { 5 }, Preview("miContentsOfTankPrint_Click", dialog => ((MultiColumnCombo)Member(dialog, "comboChooseOneSpecific")).Value = PIPE_SEGMENT_TYPE.PIPE, "BatchNo"));
+			string shown = null;
+			Assert.Equal(new object[] { 5 }, Preview("miContentsOfTankPrint_Click", dialog =>
+			{
+				MultiColumnCombo segments = (MultiColumnCombo)Member(dialog, "comboChooseOneSpecific");
+				shown = segments.Text;
+				segments.Value = PIPE_SEGMENT_TYPE.PIPE;
+			}, "BatchNo"));
+			// The combo showed the first segment type by its text.
+			Assert.Equal("Scale", shown);
 		}
 
 		[Fact]
@@ -265,6 +273,17 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void InputOutputPrintOffersTheInputOutputTasksOfThePlant()
+		{
+			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, "miInputOutputSettingsPrint_Click"));
+			object[] tasks = session.Get(() => ((System.Collections.IList)((MultiColumnCombo)Member(dialog, "comboChooseOneSpecific")).DataSource)
+				.Cast<System.Collections.DictionaryEntry>().Select(entry => entry.Key).ToArray());
+			Closes(dialog, ((Button)Member(dialog, "btnClose")).PerformClick);
+			Assert.Equal(11, tasks.Length);
+			Assert.Contains("Pipe circuits valves", tasks);
+		}
+
+		[Fact]
 		public void ToolPrintPrintsTheActiveScreen()
 		{
 			session.Click("miCurves_Click");
@@ -293,7 +312,7 @@ namespace ObdeNix.Tests
 			string[] headings = lines.First(line => line.Contains("CompName"));
 			string[] first = lines[Array.IndexOf(lines, headings) + 1];
 			Assert.Equal("Barley", first[Array.IndexOf(headings, "CompName")]);
-			Assert.Equal("12000", first[Array.IndexOf(headings, "SumKg")]);
+			Assert.Equal("820", first[Array.IndexOf(headings, "SumKg")]);
 			PaperOfReport(preview, "Barley", "Wheat", "Soy meal");
 		}
 

@@ -202,7 +202,9 @@ namespace Lanrarex.Ixvario.UI.Util
                 return CLIENT_ERROR.PDB_LOGON_FAILED;
             }
             user = loggedInUser;
-            hashLanguages = null;
+            // The plant's texts are read while the login builds the plant (GUI_Message, before
+            // StartForm.init asks for them), so they are fetched with the login.
+            hashLanguages = serverCommunicator.getHashLanguages();
             return CLIENT_ERROR.NO_ERROR;
         }
 
@@ -254,7 +256,7 @@ namespace Lanrarex.Ixvario.UI.Util
         #region Languages
 
         /// <summary>
-        /// The language tables, fetched from the server on first use after a login.
+        /// The language tables, fetched from the server with the login (or on first use when none are held).
         /// </summary>
         public Hashtable getHashLanguages()
         {
