@@ -160,7 +160,7 @@ namespace ObdeNix.Tests
 				{
 					foreach (string item in new[] { "miV_TemperatureCurve", "miV_HistoryAlarmEvent", "miV_CenterSetup", "mmiCentralExhaustSystem", "toolV_Climate2zone" })
 						Assert.True(session.Field<Xceed.SmartUI.SmartItem>(item).Visible, item);
-					foreach (string item in new[] { "miPens", "miMixes", "toolPen", "miSectionSilo", "miAugerRedler", "miSilo", "miScales", "miOrders", "miSiloPrint", "miPlantSetup", "toolSilo", "toolOrders" })
+					foreach (string item in new[] { "miPens", "miMixes", "toolPen", "miSectionSilo", "miAugerRedler", "miSilo", "miScales", "miOrders", "miSiloPrint", "miPlantSetup", "toolSilo", "toolOrders", "miSections", "toolSections", "miSectionsPrint" })
 						Assert.False(session.Field<Xceed.SmartUI.SmartItem>(item).Visible, item);
 					foreach (string item in new[] { "miEvents", "miFarmOverview", "miUsers", "toolEvents", "toolPrint" })
 						Assert.True(session.Field<Xceed.SmartUI.SmartItem>(item).Visible, item);

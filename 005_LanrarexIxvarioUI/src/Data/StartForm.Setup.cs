@@ -32,8 +32,8 @@ namespace Lanrarex.Ixvario.UI.Data
                 toolV_Cooling, toolV_ExtraSystem, toolV_ModeSettings, toolV_Climate2zone };
 
             // The items showAllToolBarAndMenuBars shows again for a feeding plant, and the other
-            // items that open a feeding plant's screen. Sections, Input - output (and their print
-            // items) and the reset tool stay: for some ventilation types they open V_ screens.
+            // items that open a feeding plant's screen. Input - output (and its print item) and the
+            // reset tool stay: for some ventilation types they open V_ screens. Sections: below.
             Xceed.SmartUI.SmartItem[] feedingItems = new Xceed.SmartUI.SmartItem[] {
                 miProgramProcessesPrint, miContentsOfTankPrint, miPipeCircuitsPrint, miPensPrint,
                 miFeedingValves, miMixes, miMixesPrint, miCurves, miCurvesPrint, toolMixes, toolCurves,
@@ -61,6 +61,11 @@ namespace Lanrarex.Ixvario.UI.Data
             {
                 item.Visible = !ventilation;
             }
+            // The Sections items open a V_ screen only for these types (StartForm.14.cs:587,
+            // StartForm.15.cs:972, StartForm.18.cs:327); elsewhere the feeding plant's sections.
+            miSections.Visible = !ventilation || type == PLANT_TYPE.Animal;
+            toolSections.Visible = !ventilation || type == PLANT_TYPE.PIGS;
+            miSectionsPrint.Visible = !ventilation || type == PLANT_TYPE.CIBUS;
             gbVentilationSelect.Visible = ventilation;
             gridVentilation.Visible = ventilation;
 
