@@ -3,7 +3,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
     /// <summary>
     /// PLANT_TYPE values, stored as ints; keep the numbers when adding members. A name the screens
     /// use for one of the login tree's plant kinds (LIQUID_FEEDING = SINGLEPATH, LIQUID_MINERALS,
-    /// DRY_FEEDING, MILL; FarmOverviewCC.cs) takes that kind's value; the comment above it says where
+    /// DRY_FEEDING, MILL, VENTILATION; FarmOverviewCC.cs) takes that kind's value; the comment above it says where
     /// the code shows it. ToString() gives one of the names of a value.
     /// </summary>
     public enum PLANT_TYPE
@@ -153,7 +153,10 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         Mill_jigging = 97,
         Mill_thinbed = 98,
         Mixfarm = 99,
-        NIR = 100,
+        // The prints of the V_ screens: only under this name does the printer put in the title the print
+        // dialog builds for a ventilation plant's screen, centre and room, and show the rows' enum cells
+        // as text (AdvancedPrinter.cs:89, 320; PrintEntityDialog.cs:230-232, 1849-1852).
+        NIR = VENTILATION,
         OIL = 101,
         // Print > Input-Output lists the tasks the I/O screen shows for IS2IO (PrintEntityDialog.cs:533,
         // InputOutputCC.4.cs:439).

@@ -160,7 +160,7 @@ namespace ObdeNix.Tests
 				{
 					foreach (string item in new[] { "miV_TemperatureCurve", "miV_HistoryAlarmEvent", "miV_CenterSetup", "mmiCentralExhaustSystem", "toolV_Climate2zone" })
 						Assert.True(session.Field<Xceed.SmartUI.SmartItem>(item).Visible, item);
-					foreach (string item in new[] { "miPens", "miMixes", "toolPen", "miSectionSilo", "miAugerRedler", "miSilo", "miScales", "miOrders", "miSiloPrint", "miPlantSetup", "toolSilo", "toolOrders" })
+					foreach (string item in new[] { "miPens", "miMixes", "toolPen", "miSectionSilo", "miAugerRedler", "miSilo", "miScales", "miOrders", "miSiloPrint", "miPlantSetup", "toolSilo", "toolOrders", "miSections", "toolSections", "miSectionsPrint" })
 						Assert.False(session.Field<Xceed.SmartUI.SmartItem>(item).Visible, item);
 					foreach (string item in new[] { "miEvents", "miFarmOverview", "miUsers", "toolEvents", "toolPrint" })
 						Assert.True(session.Field<Xceed.SmartUI.SmartItem>(item).Visible, item);
@@ -445,12 +445,6 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
-		public void CentralExhaustAnalogOutShowsTheExhaustsOutputs()
-		{
-			Assert.Equal(new[] { "10", "10" }, column(open("miV_Exhaust_AnalogOut_Click", "v_CentralExhaust_CalibrateAnalogOutCC"), "MaxVoltage"));
-		}
-
-		[Fact]
 		public void CentralExhaustRelayShowsOnlyTheExhaustAndKeepsTheChosenRelayType()
 		{
 			Grid grid = open("miV_Exhaust_Rely_Click", "v_CentralExhaust_RelyCC");
@@ -469,6 +463,84 @@ namespace ObdeNix.Tests
 
 			Assert.Equal("TRIAC", value(grid, "RelayType1", "Room1"));
 			Assert.Equal("TRIAC", ((IList)ClientObjectHolder.Instance.getVentilationEntityList("V_IOCC", 1, 1).EntityObject).Cast<V_IO>().First().RelayType1.ToString());
+		}
+
+		/// <summary>
+		/// Opens a print dialog, presses Preview and gives the given (or first) column of the rows printed,
+		/// once the preview, which must show pages, and the dialog are closed again.
+		/// </summary>
+		private string[] printPreview(Action open, string field)
+		{
+			PrintEntityDialog dialog = modal<PrintEntityDialog>(open);
+			PreviewFrame frame = modal<PreviewFrame>(() => ((Button)member(dialog, "btnPreview")).PerformClick());
+			int pages = session.Get(() =>
+			{
+				PreviewPrintController controller = new PreviewPrintController();
+				PrintDocument document = (PrintDocument)member(frame, "printDocument");
+				document.PrintController = controller;
+				document.Print();
+				return controller.GetPreviewPageInfo().Length;
+			});
+			string[] printed = session.Get(() => dialog.GetGrid().DataRows.Cast<Xceed.Grid.DataRow>().Where(r => r.Visible)
+				.Select(r => Convert.ToString((field == null ? r.Cells[0] : r.Cells[field]).Value, CultureInfo.InvariantCulture)).ToArray());
+			closes(frame, ((Button)member(frame, "btnClose")).PerformClick);
+			closes(dialog, ((Button)member(dialog, "btnClose")).PerformClick);
+			Assert.True(pages > 0);
+			return printed;
+		}
+
+		/// <summary>The Print menu's V_ entry, as its item calls it.</summary>
+		private Action printEntry(string item)
+		{
+			MethodInfo print = typeof(StartForm).GetMethod("miV_Print_Click", Private);
+			return () => print.Invoke(session.Form, new object[] { session.Field<object>(item), null });
+		}
+
+		// The entries with no test of their own (temperature curve and pressure: JobsPrintingTests;
+		// centre setup above): each previews the screen's rows for room 1.
+		[Theory]
+		[InlineData("miV_HumidityCurvePrint")]
+		[InlineData("miV_MinimumVentPrint")]
+		[InlineData("miV_SprinklingPrint")]
+		[InlineData("miV_CoolingPrint")]
+		[InlineData("miV_ExtraSystemPrint")]
+		[InlineData("miV_SystemParametersPrint")]
+		[InlineData("miV_CombinationPrint")]
+		[InlineData("miV_LevelPrint")]
+		[InlineData("miV_AlarmSettingsPrint")]
+		[InlineData("miV_ServicePrint")]
+		[InlineData("miV_HistoryTemperaturePrint")]
+		[InlineData("miV_HistoryHumidityPrint")]
+		[InlineData("miV_HistoryAlarmEventPrint")]
+		public void PrintEntryPreviewsTheScreensRows(string item)
+		{
+			Assert.NotEmpty(printPreview(printEntry(item), null));
+		}
+
+		[Fact]
+		public void CentralExhaustAnalogOutPrintsFromTheToolWithTheExhaustsOutputs()
+		{
+			open("miV_Exhaust_AnalogOut_Click", "v_CentralExhaust_CalibrateAnalogOutCC");
+			MethodInfo print = typeof(StartForm).GetMethod("toolPrint_Click", Private);
+			Assert.Equal(new[] { "1", "2" }, printPreview(() => print.Invoke(session.Form, new object[2]), "Number"));
+		}
+
+		[Fact]
+		public void CentralExhaustAnalogOutShowsTheExhaustsOutputsAndKeepsAnEditAfterSend()
+		{
+			Grid grid = open("miV_Exhaust_AnalogOut_Click", "v_CentralExhaust_CalibrateAnalogOutCC");
+			Assert.Equal(new[] { "10", "10" }, column(grid, "MaxVoltage"));
+			session.Run(() =>
+			{
+				Xceed.Grid.DataRow output1 = grid.gridControl1.DataRows.Cast<Xceed.Grid.DataRow>().First();
+				output1.Cells["MaxVoltage"].Value = Convert.ChangeType(9, output1.Cells["MaxVoltage"].Value.GetType());
+				output1.EndEdit();
+				send(session.Field<V_SuperCC>("v_CentralExhaust_CalibrateAnalogOutCC"));
+			});
+
+			Assert.Equal("9", column(grid, "MaxVoltage")[0]);
+			// Sent to the centre's central exhaust room (room 1, whose outputs the room's own screen shows too).
+			Assert.Equal(9f, ((IList)ClientObjectHolder.Instance.getVentilationEntityList("V_CentralExhaust_CalibrateAnalogOutCC", 1, 1).EntityObject).Cast<V_AO>().First().MaxVoltage);
 		}
 	}
 }
