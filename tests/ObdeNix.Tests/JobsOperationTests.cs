@@ -111,6 +111,19 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void ProgramProcessStepTextsNameTheChosenSettings()
+		{
+			// Plant 1 offers no step whose settings are named by these texts, so the step text is
+			// filled as the Activity column fills it (GUI_Message.getProgramProcessActivityColumnText).
+			session.Click("miProgramProcesses_Click");
+			Func<object, string, string> stepText = (value, key) => session.Get(() =>
+				(string)typeof(GUI_Message).GetMethod("replaceEnumHelper", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(GUI_Message.Instance,
+					new object[] { "#", value, key, EntityHolder.Instance.M_ProgramProcess }));
+			Assert.Equal("Silo", stepText(INTAKE_MIX.SILO, "MixIntake_IntakeMix"));
+			Assert.Equal("Operator", stepText(ACTIVATIONMETHOD.OPERATOR, "ActivationStartStop_ActivationMethod"));
+		}
+
+		[Fact]
 		public void ProgramLineOverviewListsTheStepsOfEveryProcess()
 		{
 			session.Click("miProgramlineOverview_Click");
