@@ -181,6 +181,67 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void UsersKeepAProfessionTypedIntoTheGrid()
+		{
+			session.Click("miUsers_Click");
+			Lanrarex.Ixvario.UI.Grid.Grid grid = member<Lanrarex.Ixvario.UI.Grid.Grid>(session.Field<Control>("userDataCC1"), "gridUsers");
+			Action<string> type = profession => session.Run(() =>
+			{
+				Xceed.Grid.DataRow row = grid.gridControl1.DataRows[cells(grid, "UserName").IndexOf("operator")];
+				Xceed.Grid.Cell cell = row.Cells["Profession"];
+				cell.EnterEdit();
+				grid.gridControl1.Controls.OfType<TextBoxBase>().Single(c => c.Visible).Text = profession;
+				cell.LeaveEdit(true);
+				row.EndEdit();
+			});
+			type("Feeder");
+			try
+			{
+				Assert.Equal("Feeder", session.Get(() => serverUser("operator").Profession));
+			}
+			finally
+			{
+				type("Operator");
+			}
+		}
+
+		/// <summary>A user deleted in the grid (its Delete cell, confirmed) is no longer shown nor active.</summary>
+		[Fact]
+		public void UsersDeleteTheChosenUserOnceConfirmed()
+		{
+			UserData leaver = new UserData();
+			leaver.UserName = "leaver";
+			leaver.UserPassword = "secret";
+			leaver.Language = "ENGLISH";
+			Assert.True(session.Get(() => ClientObjectHolder.Instance.insertUserData(leaver)).Succeed);
+			session.Click("miUsers_Click");
+			Lanrarex.Ixvario.UI.Grid.Grid grid = member<Lanrarex.Ixvario.UI.Grid.Grid>(session.Field<Control>("userDataCC1"), "gridUsers");
+			Xceed.Grid.DataRow row = session.Get(() => grid.gridControl1.DataRows[cells(grid, "UserName").IndexOf("leaver")]);
+			withModal<Lanrarex.Ixvario.UI.Dialog.SimpleYesNoDialog>(() =>
+			{
+				grid.gridControl1.CurrentRow = row;
+				call(session.Field<Control>("userDataCC1"), "gridUsers_dataCellClickEvent", row.Cells["Delete_Gui"], EventArgs.Empty);
+			}, d => member<Button>(d, "btnYes").PerformClick());
+			Assert.False(session.Get(() => row.Visible));
+			Assert.Null(session.Get(() => serverUser("leaver")));
+		}
+
+		[Fact]
+		public void UsersOfferTheScreensOfThePlantInTheSeeAndEditLists()
+		{
+			session.Click("miUsers_Click");
+			Control users = session.Field<Control>("userDataCC1");
+			foreach (string list in new[] { "smartCheckedListBoxSee", "smartCheckedListBoxEdit" })
+			{
+				List<string> screens = session.Get(() => member<Xceed.SmartUI.Controls.CheckedListBox.SmartCheckedListBox>(users, list).Items
+					.Cast<Xceed.SmartUI.SmartItem>().Select(item => item.Text).ToList());
+				Assert.Equal(33, screens.Count);
+				Assert.Contains("Pens", screens);
+				Assert.Contains("Program processes", screens);
+			}
+		}
+
+		[Fact]
 		public void UserSettingsChangeTheLanguageOfTheLoggedInUser()
 		{
 			session.Click("miUserDataSettings_Click");
@@ -308,10 +369,13 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
-		public void TaringOfScaleOpens()
+		public void TaringOfScaleShowsTheFirstScaleOfThePlant()
 		{
 			session.Click("miTaring_Click");
-			Assert.True(session.Get(() => session.Field<Control>("taringOfScaleCC1").Visible));
+			Control taring = session.Field<Control>("taringOfScaleCC1");
+			Assert.True(session.Get(() => taring.Visible));
+			Assert.Equal(2, session.Get(() => ((IList)member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(taring, "cbScaleNo").DataSource).Count));
+			Assert.Equal("Mixing tank 1", session.Get(() => member<TextBox>(taring, "txtName").Text));
 		}
 
 		[Fact]
@@ -462,7 +526,7 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
-		public void ArrowsStepThroughTheSections()
+		public void ArrowsAndF7F8StepThroughTheSections()
 		{
 			session.Click("miSections_Click");
 			Janus.Windows.GridEX.EditControls.MultiColumnCombo section = member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(session.Field<Control>("sectionCC1"), "cbSection");
@@ -471,6 +535,11 @@ namespace ObdeNix.Tests
 			session.Click("toolRightArrow_Click");
 			Assert.Equal(keys[1], session.Get(() => section.Value.ToString()));
 			session.Click("toolLeftArrow_Click");
+			Assert.Equal(keys[0], session.Get(() => section.Value.ToString()));
+			// F8 and F7 as the keys are let go on the main window.
+			session.Run(() => call(session.Form, "StartForm_KeyUp", session.Form, new KeyEventArgs(Keys.F8)));
+			Assert.Equal(keys[1], session.Get(() => section.Value.ToString()));
+			session.Run(() => call(session.Form, "StartForm_KeyUp", session.Form, new KeyEventArgs(Keys.F7)));
 			Assert.Equal(keys[0], session.Get(() => section.Value.ToString()));
 		}
 

@@ -45,13 +45,13 @@ namespace ObdeNix.Tests
 		}
 
 		/// <summary>
-		/// Starts a handler that shows a modal dialog and, while the dialog's own loop runs, drives the
+		/// Starts a handler (with its event arguments, or none) that shows a modal dialog and, while the dialog's own loop runs, drives the
 		/// dialog on the UI thread; the handler must have come back once drive closed the dialog.
 		/// </summary>
-		private void withDialog<T>(string handler, Action<T> drive) where T : Form
+		private void withDialog<T>(string handler, Action<T> drive, EventArgs args = null) where T : Form
 		{
 			MethodInfo method = typeof(Lanrarex.Ixvario.UI.Data.StartForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
-			IAsyncResult shown = session.Form.BeginInvoke(new MethodInvoker(() => method.Invoke(session.Form, new object[2])));
+			IAsyncResult shown = session.Form.BeginInvoke(new MethodInvoker(() => method.Invoke(session.Form, new object[] { null, args })));
 			T dialog = null;
 			for (int i = 0; i < 100 && dialog == null; i++)
 			{
@@ -124,11 +124,28 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void ProgramProcessesOfferTheStepTypesOfTheLiquidFeedingPlant()
+		{
+			session.Click("miProgramProcesses_Click");
+			string[] offered = session.Get(() =>
+			{
+				Xceed.Grid.GridControl grid = member<Xceed.Grid.GridControl>(member<object>(session.Field<object>("programProcessesCC1"), "grid1"), "gridControl1");
+				return ((IList)((ComboBox)grid.Columns["TypeStr"].CellEditor).DataSource).Cast<DictionaryEntry>().Select(entry => (string)entry.Value).ToArray();
+			});
+			Assert.Equal(29, offered.Length);
+			Assert.Contains("Feed distribution", offered);
+			Assert.Contains("Water dosage", offered);
+		}
+
+		[Fact]
 		public void ProgramLineOverviewListsTheStepsOfEveryProcess()
 		{
 			session.Click("miProgramlineOverview_Click");
 			Assert.True(session.Get(() => session.Field<Control>("programLineOverview").Visible));
 			Assert.Equal(75, session.Get(() => rows("programLineOverview").Count));
+			// Step 2 of the morning feeding is a pause; the default steps show no type.
+			Assert.Equal(new[] { "Pause" }, session.Get(() => rows("programLineOverview").Cast<Xceed.Grid.DataRow>()
+				.Select(row => row.Cells["ProgramLineType"].Value as string).Where(type => !string.IsNullOrEmpty(type)).ToArray()));
 		}
 
 		[Fact]
@@ -206,6 +223,16 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void ScalesShowTheValuesOfTheChosenScale()
+		{
+			session.Click("miControlpanel_Click");
+			object scales = session.Field<object>("scalesCC1");
+			session.Run(() => member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(scales, "cbScaleNo").Value = "2");
+			Assert.Equal("2000", session.Get(() => member<Control>(scales, "txtMaximumTank").Text));
+			Assert.Equal("Mixing tank 2", session.Get(() => member<Control>(scales, "txtName").Text));
+		}
+
+		[Fact]
 		public void ContentsOfScaleListsTheBatchesInTheScales()
 		{
 			session.Click("miContentsOfTank_Click");
@@ -242,6 +269,18 @@ namespace ObdeNix.Tests
 				call(dialog, "btnClose_Click", null, EventArgs.Empty);
 			});
 			waitFor(() => !EntityHolder.Instance.M_AlarmList.OfType<HardAlarm>().Any());
+		}
+
+		[Fact]
+		public void F11OpensTheNewSetpointDialog()
+		{
+			withDialog<NewSetpointDialog>("StartForm_KeyUp", dialog => call(dialog, "btnClose_Click", null, EventArgs.Empty), new KeyEventArgs(Keys.F11));
+		}
+
+		[Fact]
+		public void F12OpensTheResetAlarmDialog()
+		{
+			withDialog<ResetAlarmDialog>("StartForm_KeyUp", dialog => call(dialog, "btnClose_Click", null, EventArgs.Empty), new KeyEventArgs(Keys.F12));
 		}
 
 		[Fact]
