@@ -111,16 +111,23 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
-		public void ProgramProcessStepTextsNameTheChosenSettings()
+		public void ProgramProcessesShowTheChosenSettingsOfAStepInItsActivity()
 		{
-			// Plant 1 offers no step whose settings are named by these texts, so the step text is
-			// filled as the Activity column fills it (GUI_Message.getProgramProcessActivityColumnText).
 			session.Click("miProgramProcesses_Click");
-			Func<object, string, string> stepText = (value, key) => session.Get(() =>
-				(string)typeof(GUI_Message).GetMethod("replaceEnumHelper", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(GUI_Message.Instance,
-					new object[] { "#", value, key, EntityHolder.Instance.M_ProgramProcess }));
-			Assert.Equal("Silo", stepText(INTAKE_MIX.SILO, "MixIntake_IntakeMix"));
-			Assert.Equal("Operator", stepText(ACTIVATIONMETHOD.OPERATOR, "ActivationStartStop_ActivationMethod"));
+			Janus.Windows.GridEX.EditControls.MultiColumnCombo programs = session.Get(() =>
+				member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(session.Field<object>("programProcessesCC1"), "multiColumnCombo1"));
+			int shown = session.Get(() => programs.SelectedIndex);
+			try
+			{
+				// Evening feeding: step 3 empties the tank completely, from tank to tank.
+				session.Run(() => programs.SelectedIndex = 1);
+				Assert.Equal("Tank emptying: scale 1, agitator Low speed (50 %), flow valve 1, feed valve 12, acceptable 20 kg, empty 500 kg, Completely, Tank to tank",
+					session.Get(() => rows("programProcessesCC1").Cast<Xceed.Grid.DataRow>().First(row => (int)row.Cells["StepNumber"].Value == 3).Cells["Activity"].Value));
+			}
+			finally
+			{
+				session.Run(() => programs.SelectedIndex = shown);
+			}
 		}
 
 		[Fact]
@@ -143,8 +150,8 @@ namespace ObdeNix.Tests
 			session.Click("miProgramlineOverview_Click");
 			Assert.True(session.Get(() => session.Field<Control>("programLineOverview").Visible));
 			Assert.Equal(75, session.Get(() => rows("programLineOverview").Count));
-			// Step 2 of the morning feeding is a pause; the default steps show no type.
-			Assert.Equal(new[] { "Pause" }, session.Get(() => rows("programLineOverview").Cast<Xceed.Grid.DataRow>()
+			// Step 2 of the morning feeding is a pause, step 3 of the evening feeding a tank emptying; the default steps show no type.
+			Assert.Equal(new[] { "Pause", "Tank emptying" }, session.Get(() => rows("programLineOverview").Cast<Xceed.Grid.DataRow>()
 				.Select(row => row.Cells["ProgramLineType"].Value as string).Where(type => !string.IsNullOrEmpty(type)).ToArray()));
 		}
 
