@@ -72,12 +72,17 @@ namespace Lanrarex.Ixvario.UI.Util
 							break;
 
 						case PLANT_TYPE.TWOPATH:
+						// The liquid minerals, dry feeding and mill screens read the lists of the same package ("lm_all",
+						// DF_..., MP_...).
+						case PLANT_TYPE.LIQUID_MINERALS:
+						case PLANT_TYPE.DRY_FEEDING:
+						case PLANT_TYPE.MILL:
 
 							lock(Instance.M_AlarmList)
 							{
 								M_AlarmList.Clear();
 							}
-							startupPackage = ClientObjectHolder.Instance.getStartupPackage(PLANT_TYPE.TWOPATH);
+							startupPackage = ClientObjectHolder.Instance.getStartupPackage(ClientObjectHolder.Instance.Plant_type);
 
 							break;
 					}
