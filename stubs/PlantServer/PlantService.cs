@@ -498,10 +498,17 @@ namespace PlantServer
 			return all<PlantDefinitionList>(typeof(PlantDefinition));
 		}
 
-		/// <summary>The plant definitions of scale (or delivery plant) number plantId.</summary>
+		/// <summary>
+		/// The plant definitions of scale (or delivery plant) number plantId; a caller that passes a plant
+		/// type (ScalesCC.buildScaleComboBox, ScaleContentsCC) gets the definitions of that plant type.
+		/// </summary>
 		public Result getPlantDefinition(int plantId)
 		{
-			return ok(list<PlantDefinitionList>(range(typeof(PlantDefinition), "ScaleNo", plantId, plantId)));
+			ArrayList definitions = range(typeof(PlantDefinition), "ScaleNo", plantId, plantId);
+			foreach (PlantDefinition definition in data.Items(typeof(PlantDefinition)))
+				if ((int)definition.PlantType == plantId && !definitions.Contains(definition))
+					definitions.Add(definition);
+			return ok(list<PlantDefinitionList>(definitions));
 		}
 
 		public Result getAllSystemSetting()
