@@ -226,19 +226,56 @@ namespace ObdeNix.Tests
 			Assert.Null(session.Get(() => serverUser("leaver")));
 		}
 
-		[Fact]
-		public void UsersOfferTheScreensOfThePlantInTheSeeAndEditLists()
+		/// <summary>Opens Users and answers the screens its See list offers, which its Edit list offers too.</summary>
+		private List<string> offeredScreens()
 		{
 			session.Click("miUsers_Click");
 			Control users = session.Field<Control>("userDataCC1");
-			foreach (string list in new[] { "smartCheckedListBoxSee", "smartCheckedListBoxEdit" })
-			{
-				List<string> screens = session.Get(() => member<Xceed.SmartUI.Controls.CheckedListBox.SmartCheckedListBox>(users, list).Items
-					.Cast<Xceed.SmartUI.SmartItem>().Select(item => item.Text).ToList());
-				Assert.Equal(33, screens.Count);
-				Assert.Contains("Pens", screens);
-				Assert.Contains("Program processes", screens);
-			}
+			Func<string, List<string>> texts = list => session.Get(() => member<Xceed.SmartUI.Controls.CheckedListBox.SmartCheckedListBox>(users, list).Items
+				.Cast<Xceed.SmartUI.SmartItem>().Select(item => item.Text).ToList());
+			List<string> screens = texts("smartCheckedListBoxSee");
+			Assert.Equal(screens, texts("smartCheckedListBoxEdit"));
+			Assert.DoesNotContain("", screens);
+			return screens;
+		}
+
+		[Fact]
+		public void UsersOfferTheScreensOfThePlantInTheSeeAndEditLists()
+		{
+			List<string> screens = offeredScreens();
+			Assert.Equal(33, screens.Count);
+			Assert.Contains("Pens", screens);
+			Assert.Contains("Program processes", screens);
+		}
+
+		[Fact]
+		public void UsersOfTheMineralPlantOfferItsScreens()
+		{
+			session.LogIn("Mineral plant");
+			List<string> screens = offeredScreens();
+			Assert.Equal(17, screens.Count);
+			Assert.Contains("Container batch", screens);
+			Assert.DoesNotContain("Pens", screens);
+		}
+
+		[Fact]
+		public void UsersOfTheDryFeedingPlantOfferItsScreens()
+		{
+			session.LogIn("Dry feeding plant");
+			List<string> screens = offeredScreens();
+			Assert.Equal(39, screens.Count);
+			Assert.Contains("Section silo", screens);
+			Assert.Contains("Taring of feed hopper", screens);
+		}
+
+		[Fact]
+		public void UsersOfTheMillOfferItsScreens()
+		{
+			session.LogIn("Mill plant");
+			List<string> screens = offeredScreens();
+			Assert.Equal(34, screens.Count);
+			Assert.Contains("Mill silo", screens);
+			Assert.Contains("Dampers", screens);
 		}
 
 		[Fact]

@@ -196,6 +196,26 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void PensOfTheDryFeedingPlantShowItsPensWithTheirFeedingValves()
+		{
+			session.LogIn("Dry feeding plant");
+			Xceed.Grid.GridControl pens = grid(open("miPens_Click", "penCC1"));
+			Assert.Equal(new object[] { 40, 38 }, session.Get(() => pens.DataRows.Cast<Xceed.Grid.DataRow>().Select(row => row.Cells["NoOfPigs"].Value).ToArray()));
+			Assert.NotNull(session.Get(() => pens.Columns["FeedingValve_Id"]));
+			Assert.Null(session.Get(() => pens.Columns["Tid"]));
+		}
+
+		[Fact]
+		public void PensOfTheMillShowItsBinsWithoutSowsAndSections()
+		{
+			session.LogIn("Mill plant");
+			Xceed.Grid.GridControl pens = grid(open("miPens_Click", "penCC1"));
+			Assert.Equal(new object[] { "Bin 1", "Bin 2" }, session.Get(() => pens.DataRows.Cast<Xceed.Grid.DataRow>().Select(row => row.Cells["Name"].Value).ToArray()));
+			Assert.Null(session.Get(() => pens.Columns["NoOfSows"]));
+			Assert.Null(session.Get(() => pens.Columns["Section_Id"]));
+		}
+
+		[Fact]
 		public void PensRefuseANumberOfPigsOutOfRangeWithItsText()
 		{
 			Control screen = open("miPens_Click", "penCC1");

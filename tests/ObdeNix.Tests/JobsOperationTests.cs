@@ -110,18 +110,51 @@ namespace ObdeNix.Tests
 			Assert.Equal(20, ((Pause)process.ProgramLineHT[2]).PauseTimeInMinutes);
 		}
 
-		[Fact]
-		public void ProgramProcessesOfferTheStepTypesOfTheLiquidFeedingPlant()
+		/// <summary>Opens Program processes and answers the step types its Type cells offer.</summary>
+		private string[] offeredStepTypes()
 		{
 			session.Click("miProgramProcesses_Click");
-			string[] offered = session.Get(() =>
+			return session.Get(() =>
 			{
 				Xceed.Grid.GridControl grid = member<Xceed.Grid.GridControl>(member<object>(session.Field<object>("programProcessesCC1"), "grid1"), "gridControl1");
 				return ((IList)((ComboBox)grid.Columns["TypeStr"].CellEditor).DataSource).Cast<DictionaryEntry>().Select(entry => (string)entry.Value).ToArray();
 			});
+		}
+
+		private string processName()
+		{
+			return session.Get(() => member<Control>(session.Field<object>("programProcessesCC1"), "txtName").Text);
+		}
+
+		[Fact]
+		public void ProgramProcessesOfferTheStepTypesOfTheLiquidFeedingPlant()
+		{
+			string[] offered = offeredStepTypes();
 			Assert.Equal(29, offered.Length);
 			Assert.Contains("Feed distribution", offered);
 			Assert.Contains("Water dosage", offered);
+		}
+
+		[Fact]
+		public void ProgramProcessesOfTheDryFeedingPlantShowItsProcessWithTheDryFeedingStepTypes()
+		{
+			session.LogIn("Dry feeding plant");
+			string[] offered = offeredStepTypes();
+			Assert.Equal(19, offered.Length);
+			Assert.Contains("Run empty", offered);
+			Assert.DoesNotContain("Feed distribution", offered);
+			Assert.Equal("Morning delivery", processName());
+		}
+
+		[Fact]
+		public void ProgramProcessesOfTheMillShowItsProcessWithTheMixSiloStepTypes()
+		{
+			session.LogIn("Mill plant");
+			string[] offered = offeredStepTypes();
+			Assert.Equal(22, offered.Length);
+			Assert.Contains("Mix delivery to mix silo", offered);
+			Assert.DoesNotContain("Run empty", offered);
+			Assert.Equal("Night milling", processName());
 		}
 
 		[Fact]
@@ -217,6 +250,16 @@ namespace ObdeNix.Tests
 			session.Run(() => member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(scales, "cbScaleNo").Value = "2");
 			Assert.Equal("2000", session.Get(() => member<Control>(scales, "txtMaximumTank").Text));
 			Assert.Equal("Mixing tank 2", session.Get(() => member<Control>(scales, "txtName").Text));
+		}
+
+		[Fact]
+		public void ScalesOfTheMillShowTheMillScale()
+		{
+			session.LogIn("Mill plant");
+			session.Click("miControlpanel_Click");
+			object scales = session.Field<object>("scalesCC1");
+			Assert.Equal("Mill scale", session.Get(() => member<Control>(scales, "txtName_Mill").Text));
+			Assert.Equal("1500", session.Get(() => member<Control>(scales, "txtMaximumTankMill").Text));
 		}
 
 		[Fact]

@@ -260,15 +260,39 @@ namespace ObdeNix.Tests
 			Assert.Equal(new object[] { (short)1, (short)60 }, session.Get(() => VisibleCells(dialog, "Day")));
 		}
 
-		[Fact]
-		public void InputOutputPrintOffersTheInputOutputTasksOfThePlant()
+		/// <summary>The I/O tasks Print > Input-Output offers to choose from.</summary>
+		private object[] IoTasks()
 		{
 			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, "miInputOutputSettingsPrint_Click"));
 			object[] tasks = session.Get(() => ((System.Collections.IList)((MultiColumnCombo)Member(dialog, "comboChooseOneSpecific")).DataSource)
 				.Cast<System.Collections.DictionaryEntry>().Select(entry => entry.Key).ToArray());
 			Closes(dialog, ((Button)Member(dialog, "btnClose")).PerformClick);
+			return tasks;
+		}
+
+		[Fact]
+		public void InputOutputPrintOffersTheInputOutputTasksOfThePlant()
+		{
+			object[] tasks = IoTasks();
 			Assert.Equal(11, tasks.Length);
-			Assert.Contains("Pipe circuits valves", tasks);
+			Assert.Contains("Pipe circuit valves", tasks);
+		}
+
+		[Fact]
+		public void InputOutputPrintOfTheMineralPlantOffersItsTasks()
+		{
+			session.LogIn("Mineral plant");
+			Assert.Equal(new object[] { "Components", "Scales" }, IoTasks());
+		}
+
+		[Fact]
+		public void InputOutputPrintOfTheDryFeedingPlantOffersItsTasks()
+		{
+			session.LogIn("Dry feeding plant");
+			object[] tasks = IoTasks();
+			Assert.Equal(17, tasks.Length);
+			Assert.Contains("Section silos", tasks);
+			Assert.Contains("Delivery plant 2", tasks);
 		}
 
 		[Fact]
