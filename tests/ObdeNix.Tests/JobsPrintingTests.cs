@@ -272,15 +272,39 @@ namespace ObdeNix.Tests
 			Assert.Matches(@"(?m)^2\s+2\s+15\s+25\s+10\s+40\s+20\s+30\s+5\s+24\s+14\s*$", Tool("pdftotext", "-layout " + pdf + " -"));
 		}
 
-		[Fact]
-		public void InputOutputPrintOffersTheInputOutputTasksOfThePlant()
+		/// <summary>The I/O tasks Print > Input-Output offers to choose from.</summary>
+		private object[] IoTasks()
 		{
 			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, "miInputOutputSettingsPrint_Click"));
 			object[] tasks = session.Get(() => ((System.Collections.IList)((MultiColumnCombo)Member(dialog, "comboChooseOneSpecific")).DataSource)
 				.Cast<System.Collections.DictionaryEntry>().Select(entry => entry.Key).ToArray());
 			Closes(dialog, ((Button)Member(dialog, "btnClose")).PerformClick);
+			return tasks;
+		}
+
+		[Fact]
+		public void InputOutputPrintOffersTheInputOutputTasksOfThePlant()
+		{
+			object[] tasks = IoTasks();
 			Assert.Equal(11, tasks.Length);
 			Assert.Contains("Pipe circuit valves", tasks);
+		}
+
+		[Fact]
+		public void InputOutputPrintOfTheMineralPlantOffersItsTasks()
+		{
+			session.LogIn("Mineral plant");
+			Assert.Equal(new object[] { "Components", "Scales" }, IoTasks());
+		}
+
+		[Fact]
+		public void InputOutputPrintOfTheDryFeedingPlantOffersItsTasks()
+		{
+			session.LogIn("Dry feeding plant");
+			object[] tasks = IoTasks();
+			Assert.Equal(17, tasks.Length);
+			Assert.Contains("Section silos", tasks);
+			Assert.Contains("Delivery plant 2", tasks);
 		}
 
 		[Fact]
