@@ -268,7 +268,7 @@ namespace ObdeNix.Tests
 				.Cast<System.Collections.DictionaryEntry>().Select(entry => entry.Key).ToArray());
 			Closes(dialog, ((Button)Member(dialog, "btnClose")).PerformClick);
 			Assert.Equal(11, tasks.Length);
-			Assert.Contains("Pipe circuits valves", tasks);
+			Assert.Contains("Pipe circuit valves", tasks);
 		}
 
 		[Fact]
