@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading.Tasks;
 using System.Runtime.Remoting.Channels;
 using System.Xml;
 using Belikov.GenuineChannels;
@@ -48,9 +49,19 @@ namespace ObdeNix.Tests
 			ProcessStartInfo start = new ProcessStartInfo("mono", arguments);
 			start.UseShellExecute = false;
 			start.RedirectStandardOutput = true;
+			start.RedirectStandardError = true;
 			process = Process.Start(start);
-			// The server writes its line once every service listens.
-			Assert.StartsWith("Farm agent on", process.StandardOutput.ReadLine());
+			// The server writes its line once every service listens; a server that does not within a
+			// minute fails the test with what it wrote to stderr.
+			Task<string> error = process.StandardError.ReadToEndAsync();
+			Task<string> line = process.StandardOutput.ReadLineAsync();
+			if (!line.Wait(60000) || line.Result == null || !line.Result.StartsWith("Farm agent on"))
+			{
+				if (!process.HasExited)
+					process.Kill();
+				error.Wait(10000);
+				Assert.True(false, "the server stand-in did not start (" + arguments + "): " + (error.IsCompleted ? error.Result : ""));
+			}
 			Address = "127.0.0.1:" + plantPort;
 		}
 
