@@ -57,10 +57,11 @@ namespace ObdeNix.Tests
 			Task<string> line = process.StandardOutput.ReadLineAsync();
 			if (!line.Wait(60000) || line.Result == null || !line.Result.StartsWith("Farm agent on"))
 			{
-				if (!process.HasExited)
+				bool ended = process.WaitForExit(line.IsCompleted ? 10000 : 0);
+				if (!ended)
 					process.Kill();
 				error.Wait(10000);
-				Assert.True(false, "the server stand-in did not start (" + arguments + "): " + (error.IsCompleted ? error.Result : ""));
+				Assert.True(false, "the server stand-in " + (ended ? "ended (exit code " + process.ExitCode + ")" : "did not start") + " (" + arguments + "): " + (error.IsCompleted ? error.Result : ""));
 			}
 			Address = "127.0.0.1:" + plantPort;
 		}
