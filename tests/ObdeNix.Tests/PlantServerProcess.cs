@@ -74,13 +74,29 @@ namespace ObdeNix.Tests
 			return dir.FullName;
 		}
 
+		private static int nextPort;
+
+		/// <summary>
+		/// A free port below the system's ephemeral range, each handed out once: a closed ephemeral
+		/// port may go to a client's connection before the stand-in binds it ("Address already in use").
+		/// </summary>
 		internal static int freePort()
 		{
-			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-			listener.Start();
-			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-			listener.Stop();
-			return port;
+			if (nextPort == 0)
+				nextPort = int.Parse(File.ReadAllText("/proc/sys/net/ipv4/ip_local_port_range").Split()[0]) - 2000;
+			while (true)
+			{
+				TcpListener listener = new TcpListener(IPAddress.Loopback, nextPort++);
+				try
+				{
+					listener.Start();
+					listener.Stop();
+					return nextPort - 1;
+				}
+				catch (SocketException)
+				{
+				}
+			}
 		}
 
 		public void Dispose()

@@ -1,6 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Lanrarex.Ixvario.PDBServer.BusinessEntities;
@@ -25,6 +27,10 @@ namespace ObdeNix.Tests
 		public readonly StartForm Form;
 		private readonly Thread ui;
 		private bool stuck;
+		private readonly ManualResetEvent held = new ManualResetEvent(false);
+
+		[DllImport("libc")]
+		private static extern int kill(int pid, int signal);
 
 		public PlantSession()
 		{
@@ -39,6 +45,20 @@ namespace ObdeNix.Tests
 			ui.SetApartmentState(ApartmentState.STA);
 			ui.IsBackground = true;
 			ui.Start();
+			// A UI thread that did not come back may be held by a runtime lock that a later test or the test host's end
+			// waits for too: a minute after it, once the results are out, the test host is ended
+			// instead of hanging the run. Bound here, before any lock can be held.
+			int pid = Process.GetCurrentProcess().Id;
+			Thread watchdog = new Thread(() =>
+			{
+				kill(pid, 0);
+				Thread.Sleep(0);
+				held.WaitOne();
+				Thread.Sleep(60000);
+				kill(pid, 9);
+			});
+			watchdog.IsBackground = true;
+			watchdog.Start();
 			Assert.True(shown.WaitOne(60000), "the main window did not come up");
 			Form = form;
 			Run(() =>
@@ -62,6 +82,8 @@ namespace ObdeNix.Tests
 				catch (Exception e) { error = e; }
 			}));
 			stuck = !done.AsyncWaitHandle.WaitOne(60000);
+			if (stuck)
+				held.Set();
 			Assert.False(stuck, "the UI thread did not come back (a modal window open?)");
 			if (error != null)
 				throw new Exception("on the UI thread: " + error.Message, error);
