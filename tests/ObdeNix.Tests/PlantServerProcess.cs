@@ -23,6 +23,7 @@ namespace ObdeNix.Tests
 		/// <summary>The address of Plant 1.</summary>
 		public readonly string Address;
 		public readonly string Version = typeof(UserData).Assembly.GetName().Version.ToString();
+		internal int ProcessId { get { return process.Id; } }
 
 		public PlantServerProcess() : this(freePort())
 		{

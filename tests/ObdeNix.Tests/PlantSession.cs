@@ -46,15 +46,16 @@ namespace ObdeNix.Tests
 			ui.IsBackground = true;
 			ui.Start();
 			// A UI thread that did not come back may be held by a runtime lock that a later test or the test host's end
-			// waits for too: a minute after it, once the results are out, the test host is ended
+			// waits for too: a minute after it, once the results are out, the stand-in and the test host are ended
 			// instead of hanging the run. Bound here, before any lock can be held.
-			int pid = Process.GetCurrentProcess().Id;
+			int pid = Process.GetCurrentProcess().Id, server = Server.ProcessId;
 			Thread watchdog = new Thread(() =>
 			{
 				kill(pid, 0);
 				Thread.Sleep(0);
 				held.WaitOne();
 				Thread.Sleep(60000);
+				kill(server, 9);
 				kill(pid, 9);
 			});
 			watchdog.IsBackground = true;
