@@ -111,6 +111,40 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void ProgramProcessesShowTheEditorOfEachStepTypeChosenInAStepsTypeCell()
+		{
+			session.Click("miProgramProcesses_Click");
+			object screen = session.Field<object>("programProcessesCC1");
+			Xceed.Grid.GridControl grid = session.Get(() => member<Xceed.Grid.GridControl>(member<object>(screen, "grid1"), "gridControl1"));
+			ComboBox typeCell = session.Get(() => (ComboBox)grid.Columns["TypeStr"].CellEditor);
+			string[] types = session.Get(() => ((IList)typeCell.DataSource).Cast<DictionaryEntry>().Select(entry => (string)entry.Key).ToArray());
+			Assert.Equal(29, types.Length);
+			// Each choice is saved at once: the process is sent back as it was afterwards.
+			ProgramProcess kept = (ProgramProcess)ClientObjectHolder.Instance.getProgramProcess(1).EntityObject;
+			try
+			{
+				// The empty step 25 gets each type in turn from its Type cell's drop-down; the editor shown is named as the type.
+				string[] shown = Enumerable.Range(0, types.Length).Select(i => session.Get(() =>
+				{
+					Xceed.Grid.DataRow step = rows("programProcessesCC1").Cast<Xceed.Grid.DataRow>().First(row => (int)row.Cells["StepNumber"].Value == 25);
+					grid.CurrentRow = step;
+					step.Cells["TypeStr"].EnterEdit();
+					typeCell.SelectedIndex = i;
+					call(typeCell, "OnSelectionChangeCommitted", EventArgs.Empty);
+					return string.Join(", ", screen.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Select(field => field.GetValue(screen))
+						.OfType<Lanrarex.Ixvario.UI.ProgramLines.SuperProgramLine>().Where(editor => editor.Visible).Select(editor => editor.GetType().Name.ToUpperInvariant()));
+				})).ToArray();
+				Assert.Equal(types.Select(type => type.Replace("_", "")), shown);
+			}
+			finally
+			{
+				session.Run(() => EntityHolder.Instance.M_ProgramProcess =
+					(ProgramProcess)ClientObjectHolder.Instance.sendChangedEntity(EntityType.PROGRAMPROCESS, kept, Status.MODIFIED).EntityObject);
+				session.Click("miProgramProcesses_Click");
+			}
+		}
+
+		[Fact]
 		public void ProgramProcessesShowTheChosenSettingsOfAStepInItsActivity()
 		{
 			session.Click("miProgramProcesses_Click");

@@ -158,6 +158,8 @@ namespace Xceed.Grid.Editors
         public GridComboBox()
         {
             DropDownStyle = ComboBoxStyle.DropDownList;
+            // A choice is this box's own: boxes on one list do not share a position.
+            BindingContext = new BindingContext();
         }
 
         public void SetControlValue(object value, IFormatProvider customFormatProvider)
