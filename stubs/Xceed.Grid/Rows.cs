@@ -332,13 +332,27 @@ namespace Xceed.Grid
             {
                 Cell cell = Cells[column.FieldName];
                 if (column.boundProperty != null)
-                    cell.SetValue(column.boundProperty.GetValue(boundItem), true);
+                {
+                    PropertyDescriptor property = BoundProperty(column);
+                    cell.SetValue(property == null ? null : property.GetValue(boundItem), true);
+                }
                 else if (column.boundIndex >= 0)
                 {
                     Array array = boundItem as Array;
                     cell.SetValue(array != null && column.boundIndex < array.Length ? array.GetValue(column.boundIndex) : null, true);
                 }
             }
+        }
+
+        /// <summary>
+        /// The column's property on the row's own object: a list may hold objects of different
+        /// classes, and a class with no property of the column's name has none (null).
+        /// </summary>
+        private PropertyDescriptor BoundProperty(Column column)
+        {
+            if (column.boundProperty == null || column.boundProperty.ComponentType.IsInstanceOfType(boundItem))
+                return column.boundProperty;
+            return TypeDescriptor.GetProperties(boundItem)[column.boundProperty.Name];
         }
 
         private void WriteBack()
@@ -352,8 +366,9 @@ namespace Xceed.Grid
                 object value = Cells[i].Value;
                 if (savedValues != null && i < savedValues.Length && object.Equals(savedValues[i], value))
                     continue;
-                if (column.boundProperty != null && !column.boundProperty.IsReadOnly)
-                    column.boundProperty.SetValue(boundItem, value);
+                PropertyDescriptor property = BoundProperty(column);
+                if (property != null && !property.IsReadOnly)
+                    property.SetValue(boundItem, value);
                 else if (column.boundIndex >= 0 && boundItem is Array && column.boundIndex < ((Array)boundItem).Length)
                     ((Array)boundItem).SetValue(value, column.boundIndex);
             }

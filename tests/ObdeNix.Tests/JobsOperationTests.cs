@@ -144,6 +144,41 @@ namespace ObdeNix.Tests
 			}
 		}
 
+		/// <summary>Program processes reopen with all their steps after step 1 became a pause, its minutes kept.</summary>
+		[Fact]
+		public void ProgramProcessesReopenWithAllStepsAfterAStepBecameAPause()
+		{
+			session.Click("miProgramProcesses_Click");
+			object screen = session.Field<object>("programProcessesCC1");
+			Xceed.Grid.GridControl grid = session.Get(() => member<Xceed.Grid.GridControl>(member<object>(screen, "grid1"), "gridControl1"));
+			Func<Xceed.Grid.DataRow> step1 = () => rows("programProcessesCC1").Cast<Xceed.Grid.DataRow>().First(row => (int)row.Cells["StepNumber"].Value == 1);
+			ProgramProcess kept = (ProgramProcess)ClientObjectHolder.Instance.getProgramProcess(1).EntityObject;
+			try
+			{
+				session.Run(() =>
+				{
+					ComboBox typeCell = (ComboBox)grid.Columns["TypeStr"].CellEditor;
+					grid.CurrentRow = step1();
+					step1().Cells["TypeStr"].EnterEdit();
+					typeCell.SelectedIndex = ((IList)typeCell.DataSource).Cast<DictionaryEntry>().ToList().FindIndex(entry => (string)entry.Key == "PAUSE");
+					call(typeCell, "OnSelectionChangeCommitted", EventArgs.Empty);
+					TextBox minutes = member<TextBox>(member<Control>(screen, "pause1"), "txtPauseMinutsPause");
+					minutes.Text = "7";
+					call(member<Control>(screen, "pause1"), "txtKeyUp", minutes, new KeyEventArgs(Keys.Enter));
+				});
+				session.Click("miProgramProcesses_Click");
+				Assert.Equal(25, session.Get(() => rows("programProcessesCC1").Count));
+				session.Run(() => grid.CurrentRow = step1());
+				Assert.Equal("7", session.Get(() => member<TextBox>(member<Control>(screen, "pause1"), "txtPauseMinutsPause").Text));
+			}
+			finally
+			{
+				session.Run(() => EntityHolder.Instance.M_ProgramProcess =
+					(ProgramProcess)ClientObjectHolder.Instance.sendChangedEntity(EntityType.PROGRAMPROCESS, kept, Status.MODIFIED).EntityObject);
+				session.Click("miProgramProcesses_Click");
+			}
+		}
+
 		[Fact]
 		public void ProgramProcessesShowTheChosenSettingsOfAStepInItsActivity()
 		{
