@@ -1,22 +1,36 @@
 namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 {
     /// <summary>
-    /// SCALE_COMPONENT_TYPE values, stored as ints; keep the numbers when adding members.
+    /// SCALE_COMPONENT_TYPE values, stored as ints; keep the numbers when adding members. A name the code
+    /// uses for one of the four signal kinds the I/O screen's Scales task filters its rows by (digitalInput,
+    /// digitalOutput, analogInput, analogOutput: InputOutputCC.cs getCurrentScaleComponentType, and the
+    /// scale component type of the plant's I/O) takes that kind's value; the comment above it says where the
+    /// code shows it. ToString() gives one of the names of a value.
     /// </summary>
     public enum SCALE_COMPONENT_TYPE
     {
         ALL = 0,
-        ANA_IN = 1,
-        ANA_OUT = 2,
-        BWI = 3,
+        // Print > Input-Output's Analog in (PrintEntityDialog.cs:1612) filters the rows the Scales task
+        // shows for Analog in (InputOutputCC.buildGrid, SCALE).
+        ANA_IN = analogInput,
+        // Print > Input-Output's Analog out (PrintEntityDialog.cs:1606), as ANA_IN.
+        ANA_OUT = analogOutput,
+        // Set by the Digital in radio button (InputOutputCC.6.cs:312); getCurrentScaleComponentType: digitalInput.
+        BWI = digitalInput,
         Component = 4,
-        DIGITAL = 5,
-        DIGI_IN = 6,
-        DIGI_OUT = 7,
-        FCS = 8,
+        // Set by the Digital out radio button (InputOutputCC.6.cs:278); getCurrentScaleComponentType: digitalOutput.
+        DIGITAL = digitalOutput,
+        // Print > Input-Output's Digital in, its choice when none is checked (PrintEntityDialog.cs:1549, 1600),
+        // as ANA_IN.
+        DIGI_IN = digitalInput,
+        // Print > Input-Output's Digital out (PrintEntityDialog.cs:1594), as ANA_IN.
+        DIGI_OUT = digitalOutput,
+        // Set by the Analog in radio button (InputOutputCC.6.cs:389); getCurrentScaleComponentType: analogInput.
+        FCS = analogInput,
         Feed = 9,
         Medicine = 10,
-        SPEED_REF = 11,
+        // Set by the Analog out radio button (InputOutputCC.6.cs:363); getCurrentScaleComponentType: analogOutput.
+        SPEED_REF = analogOutput,
         Scale = 12,
         Water = 13,
         analogInput = 14,

@@ -272,6 +272,20 @@ namespace ObdeNix.Tests
 			Assert.Matches(@"(?m)^2\s+2\s+15\s+25\s+10\s+40\s+20\s+30\s+5\s+24\s+14\s*$", Tool("pdftotext", "-layout " + pdf + " -"));
 		}
 
+		/// <summary>Print > Input-Output puts the I/O of the chosen kind on paper: the plant's digital inputs.</summary>
+		[Fact]
+		public void InputOutputPrintPutsTheIoOfTheChosenKindOnPaper()
+		{
+			PrintEntityDialog printed = null;
+			// Every column of the I/O is printed, so the names are cut to their column's width.
+			Paper("miInputOutputSettingsPrint_Click", dialog =>
+			{
+				printed = dialog;
+				((RadioButton)Member(dialog, "rbDiIn")).Checked = true;
+			}, "Input - output", "Silo");
+			Assert.Equal(new object[] { "Silo 1 alarm", "Silo 2 alarm", "Section 1 water meter", "Mix silo 1 level" }, session.Get(() => VisibleCells(printed, "Name")));
+		}
+
 		/// <summary>The I/O tasks Print > Input-Output offers to choose from.</summary>
 		private object[] IoTasks()
 		{
