@@ -35,9 +35,14 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         Start = 6,
         Stop = 7,
         SHUFFLE = 8,
-        MINUS_HIGH_SPEED = 9,
-        LOW_SPEED = 10,
-        HIGH_SPEED = 11,
+        // The digital speed list of the step texts (GUI_Message.2.cs:244) offers these three and STOP for the speed
+        // a step carries: STOP, LOW, MIDDLE or HIGH (Agitator.getDigitalSpeed), MIDDLE when none was chosen
+        // (ProgramLine.cs:20). The speed below the high one is the middle speed.
+        MINUS_HIGH_SPEED = MIDDLE,
+        // The low speed of that list.
+        LOW_SPEED = LOW,
+        // The high speed of that list.
+        HIGH_SPEED = HIGH,
         HalfSpeed = 12,
         UnAssured = MINUS_HIGH_SPEED,
         Normal = LOW_SPEED,

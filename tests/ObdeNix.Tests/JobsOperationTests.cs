@@ -220,6 +220,8 @@ namespace ObdeNix.Tests
 			// Step 2 of the morning feeding is a pause, step 3 of the evening feeding a tank emptying; the default steps show no type.
 			Assert.Equal(new[] { "Pause", "Tank emptying" }, session.Get(() => rows("programLineOverview").Cast<Xceed.Grid.DataRow>()
 				.Select(row => row.Cells["ProgramLineType"].Value as string).Where(type => !string.IsNullOrEmpty(type)).ToArray()));
+			Assert.Equal("Tank emptying: scale 1, agitator Low speed (50 %), flow valve 1, feed valve 12, acceptable 20 kg, empty 500 kg, Completely, Tank to tank",
+				session.Get(() => rows("programLineOverview").Cast<Xceed.Grid.DataRow>().First(row => (string)row.Cells["ProgramLineType"].Value == "Tank emptying").Cells["ProgramProcessText"].Value));
 		}
 
 		[Fact]
