@@ -420,6 +420,19 @@ namespace ObdeNix.Tests
 			Assert.True(green > 0, "no tank is drawn");
 		}
 
+		/// <summary>The mill's picture fills its upper container (scale 2, 40 %) in green and draws its mix silo after a login.</summary>
+		[Fact]
+		public void PlantPictureOfTheMillShowsItsUpperContainerAndMixSiloAfterLogin()
+		{
+			session.LogIn("Mill plant");
+			session.Run(() =>
+			{
+				System.Drawing.Bitmap picture = (System.Drawing.Bitmap)session.Field<PictureBox>("pictureBoxPlantOverview").Image;
+				Assert.Equal(System.Drawing.Color.Green.ToArgb(), picture.GetPixel(535, 285).ToArgb());
+				Assert.Equal(System.Drawing.Color.LightGray.ToArgb(), picture.GetPixel(788, 240).ToArgb());
+			});
+		}
+
 		[Fact]
 		public void PlantOverviewShowsOneProcessButtonPerScaleAndOpensTheScalesOnAClick()
 		{

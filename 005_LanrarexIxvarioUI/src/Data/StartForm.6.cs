@@ -859,6 +859,16 @@ namespace Lanrarex.Ixvario.UI.Data
                     graphics = Graphics.FromImage(pictureBoxPlantOverview.Image);
                     graphics.Clear(pnlPlantOverview.BackColor);
                     graphics.SmoothingMode = smoothingMode;
+                    // The silos and pipes the mill picture (LIQUID_MIX) draws on this image: the
+                    // component silos beside their labels, the mix silo left of its labels (the
+                    // tooltip areas of StartForm.10.cs); the pipes run from the silos to the mill
+                    // and from the lower mixer to the mix silo.
+                    primarySiloDrawing = new PlantItem.Silo { GraphicsObject = graphics, X = 422, Y = 20 };
+                    alternativeSiloDrawing = new PlantItem.Silo { GraphicsObject = graphics, X = 568, Y = 20 };
+                    mixSiloDrawing = new PlantItem.Silo { GraphicsObject = graphics, X = 750, Y = 220 };
+                    primaryPipeDrawing = new PlantItem.Pipe { GraphicsObject = graphics, Width = 8, Points = new Point[] { new Point(460, 130), new Point(460, 175), new Point(534, 175), new Point(534, 200) } };
+                    alternativePipeDrawing = new PlantItem.Pipe { GraphicsObject = graphics, Width = 8, Points = new Point[] { new Point(606, 130), new Point(606, 175), new Point(534, 175), new Point(534, 200) } };
+                    pipeMixSiloDrawing = new PlantItem.Pipe { GraphicsObject = graphics, Width = 8, Points = new Point[] { new Point(585, 305), new Point(660, 305), new Point(660, 190), new Point(788, 190), new Point(788, 220) } };
                     doubleBufferPaintRoutine(graphics);
 
                 }
