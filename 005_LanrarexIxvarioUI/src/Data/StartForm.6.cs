@@ -863,12 +863,30 @@ namespace Lanrarex.Ixvario.UI.Data
                     // component silos beside their labels, the mix silo left of its labels (the
                     // tooltip areas of StartForm.10.cs); the pipes run from the silos to the mill
                     // and from the lower mixer to the mix silo.
-                    primarySiloDrawing = new PlantItem.Silo { GraphicsObject = graphics, X = 422, Y = 20 };
-                    alternativeSiloDrawing = new PlantItem.Silo { GraphicsObject = graphics, X = 568, Y = 20 };
-                    mixSiloDrawing = new PlantItem.Silo { GraphicsObject = graphics, X = 750, Y = 220 };
-                    primaryPipeDrawing = new PlantItem.Pipe { GraphicsObject = graphics, Width = 8, Points = new Point[] { new Point(460, 130), new Point(460, 175), new Point(534, 175), new Point(534, 200) } };
-                    alternativePipeDrawing = new PlantItem.Pipe { GraphicsObject = graphics, Width = 8, Points = new Point[] { new Point(606, 130), new Point(606, 175), new Point(534, 175), new Point(534, 200) } };
-                    pipeMixSiloDrawing = new PlantItem.Pipe { GraphicsObject = graphics, Width = 8, Points = new Point[] { new Point(585, 305), new Point(660, 305), new Point(660, 190), new Point(788, 190), new Point(788, 220) } };
+                    primarySiloDrawing = new PlantItem.Silo();
+                    primarySiloDrawing.GraphicsObject = graphics;
+                    primarySiloDrawing.X = 422;
+                    primarySiloDrawing.Y = 20;
+                    alternativeSiloDrawing = new PlantItem.Silo();
+                    alternativeSiloDrawing.GraphicsObject = graphics;
+                    alternativeSiloDrawing.X = 568;
+                    alternativeSiloDrawing.Y = 20;
+                    mixSiloDrawing = new PlantItem.Silo();
+                    mixSiloDrawing.GraphicsObject = graphics;
+                    mixSiloDrawing.X = 750;
+                    mixSiloDrawing.Y = 220;
+                    primaryPipeDrawing = new PlantItem.Pipe();
+                    primaryPipeDrawing.GraphicsObject = graphics;
+                    primaryPipeDrawing.Width = 8;
+                    primaryPipeDrawing.Points = new Point[] { new Point(460, 130), new Point(460, 175), new Point(534, 175), new Point(534, 200) };
+                    alternativePipeDrawing = new PlantItem.Pipe();
+                    alternativePipeDrawing.GraphicsObject = graphics;
+                    alternativePipeDrawing.Width = 8;
+                    alternativePipeDrawing.Points = new Point[] { new Point(606, 130), new Point(606, 175), new Point(534, 175), new Point(534, 200) };
+                    pipeMixSiloDrawing = new PlantItem.Pipe();
+                    pipeMixSiloDrawing.GraphicsObject = graphics;
+                    pipeMixSiloDrawing.Width = 8;
+                    pipeMixSiloDrawing.Points = new Point[] { new Point(585, 305), new Point(660, 305), new Point(660, 190), new Point(788, 190), new Point(788, 220) };
                     doubleBufferPaintRoutine(graphics);
 
                 }
