@@ -16,6 +16,7 @@ namespace Xceed.Grid
         private List<GridControl.Line> pageHeader = new List<GridControl.Line>();
         private List<GridControl.Line> body = new List<GridControl.Line>();
         private int next;
+        private PageSettings pageSettings;
 
         public GridPrintDocument(GridControl grid)
         {
@@ -30,6 +31,37 @@ namespace Xceed.Grid
             body = new List<GridControl.Line>();
             grid.BuildLines(pageHeader, body);
             next = 0;
+            // Mono draws a landscape document on the turned paper of these settings and still asks CUPS
+            // for landscape, which turns each page after the first once more: while it prints, the
+            // document is upright on the turned paper.
+            pageSettings = DefaultPageSettings;
+            DefaultPageSettings = Upright(pageSettings);
+        }
+
+        protected override void OnEndPrint(PrintEventArgs e)
+        {
+            DefaultPageSettings = pageSettings;
+            base.OnEndPrint(e);
+        }
+
+        protected override void OnQueryPageSettings(QueryPageSettingsEventArgs e)
+        {
+            base.OnQueryPageSettings(e);
+            e.PageSettings = Upright(e.PageSettings);
+        }
+
+        /// <summary>
+        /// A landscape page as an upright one on the turned paper, for Mono takes a page's margin
+        /// bounds and its preview image from the paper upright.
+        /// </summary>
+        private static PageSettings Upright(PageSettings page)
+        {
+            if (!page.Landscape)
+                return page;
+            PageSettings upright = (PageSettings)page.Clone();
+            upright.Landscape = false;
+            upright.PaperSize = new PaperSize(page.PaperSize.PaperName, page.PaperSize.Height, page.PaperSize.Width);
+            return upright;
         }
 
         protected override void OnPrintPage(PrintPageEventArgs e)
