@@ -145,6 +145,20 @@ namespace ObdeNix.Tests
 			Assert.DoesNotContain("Evening feeding", Tool("pdftotext", pdf + " -"));
 		}
 
+		/// <summary>A grid longer than a landscape page goes on on the next page, each page ending in its footer.</summary>
+		[Fact]
+		public void ProgramProcessesPrintGoesOnOnTheNextPageAboveTheFooter()
+		{
+			string pdf = Paper("miProgramProcessesPrint_Click", To(2), "Morning feeding", "Evening feeding");
+			string text = Tool("pdftotext", "-layout " + pdf + " -");
+			// Gone, so that the next print test does not take it for its own (it holds the first process too).
+			File.Delete(pdf);
+			string[] pages = text.Split('\f').Where(page => page.Trim() != "").ToArray();
+			Assert.True(pages.Length > 1);
+			// The footer line (date, time and page number) is the lowest text of every page.
+			Assert.All(pages, page => Assert.Matches(@"^\s*" + DateTime.Now.ToShortDateString() + @"\s.*Page: \d+$", page.Trim('\n').Split('\n').Last()));
+		}
+
 		[Fact]
 		public void ProgramProcessTimesPrintPreviewShowsTheLoggedRuns()
 		{

@@ -109,7 +109,8 @@ namespace Lanrarex.Ixvario.UI.Grid.Print
 
             //calculate the amount of width
             //work out space
-            Rectangle bounds = print.PageSettings.Bounds;
+            // The page width, turned for landscape (on Mono PageSettings.Bounds lies inside the margins).
+            Rectangle bounds = new Rectangle(0, 0, print.PageSettings.Landscape ? print.PageSettings.PaperSize.Height : print.PageSettings.PaperSize.Width, 0);
             Margins margins = print.PageSettings.Margins;
 
             // For example, bounds 850 wide with margins of 100 each and space 15 leave 635 units
@@ -164,7 +165,8 @@ namespace Lanrarex.Ixvario.UI.Grid.Print
 
             //calculate the amount of width
             //work out space
-            Rectangle bounds = print.PageSettings.Bounds;
+            // The page width, turned for landscape (on Mono PageSettings.Bounds lies inside the margins).
+            Rectangle bounds = new Rectangle(0, 0, print.PageSettings.Landscape ? print.PageSettings.PaperSize.Height : print.PageSettings.PaperSize.Width, 0);
             Margins margins = print.PageSettings.Margins;
 
             double printWidth = bounds.Width - margins.Left - margins.Right - space;

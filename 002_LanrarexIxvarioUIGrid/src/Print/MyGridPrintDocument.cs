@@ -183,8 +183,9 @@ namespace Lanrarex.Ixvario.UI.Grid.Print
             float[] tabs = {80};
             format.SetTabStops(80F, tabs);
 
-            int pageWidth = this.PageSettings.Bounds.Width;
-            int pageHeight = this.PageSettings.Bounds.Height;
+            // The page turned for landscape, as Bounds gives it on .NET (on Mono Bounds lies inside the margins).
+            int pageWidth = this.PageSettings.Landscape ? this.PageSettings.PaperSize.Height : this.PageSettings.PaperSize.Width;
+            int pageHeight = this.PageSettings.Landscape ? this.PageSettings.PaperSize.Width : this.PageSettings.PaperSize.Height;
             int leftMargin = this.PageSettings.Margins.Left;
             int rightMargin = this.PageSettings.Margins.Right;
             int topMargin = this.PageSettings.Margins.Top;
