@@ -203,7 +203,8 @@ namespace PlantServer
 		}
 
 		/// <summary>
-		/// A value as written in the file; dates are yyyy-MM-dd[ HH:mm], or today, today-N, today+N (days).
+		/// A value as written in the file; dates are yyyy-MM-dd[ HH:mm], or today, today-N, today+N (days)
+		/// with an optional time of day " HH:mm".
 		/// </summary>
 		private static object convert(string text, Type type)
 		{
@@ -215,7 +216,11 @@ namespace PlantServer
 			if (type == typeof(DateTime))
 			{
 				if (text.StartsWith("today"))
-					return DateTime.Today.AddDays(text.Length > 5 ? int.Parse(text.Substring(5), CultureInfo.InvariantCulture) : 0);
+				{
+					string[] day = text.Split(' ');
+					return DateTime.Today.AddDays(day[0].Length > 5 ? int.Parse(day[0].Substring(5), CultureInfo.InvariantCulture) : 0)
+						+ (day.Length > 1 ? TimeSpan.Parse(day[1], CultureInfo.InvariantCulture) : TimeSpan.Zero);
+				}
 				return DateTime.Parse(text, CultureInfo.InvariantCulture);
 			}
 			if (type == typeof(char))

@@ -300,9 +300,15 @@ namespace PlantServer
 
 		#region startup package
 
+		/// <summary>The group keys of the startup package's I/O lists (EntityHolder.setStartupPackage).</summary>
+		private static readonly string[] ioGroups = { "lm_all", "comp_prep", "comp_intake", "comp_equip", "pipe_light", "pipes", "feedingValvesIO", "silo",
+			"comp_IOForSectionWater", "comp_IOForSectionTemperature", "outlet", "auger", "scales", "mixsilo", "df_mixsilo", "df_delivery_plant_one",
+			"df_delivery_plant_two", "df_section", "df_section_silo", "df_outlet" };
+
 		/// <summary>
 		/// The lists the client keeps (EntityHolder.setStartupPackage), and the I/O lists in one
-		/// Hashtable under their group keys ("all_io" holds every one).
+		/// Hashtable under their group keys ("all_io" holds every one), each group there, empty where
+		/// the plant has none, so that no list of the plant logged into before stays.
 		/// </summary>
 		public ArrayList getStartupPackage(PLANT_TYPE type)
 		{
@@ -333,14 +339,8 @@ namespace PlantServer
 				package.Add(setting);
 			Hashtable io = new Hashtable();
 			io["all_io"] = list<ViewLogicPhysicIOsList_Adv>(data.Items(typeof(ViewLogicPhysicIOs)));
-			foreach (ViewLogicPhysicIOs entry in data.Items(typeof(ViewLogicPhysicIOs)))
-			{
-				foreach (string group in data.Tags(entry))
-				{
-					if (io[group] == null)
-						io[group] = list<ViewLogicPhysicIOsList_Adv>(data.Items(typeof(ViewLogicPhysicIOs), group));
-				}
-			}
+			foreach (string group in ioGroups)
+				io[group] = list<ViewLogicPhysicIOsList_Adv>(data.Items(typeof(ViewLogicPhysicIOs), group));
 			package.Add(io);
 			return package;
 		}
@@ -646,9 +646,10 @@ namespace PlantServer
 			return ok(lists);
 		}
 
+		/// <summary>Puts the row into its component's own equipment list, which the Components screen shows.</summary>
 		public Result updateEquipmentList(EquipmentList equipmentList)
 		{
-			return store(equipmentList, "Id", EntityType.EQUIPMENTLIST_DEFINITION);
+			return storeIn(equipmentList, equipmentList.Id, typeof(Component), "Id", equipmentList.FK_Component_ID, "EquipmentListHT", EntityType.EQUIPMENTLIST_DEFINITION);
 		}
 
 		public Result updateHaveEquipmentCode(HaveEquipment haveEquipment)
@@ -968,11 +969,16 @@ namespace PlantServer
 			sow.SowId = sowId;
 			sow.PenId = pen.Id;
 			sow.PcId = pcId;
-			// The pen counts its sows; its own range check refuses a sow too many.
-			((Pen)held).NoOfSows = ((Pen)held).SowHT.Count + (((Pen)held).SowHT.ContainsKey(sowId) ? 0 : 1);
-			((Pen)held).SowHT[sowId] = sow;
+			putSow((Pen)held, sow);
 			push(EntityType.PEN, held, Status.UPDATED);
 			return ok(held);
+		}
+
+		/// <summary>Puts the sow into the pen, which counts its sows; its own range check refuses a sow too many.</summary>
+		private static void putSow(Pen pen, Sow sow)
+		{
+			pen.NoOfSows = pen.SowHT.Count + (pen.SowHT.ContainsKey(sow.SowId) ? 0 : 1);
+			pen.SowHT[sow.SowId] = sow;
 		}
 
 		public Result updateSow(Sow newSow)
@@ -986,10 +992,11 @@ namespace PlantServer
 				if (pen != held && pen.SowHT.ContainsKey(newSow.SowId))
 				{
 					pen.SowHT.Remove(newSow.SowId);
+					pen.NoOfSows = pen.SowHT.Count;
 					push(EntityType.PEN, pen, Status.UPDATED);
 				}
 			}
-			((Pen)held).SowHT[newSow.SowId] = newSow;
+			putSow((Pen)held, newSow);
 			push(EntityType.PEN, held, Status.UPDATED);
 			return ok(held);
 		}
@@ -1000,6 +1007,7 @@ namespace PlantServer
 			if (held == null)
 				return new Result();
 			((Pen)held).SowHT.Remove(newSow.SowId);
+			((Pen)held).NoOfSows = ((Pen)held).SowHT.Count;
 			push(EntityType.PEN, held, Status.UPDATED);
 			return ok(held);
 		}
@@ -1175,7 +1183,13 @@ namespace PlantServer
 			return all<LogEventList_Adv>(typeof(LogEvent));
 		}
 
+		/// <summary>The events of the days fromDate to toDate, toDate's whole day included (the Events screen asks by days).</summary>
 		public Result getLogEvents(DateTime fromDate, DateTime toDate)
+		{
+			return getLogEvents(fromDate, toDate.Date.AddDays(1).AddTicks(-1), -1);
+		}
+
+		public Result getLogEvents(DateTime fromDate, DateTime toDate, int interval)
 		{
 			ArrayList events = new ArrayList();
 			foreach (LogEvent logEvent in data.Items(typeof(LogEvent)))
@@ -1184,11 +1198,6 @@ namespace PlantServer
 					events.Add(logEvent);
 			}
 			return ok(list<LogEventList_Adv>(events));
-		}
-
-		public Result getLogEvents(DateTime fromDate, DateTime toDate, int interval)
-		{
-			return getLogEvents(fromDate, toDate);
 		}
 
 		public Result getContentOfScalesAndPipes()

@@ -374,26 +374,46 @@ namespace ObdeNix.Tests
 			Assert.Equal(14m, session.Get(() => member<NumericUpDown>(backup, "numericUpDown1").Value));
 		}
 
-		[Fact]
-		public void InputOutputShowsTheIOsOfEachTask()
+		/// <summary>
+		/// Opens Input - output and clicks each task it shows: the names of the chosen rows of the grid
+		/// each task shows.
+		/// Pipe circuits is left out: its combo offers pipe types (InputOutputCC setupPipeCombo) that
+		/// its row filter (InputOutputCC.8.cs PIPE_CIRCUITS_VALVES) never shows.
+		/// </summary>
+		private Dictionary<string, List<string>> ioTasks(Func<Xceed.Grid.DataRow, bool> rows)
 		{
 			session.Click("miInputOutputSettings_Click");
 			Control io = session.Field<Control>("inputOutputCC1");
 			Xceed.SmartUI.SmartItem group = member<Xceed.SmartUI.SmartItem>(io, "group1");
-			List<string> empty = new List<string>();
-			// Pipe circuits is left out: its combo offers pipe types (InputOutputCC setupPipeCombo) that
-			// its row filter (InputOutputCC.8.cs PIPE_CIRCUITS_VALVES) never shows.
+			Dictionary<string, List<string>> tasks = new Dictionary<string, List<string>>();
 			foreach (Xceed.SmartUI.SmartItem task in session.Get(() => group.Items.Cast<Xceed.SmartUI.SmartItem>().Where(t => t.Visible && t.Key != "taskPipeCircuits").ToList()))
 			{
 				session.Run(() => click(task));
-				int shown = session.Get(() => io.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+				tasks[task.Key] = session.Get(() => io.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
 					.Where(f => f.FieldType == typeof(Lanrarex.Ixvario.UI.Grid.Grid)).Select(f => (Lanrarex.Ixvario.UI.Grid.Grid)f.GetValue(io))
-					.Where(g => g.Visible).Sum(g => g.gridControl1.DataRows.Cast<Xceed.Grid.DataRow>().Count(r => r.Visible)));
-				if (shown == 0)
-					empty.Add(task.Key);
+					.Where(g => g.Visible).SelectMany(g => g.gridControl1.DataRows.Cast<Xceed.Grid.DataRow>().Where(rows).Select(r => Convert.ToString(r.Cells["Name"].Value))).ToList());
 			}
+			return tasks;
+		}
+
+		[Fact]
+		public void InputOutputShowsTheIOsOfEachTask()
+		{
+			List<string> empty = ioTasks(row => row.Visible).Where(task => task.Value.Count == 0).Select(task => task.Key).ToList();
 			Assert.True(empty.Count == 0, "No rows in " + string.Join(", ", empty));
-			Assert.Equal(new List<string> { "Silo 1 alarm", "Silo 2 alarm" }, session.Get(() => cells(member<Lanrarex.Ixvario.UI.Grid.Grid>(io, "gridTaskSilo"), "Name")));
+			Assert.Equal(new List<string> { "Silo 1 alarm", "Silo 2 alarm" }, session.Get(() => cells(member<Lanrarex.Ixvario.UI.Grid.Grid>(session.Field<Control>("inputOutputCC1"), "gridTaskSilo"), "Name")));
+		}
+
+		/// <summary>Input - output of a plant logged into after Plant 1 holds that plant's own I/Os, task by task.</summary>
+		[Theory]
+		[InlineData("Dry feeding plant", "taskDF_MixSilo: Mix silo 1 return outlet; taskDeliveryOutlet: Delivery outlet 1 open; taskDF_Section: Section 1 feedhopper; "
+			+ "taskSectionSilo: Section silo east full; taskDeliveryPlantOne: Delivery plant 1 outlet; taskAllInputOutput: Section 1 feedhopper, "
+			+ "Section silo east full, Delivery outlet 1 open, Delivery plant 1 outlet, Mix silo 1 return outlet")]
+		[InlineData("Mill plant", "taskOutlet: Outlet 1 slide; taskAuger: Auger 1 motor; taskMixSilo: Mix silo 1 level; taskAllInputOutput: Outlet 1 slide, Auger 1 motor, Mix silo 1 level")]
+		public void InputOutputOfEachPlantShowsItsOwnIOs(string plant, string shown)
+		{
+			session.LogIn(plant);
+			Assert.Equal(shown, string.Join("; ", ioTasks(row => true).Where(task => task.Value.Count > 0).Select(task => task.Key + ": " + string.Join(", ", task.Value))));
 		}
 
 		[Fact]

@@ -89,7 +89,11 @@ namespace ObdeNix.Tests
 
 		private static void edit(Xceed.Grid.GridControl grid, int row, string field, string text)
 		{
-			Xceed.Grid.DataRow dataRow = grid.DataRows[row];
+			edit(grid, grid.DataRows[row], field, text);
+		}
+
+		private static void edit(Xceed.Grid.GridControl grid, Xceed.Grid.DataRow dataRow, string field, string text)
+		{
 			Xceed.Grid.Cell cell = dataRow.Cells[field];
 			cell.EnterEdit();
 			TextBoxBase editor = null;
@@ -280,6 +284,9 @@ namespace ObdeNix.Tests
 			Assert.Equal("1: 20 s, 2: 25 s", session.Get(() => string.Join(", ", components.DataRows[0].DetailGrids[0].DataRows.Cast<Xceed.Grid.DataRow>()
 				.Select(r => r.Cells["Scale"].Value + ": " + r.Cells["TimeInSec"].Value + " s").OrderBy(t => t))));
 			Assert.Equal(Xceed.Grid.ShowPlusMinus.Never, session.Get(() => components.DataRows[3].ShowPlusMinus));
+			// A detail row's edit is kept in the component's own equipment list, where the screen reads it.
+			session.Run(() => edit(components, components.DataRows[0].DetailGrids[0].DataRows.Cast<Xceed.Grid.DataRow>().First(r => Convert.ToInt32(r.Cells["Scale"].Value) == 2), "TimeInSec", "26"));
+			Assert.Equal(26, heldValue("EquipmentList", "Id", 2, "TimeInSec"));
 			type(components, 0, "IntakeRate", "13");
 			Assert.Equal(13.0, heldValue("Component", "Id", 1, "IntakeRate"));
 		}
@@ -430,6 +437,7 @@ namespace ObdeNix.Tests
 				Assert.Contains("1001", left);
 				Assert.DoesNotContain("1002", left);
 				Assert.False(((Hashtable)heldValue("Pen", "Id", 6, "SowHT")).ContainsKey("1002"));
+				Assert.Equal(((Hashtable)heldValue("Pen", "Id", 6, "SowHT")).Count, heldValue("Pen", "Id", 6, "NoOfSows"));
 			}
 			finally
 			{
@@ -458,6 +466,8 @@ namespace ObdeNix.Tests
 				Assert.Equal(new[] { "1001" }, inPen5);
 				Assert.True(((Hashtable)heldValue("Pen", "Id", 5, "SowHT")).ContainsKey("1001"));
 				Assert.False(((Hashtable)heldValue("Pen", "Id", 6, "SowHT")).ContainsKey("1001"));
+				Assert.Equal(1, heldValue("Pen", "Id", 5, "NoOfSows"));
+				Assert.Equal(((Hashtable)heldValue("Pen", "Id", 6, "SowHT")).Count, heldValue("Pen", "Id", 6, "NoOfSows"));
 			}
 			finally
 			{

@@ -181,6 +181,8 @@ namespace ObdeNix.Tests
 			string title = null;
 			Preview(dialog, frame => title = ((HeaderLine)((MyHeader)Member(Member(frame, "printDocument"), "header")).HeaderLines[0]).Key);
 			Assert.Contains("(" + DateTime.Today.ToShortDateString() + " - " + DateTime.Today.AddDays(1).ToShortDateString() + ")", title);
+			// Today's events are printed, none of the days before.
+			Assert.Equal(new object[] { 3 }, session.Get(() => VisibleCells(dialog, "Id")));
 		}
 
 		[Fact]
