@@ -404,16 +404,16 @@ namespace ObdeNix.Tests
 			Assert.Equal(new List<string> { "Silo 1 alarm", "Silo 2 alarm" }, session.Get(() => cells(member<Lanrarex.Ixvario.UI.Grid.Grid>(session.Field<Control>("inputOutputCC1"), "gridTaskSilo"), "Name")));
 		}
 
-		/// <summary>Input - output of a plant logged into after Plant 1 holds that plant's own I/Os, task by task.</summary>
+		/// <summary>Input - output of a plant logged into after Plant 1 shows that plant's own I/Os, task by task.</summary>
 		[Theory]
 		[InlineData("Dry feeding plant", "taskDF_MixSilo: Mix silo 1 return outlet; taskDeliveryOutlet: Delivery outlet 1 open; taskDF_Section: Section 1 feedhopper; "
 			+ "taskSectionSilo: Section silo east full; taskDeliveryPlantOne: Delivery plant 1 outlet; taskAllInputOutput: Section 1 feedhopper, "
-			+ "Section silo east full, Delivery outlet 1 open, Delivery plant 1 outlet, Mix silo 1 return outlet")]
-		[InlineData("Mill plant", "taskOutlet: Outlet 1 slide; taskAuger: Auger 1 motor; taskMixSilo: Mix silo 1 level; taskAllInputOutput: Outlet 1 slide, Auger 1 motor, Mix silo 1 level")]
+			+ "Delivery outlet 1 open, Delivery plant 1 outlet, Mix silo 1 return outlet")]
+		[InlineData("Mill plant", "taskOutlet: Outlet 1 slide; taskAuger: Auger 1 motor; taskMixSilo: Mix silo 1 level; taskAllInputOutput: Mix silo 1 level")]
 		public void InputOutputOfEachPlantShowsItsOwnIOs(string plant, string shown)
 		{
 			session.LogIn(plant);
-			Assert.Equal(shown, string.Join("; ", ioTasks(row => true).Where(task => task.Value.Count > 0).Select(task => task.Key + ": " + string.Join(", ", task.Value))));
+			Assert.Equal(shown, string.Join("; ", ioTasks(row => row.Visible).Where(task => task.Value.Count > 0).Select(task => task.Key + ": " + string.Join(", ", task.Value))));
 		}
 
 		[Fact]

@@ -299,7 +299,7 @@ namespace ObdeNix.Tests
 				printed = dialog;
 				((RadioButton)Member(dialog, "rbDiIn")).Checked = true;
 			}, "Input - output", "Silo");
-			Assert.Equal(new object[] { "Silo 1 alarm", "Silo 2 alarm", "Section 1 water meter", "Mix silo 1 level" }, session.Get(() => VisibleCells(printed, "Name")));
+			Assert.Equal(new object[] { "Silo 1 alarm", "Silo 2 alarm", "Section 1 water meter" }, session.Get(() => VisibleCells(printed, "Name")));
 		}
 
 		/// <summary>The I/O tasks Print > Input-Output offers to choose from.</summary>

@@ -150,6 +150,9 @@ namespace Janus.Windows.GridEX.EditControls
                 this.combo.EndUpdate();
                 this.pendingValue = value;
                 this.SelectByValue();
+                // A refilled list may no longer hold the chosen row: the text it shows now is the
+                // one a later choice changes (a new list's first row may show the old text).
+                this.raisedText = this.Text;
             }
             finally
             {
