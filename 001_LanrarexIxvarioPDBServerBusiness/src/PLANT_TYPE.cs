@@ -122,7 +122,10 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         LIQUID_MINERALS = 74,
         // The plant picture fills the mix silos from MPViewDelivery and draws the mill (StartForm.9.cs:2006).
         LIQUID_MIX = MILL,
-        LM = 76,
+        // Manual operation shows the liquid minerals box gbLM and the scale number, and no mill or agitator box
+        // (ManuelCC.2.cs:57); Components reloads the mineral silos after a silo change (retriveLMSilo reads
+        // getAllMineralSilos: ComponentCC.cs:2043, EntityHolder.designer.cs:16).
+        LM = LIQUID_MINERALS,
         LMMODE = 77,
         Liquid_plant_type = 78,
         MACOTA = 79,
@@ -150,8 +153,12 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         MULTIPLE_FARM_GANTRY_ONLY_CONTROL_ROOM = 95,
         // Scales loads the scale chosen in cbScaleNo_Mill, the selector of pnlMill (ScalesCC.9.cs:473).
         Mill = MILL,
-        Mill_jigging = 97,
-        Mill_thinbed = 98,
+        // Spjæld shows the outlets' disc position DF_DiscPosition (Mill_OutletCC.cs:425): the outlets Manual operation
+        // offers the dry feeding plant (cbDFOutletId from M_MP_OutletList_Adv under PULP: ManuelCC.2.cs:348, ManuelCC.3.cs:35).
+        Mill_jigging = DRY_FEEDING,
+        // Spjæld shows the outlets' emptying time and type (Mill_OutletCC.cs:357); only the mill's Users list offers
+        // the screen (P_mill_outlet, UserDataCC.cs:566).
+        Mill_thinbed = MILL,
         Mixfarm = 99,
         // The prints of the V_ screens: only under this name does the printer put in the title the print
         // dialog builds for a ventilation plant's screen, centre and room, and show the rows' enum cells
@@ -162,13 +169,22 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         // InputOutputCC.4.cs:439).
         OUTLET_FARM = SINGLEPATH,
         Obsaza = 103,
-        Operations = 104,
-        Operations_FRIENDLY = 105,
-        // Taring of scale keeps the mill group and refreshes the settings of the chosen scale (TaringOfScaleCC.cs:1144,
-        // 2232): each liquid feeding tank has a mill (txtMillBoostLimit in the liquid feeding panel of Scales) and its own
+        // Taring of scale works on scale 1 with no selector and takes out the mill power group (TaringOfScaleCC.cs:991,
+        // 1168, 1323): only the dry feeding plant has no scale number in Manual operation (PULP: ManuelCC.2.cs:30-41),
+        // and its Scales panel pnlDF has no mill power.
+        Operations = DRY_FEEDING,
+        // Taring of scale offers the scale selector and keeps the mill power group (TaringOfScaleCC.cs:1182, 1329), as
+        // the mill panel of Scales has both (cbScaleNo_Mill, txtActualMillPower_Mill: ScalesCC.Designer.cs:368,
+        // ScalesCC.3.cs:485); PC3 is the liquid feeding plant's layout.
+        Operations_FRIENDLY = MILL,
+        // Taring of scale keeps the mill group and refreshes the settings of the chosen scale (TaringOfScaleCC.cs:1153,
+        // 2245): each liquid feeding tank has a mill (txtMillBoostLimit in the liquid feeding panel of Scales) and its own
         // ScaleSettings (startup package, EntityHolder.2.cs:41).
         PC3 = SINGLEPATH,
-        PC4 = 107,
+        // Taring of scale offers the scale selector and hides the mill power group (TaringOfScaleCC.cs:1135, 1207): the
+        // mineral plant has a scale number and no mill in Manual operation (LM: ManuelCC.2.cs:57), and its Scales panel
+        // pnlLiquidMineralsTop1 no mill power.
+        PC4 = LIQUID_MINERALS,
         PHAR_FORMULATION = 108,
         PIGS = 109,
         // Pens keeps the sow, distribution, summation and deviation columns and the full valve state list

@@ -415,6 +415,19 @@ namespace ObdeNix.Tests
 			Assert.Equal("Mixing tank 1", session.Get(() => member<TextBox>(taring, "txtName").Text));
 		}
 
+		/// <summary>Taring of scale on each other kind of plant, after Plant 1, shows that plant's own first scale.</summary>
+		[Theory]
+		[InlineData("Mineral plant", "800")]
+		[InlineData("Dry feeding plant", "2000")]
+		[InlineData("Mill plant", "1500")]
+		public void TaringOfScaleOfTheOtherPlantsShowsTheirOwnScale(string plant, string maxKg)
+		{
+			session.Click("miTaring_Click");
+			session.LogIn(plant);
+			session.Click("miTaring_Click");
+			Assert.Equal(maxKg, session.Get(() => member<TextBox>(session.Field<Control>("taringOfScaleCC1"), "txtMaxTaringAD").Text));
+		}
+
 		[Fact]
 		public void TaringOfFeedhopperOffersTheFeedhoppers()
 		{

@@ -338,6 +338,31 @@ namespace ObdeNix.Tests
 			Assert.Equal(35, heldValue("MP_Outlet", "OutletId", 1, "EmptyingTime"));
 		}
 
+		/// <summary>Spjæld on the mill titles its columns and shows only the outlets in its From/To range.</summary>
+		[Fact]
+		public void MillOutletsOfTheMillTitleTheirColumnsAndShowOnlyThoseInTheFromToRange()
+		{
+			session.LogIn("Mill plant");
+			Lanrarex.Ixvario.UI.Grid.Grid outlets = member<Lanrarex.Ixvario.UI.Grid.Grid>(open("miMP_Outlet_Click", "mpOutlet"), "grid1");
+			Assert.Equal("Emptying time", session.Get(() => outlets.gridControl1.Columns["EmptyingTime"].Title));
+			waitForSavedSettings();
+			try
+			{
+				session.Run(() => outlets.numericUpDownTo.Value = 2);
+				Assert.Equal(2, shownRows(outlets.gridControl1));
+				session.Run(() => outlets.numericUpDownFrom.Value = 2);
+				Assert.Equal(1, shownRows(outlets.gridControl1));
+			}
+			finally
+			{
+				waitForSavedSettings();
+				session.Run(() => outlets.numericUpDownFrom.Value = 1);
+				waitForSavedSettings();
+				session.Run(() => outlets.numericUpDownTo.Value = 1);
+				waitForSavedSettings();
+			}
+		}
+
 		[Fact]
 		public void DeliveryPlantOutletsShowTheOutletsAndSaveAnEditedOutlet()
 		{

@@ -331,6 +331,17 @@ namespace ObdeNix.Tests
 			Assert.Equal(new[] { "1 - Mixing tank 1", "2 - Mixing tank 2" }, scales.Cast<ThreeValDictionaryEntry>().Select(entry => entry.Display.ToString()).ToArray());
 		}
 
+		/// <summary>Manual operation on the mineral plant shows its liquid minerals box, not the liquid feeding ones.</summary>
+		[Fact]
+		public void ManualOperationOfTheMineralPlantShowsItsOwnBox()
+		{
+			session.LogIn("Mineral plant");
+			session.Click("miManuelOperation_Click");
+			object manual = session.Field<object>("manuelCC");
+			Assert.True(session.Get(() => member<Control>(manual, "gbLM").Visible));
+			Assert.False(session.Get(() => member<Control>(manual, "gbAgigatorSpeed").Visible));
+		}
+
 		[Fact]
 		public void NewSetpointSendsTheEnteredSetpoint()
 		{

@@ -992,6 +992,12 @@ namespace Lanrarex.Ixvario.UI.Function
 				{
 					this.Controls.Remove(groupBox3);
 				}
+				// A plant logged into after an Operations plant has the group back, in its docking place.
+				else if (groupBox3.Parent == null)
+				{
+					this.Controls.Add(groupBox3);
+					this.Controls.SetChildIndex(groupBox3, 1);
+				}
 				setupHelpProvider();
 				// Building the combos selects their values from code. The flag keeps those
 				// selections from being saved as user edits, and the finally block clears it.
@@ -1005,6 +1011,9 @@ namespace Lanrarex.Ixvario.UI.Function
 				doInheritedWork();
 				setupLanguageOnLabels();
 				buildCombo();
+				// The first scale may have the key the selector showed on the plant before, which raises no
+				// TextChanged, so its values are shown here.
+				setFields();
 				buildNotchComboBox();
 				buildBridgeVoltage();
 				buildNominalSensitivityComboBox();
@@ -1250,6 +1259,7 @@ namespace Lanrarex.Ixvario.UI.Function
 								// are loaded to match.
 								cbScaleNo.Value = ((DictionaryEntry)(((ArrayList)this.cbScaleNo.DataSource))[0]).Key;
 								entityHolder.setScale(int.Parse((String)cbScaleNo.Value));
+								entityHolder.setScaleSettings(int.Parse((String)cbScaleNo.Value));
 								txtName.Text = entityHolder.M_Scale.Name;
 							}
 						}
@@ -1303,6 +1313,7 @@ namespace Lanrarex.Ixvario.UI.Function
 								{
 									cbScaleNo.Value = ((DictionaryEntry)(((ArrayList)this.cbScaleNo.DataSource))[0]).Key;
 									entityHolder.setScale(int.Parse((String)cbScaleNo.Value));
+									entityHolder.setScaleSettings(int.Parse((String)cbScaleNo.Value));
 									txtName.Text = entityHolder.M_Scale.Name;
 								}
 							}
@@ -1362,6 +1373,7 @@ namespace Lanrarex.Ixvario.UI.Function
 							{
 								cbScaleNo.Value = ((DictionaryEntry)(((ArrayList)this.cbScaleNo.DataSource))[0]).Key;
 								entityHolder.setScale(int.Parse((String)cbScaleNo.Value));
+								entityHolder.setScaleSettings(int.Parse((String)cbScaleNo.Value));
 								txtName.Text = entityHolder.M_Scale.Name;
 							}
 						}
