@@ -428,6 +428,16 @@ namespace ObdeNix.Tests
 			Assert.Equal(maxKg, session.Get(() => member<TextBox>(session.Field<Control>("taringOfScaleCC1"), "txtMaxTaringAD").Text));
 		}
 
+		/// <summary>Taring of section on the dry feeding plant, after Plant 1, shows the dry feeding plant's first section.</summary>
+		[Fact]
+		public void TaringOfSectionOfTheDryFeedingPlantShowsItsOwnSection()
+		{
+			session.Click("miTaringOfSection_Click");
+			session.LogIn("Dry feeding plant");
+			session.Click("miTaringOfSection_Click");
+			Assert.Equal("95", session.Get(() => member<Control>(session.Field<Control>("taringOfSectionCC"), "txtWaterPulsePerLiter").Text));
+		}
+
 		[Fact]
 		public void TaringOfFeedhopperOffersTheFeedhoppers()
 		{

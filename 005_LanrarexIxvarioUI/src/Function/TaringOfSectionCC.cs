@@ -1038,8 +1038,10 @@ namespace Lanrarex.Ixvario.UI.Function
                         if (sectionDef.Count > 0)
                         {
                             // Selecting the first key here may raise cbSection_TextChanged. During
-                            // setData that handler returns at once because isEditing is set.
+                            // setData that handler returns at once because isEditing is set, so the
+                            // section is loaded here.
                             cbSection.Value = ((DictionaryEntry)((ArrayList)cbSection.DataSource)[0]).Key;
+                            entityHolder.setSection(System.Int32.Parse(((object)cbSection.Value).ToString()));
                         }
                     }
 
@@ -1123,7 +1125,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         // Preselects the scale that matches the tab active on the start form. With
                         // 3 scales and tab 2, list index 1 holds key "2", and that key is
                         // selected. A tab number above the list size, or outside 1 to 5, leaves
-                        // the selection as it was.
+                        // the selection as it was. The scale is loaded here too: a key the selector
+                        // already showed, on the plant logged into before, raises no TextChanged.
                         if (scalesList.Count >= coh.ActiveTabOnStartForm)
                         {
                             int tabNumber = coh.ActiveTabOnStartForm;
@@ -1133,6 +1136,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 && ((DictionaryEntry)(((ArrayList)cbScaleNo.DataSource))[tabNumber - 1]).Key != null)
                             {
                                 cbScaleNo.Value = ((DictionaryEntry)(((ArrayList)cbScaleNo.DataSource))[tabNumber - 1]).Key;
+                                entityHolder.setScale(Int32.Parse(((object)cbScaleNo.Value).ToString()));
                             }
                         }
                     }

@@ -109,6 +109,10 @@ namespace Lanrarex.Ixvario.UI.Util
                 lastSeenCurve = 1;
                 lastSeenMix = 1;
                 lastSeenProgramprocess = 1;
+                // The current scale and section go back to new ones, as at construction, so a screen
+                // that chooses none on this plant shows none of the plant logged into before.
+                m_scale = new Scale();
+                m_section = new Section();
 
                 // The steps run in this order: startup package, then entity types, then data
                 // groups, then event subscriptions. The data group setup relies on all entity
