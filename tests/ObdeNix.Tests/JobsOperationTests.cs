@@ -353,6 +353,16 @@ namespace ObdeNix.Tests
 			Assert.Equal("1500", session.Get(() => member<Control>(scales, "txtMaximumTankMill").Text));
 		}
 
+		/// <summary>Scales on the mineral plant, opened on Plant 1 before, show none of Plant 1's scale.</summary>
+		[Fact]
+		public void ScalesOfTheMineralPlantShowNoneOfThePlantBefore()
+		{
+			session.Click("miControlpanel_Click");
+			session.LogIn("Mineral plant");
+			session.Click("miControlpanel_Click");
+			Assert.NotEqual("3000", session.Get(() => member<Control>(session.Field<object>("scalesCC1"), "txtLMMaxInTank").Text));
+		}
+
 		[Fact]
 		public void ContentsOfScaleListsTheBatchesInTheScales()
 		{
@@ -366,6 +376,17 @@ namespace ObdeNix.Tests
 			session.Click("miManuelOperation_Click");
 			ArrayList scales = session.Get(() => (ArrayList)member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(session.Field<object>("manuelCC"), "cbScaleNo").DataSource);
 			Assert.Equal(new[] { "1 - Mixing tank 1", "2 - Mixing tank 2" }, scales.Cast<ThreeValDictionaryEntry>().Select(entry => entry.Display.ToString()).ToArray());
+		}
+
+		/// <summary>Manual operation on the mineral plant shows its liquid minerals box, not the liquid feeding ones.</summary>
+		[Fact]
+		public void ManualOperationOfTheMineralPlantShowsItsOwnBox()
+		{
+			session.LogIn("Mineral plant");
+			session.Click("miManuelOperation_Click");
+			object manual = session.Field<object>("manuelCC");
+			Assert.True(session.Get(() => member<Control>(manual, "gbLM").Visible));
+			Assert.False(session.Get(() => member<Control>(manual, "gbAgigatorSpeed").Visible));
 		}
 
 		[Fact]
