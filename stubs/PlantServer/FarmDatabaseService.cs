@@ -9,6 +9,7 @@
 // the overview data; sows come from the plant held there.
 using System;
 using System.Collections;
+using System.Globalization;
 using System.Reflection;
 using FarmDatabase.SharedClasses;
 using FarmInterfaces;
@@ -56,6 +57,8 @@ namespace PlantServer
 				case FARM_DB_RESULT.GROUP_PERIOD:
 				case FARM_DB_RESULT.COMPONENTBATCH_PERIOD:
 					return periodTotals(rows(parameters, resultType));
+				case FARM_DB_RESULT.USAGE_COMPONENT_OVER_TIME:
+					return withSums(perInterval(rows(parameters, resultType), parameters.ResultInterval));
 			}
 			return withSums(rows(parameters, resultType));
 		}
@@ -145,6 +148,34 @@ namespace PlantServer
 				}
 			}
 			return new ArrayList(sums.Values);
+		}
+
+		/// <summary>
+		/// The components' days (in order of component and date) as they are for DAY, else summed
+		/// per component and week (from Monday) or month: each sum dated on the first day of its
+		/// week or month, its TimeInterval the week of the year or the month.
+		/// </summary>
+		private static ArrayList perInterval(ArrayList days, RESULT_INTERVAL interval)
+		{
+			if (interval == RESULT_INTERVAL.DAY)
+				return days;
+			ArrayList sums = new ArrayList();
+			ResultComponentsSumOverTime sum = null;
+			foreach (ResultComponentsSumOverTime day in days)
+			{
+				DateTime start = interval == RESULT_INTERVAL.WEEK ? day.Date.Date.AddDays(-(((int)day.Date.DayOfWeek + 6) % 7)) : new DateTime(day.Date.Year, day.Date.Month, 1);
+				if (sum == null || sum.Component != day.Component || sum.Date != start)
+				{
+					sum = new ResultComponentsSumOverTime(start, day.Component, day.CompName, 0, 0, 0, 0);
+					sum.TimeInterval = interval == RESULT_INTERVAL.WEEK ? CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(start, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday) : start.Month;
+					sums.Add(sum);
+				}
+				sum.SumKg += day.SumKg;
+				sum.SumFEsv += day.SumFEsv;
+				sum.SumFEdr += day.SumFEdr;
+				sum.SumPrice += day.SumPrice;
+			}
+			return sums;
 		}
 
 		/// <summary>Each mix's share in percent of the totals.</summary>
@@ -319,8 +350,20 @@ namespace PlantServer
 			return true;
 		}
 
+		/// <summary>
+		/// A retrieval from the controllers of the current farms, done at once: each controller's
+		/// fetch goes into the log, newest first.
+		/// </summary>
 		public bool runRetrievalNow()
 		{
+			ArrayList events = new ArrayList();
+			foreach (FarmOverviewNavigation.Farm farm in data.Items(typeof(FarmOverviewNavigation.Farm)))
+			{
+				foreach (FarmOverviewNavigation.ProcessController pc in currentFarmIds.Contains(farm.Id) ? farm.ProcessControllers : new ArrayList())
+					events.Add(new FarmDatabaseEvent(FarmDatabase.SharedClasses.EVENT_TYPE.SUCCES, farm.Id, pc.Id, DateTime.Now));
+			}
+			events.AddRange(getEvents());
+			data.Replace(typeof(FarmDatabaseEvent), "", events);
 			return true;
 		}
 

@@ -186,6 +186,33 @@ namespace ObdeNix.Tests
 			Assert.Equal(6, rows(screen.grid1));
 		}
 
+		/// <summary>Week and Month sum each component's days into one row per week (from Monday) or month.</summary>
+		[Fact]
+		public void ConsumptionOfComponentOverTimeSumsTheDaysByWeekOrMonth()
+		{
+			ConsumptionOfComponentTimeCC screen = farmScreen<ConsumptionOfComponentTimeCC>("miConsumptionOfComponentTime_Click", "consumptionOfComponentTimeCC");
+			// The farm's days within the last 20 days: today-2 and today-1, of three components each.
+			DateTime[] days = { DateTime.Today.AddDays(-2), DateTime.Today.AddDays(-1) };
+			try
+			{
+				foreach (bool week in new[] { true, false })
+				{
+					Func<DateTime, DateTime> first = day => week ? day.AddDays(-(((int)day.DayOfWeek + 6) % 7)) : new DateTime(day.Year, day.Month, 1);
+					session.Run(() => (week ? screen.farmDatabaseHeader1.rbWeek : screen.farmDatabaseHeader1.rbMonth).Checked = true);
+					execute(screen.farmDatabaseHeader1);
+					DateTime[] shown = session.Get(() => screen.grid1.gridControl1.DataRows.Cast<Xceed.Grid.DataRow>().Select(row => (DateTime)row.Cells["Date"].Value).ToArray());
+					Assert.Equal(3 * days.Select(first).Distinct().Count(), shown.Length);
+					Assert.All(shown, day => Assert.Equal(first(day), day));
+					Assert.Equal("1635", screen.txtTotalKg.Text);
+				}
+			}
+			finally
+			{
+				// The window is kept between tests.
+				session.Run(() => screen.farmDatabaseHeader1.rbDay.Checked = true);
+			}
+		}
+
 		[Fact]
 		public void BatchPeriodShowsTheGroupsFedFromTheChosenBatch()
 		{
@@ -242,7 +269,7 @@ namespace ObdeNix.Tests
 		public void AdministrationShowsTheFetchLogAndSavesTheFetchTime()
 		{
 			AdministrationCC screen = farmScreen<AdministrationCC>("miAdministration_Click", "admin");
-			Assert.Equal(2, rows(screen.grid1));
+			Assert.True(rows(screen.grid1) >= 2);
 			session.Run(() =>
 			{
 				((Control)member(screen, "txtExecutionTime")).Text = "05:30";
@@ -252,12 +279,17 @@ namespace ObdeNix.Tests
 			Assert.Equal(new TimeSpan(5, 30, 0), clock.TimeOfDay);
 		}
 
+		/// <summary>Run now fetches from the controllers of the current farms: each fetch heads the log.</summary>
 		[Fact]
-		public void AdministrationRunNowShowsTheFetchLogAgain()
+		public void AdministrationRunNowAddsTheFetchesToTheLog()
 		{
 			AdministrationCC screen = farmScreen<AdministrationCC>("miAdministration_Click", "admin");
+			int before = rows(screen.grid1);
+			DateTime start = DateTime.Now.AddSeconds(-1);
 			withoutMessageBox(() => ((Button)member(screen, "btnRunNow")).PerformClick());
-			Assert.Equal(2, rows(screen.grid1));
+			// Farms 1 and 2: Plant 1 and Plant 2 of farm 1, Plant 3 of farm 2.
+			Assert.Equal(before + 3, rows(screen.grid1));
+			Assert.InRange(session.Get(() => (DateTime)screen.grid1.gridControl1.DataRows[0].Cells["ExecuteTime"].Value), start, DateTime.Now);
 		}
 
 		/// <summary>The Print of each data screen previews the rows the screen shows.</summary>
