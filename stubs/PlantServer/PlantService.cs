@@ -1,8 +1,9 @@
 // Stands in for the plant ("PDB") server's remote interface (ComInterfaces.IGuiServiceInterface at
 // gtcp://host:port/ClientTCP). It answers from the plant held in PlantData and stores what the
-// client sends there, telling every attached client through IGuiCallback.pushEntityChanged. What
-// the real server measures on or computes from the machines (weights, alarms, running clocks,
-// taring) is not rebuilt: those calls answer with what is held, or the plainest valid answer. A
+// client sends there, telling every attached client through IGuiCallback.pushEntityChanged; its
+// clock and program clock run on the PC's clock and go to the attached clients each minute. What
+// the real server measures on or computes from the machines (weights, alarms, taring) is not
+// rebuilt: those calls answer with what is held, or the plainest valid answer. A
 // backup writes the plant held to a file on the server PC's drive C:\, which is a folder of the
 // stand-in. detach() drops the callbacks of the calling client's host; a callback is also dropped
 // when it can no longer be reached.
@@ -24,8 +25,11 @@ namespace PlantServer
 		/// <summary>The process controller this server is; every callback names it.</summary>
 		private readonly int pcId;
 		private readonly ArrayList callbacks = new ArrayList();
-		private DateTime programClock = DateTime.Now;
+		/// <summary>The program clock runs on from where it was set, held as an offset to the PC's clock.</summary>
+		private TimeSpan programClockOffset = TimeSpan.Zero;
 		private TimeSpan clockOffset = TimeSpan.Zero;
+		/// <summary>Tells the attached clients both clocks as the plant's clock turns a minute, as a running plant does.</summary>
+		private readonly Timer clocks;
 		private OperationMode operationMode = OperationMode.AUTO;
 		private int setpoint;
 		/// <summary>The language the translator last opened for editing.</summary>
@@ -38,6 +42,7 @@ namespace PlantServer
 			this.data = data;
 			this.pcId = pcId;
 			this.disk = disk;
+			clocks = new Timer(delegate { sendClocks(); clocks.Change(nextMinute(), Timeout.InfiniteTimeSpan); }, null, nextMinute(), Timeout.InfiniteTimeSpan);
 		}
 
 		public override object InitializeLifetimeService()
@@ -147,6 +152,38 @@ namespace PlantServer
 			}
 		}
 
+		/// <summary>The time until a second into the next minute of the plant's clock.</summary>
+		private TimeSpan nextMinute()
+		{
+			return TimeSpan.FromTicks(TimeSpan.TicksPerMinute - getActualTime().Ticks % TimeSpan.TicksPerMinute) + TimeSpan.FromSeconds(1);
+		}
+
+		/// <summary>
+		/// Tells every attached client the plant's clock and program clock (on a pool thread each);
+		/// a client that can no longer be reached is dropped.
+		/// </summary>
+		private void sendClocks()
+		{
+			DateTime actual = getActualTime(), program = getProgramClockTime();
+			foreach (IGuiCallback callback in attached())
+			{
+				IGuiCallback target = callback;
+				ThreadPool.QueueUserWorkItem(delegate
+				{
+					try
+					{
+						target.clockChanged(actual, pcId);
+						target.programClockChanged(program, pcId);
+					}
+					catch (Exception e)
+					{
+						if (e is System.Net.Sockets.SocketException || e is System.Runtime.Remoting.RemotingException)
+							drop(target);
+					}
+				});
+			}
+		}
+
 		private ArrayList attached()
 		{
 			lock (callbacks)
@@ -246,9 +283,10 @@ namespace PlantServer
 		{
 		}
 
-		/// <summary>The plant's alarms as they stand go to the attached clients.</summary>
+		/// <summary>The plant's clocks and alarms as they stand go to the attached clients.</summary>
 		public void sendServerSession()
 		{
+			sendClocks();
 			foreach (HardAlarm alarm in data.Items(typeof(HardAlarm)))
 				alarmed(alarm);
 			foreach (SoftAlarm alarm in data.Items(typeof(SoftAlarm)))
@@ -349,7 +387,7 @@ namespace PlantServer
 		{
 			PDBSummary summary = new PDBSummary();
 			summary.LocalTime = getActualTime();
-			summary.ProgramTime = programClock;
+			summary.ProgramTime = getProgramClockTime();
 			ArrayList scales = data.Items(typeof(Scale));
 			double[] weights = new double[scales.Count];
 			string[] names = new string[scales.Count];
@@ -1242,14 +1280,14 @@ namespace PlantServer
 
 		public void setProgramClockTime(DateTime newProgramTime)
 		{
-			programClock = newProgramTime;
+			programClockOffset = newProgramTime - DateTime.Now;
 			foreach (IGuiCallback callback in attached())
 				ThreadPool.QueueUserWorkItem(delegate { try { callback.programClockChanged(newProgramTime, pcId); } catch (Exception) { } });
 		}
 
 		public DateTime getProgramClockTime()
 		{
-			return programClock;
+			return DateTime.Now + programClockOffset;
 		}
 
 		/// <summary>The server PC's clock is not set; the new time is held as an offset to it.</summary>

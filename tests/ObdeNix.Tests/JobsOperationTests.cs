@@ -284,6 +284,25 @@ namespace ObdeNix.Tests
 			}
 		}
 
+		/// <summary>
+		/// The status panel shows the plant's date, time and program time as the plant sends them and
+		/// the user logged in, with no other control of the panel over the user's and date's boxes.
+		/// </summary>
+		[Fact]
+		public void StatusPanelShowsTheClocksAndTheUser()
+		{
+			string[] boxes = { "txtDate", "txtTime", "txtProgramWatch", "txtUsername" };
+			string[] shown = null;
+			waitFor(() => (shown = session.Get(() => boxes.Select(box => session.Field<Control>(box).Text).ToArray())).All(text => text != ""));
+			Assert.Equal(DateTime.Today.ToShortDateString(), shown[0]);
+			Assert.Equal("admin", shown[3]);
+			session.Run(() =>
+			{
+				foreach (Control box in new[] { session.Field<Control>("txtUsername"), session.Field<Control>("txtDate") })
+					Assert.DoesNotContain(box.Parent.Controls.Cast<Control>().TakeWhile(c => c != box), c => c.Visible && c.Bounds.IntersectsWith(box.Bounds));
+			});
+		}
+
 		[Fact]
 		public void ScalesOffersTheScalesOfThePlantAndChoosesTheActiveOne()
 		{

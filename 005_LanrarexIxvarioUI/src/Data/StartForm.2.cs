@@ -337,6 +337,9 @@ namespace Lanrarex.Ixvario.UI.Data
             gbVentilation.Size = new Size(1002, 40);
             gbVentilation.TabIndex = 43;
             gbVentilation.TabStop = false;
+            // It holds nothing and, docked under groupBox1 in front of the status boxes, would
+            // cover the Username and Date rows.
+            gbVentilation.Visible = false;
             // 
             // txtRunningmode
             // 
