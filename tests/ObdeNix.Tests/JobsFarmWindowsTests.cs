@@ -330,6 +330,15 @@ namespace ObdeNix.Tests
 			Assert.Equal(shown, session.Get(() => ((DataRowList)report.DataSources["Rows"]).Count));
 		}
 
+		/// <summary>The group report offers the reports it can hold by their names.</summary>
+		[Fact]
+		public void GroupReportOffersTheReportsByName()
+		{
+			PrintGroupReportCC screen = farmScreen<PrintGroupReportCC>("miGroupReport_Click", "printGroupReportCC");
+			Assert.Equal(new[] { "Consumption of component", "Consumption of nutrient", "Consumption of mixes", "Consumption of mixes - time", "Group period", "Number of dead pigs" },
+				session.Get(() => ((CheckedListBox)member(screen, "clbReportsToPrint")).Items.Cast<object>().Select(item => item.ToString()).ToArray()));
+		}
+
 		[Fact]
 		public void FarmDatabaseCloseBringsTheLoginScreenBack()
 		{

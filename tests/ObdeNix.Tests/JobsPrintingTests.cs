@@ -206,6 +206,34 @@ namespace ObdeNix.Tests
 			Assert.Equal(new object[] { "Remote tank A", "Remote tank B" }, Preview("miRemoteScalesPrint_Click", null, "Name"));
 		}
 
+		/// <summary>
+		/// The prints title their columns, those of the detail rows too, and name what they print:
+		/// no title is blank or a field's name.
+		/// </summary>
+		[Theory]
+		[InlineData("Mill plant", "miMillSiloPrint_Click")]
+		[InlineData("Plant 1", "miMixesPrint_Click")]
+		[InlineData("Plant 1", "miSectionsPrint_Click")]
+		[InlineData("Plant 1", "miComponentPerSectionPrint_Click")]
+		[InlineData("Dry feeding plant", "miRemoteScalesPrint_Click")]
+		public void PrintTitlesItsColumns(string plant, string handler)
+		{
+			session.LogIn(plant);
+			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, handler));
+			Func<System.Collections.IEnumerable, string[]> titles = columns => columns.Cast<Xceed.Grid.Column>().Where(column => column.Visible).Select(column => column.Title).ToArray();
+			string[] header = null, printed = null;
+			Preview(dialog, frame =>
+			{
+				header = ((MyHeader)Member(Member(frame, "printDocument"), "header")).HeaderLines.Cast<HeaderLine>().Select(line => line.Key).ToArray();
+				Xceed.Grid.GridControl grid = dialog.GetGrid();
+				Xceed.Grid.DetailGrid[] details = grid.DataRows.Cast<Xceed.Grid.DataRow>().SelectMany(row => row.DetailGrids.Cast<Xceed.Grid.DetailGrid>()).ToArray();
+				Xceed.Grid.DetailGrid[] inner = details.SelectMany(detail => detail.DataRows.Cast<Xceed.Grid.DataRow>().SelectMany(row => row.DetailGrids.Cast<Xceed.Grid.DetailGrid>())).ToArray();
+				printed = titles(grid.Columns).Concat(details.Concat(inner).SelectMany(detail => titles(detail.Columns))).ToArray();
+			});
+			Assert.DoesNotContain(header, line => line.StartsWith(" ("));
+			Assert.All(printed, title => Assert.DoesNotMatch(@"^\s*$|^Id$|[a-z][A-Z]|_|[A-Za-z]\d$", title));
+		}
+
 		[Fact]
 		public void SystemSettingsPrintPutsTheSettingsOnPaper()
 		{
