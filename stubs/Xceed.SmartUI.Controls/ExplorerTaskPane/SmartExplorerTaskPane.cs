@@ -103,7 +103,6 @@ namespace Xceed.SmartUI.Controls.ExplorerTaskPane
                 LinkLabel link = new LinkLabel();
                 link.LinkBehavior = LinkBehavior.HoverUnderline;
                 link.BackColor = SystemColors.Window;
-                link.Padding = new Padding(12, 0, 0, 0);
                 link.LinkClicked += delegate
                 {
                     if (!item.Enabled)
