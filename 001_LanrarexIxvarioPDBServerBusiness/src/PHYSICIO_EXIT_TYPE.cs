@@ -49,8 +49,14 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         PHYSIC_DI = digitalInput,
         // As PHYSIC_DI: the digital outputs' columns, with IsInverted and DigitalInMode (InputOutputCC.7.cs:237).
         PHYSIC_DO = digitalOutput,
-        Pipe = 20,
-        Silo = 21,
+        // The column set buildGrid picks for a task's digital outputs (InputOutputCC.8.cs:174-181, hideGridColumns):
+        // Light in piggery's (InputOutputCC.8.cs:683) and Preparation of components', whose one kind is Digital
+        // out (PrintEntityDialog.cs comboChooseOneSpecific_TextChanged); Component equipment, digital only, asks
+        // for Pipe and Silo.
+        Pipe = digitalOutput,
+        // As Pipe, for the digital inputs: the Silo and Section water tasks (InputOutputCC.8.cs:730, 962); the outlet,
+        // auger and mix silo tasks filter their inputs by input type (InputOutputCC.8.cs:1078).
+        Silo = digitalInput,
         Silo_Exit = 22,
         Utilization = 23,
         VALVE_POSITION = 24,

@@ -232,6 +232,7 @@ namespace ObdeNix.Tests
 		[InlineData("Plant 1", "miSectionsPrint_Click")]
 		[InlineData("Plant 1", "miComponentPerSectionPrint_Click")]
 		[InlineData("Dry feeding plant", "miRemoteScalesPrint_Click")]
+		[InlineData("Plant 1", "miInputOutputSettingsPrint_Click")]
 		public void PrintTitlesItsColumns(string plant, string handler)
 		{
 			session.LogIn(plant);
@@ -321,12 +322,11 @@ namespace ObdeNix.Tests
 		public void InputOutputPrintPutsTheIoOfTheChosenKindOnPaper()
 		{
 			PrintEntityDialog printed = null;
-			// Every column of the I/O is printed, so the names are cut to their column's width.
 			Paper("miInputOutputSettingsPrint_Click", dialog =>
 			{
 				printed = dialog;
 				((RadioButton)Member(dialog, "rbDiIn")).Checked = true;
-			}, "Input - output", "Silo");
+			}, "Input - output", "Silo 1 alarm");
 			Assert.Equal(new object[] { "Silo 1 alarm", "Silo 2 alarm", "Section 1 water meter" }, session.Get(() => VisibleCells(printed, "Name")));
 		}
 
