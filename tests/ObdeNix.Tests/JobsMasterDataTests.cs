@@ -176,6 +176,12 @@ namespace ObdeNix.Tests
 			return entity.GetType().GetProperty(property).GetValue(entity, null);
 		}
 
+		/// <summary>The Sows column of the pen's row in the pen screen.</summary>
+		private int shownSows(Control screen, int pen)
+		{
+			return session.Get(() => (int)grid(screen).DataRows.Cast<Xceed.Grid.DataRow>().First(row => (int)row.Cells["Id"].Value == pen).Cells["NoOfSows"].Value);
+		}
+
 		[Fact]
 		public void PensShowThePensAndSaveAnEditedPen()
 		{
@@ -463,6 +469,8 @@ namespace ObdeNix.Tests
 				Assert.DoesNotContain("1002", left);
 				Assert.False(((Hashtable)heldValue("Pen", "Id", 6, "SowHT")).ContainsKey("1002"));
 				Assert.Equal(((Hashtable)heldValue("Pen", "Id", 6, "SowHT")).Count, heldValue("Pen", "Id", 6, "NoOfSows"));
+				// The open pen screen counts them too.
+				Assert.Equal(((Hashtable)heldValue("Pen", "Id", 6, "SowHT")).Count, shownSows(screen, 6));
 			}
 			finally
 			{
@@ -493,6 +501,10 @@ namespace ObdeNix.Tests
 				Assert.False(((Hashtable)heldValue("Pen", "Id", 6, "SowHT")).ContainsKey("1001"));
 				Assert.Equal(1, heldValue("Pen", "Id", 5, "NoOfSows"));
 				Assert.Equal(((Hashtable)heldValue("Pen", "Id", 6, "SowHT")).Count, heldValue("Pen", "Id", 6, "NoOfSows"));
+				// The pen screen, opened again, counts the sows of both pens.
+				open("miPens_Click", "penCC1");
+				Assert.Equal(1, shownSows(screen, 5));
+				Assert.Equal(((Hashtable)heldValue("Pen", "Id", 6, "SowHT")).Count, shownSows(screen, 6));
 			}
 			finally
 			{

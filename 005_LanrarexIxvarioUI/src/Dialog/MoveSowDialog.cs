@@ -579,6 +579,7 @@ namespace Lanrarex.Ixvario.UI.Dialog
 										if (old_key == null) break;
 										//otherwise remove, we know the key
 										Lanrarex.Ixvario.UI.Util.EntityHolder.Instance.M_PenList_Adv[yy].SowHT.Remove(old_key);
+										tmpPen.NoOfSows = tmpPen.SowHT.Count;
 
 										break;
 									}
@@ -665,6 +666,7 @@ namespace Lanrarex.Ixvario.UI.Dialog
 										if (old_key == null) break;
 										//otherwise remove, we know the key
 										Lanrarex.Ixvario.UI.Util.EntityHolder.Instance.M_PenList_Adv[yy].SowHT.Remove(old_key);
+										tmpPen.NoOfSows = tmpPen.SowHT.Count;
 										break;
 									}
 								}
@@ -751,6 +753,7 @@ namespace Lanrarex.Ixvario.UI.Dialog
 									if (old_key == null) break;
 									//otherwise remove, we know the key
 									Lanrarex.Ixvario.UI.Util.EntityHolder.Instance.M_PenList_Adv[xx].SowHT.Remove(old_key);
+									tmpPen.NoOfSows = tmpPen.SowHT.Count;
 									break;
 								}
 							}
@@ -834,6 +837,7 @@ namespace Lanrarex.Ixvario.UI.Dialog
 									if (old_key == null) break;
 									//otherwise remove, we know the key
 									Lanrarex.Ixvario.UI.Util.EntityHolder.Instance.M_PenList_Adv[xx].SowHT.Remove(old_key);
+									tmpPen.NoOfSows = tmpPen.SowHT.Count;
 									break;
 								}
 							}
