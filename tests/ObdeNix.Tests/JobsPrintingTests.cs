@@ -159,6 +159,21 @@ namespace ObdeNix.Tests
 			Assert.All(pages, page => Assert.Matches(@"^\s*" + DateTime.Now.ToShortDateString() + @"\s.*Page: \d+$", page.Trim('\n').Split('\n').Last()));
 		}
 
+		/// <summary>The preview's own print button puts the pages it shows on paper.</summary>
+		[Fact]
+		public void ProgramProcessesPreviewPrintPutsTheProcessOnPaper()
+		{
+			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, "miProgramProcessesPrint_Click"));
+			PreviewFrame frame = Open<PreviewFrame>(() => ((Button)Member(dialog, "btnPreview")).PerformClick());
+			// The user presses print once the preview shows the pages, which it prints through its own controller.
+			PrintDocument document = (PrintDocument)Member(frame, "printDocument");
+			for (int i = 0; i < 300 && !session.Get(() => document.PrintController.IsPreview); i++)
+				Thread.Sleep(100);
+			Printed(() => session.Run(((Button)Member(frame, "btnPrint")).PerformClick), "Program processes", "Morning feeding");
+			Closes(frame, ((Button)Member(frame, "btnClose")).PerformClick);
+			Closes(dialog, ((Button)Member(dialog, "btnClose")).PerformClick);
+		}
+
 		[Fact]
 		public void ProgramProcessTimesPrintPreviewShowsTheLoggedRuns()
 		{

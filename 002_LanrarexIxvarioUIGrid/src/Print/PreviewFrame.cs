@@ -236,6 +236,8 @@ namespace Lanrarex.Ixvario.UI.Grid.Print
 
         private void btnPrint_Click(object sender, System.EventArgs e)
 {
+	// Mono's preview control leaves its preview controller on the document after drawing the pages.
+	printDocument.PrintController = new StandardPrintController();
 	gridPrinter.Print(false);
 }
 
