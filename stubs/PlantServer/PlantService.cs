@@ -128,11 +128,17 @@ namespace PlantServer
 			return ok(child);
 		}
 
-		/// <summary>
-		/// Tells every attached client of a change, on a pool thread so the caller's own call is not
-		/// held up by the callbacks.
-		/// </summary>
+		/// <summary>Tells every attached client of a change.</summary>
 		private void push(EntityType entityType, object entity, Status changeType)
+		{
+			send(delegate(IGuiCallback target) { target.pushEntityChanged(entityType, entity, changeType, pcId); });
+		}
+
+		/// <summary>
+		/// Makes the call on every attached client, on a pool thread each so the caller's own call is
+		/// not held up by the callbacks; a client that can no longer be reached is dropped.
+		/// </summary>
+		private void send(Action<IGuiCallback> call)
 		{
 			foreach (IGuiCallback callback in attached())
 			{
@@ -141,7 +147,7 @@ namespace PlantServer
 				{
 					try
 					{
-						target.pushEntityChanged(entityType, entity, changeType, pcId);
+						call(target);
 					}
 					catch (Exception e)
 					{
@@ -158,30 +164,15 @@ namespace PlantServer
 			return TimeSpan.FromTicks(TimeSpan.TicksPerMinute - getActualTime().Ticks % TimeSpan.TicksPerMinute) + TimeSpan.FromSeconds(1);
 		}
 
-		/// <summary>
-		/// Tells every attached client the plant's clock and program clock (on a pool thread each);
-		/// a client that can no longer be reached is dropped.
-		/// </summary>
+		/// <summary>Tells every attached client the plant's clock and program clock.</summary>
 		private void sendClocks()
 		{
 			DateTime actual = getActualTime(), program = getProgramClockTime();
-			foreach (IGuiCallback callback in attached())
+			send(delegate(IGuiCallback target)
 			{
-				IGuiCallback target = callback;
-				ThreadPool.QueueUserWorkItem(delegate
-				{
-					try
-					{
-						target.clockChanged(actual, pcId);
-						target.programClockChanged(program, pcId);
-					}
-					catch (Exception e)
-					{
-						if (e is System.Net.Sockets.SocketException || e is System.Runtime.Remoting.RemotingException)
-							drop(target);
-					}
-				});
-			}
+				target.clockChanged(actual, pcId);
+				target.programClockChanged(program, pcId);
+			});
 		}
 
 		private ArrayList attached()
