@@ -58,7 +58,10 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         // Scales loads the scale chosen in cbScaleNo (ScalesCC.9.cs:428), the selector of the liquid feeding panel
         // (panel2 in pnlLiquidFeedingTopLeft: ScalesCC.2.cs:426, ScalesCC.Designer.cs:1085, 1103).
         Digestion = SINGLEPATH,
-        Digestion_SWB = 36,
+        // Scales loads scale 1 with no selector (ScalesCC.9.cs:419), as in MC's case of its own (463): the two kinds whose
+        // Scales panel has none, pnlDF and pnlLiquidMineralsTop1 (the only selectors, cbScaleNo and cbScaleNo_Mill, are in
+        // the liquid feeding and mill panels: ScalesCC.2.cs:426, ScalesCC.Designer.cs:368).
+        Digestion_SWB = DRY_FEEDING,
         // Plant picture tooltips on 475..595 x 120..220 and 244..394 (StartForm.10.cs:580), the scale and
         // tank the LIQUID_MINERALS picture draws (StartForm.9.cs:1755).
         Drop_Release = LIQUID_MINERALS,
@@ -132,7 +135,9 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         // Manual operation shows the mill box (ManuelCC.2.cs:68).
         MASHCAR = MILL,
         MASTER = 81,
-        MC = 82,
+        // Scales loads scale 1 with no selector (ScalesCC.9.cs:463), as the mineral plant's pnlLiquidMineralsTop1 has
+        // none; Digestion_SWB's case beside it is the dry feeding plant's (see there).
+        MC = LIQUID_MINERALS,
         MEDIUM_MIT = 83,
         MEDIUM_PC_CONTROL = 84,
         MILK_PLANT = 85,

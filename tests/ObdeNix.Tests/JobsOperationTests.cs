@@ -372,14 +372,22 @@ namespace ObdeNix.Tests
 			Assert.Equal("1500", session.Get(() => member<Control>(scales, "txtMaximumTankMill").Text));
 		}
 
-		/// <summary>Scales on the mineral plant, opened on Plant 1 before, show none of Plant 1's scale.</summary>
+		/// <summary>Scales on the mineral plant, opened on Plant 1 before, show the mineral tank, none of Plant 1's scale.</summary>
 		[Fact]
 		public void ScalesOfTheMineralPlantShowNoneOfThePlantBefore()
 		{
 			session.Click("miControlpanel_Click");
 			session.LogIn("Mineral plant");
 			session.Click("miControlpanel_Click");
-			Assert.NotEqual("3000", session.Get(() => member<Control>(session.Field<object>("scalesCC1"), "txtLMMaxInTank").Text));
+			Assert.Equal("800", session.Get(() => member<Control>(session.Field<object>("scalesCC1"), "txtLMMaxInTank").Text));
+		}
+
+		[Fact]
+		public void ScalesOfTheDryFeedingPlantShowItsMixer()
+		{
+			session.LogIn("Dry feeding plant");
+			session.Click("miControlpanel_Click");
+			Assert.Equal("2000", session.Get(() => member<Control>(session.Field<object>("scalesCC1"), "txtDFMaxInTank").Text));
 		}
 
 		[Fact]
