@@ -397,7 +397,7 @@ namespace ObdeNix.Tests
 			Assert.Equal(new[] { "1 - Mixing tank 1", "2 - Mixing tank 2" }, scales.Cast<ThreeValDictionaryEntry>().Select(entry => entry.Display.ToString()).ToArray());
 		}
 
-		/// <summary>Manual operation on the mineral plant shows its liquid minerals box, not the liquid feeding ones.</summary>
+		/// <summary>Manual operation on the mineral plant shows its liquid minerals box, not the liquid feeding ones, and its operation mode.</summary>
 		[Fact]
 		public void ManualOperationOfTheMineralPlantShowsItsOwnBox()
 		{
@@ -406,6 +406,7 @@ namespace ObdeNix.Tests
 			object manual = session.Field<object>("manuelCC");
 			Assert.True(session.Get(() => member<Control>(manual, "gbLM").Visible));
 			Assert.False(session.Get(() => member<Control>(manual, "gbAgigatorSpeed").Visible));
+			Assert.Equal("Auto", session.Get(() => member<Control>(manual, "txtOperationmode").Text));
 		}
 
 		[Fact]

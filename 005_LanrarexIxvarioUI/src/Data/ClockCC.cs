@@ -441,10 +441,9 @@ namespace Lanrarex.Ixvario.UI.Data
 				// there.
 				DateTime dt = ProgramClockdateTimePicker.Value;
 
-                // Mode is compared by its string form, so only modes whose ToString is exactly
-                // "MANUAL" or "STOP" allow the write; any other mode only shows the message and
+                // Only MANUAL and STOP allow the write; any other mode only shows the message and
                 // nothing is sent.
-                if (coh.getOperationMode().ToString() == "MANUAL" || coh.getOperationMode().ToString() == "STOP")
+                if (coh.getOperationMode() == OperationMode.MANUAL || coh.getOperationMode() == OperationMode.STOP)
                 {
                     coh.setProgramClockTime(dt);
                 }
