@@ -33,7 +33,9 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         Off = 4,
         Running = 5,
         Start = 6,
-        Stop = 7,
+        // The Manual operation agitation lists (ManuelCC.3.cs:471, 525) title this entry with CLIENT_LANGUAGE.STOP;
+        // a manual operation carries STOP (BusinessEntities.cs:37).
+        Stop = STOP,
         SHUFFLE = 8,
         // The digital speed list of the step texts (GUI_Message.2.cs:244) offers these three and STOP for the speed
         // a step carries: STOP, LOW, MIDDLE or HIGH (Agitator.getDigitalSpeed), MIDDLE when none was chosen

@@ -395,6 +395,7 @@ namespace ObdeNix.Tests
 			session.Click("miManuelOperation_Click");
 			ArrayList scales = session.Get(() => (ArrayList)member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(session.Field<object>("manuelCC"), "cbScaleNo").DataSource);
 			Assert.Equal(new[] { "1 - Mixing tank 1", "2 - Mixing tank 2" }, scales.Cast<ThreeValDictionaryEntry>().Select(entry => entry.Display.ToString()).ToArray());
+			Assert.Equal("Stop", session.Get(() => member<Control>(session.Field<object>("manuelCC"), "cbAgitationSpeed").Text));
 		}
 
 		/// <summary>Manual operation on the mineral plant shows its liquid minerals box, not the liquid feeding ones, and its operation mode.</summary>
