@@ -4,9 +4,10 @@
 // their FARM_DB_RESULT name and farm ("farm1"; a row with a FarmId of its own needs no tag): the
 // components' and mixes' days, the group and batch periods (batch periods tagged with their
 // batch, "batch1") and the dead pigs. From them it answers the rows of the asked farm, dates,
-// groups, pens, components and batches, and works out the sums over the days, the nutrients
-// (from the analyses of the component batches in use), the period and group report totals and
-// the overview data; sows come from the plant held there.
+// groups, pens, components and batches, by day, week or month (the components' and mixes' days
+// summed, the periods' pig counts averaged and their weights weighted by the pigs), and works
+// out the sums over the days, the nutrients (from the analyses of the component batches in use),
+// the period and group report totals and the overview data; sows come from the plant held there.
 using System;
 using System.Collections;
 using System.Globalization;
@@ -22,6 +23,7 @@ namespace PlantServer
 	public class FarmDatabaseService : MarshalByRefObject, IFarmServiceInterface
 	{
 		private static readonly string[] totals = { "SumKg", "SumFEsv", "SumFEdr", "SumPrice" };
+		private static readonly MethodInfo copy = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic);
 
 		private readonly PlantData data;
 		private ArrayList currentFarmIds;
@@ -40,7 +42,8 @@ namespace PlantServer
 
 		/// <summary>
 		/// The rows of resultType that fit the parameters, with their totals; the sums of components
-		/// and mixes and the nutrients are worked out from the days.
+		/// and mixes and the nutrients are worked out from the days, the rows over time and the
+		/// periods by the parameters' day, week or month.
 		/// </summary>
 		public FarmDatabaseResult getData(FilterParameters parameters, FARM_DB_RESULT resultType)
 		{
@@ -56,9 +59,13 @@ namespace PlantServer
 					return nutrients(parameters);
 				case FARM_DB_RESULT.GROUP_PERIOD:
 				case FARM_DB_RESULT.COMPONENTBATCH_PERIOD:
-					return periodTotals(rows(parameters, resultType));
+					FarmDatabaseResult periods = periodTotals(rows(parameters, resultType));
+					periods.ResultList = perInterval(periods.ResultList, parameters.ResultInterval, resultType == FARM_DB_RESULT.GROUP_PERIOD ? "ComponentBatchId" : "Group", mean);
+					return periods;
 				case FARM_DB_RESULT.USAGE_COMPONENT_OVER_TIME:
-					return withSums(perInterval(rows(parameters, resultType), parameters.ResultInterval));
+					return withSums(perInterval(rows(parameters, resultType), parameters.ResultInterval, "Component", sum));
+				case FARM_DB_RESULT.USAGE_MIXES_OVER_TIME:
+					return withSums(perInterval(rows(parameters, resultType), parameters.ResultInterval, "Mixid", sum));
 			}
 			return withSums(rows(parameters, resultType));
 		}
@@ -151,31 +158,52 @@ namespace PlantServer
 		}
 
 		/// <summary>
-		/// The components' days (in order of component and date) as they are for DAY, else summed
-		/// per component and week (from Monday) or month: each sum dated on the first day of its
-		/// week or month, its TimeInterval the week of the year or the month.
+		/// The days (in order of key and date) as they are for DAY, else one row per key and week
+		/// (from Monday) or month: a copy of its first day dated on the first day of its week or
+		/// month, its TimeInterval the week of the year or the month, its figures worked out from
+		/// its days by combine.
 		/// </summary>
-		private static ArrayList perInterval(ArrayList days, RESULT_INTERVAL interval)
+		private static ArrayList perInterval(ArrayList days, RESULT_INTERVAL interval, string key, Action<object, ArrayList> combine)
 		{
 			if (interval == RESULT_INTERVAL.DAY)
 				return days;
-			ArrayList sums = new ArrayList();
-			ResultComponentsSumOverTime sum = null;
-			foreach (ResultComponentsSumOverTime day in days)
+			ArrayList rows = new ArrayList(), rowDays = null;
+			object row = null;
+			foreach (object day in days)
 			{
-				DateTime start = interval == RESULT_INTERVAL.WEEK ? day.Date.Date.AddDays(-(((int)day.Date.DayOfWeek + 6) % 7)) : new DateTime(day.Date.Year, day.Date.Month, 1);
-				if (sum == null || sum.Component != day.Component || sum.Date != start)
+				DateTime date = ((DateTime)PlantData.Get(day, "Date")).Date;
+				DateTime start = interval == RESULT_INTERVAL.WEEK ? date.AddDays(-(((int)date.DayOfWeek + 6) % 7)) : new DateTime(date.Year, date.Month, 1);
+				if (row == null || !Equals(PlantData.Get(row, key), PlantData.Get(day, key)) || (DateTime)PlantData.Get(row, "Date") != start)
 				{
-					sum = new ResultComponentsSumOverTime(start, day.Component, day.CompName, 0, 0, 0, 0);
-					sum.TimeInterval = interval == RESULT_INTERVAL.WEEK ? CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(start, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday) : start.Month;
-					sums.Add(sum);
+					rows.Add(row = copy.Invoke(day, null));
+					row.GetType().GetProperty("Date").SetValue(row, start, null);
+					row.GetType().GetProperty("TimeInterval").SetValue(row, interval == RESULT_INTERVAL.WEEK ? CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(start, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday) : start.Month, null);
+					rowDays = new ArrayList();
 				}
-				sum.SumKg += day.SumKg;
-				sum.SumFEsv += day.SumFEsv;
-				sum.SumFEdr += day.SumFEdr;
-				sum.SumPrice += day.SumPrice;
+				rowDays.Add(day);
+				combine(row, rowDays);
 			}
-			return sums;
+			return rows;
+		}
+
+		/// <summary>The row's SumKg, SumFEsv, SumFEdr and SumPrice: the totals of its days.</summary>
+		private static void sum(object row, ArrayList days)
+		{
+			FarmDatabaseResult sums = withSums(days);
+			double[] values = { sums.TotalKg, sums.TotalFEsv, sums.TotalFEdr, sums.TotalPrice };
+			for (int i = 0; i < totals.Length; i++)
+				row.GetType().GetProperty(totals[i]).SetValue(row, values[i], null);
+		}
+
+		/// <summary>
+		/// The period's PigCount and AvgWeight: the mean of its days' pig counts and their average
+		/// weight weighted by the pigs, as periodTotals works them out.
+		/// </summary>
+		private static void mean(object period, ArrayList days)
+		{
+			FarmDatabaseResult means = periodTotals(days);
+			period.GetType().GetProperty("PigCount").SetValue(period, (int)Math.Round(means.TotalFEsv), null);
+			period.GetType().GetProperty("AvgWeight").SetValue(period, means.TotalKg, null);
 		}
 
 		/// <summary>Each mix's share in percent of the totals.</summary>

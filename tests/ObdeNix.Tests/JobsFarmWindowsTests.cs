@@ -186,30 +186,33 @@ namespace ObdeNix.Tests
 			Assert.Equal(6, rows(screen.grid1));
 		}
 
-		/// <summary>Week and Month sum each component's days into one row per week (from Monday) or month.</summary>
-		[Fact]
-		public void ConsumptionOfComponentOverTimeSumsTheDaysByWeekOrMonth()
+		/// <summary>Week and Month sum each component's or mix's days into one row per week (from Monday) or month.</summary>
+		[Theory]
+		[InlineData("miConsumptionOfComponentTime_Click", "consumptionOfComponentTimeCC", 3, "1635")]
+		[InlineData("miConsumptionOfMixesTime_Click", "consumptionOfMixesTimeCC", 2, "3270")]
+		public void ConsumptionOverTimeSumsTheDaysByWeekOrMonth(string menuHandler, string screenField, int perDay, string totalKg)
 		{
-			ConsumptionOfComponentTimeCC screen = farmScreen<ConsumptionOfComponentTimeCC>("miConsumptionOfComponentTime_Click", "consumptionOfComponentTimeCC");
-			// The farm's days within the last 20 days: today-2 and today-1, of three components each.
+			Control screen = farmScreen<Control>(menuHandler, screenField);
+			FarmDatabaseHeader header = (FarmDatabaseHeader)member(screen, "farmDatabaseHeader1");
+			// The farm's days within the last 20 days: today-2 and today-1, of three components or two mixes each.
 			DateTime[] days = { DateTime.Today.AddDays(-2), DateTime.Today.AddDays(-1) };
 			try
 			{
 				foreach (bool week in new[] { true, false })
 				{
 					Func<DateTime, DateTime> first = day => week ? day.AddDays(-(((int)day.DayOfWeek + 6) % 7)) : new DateTime(day.Year, day.Month, 1);
-					session.Run(() => (week ? screen.farmDatabaseHeader1.rbWeek : screen.farmDatabaseHeader1.rbMonth).Checked = true);
-					execute(screen.farmDatabaseHeader1);
-					DateTime[] shown = session.Get(() => screen.grid1.gridControl1.DataRows.Cast<Xceed.Grid.DataRow>().Select(row => (DateTime)row.Cells["Date"].Value).ToArray());
-					Assert.Equal(3 * days.Select(first).Distinct().Count(), shown.Length);
+					session.Run(() => (week ? header.rbWeek : header.rbMonth).Checked = true);
+					execute(header);
+					DateTime[] shown = session.Get(() => ((Grid)member(screen, "grid1")).gridControl1.DataRows.Cast<Xceed.Grid.DataRow>().Select(row => (DateTime)row.Cells["Date"].Value).ToArray());
+					Assert.Equal(perDay * days.Select(first).Distinct().Count(), shown.Length);
 					Assert.All(shown, day => Assert.Equal(first(day), day));
-					Assert.Equal("1635", screen.txtTotalKg.Text);
+					Assert.Equal(totalKg, session.Get(() => ((Control)member(screen, "txtTotalKg")).Text));
 				}
 			}
 			finally
 			{
 				// The window is kept between tests.
-				session.Run(() => screen.farmDatabaseHeader1.rbDay.Checked = true);
+				session.Run(() => header.rbDay.Checked = true);
 			}
 		}
 
@@ -243,6 +246,56 @@ namespace ObdeNix.Tests
 			});
 			Assert.Equal(2, rows(screen.grid1));
 			Assert.Equal(new[] { "30.8", "299.5", "2" }, session.Get(() => new[] { screen.txtAverageWeight.Text, screen.txtAveragePigCount.Text, screen.txtFeedingDays.Text }));
+		}
+
+		/// <summary>
+		/// Week and Month make one row per batch (group period) or group (batch period) and week (from
+		/// Monday) or month, dated on its first day: the mean of its days' pig counts and their average
+		/// weight weighted by the pigs; the totals stay those of the days.
+		/// </summary>
+		[Theory]
+		[InlineData("miGroupPeriod_Click", "groupPeriodCC")]
+		[InlineData("miBatchPeriod_Click", "batchPeriodCC")]
+		public void PeriodAveragesTheDaysByWeekOrMonth(string menuHandler, string screenField)
+		{
+			Control screen = farmScreen<Control>(menuHandler, screenField);
+			FarmDatabaseHeader header = (FarmDatabaseHeader)member(screen, "farmDatabaseHeader1");
+			// Wheat's batch 2 fed group 1 on today-4 (299 pigs of 32.0 kg) and today-3 (199 pigs of 34.0 kg).
+			DateTime[] days = { DateTime.Today.AddDays(-4), DateTime.Today.AddDays(-3) };
+			Func<DateTime, int, double, string> row = (day, pigs, weight) => day.ToShortDateString() + " " + pigs + " " + weight.ToString("0.0");
+			try
+			{
+				foreach (bool week in new[] { true, false })
+				{
+					Func<DateTime, DateTime> first = day => week ? day.AddDays(-(((int)day.DayOfWeek + 6) % 7)) : new DateTime(day.Year, day.Month, 1);
+					session.Run(() =>
+					{
+						(week ? header.rbWeek : header.rbMonth).Checked = true;
+						header.cbFarms.Value = FarmId.ToString();
+						header.listBoxComponentID.ClearSelected();
+						header.listBoxComponentID.SelectedIndex = 2;
+						if (screen is BatchPeriodCC)
+						{
+							header.btnGetBatch.PerformClick();
+							header.listBoxBatchNo.SelectedIndex = 1;
+						}
+						header.btnExecute.PerformClick();
+					});
+					string[] expected = first(days[0]) == first(days[1]) ? new[] { row(first(days[0]), 249, 32.8) } : new[] { row(first(days[0]), 299, 32.0), row(first(days[1]), 199, 34.0) };
+					Assert.Equal(expected, session.Get(() => ((Grid)member(screen, "grid1")).gridControl1.DataRows.Cast<Xceed.Grid.DataRow>()
+						.Select(r => row((DateTime)r.Cells["Date"].Value, (int)r.Cells["PigCount"].Value, (double)r.Cells["AvgWeight"].Value)).ToArray()));
+					Assert.Equal(new[] { "32.8", "249", "2" }, session.Get(() => new[] { "txtAverageWeight", "txtAveragePigCount", "txtFeedingDays" }.Select(box => ((Control)member(screen, box)).Text).ToArray()));
+				}
+			}
+			finally
+			{
+				// The window is kept between tests.
+				session.Run(() =>
+				{
+					header.rbDay.Checked = true;
+					header.listBoxComponentID.ClearSelected();
+				});
+			}
 		}
 
 		[Fact]
