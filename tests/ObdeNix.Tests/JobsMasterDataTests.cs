@@ -580,6 +580,21 @@ namespace ObdeNix.Tests
 			Assert.Equal(1.0, heldValue("CurvePoint", "Id", 2, "KgPerDay"));
 		}
 
+		/// <summary>After Plant 1's, the mineral plant's Mixes and Curves show its own rows, its Mill silo none.</summary>
+		[Fact]
+		public void MixesCurvesAndMillSiloOfTheMineralPlantShowNoneOfPlant1()
+		{
+			open("miMixes_Click", "mixesCC1");
+			open("miCurves_Click", "curvesCC1");
+			open("miMillSilo_Click", "millSilo");
+			session.LogIn("Mineral plant");
+			Assert.Equal(3, shownRows(grid(open("miMixes_Click", "mixesCC1"))));
+			Assert.Equal(1, shownRows(grid(open("miCurves_Click", "curvesCC1"), "gridFixedFix")));
+			Control silo = open("miMillSilo_Click", "millSilo");
+			Assert.Equal("", text(silo, "txtName"));
+			Assert.Equal(0, shownRows(grid(silo)));
+		}
+
 		[Fact]
 		public void ReferencesShowTheReferencesAndSaveAnEditedReference()
 		{

@@ -109,10 +109,16 @@ namespace Lanrarex.Ixvario.UI.Util
                 lastSeenCurve = 1;
                 lastSeenMix = 1;
                 lastSeenProgramprocess = 1;
-                // The current scale and section go back to new ones, as at construction, so a screen
-                // that chooses none on this plant shows none of the plant logged into before.
+                // The current scale, section, mix, curve and mix silo and the lists merged from the mix
+                // and curve go back to new ones, as at construction, so a screen that chooses none on
+                // this plant shows none of the plant logged into before.
                 m_scale = new Scale();
                 m_section = new Section();
+                m_mixes = new Mixes();
+                m_curve = new Curve();
+                m_Mixsilo = new MP_Mixsilo();
+                m_mixesConsistOfList = new MixesConsistOfList_Adv();
+                m_curvePointList_Adv = new CurvePointList_Adv();
 
                 // The steps run in this order: startup package, then entity types, then data
                 // groups, then event subscriptions. The data group setup relies on all entity
@@ -195,7 +201,7 @@ namespace Lanrarex.Ixvario.UI.Util
         /// <summary>
         /// All of these lists are created empty when the singleton is constructed. They stay the
         /// same objects for the lifetime of the instance, so references handed out to other code
-        /// remain valid.
+        /// remain valid; init starts the mix components and curve points anew.
         /// </summary>
         private LogOrderList_Adv m_logOrderList_Adv = new LogOrderList_Adv();
         private LogProgramProcessList_Adv m_logProgramProcessList = new LogProgramProcessList_Adv();
@@ -546,7 +552,7 @@ namespace Lanrarex.Ixvario.UI.Util
 
         #region Curves
         /// <summary>
-        /// The curve object is created with the instance and is not replaced by init.
+        /// The curve object is created with the instance and replaced by init.
         /// </summary>
         private Curve m_curve = new Curve();
         #endregion
