@@ -372,7 +372,7 @@ namespace ObdeNix.Tests
 			Assert.Equal("1500", session.Get(() => member<Control>(scales, "txtMaximumTankMill").Text));
 		}
 
-		/// <summary>Scales on the mineral plant, opened on Plant 1 before, show the mineral tank, none of Plant 1's scale.</summary>
+		/// <summary>Scales on the mineral plant, opened on Plant 1 before, show the mineral tank and its mode, none of Plant 1's scale.</summary>
 		[Fact]
 		public void ScalesOfTheMineralPlantShowNoneOfThePlantBefore()
 		{
@@ -380,6 +380,7 @@ namespace ObdeNix.Tests
 			session.LogIn("Mineral plant");
 			session.Click("miControlpanel_Click");
 			Assert.Equal("800", session.Get(() => member<Control>(session.Field<object>("scalesCC1"), "txtLMMaxInTank").Text));
+			Assert.Equal("Auto", session.Get(() => member<Control>(session.Field<object>("scalesCC1"), "txtLiquidMineralsOperationMode").Text));
 		}
 
 		[Fact]
