@@ -419,6 +419,19 @@ namespace ObdeNix.Tests
 			Assert.Equal("Auto", session.Get(() => member<Control>(manual, "txtOperationmode").Text));
 		}
 
+		/// <summary>After the dry feeding plant's and the mill's Manual operation, Plant 1's shows its scale, pen, valve and feed pump fields again.</summary>
+		[Fact]
+		public void ManualOperationOfPlant1AfterTheDryFeedingPlantAndTheMillShowsItsFields()
+		{
+			foreach (string plant in new[] { "Dry feeding plant", "Mill plant", "Plant 1" })
+			{
+				session.LogIn(plant);
+				session.Click("miManuelOperation_Click");
+			}
+			object manual = session.Field<object>("manuelCC");
+			Assert.All(new[] { "pnlScaleNo", "panel1", "panel8", "panel9" }, panel => Assert.True(session.Get(() => member<Control>(manual, panel).Visible), panel));
+		}
+
 		[Fact]
 		public void NewSetpointSendsTheEnteredSetpoint()
 		{

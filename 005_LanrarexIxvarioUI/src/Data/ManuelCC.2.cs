@@ -18,13 +18,14 @@ namespace Lanrarex.Ixvario.UI.Data
         #region setup and gui updating
 
         /// <summary>
-        /// This shows or hides the panel's group boxes to match the plant type. KO0 only sets the
-        /// boxes named in its case, and every other box keeps its current visibility. A plant type
-        /// with no case changes nothing.
+        /// This shows or hides the panel's group boxes to match the plant type. The scale panel and
+        /// panels 1, 8 and 9 are first shown, as the designer has them, so a case hides them only
+        /// for its own plant. KO0 only sets the boxes named in its case, and every other box keeps
+        /// its current visibility. A plant type with no case changes nothing else.
         /// </summary>
         private void setupPCType()
         {
-
+            pnlScaleNo.Visible = panel1.Visible = panel8.Visible = panel9.Visible = true;
             switch (coh.Plant_type)
             {
                 case PLANT_TYPE.PULP:
@@ -38,7 +39,7 @@ namespace Lanrarex.Ixvario.UI.Data
                     gbComponentAndPen.Visible = false;
                     gbPipe.Visible = false;
                     gbScaleNo.Visible = false;
-                    // Only PULP hides the scale panel as well as the scale group box.
+                    // PULP hides the scale panel as well as the scale group box.
                     pnlScaleNo.Visible = false;
                     break;
 
@@ -76,8 +77,7 @@ namespace Lanrarex.Ixvario.UI.Data
                     gbComponentAndPen.Visible = true;
                     gbPipe.Visible = false;
                     gbMill.Visible = true;
-                    // These three panels are hidden only for MASHCAR, and no other case touches
-                    // them.
+                    // These three panels are hidden only for MASHCAR.
                     panel1.Visible = false;
                     panel8.Visible = false;
                     panel9.Visible = false;
