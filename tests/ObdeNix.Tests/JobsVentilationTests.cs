@@ -273,11 +273,23 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
-		public void ModeSettingsShowTheRoomsButNotTheCentralExhaust()
+		public void ModeSettingsShowTheRoomsButNotTheCentralExhaustAndKeepASwitchTurnedOn()
 		{
 			Grid grid = openTool("toolV_ModeSettings", "v_ModeSettingsCC");
 			Assert.Equal(new[] { "Room2" }, rooms(grid));
 			Assert.Equal("40", value(grid, "PreWashingOutput", "Room2"));
+			session.Run(() =>
+			{
+				Xceed.Grid.DataRow row = grid.gridControl1.DataRows.Cast<Xceed.Grid.DataRow>().First(r => Convert.ToString(r.Cells["SourcePropertyDisplayName"].Tag) == "HeatAlarm");
+				IList offered = (IList)((Xceed.Grid.Editors.GridComboBox)row.Cells["Room2"].CellEditor).DataSource;
+				Assert.Equal(new[] { "Off", "On" }, offered.Cast<DictionaryEntry>().Select(entry => (string)entry.Value).ToArray());
+				Assert.Equal("Off", offered.Cast<DictionaryEntry>().First(entry => entry.Key.Equals(row.Cells["Room2"].Value)).Value);
+				row.Cells["Room2"].Value = offered.Cast<DictionaryEntry>().Last().Key;
+				row.EndEdit();
+				send(session.Field<V_SuperCC>("v_ModeSettingsCC"));
+			});
+
+			Assert.Equal("ON", value(openTool("toolV_ModeSettings", "v_ModeSettingsCC"), "HeatAlarm", "Room2"));
 		}
 
 		[Fact]
