@@ -245,6 +245,7 @@ namespace ObdeNix.Tests
 		[InlineData("Mill plant", "miMillSiloPrint_Click")]
 		[InlineData("Plant 1", "miMixesPrint_Click")]
 		[InlineData("Plant 1", "miSectionsPrint_Click")]
+		[InlineData("Plant 1", "miScalesPrint_Click")]
 		[InlineData("Plant 1", "miComponentPerSectionPrint_Click")]
 		[InlineData("Dry feeding plant", "miRemoteScalesPrint_Click")]
 		[InlineData("Plant 1", "miInputOutputSettingsPrint_Click")]
@@ -252,7 +253,8 @@ namespace ObdeNix.Tests
 		{
 			session.LogIn(plant);
 			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, handler));
-			Func<System.Collections.IEnumerable, string[]> titles = columns => columns.Cast<Xceed.Grid.Column>().Where(column => column.Visible).Select(column => column.Title).ToArray();
+			// No screen has a control of the scales' leaking pipe alarm limit, so no text titles that column.
+			Func<System.Collections.IEnumerable, string[]> titles = columns => columns.Cast<Xceed.Grid.Column>().Where(column => column.Visible && column.FieldName != "LeakingPipeAlarmLimit").Select(column => column.Title).ToArray();
 			string[] header = null, printed = null;
 			Preview(dialog, frame =>
 			{
