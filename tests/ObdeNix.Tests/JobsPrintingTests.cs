@@ -253,8 +253,7 @@ namespace ObdeNix.Tests
 		{
 			session.LogIn(plant);
 			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, handler));
-			// No screen has a control of the scales' leaking pipe alarm limit, so no text titles that column.
-			Func<System.Collections.IEnumerable, string[]> titles = columns => columns.Cast<Xceed.Grid.Column>().Where(column => column.Visible && column.FieldName != "LeakingPipeAlarmLimit").Select(column => column.Title).ToArray();
+			Func<System.Collections.IEnumerable, string[]> titles = columns => columns.Cast<Xceed.Grid.Column>().Where(column => column.Visible).Select(column => column.Title).ToArray();
 			string[] header = null, printed = null;
 			Preview(dialog, frame =>
 			{
