@@ -9,7 +9,9 @@
 // when it can no longer be reached.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Threading;
@@ -745,12 +747,64 @@ namespace PlantServer
 		}
 
 		/// <summary>
-		/// The growth curve itself is computed by the real server; this answers with the result
-		/// curve as held.
+		/// Puts new points into the result curve along a Gompertz growth curve W(t) = A*exp(-b*exp(-c*t))
+		/// of t days from the start weight S (t = 0, day 1) to the end weight E (t = D, D = (E-S)/daily
+		/// increase rounded to whole days), so the mean daily gain is the daily increase. The one free
+		/// choice: the greatest gain (the inflection, W = A/e) lies at the middle weight (S+E)/2, so
+		/// A = e*(S+E)/2, b = ln(A/S), c = ln(b/ln(A/E))/D. A point, with a new Id, every
+		/// nDaysBetweenPoints days and one at D; its AverageIncreasePrDay is its gain W'(t) = c*W*ln(A/W)
+		/// in grams, its KgPerDay and mix fields are read by its weight from the basic curve's points (the
+		/// result curve's own with basic curve 0). The new points replace the old; the curve is stored and
+		/// sent as updateCurve does.
 		/// </summary>
 		public Result gompertz(double dStartWeight, double dEndWeight, double dDailyWeightIncrease, int nDaysBetweenPoints, int nBaseCurveId, int nResultCurveId)
 		{
-			return found(data.Find(typeof(Curve), "Id", nResultCurveId));
+			Curve curve = (Curve)data.Find(typeof(Curve), "Id", nResultCurveId);
+			Curve basic = (Curve)data.Find(typeof(Curve), "Id", nBaseCurveId != 0 ? nBaseCurveId : nResultCurveId);
+			if (curve == null || basic == null || dStartWeight <= 0 || dEndWeight <= dStartWeight || dDailyWeightIncrease <= 0 || nDaysBetweenPoints < 1)
+				return new Result();
+			List<CurvePoint> from = new List<CurvePoint>(basic.CurvePointHT.Values.Cast<CurvePoint>());
+			from.Sort((x, y) => x.Weight.CompareTo(y.Weight));
+			int days = Math.Max(1, (int)Math.Round((dEndWeight - dStartWeight) / dDailyWeightIncrease));
+			double a = Math.E * (dStartWeight + dEndWeight) / 2, b = Math.Log(a / dStartWeight), c = Math.Log(b / Math.Log(a / dEndWeight)) / days;
+			int id = data.Items(typeof(Curve)).Cast<Curve>().SelectMany(held => held.CurvePointHT.Values.Cast<CurvePoint>()).Select(held => held.Id).DefaultIfEmpty(0).Max();
+			Hashtable points = new Hashtable();
+			for (int t = 0, no = 1; ; t = Math.Min(t + nDaysBetweenPoints, days), no++)
+			{
+				double weight = a * Math.Exp(-b * Math.Exp(-c * t));
+				CurvePoint point = byWeight(from, weight);
+				point.Id = ++id;
+				point.PointNo = no;
+				point.FK_Curve_ID = nResultCurveId;
+				point.DayNo = 1 + t;
+				point.Weight = Math.Round(weight, 1);
+				point.AverageIncreasePrDay = (int)Math.Round(1000 * c * weight * Math.Log(a / weight));
+				points[no] = point;
+				if (t == days)
+					break;
+			}
+			curve.CurvePointHT = points;
+			return store(curve, "Id", EntityType.CURVES_DEFINITION);
+		}
+
+		/// <summary>
+		/// A point with the values of the weight-ordered points at this weight: KgPerDay, KgPerDayPiglet
+		/// and the mix percentages on the straight line between the points on either side (the nearest
+		/// point's beyond the ends), the mixes of the point at or below it (the lightest below them all).
+		/// </summary>
+		private static CurvePoint byWeight(List<CurvePoint> points, double weight)
+		{
+			if (points.Count == 0)
+				return new CurvePoint();
+			int over = points.FindIndex(p => p.Weight > weight), under = over < 0 ? points.Count - 1 : Math.Max(over - 1, 0);
+			CurvePoint low = points[under], high = points[over < 0 ? under : over];
+			double share = high.Weight > low.Weight ? (weight - low.Weight) / (high.Weight - low.Weight) : 0;
+			CurvePoint point = low.clone();
+			point.KgPerDay = Math.Round(low.KgPerDay + share * (high.KgPerDay - low.KgPerDay), 2);
+			point.KgPerDayPiglet = Math.Round(low.KgPerDayPiglet + share * (high.KgPerDayPiglet - low.KgPerDayPiglet), 2);
+			point.PercentMix1 = (int)Math.Round(low.PercentMix1 + share * (high.PercentMix1 - low.PercentMix1));
+			point.PercentMix2 = (int)Math.Round(low.PercentMix2 + share * (high.PercentMix2 - low.PercentMix2));
+			return point;
 		}
 
 		public Result getAllReferences()

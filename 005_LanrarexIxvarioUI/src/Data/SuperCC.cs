@@ -2347,9 +2347,9 @@ namespace Lanrarex.Ixvario.UI.Data
             {
                 if (entity != null)
                 {
-                    AsyncDelegateWorker.sendChangedEntityAsyncDelegate sceAsyncDelegate = new Lanrarex.Ixvario.UI.Util.AsyncDelegateWorker.sendChangedEntityAsyncDelegate(this.sendChangedUserDataHelper);
+                    AsyncDelegateWorker.sendChangedEntityAsyncDelegate sceAsyncDelegate = new Lanrarex.Ixvario.UI.Util.AsyncDelegateWorker.sendChangedEntityAsyncDelegate(this.sendChangedCurveHelper);
                     // Fire and forget: no callback and no state, so EndInvoke is never called for
-                    // this send. It uses the same helper as sendChangedUserData.
+                    // this send.
                     sceAsyncDelegate.BeginInvoke(entityType, entity, changeType, null, null);
                 }
             }
