@@ -583,7 +583,8 @@ namespace ObdeNix.Tests
 		/// <summary>
 		/// Calculate points on Finishers from 30 kg to 110 kg at 1 kg a day, a point every 10 days, on
 		/// basic curve 1: the grid and the held curve show days 1 to 81 by 10, from 30 kg rising to
-		/// 110 kg, and the server keeps the basic curve with the curve.
+		/// 110 kg, and the server keeps the basic curve with the curve. Every 40 days then, the grid
+		/// shows days 1, 41 and 81 alone.
 		/// </summary>
 		[Fact]
 		public void CurvesCalculatePointsFromTheStartWeightToTheEndWeight()
@@ -599,17 +600,21 @@ namespace ObdeNix.Tests
 				member<TextBox>(screen, "txtDaysBetweenPoints").Text = "10";
 				call(screen, "btnCalculateFields_Click");
 			});
-			object[] days = Enumerable.Range(0, 9).Select(i => (object)(1 + 10 * i)).ToArray();
 			Xceed.Grid.GridControl points = grid(screen, "gridFixedFix");
-			Assert.Equal(days, session.Get(() => points.DataRows.Cast<Xceed.Grid.DataRow>().Select(row => row.Cells["DayNo"].Value).ToArray()));
+			Func<object[]> days = () => session.Get(() => points.DataRows.Cast<Xceed.Grid.DataRow>().Select(row => row.Cells["DayNo"].Value).ToArray());
+			Assert.Equal(Enumerable.Range(0, 9).Select(i => (object)(1 + 10 * i)).ToArray(), days());
 			double[] weights = ((Curve)held("Curve", "Id", 2)).CurvePointHT.Values.Cast<CurvePoint>().OrderBy(p => p.DayNo).Select(p => p.Weight).ToArray();
 			Assert.Equal(new[] { 30.0, 110.0 }, new[] { weights.First(), weights.Last() });
 			Assert.Equal(weights.OrderBy(w => w), weights.Distinct());
 			for (int i = 0; i < 50 && ((Curve)held("Curve", "Id", 2)).BasicCurve_GUI != 1; i++)
 				Thread.Sleep(100);
 			Assert.Equal(1, ((Curve)held("Curve", "Id", 2)).BasicCurve_GUI);
-			// The client keeps the points of the curve shown before in its list: the next test starts on a fresh login.
-			session.LogIn("Mineral plant");
+			session.Run(() =>
+			{
+				member<TextBox>(screen, "txtDaysBetweenPoints").Text = "40";
+				call(screen, "btnCalculateFields_Click");
+			});
+			Assert.Equal(new object[] { 1, 41, 81 }, days());
 		}
 
 		/// <summary>After Plant 1's, the mineral plant's Mixes and Curves show its own rows, its Mill silo none.</summary>

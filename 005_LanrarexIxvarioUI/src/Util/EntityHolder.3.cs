@@ -448,7 +448,8 @@ namespace Lanrarex.Ixvario.UI.Util
 
         /// <summary>
         /// Same merge as for mix components, but for the points of M_Curve, keyed by PointNo.
-        /// Points no longer in the curve stay in the list.
+        /// Points the curve no longer has (fewer points calculated, a curve with fewer points)
+        /// leave the list.
         /// </summary>
         public void synchronizeCurvePointAndCurves()
         {
@@ -460,6 +461,11 @@ namespace Lanrarex.Ixvario.UI.Util
                     {
                         lock (M_Curve)
                         {
+                            for (int i = M_CurvePointList_Adv.Count - 1; i >= 0; i--)
+                            {
+                                if (!M_Curve.CurvePointHT.ContainsKey(M_CurvePointList_Adv[i].PointNo))
+                                    M_CurvePointList_Adv.RemoveAt(i);
+                            }
                             foreach (CurvePoint curvePoint in M_Curve.CurvePointHT.Values)
                             {
                                 if (M_CurvePointList_Adv.Count == 0)
