@@ -167,7 +167,7 @@ namespace PlantServer
 		{
 			if (interval == RESULT_INTERVAL.DAY)
 				return days;
-			ArrayList rows = new ArrayList(), rowDays = null;
+			ArrayList rows = new ArrayList(), rowsDays = new ArrayList(), rowDays = null;
 			object row = null;
 			foreach (object day in days)
 			{
@@ -178,11 +178,12 @@ namespace PlantServer
 					rows.Add(row = copy.Invoke(day, null));
 					row.GetType().GetProperty("Date").SetValue(row, start, null);
 					row.GetType().GetProperty("TimeInterval").SetValue(row, interval == RESULT_INTERVAL.WEEK ? CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(start, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday) : start.Month, null);
-					rowDays = new ArrayList();
+					rowsDays.Add(rowDays = new ArrayList());
 				}
 				rowDays.Add(day);
-				combine(row, rowDays);
 			}
+			for (int i = 0; i < rows.Count; i++)
+				combine(rows[i], (ArrayList)rowsDays[i]);
 			return rows;
 		}
 
