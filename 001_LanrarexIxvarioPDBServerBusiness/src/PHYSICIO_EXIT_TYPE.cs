@@ -5,13 +5,15 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
     /// uses for one of the four signal kinds the I/O screen filters its rows by (digitalInput, digitalOutput,
     /// analogInput, analogOutput: its radio buttons, InputOutputCC.cs getCurrentPhysicio_exit_type, and the
     /// exit type of the plant's I/O) takes that kind's value; the comment above it says where the code shows
-    /// it. DIGITAL and ANALOG name no one kind and keep values of their own. ToString() gives one of the
-    /// names of a value.
+    /// it. DIGITAL names no one kind and keeps a value of its own. ToString() gives one of the names of a
+    /// value.
     /// </summary>
     public enum PHYSICIO_EXIT_TYPE
     {
         ALL = 0,
-        ANALOG = 1,
+        // hideGridColumns' analog column set (InputOutputCC.7.cs:289), the one Light reaches: its columns
+        // match PHYSIC_DI's, those of an input.
+        ANALOG = analogInput,
         // Set by the Analog out radio button of the I/O screen (InputOutputCC.6.cs:362), which
         // getCurrentPhysicio_exit_type maps to analogOutput.
         ANALOG_EXIT = analogOutput,
@@ -41,7 +43,11 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         // the digital outputs whose IsInverted column PHYSIC_DO shows (InputOutputCC.7.cs:237).
         DOUT = digitalOutput,
         FeedValveGroup = 14,
-        Light = 15,
+        // As Pipe, for the analog inputs: Section temperature (InputOutputCC.8.cs:1009) and the Medicine
+        // component type of the Scales task (InputOutputCC.8.cs:907, FCS) ask for it. FeedValveGroup, which
+        // the analog outputs ask for, keeps a value of its own: the one column set left, ALL's, is also the
+        // value 0 and buildGrid's default filter (InputOutputCC.7.cs:346).
+        Light = analogInput,
         NONE_OF_THE_ABOVE = 16,
         NOT_EXIT = 17,
         // hideGridColumns picks the columns of a row's own exit type (InputOutputCC.9.cs:49, 65) from ALL,

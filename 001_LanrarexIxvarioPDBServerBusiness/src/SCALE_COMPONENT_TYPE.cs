@@ -17,7 +17,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         ANA_OUT = analogOutput,
         // Set by the Digital in radio button (InputOutputCC.6.cs:312); getCurrentScaleComponentType: digitalInput.
         BWI = digitalInput,
-        Component = 4,
+        // The Scales task picks Pipe's column set for this type (InputOutputCC.8.cs:905): the digital outputs'.
+        Component = digitalOutput,
         // Set by the Digital out radio button (InputOutputCC.6.cs:278); getCurrentScaleComponentType: digitalOutput.
         DIGITAL = digitalOutput,
         // Print > Input-Output's Digital in, its choice when none is checked (PrintEntityDialog.cs:1549, 1600),
@@ -28,11 +29,14 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         // Set by the Analog in radio button (InputOutputCC.6.cs:389); getCurrentScaleComponentType: analogInput.
         FCS = analogInput,
         Feed = 9,
-        Medicine = 10,
+        // As Component: Light's column set (InputOutputCC.8.cs:907), the analog inputs'.
+        Medicine = analogInput,
         // Set by the Analog out radio button (InputOutputCC.6.cs:363); getCurrentScaleComponentType: analogOutput.
         SPEED_REF = analogOutput,
         Scale = 12,
-        Water = 13,
+        // As Component: Silo's column set (InputOutputCC.8.cs:903), the digital inputs'. Scale asks for
+        // FeedValveGroup's (InputOutputCC.8.cs:909), which reaches no column set, and keeps its value.
+        Water = digitalInput,
         analogInput = 14,
         analogOutput = 15,
         digitalInput = 16,

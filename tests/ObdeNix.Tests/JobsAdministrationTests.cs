@@ -404,6 +404,36 @@ namespace ObdeNix.Tests
 			Assert.Equal(new List<string> { "Silo 1 alarm", "Silo 2 alarm" }, session.Get(() => cells(member<Lanrarex.Ixvario.UI.Grid.Grid>(session.Field<Control>("inputOutputCC1"), "gridTaskSilo"), "Name")));
 		}
 
+		/// <summary>
+		/// Input - output shows analog inputs under the titled columns of its analog set: Section
+		/// temperature, All inputs/outputs' Analog in after Digital out as after Digital in, and the
+		/// Scales task's Analog in; the Scales task's Digital in and out show the columns All shows for them.
+		/// </summary>
+		[Fact]
+		public void InputOutputShowsEachKindOfSignalUnderItsTitledColumns()
+		{
+			session.Click("miInputOutputSettings_Click");
+			Control io = session.Field<Control>("inputOutputCC1");
+			Func<string, string, string, string[]> shown = (task, radio, grid) => session.Get(() =>
+			{
+				click(member<Xceed.SmartUI.SmartItem>(io, task));
+				if (radio != null)
+					member<RadioButton>(io, radio).Checked = true;
+				Xceed.Grid.Column[] columns = member<Lanrarex.Ixvario.UI.Grid.Grid>(io, grid).gridControl1.Columns.Cast<Xceed.Grid.Column>().Where(c => c.Visible).ToArray();
+				Assert.All(columns, c => Assert.DoesNotMatch(@"^\s*$|[a-z][A-Z]|_", c.Title));
+				return columns.Select(c => c.FieldName).OrderBy(f => f).ToArray();
+			});
+			string[] analog = { "IoModuleNo", "IsAllocated", "IsAllocatedByPCId", "IsHardwired", "LogicIOId", "LogicState", "Name", "PhysicIOId", "PhysicState", "Reset" };
+			Assert.Equal(analog, shown("taskSectionTemperature", null, "gridTaskSectionTemperature"));
+			string[] digitalOut = shown("taskAllInputOutput", "rbtnDigitalOut", "gridTaskAllInputOutput");
+			Assert.Equal(analog, shown("taskAllInputOutput", "rbtnAnalogIn", "gridTaskAllInputOutput"));
+			string[] digitalIn = shown("taskAllInputOutput", "rbtnDigitalIn", "gridTaskAllInputOutput");
+			Assert.Equal(analog, shown("taskAllInputOutput", "rbtnAnalogIn", "gridTaskAllInputOutput"));
+			Assert.Equal(digitalIn, shown("taskScales", "rbtnDigitalIn", "gridTaskScales"));
+			Assert.Equal(digitalOut, shown("taskScales", "rbtnDigitalOut", "gridTaskScales"));
+			Assert.Equal(analog, shown("taskScales", "rbtnAnalogIn", "gridTaskScales"));
+		}
+
 		/// <summary>Input - output of a plant logged into after Plant 1 shows that plant's own I/Os, task by task.</summary>
 		[Theory]
 		[InlineData("Dry feeding plant", "taskDF_MixSilo: Mix silo 1 return outlet; taskDeliveryOutlet: Delivery outlet 1 open; taskDF_Section: Section 1 feedhopper; "

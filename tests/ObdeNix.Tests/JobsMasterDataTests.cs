@@ -584,7 +584,8 @@ namespace ObdeNix.Tests
 		/// Calculate points on Finishers from 30 kg to 110 kg at 1 kg a day, a point every 10 days, on
 		/// basic curve 1: the grid and the held curve show days 1 to 81 by 10, from 30 kg rising to
 		/// 110 kg, and the server keeps the basic curve with the curve. Every 40 days then, the grid
-		/// shows days 1, 41 and 81 alone.
+		/// shows days 1, 41 and 81 alone. Weaners, with no basic curve, then shows none, and leaving
+		/// Curves gives it none; back in Curves, Finishers shows its own.
 		/// </summary>
 		[Fact]
 		public void CurvesCalculatePointsFromTheStartWeightToTheEndWeight()
@@ -615,6 +616,15 @@ namespace ObdeNix.Tests
 				call(screen, "btnCalculateFields_Click");
 			});
 			Assert.Equal(new object[] { 1, 41, 81 }, days());
+			Func<string> basicCurve = () => session.Get(() => member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(screen, "cbBasicCurve").Text);
+			session.Run(() => member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(screen, "cbCurveNo").SelectedIndex = 0);
+			Assert.Equal("", basicCurve());
+			open("miMixes_Click", "mixesCC1");
+			Thread.Sleep(500);
+			Assert.Equal(0, ((Curve)held("Curve", "Id", 1)).BasicCurve_GUI);
+			open("miCurves_Click", "curvesCC1");
+			session.Run(() => member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(screen, "cbCurveNo").SelectedIndex = 1);
+			Assert.Equal("1", basicCurve());
 		}
 
 		/// <summary>After Plant 1's, the mineral plant's Mixes and Curves show its own rows, its Mill silo none.</summary>

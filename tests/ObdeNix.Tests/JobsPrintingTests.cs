@@ -239,7 +239,7 @@ namespace ObdeNix.Tests
 
 		/// <summary>
 		/// The prints title their columns, those of the detail rows too, and name what they print:
-		/// no title is blank or a field's name.
+		/// no title is blank or a field's name. Input - output also with the analog inputs of a task.
 		/// </summary>
 		[Theory]
 		[InlineData("Mill plant", "miMillSiloPrint_Click")]
@@ -249,10 +249,18 @@ namespace ObdeNix.Tests
 		[InlineData("Plant 1", "miComponentPerSectionPrint_Click")]
 		[InlineData("Dry feeding plant", "miRemoteScalesPrint_Click")]
 		[InlineData("Plant 1", "miInputOutputSettingsPrint_Click")]
-		public void PrintTitlesItsColumns(string plant, string handler)
+		[InlineData("Plant 1", "miInputOutputSettingsPrint_Click", IO_SETTINGS_TYPE.ALL)]
+		[InlineData("Plant 1", "miInputOutputSettingsPrint_Click", IO_SETTINGS_TYPE.SECTION_TEMPERATURE)]
+		public void PrintTitlesItsColumns(string plant, string handler, IO_SETTINGS_TYPE? analogInOf = null)
 		{
 			session.LogIn(plant);
 			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, handler));
+			if (analogInOf != null)
+				session.Run(() =>
+				{
+					((MultiColumnCombo)Member(dialog, "comboChooseOneSpecific")).Value = analogInOf.Value;
+					((RadioButton)Member(dialog, "rbAnIn")).Checked = true;
+				});
 			Func<System.Collections.IEnumerable, string[]> titles = columns => columns.Cast<Xceed.Grid.Column>().Where(column => column.Visible).Select(column => column.Title).ToArray();
 			string[] header = null, printed = null;
 			Preview(dialog, frame =>

@@ -83,7 +83,7 @@ namespace Janus.Windows.GridEX.EditControls
             }
         }
 
-        /// <summary>DisplayMember of the chosen row; setting it chooses the row showing that text.</summary>
+        /// <summary>DisplayMember of the chosen row; setting it chooses the row showing that text, or no row when none does.</summary>
         public override string Text
         {
             get { return this.combo != null ? this.ItemText(this.combo.SelectedItem) : string.Empty; }
@@ -98,6 +98,7 @@ namespace Janus.Windows.GridEX.EditControls
                         return;
                     }
                 }
+                this.combo.SelectedIndex = -1;
             }
         }
 
