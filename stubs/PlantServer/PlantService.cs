@@ -1475,9 +1475,13 @@ namespace PlantServer
 			return heldSection(sectionId);
 		}
 
+		/// <summary>A setting, not measured on the machines: kept for the section.</summary>
 		public Result waterPulsePerLiter(int sectionId, int val)
 		{
-			return heldSection(sectionId);
+			Section section = (Section)data.Find(typeof(Section), "Id", sectionId);
+			if (section != null)
+				section.WaterPulsePerLiter = val;
+			return store(section, "Id", EntityType.SECTION);
 		}
 
 		public void pollMillAnalogIn(int scaleId)

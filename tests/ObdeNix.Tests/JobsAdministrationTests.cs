@@ -488,6 +488,30 @@ namespace ObdeNix.Tests
 			Assert.Equal("95", session.Get(() => member<Control>(session.Field<Control>("taringOfSectionCC"), "txtWaterPulsePerLiter").Text));
 		}
 
+		/// <summary>Water pulses per litre typed for section 2 is kept after leaving the box and reopening; section 1 keeps its own.</summary>
+		[Fact]
+		public void TaringOfSectionKeepsTheWaterPulsesPerLitreOfTheSection()
+		{
+			Control taring = session.Field<Control>("taringOfSectionCC");
+			Func<Control> pulses = () => member<Control>(taring, "txtWaterPulsePerLiter");
+			Action openSection2 = () =>
+			{
+				session.Click("miTaringOfSection_Click");
+				session.Run(() => member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(taring, "cbSection").Value = 2);
+			};
+			openSection2();
+			session.Run(() =>
+			{
+				pulses().Text = "95";
+				call(taring, "txtMaxTaringSection_Validating", pulses(), new System.ComponentModel.CancelEventArgs());
+			});
+			Assert.Equal("95", session.Get(() => pulses().Text));
+			openSection2();
+			Assert.Equal("95", session.Get(() => pulses().Text));
+			ArrayList held = ((SectionList)session.Get(() => ClientObjectHolder.Instance.sendSelectEntity(EntityType.SECTION)).EntityObject).List;
+			Assert.Equal(new[] { 0, 95, 0 }, held.Cast<Section>().OrderBy(s => s.Id).Select(s => s.WaterPulsePerLiter).ToArray());
+		}
+
 		[Fact]
 		public void TaringOfFeedhopperOffersTheFeedhoppers()
 		{
