@@ -246,6 +246,7 @@ namespace ObdeNix.Tests
 		[InlineData("Plant 1", "miMixesPrint_Click")]
 		[InlineData("Plant 1", "miSectionsPrint_Click")]
 		[InlineData("Plant 1", "miScalesPrint_Click")]
+		[InlineData("Plant 1", "miProgramProcessesPrint_Click")]
 		[InlineData("Plant 1", "miComponentPerSectionPrint_Click")]
 		[InlineData("Dry feeding plant", "miRemoteScalesPrint_Click")]
 		[InlineData("Plant 1", "miInputOutputSettingsPrint_Click")]
