@@ -455,6 +455,7 @@ namespace ObdeNix.Tests
 			Assert.Equal(3, session.Get(() => ((IList)member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(taring, "cbSection").DataSource).Count));
 		}
 
+		/// <summary>Taring of scale shows the first scale of the plant with its own notch filter and nominal sensitivity, also after other choices on scale 2.</summary>
 		[Fact]
 		public void TaringOfScaleShowsTheFirstScaleOfThePlant()
 		{
@@ -463,6 +464,13 @@ namespace ObdeNix.Tests
 			Assert.True(session.Get(() => taring.Visible));
 			Assert.Equal(2, session.Get(() => ((IList)member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(taring, "cbScaleNo").DataSource).Count));
 			Assert.Equal("Mixing tank 1", session.Get(() => member<TextBox>(taring, "txtName").Text));
+			Func<string, Janus.Windows.GridEX.EditControls.MultiColumnCombo> combo = name => member<Janus.Windows.GridEX.EditControls.MultiColumnCombo>(taring, name);
+			Func<string> settings = () => session.Get(() => combo("cbNotchFilter").Text + ", " + combo("cbNominalSensitivity").Text);
+			Assert.Equal("50 Hz, Type 2", settings());
+			session.Run(() => { combo("cbScaleNo").Value = "2"; combo("cbNotchFilter").SelectedIndex = 1; combo("cbNominalSensitivity").SelectedIndex = 0; });
+			Assert.Equal("60 Hz, Type 8", settings());
+			session.Run(() => combo("cbScaleNo").Value = "1");
+			Assert.Equal("50 Hz, Type 2", settings());
 		}
 
 		/// <summary>Taring of scale on each other kind of plant, after Plant 1, shows that plant's own first scale.</summary>
