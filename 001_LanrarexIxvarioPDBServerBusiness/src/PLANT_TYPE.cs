@@ -257,7 +257,9 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         WITHOUT_PH = 150,
         bulkreception = 151,
         dair_farm_plant = 152,
-        eIpo = 153,
+        // Only under this name does the ventilation timer read the room count and refresh the shown V_ screen, the
+        // room grid and the alarm notice, and a centre button save the grid settings (StartFormFarmCommandV2.cs:128, 241, 312).
+        eIpo = VENTILATION,
         f001 = 154,
         feed_production_unit = 155,
         feeding_prep_plant = 156,

@@ -120,6 +120,19 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void RefreshTakesTheCentresRoomsWithoutACentreButton()
+		{
+			// As after the login, before any centre button: the ventilation timer's tick reads the rooms.
+			ClientObjectHolder.Instance.VentilationRoomCount = 0;
+			session.Run(session.Form.ventilationTimerSafeHelper);
+
+			Grid grid = open("miV_TemperatureCurve_Click", "v_TemperatureCurveCC");
+			NumericUpDown room = session.Field<V_TemperatureCurveCC>("v_TemperatureCurveCC").numRoomNo;
+			Assert.Equal(new[] { 1m, 2m }, session.Get(() => new[] { room.Value, room.Maximum }));
+			Assert.Equal(new[] { "28", "24" }, column(grid, "Target"));
+		}
+
+		[Fact]
 		public void CentreButtonSavesTheScreensLayoutsWithoutAnErrorBox()
 		{
 			open("miV_TemperatureCurve_Click", "v_TemperatureCurveCC");
