@@ -45,10 +45,9 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
             }
             set
             {
-                // The check runs only when a value is already stored. The first assignment is
-                // never validated, and a null value on a later assignment throws
-                // NullReferenceException.
-                if (null != logicIOSpeedMiddleOut)
+                // The check runs whenever a non-null value is assigned; a null value clears the
+                // stored output.
+                if (null != value)
                     if ((10000 > value.LogicId || 50000 < value.LogicId) && 0 != value.LogicId)
                         throw new DataValidatingException("\nLogicIOSpeedMiddleOut´s LogicId set value not 0 or between 10.000 and 50.000. Value was " + value + ".", "Agitator_LogicIOSpeedMiddleOut");
                 logicIOSpeedMiddleOut = value;
@@ -70,7 +69,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
             }
             set
             {
-                if (null != logicIOSpeedLowOut)
+                if (null != value)
                     if ((10000 > value.LogicId || 50000 < value.LogicId) && 0 != value.LogicId)
                         throw new DataValidatingException("\nLogicIOSpeedLowOut´s LogicId set value not 0 or between 10.000 and 50.000. Value was " + value + ".", "Agitator_LogicIOSpeedLowOut");
                 logicIOSpeedLowOut = value;
@@ -92,7 +91,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
             }
             set
             {
-                if (null != logicIOSpeedFreqOut)
+                if (null != value)
                     if ((10000 > value.LogicId || 50000 < value.LogicId) && 0 != value.LogicId)
                         throw new DataValidatingException("\nLogicIOSpeedFreqOut´s LogicId set value not 0 or between 10.000 and 50.000. Value was " + value + ".", "Agitator_LogicIOSpeedFreqOut");
                 logicIOSpeedFreqOut = value;
@@ -114,7 +113,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
             }
             set
             {
-                if (null != logicIOFailIn)
+                if (null != value)
                     if ((10000 > value.LogicId || 50000 < value.LogicId) && 0 != value.LogicId)
                         throw new DataValidatingException("\nLogicIOFailIn´s LogicId set value not 0 or between 10.000 and 50.000. Value was " + value + ".", "Agitator_LogicIOFailIn");
                 logicIOFailIn = value;
