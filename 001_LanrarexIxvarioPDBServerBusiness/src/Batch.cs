@@ -616,8 +616,8 @@ public class Batch : IComparer, ISerializable {
 				// source table.
 				returnB.BatchConsistOfHT.Add(cloneBatchConsistOf.Id, cloneBatchConsistOf);
 			}
-		} catch (Exception ex) {
-			ex = ex;
+		} catch (Exception) {
+			throw;
 		}
 		returnB.PreviousBatchNo = this.PreviousBatchNo;
 		return returnB;
