@@ -752,6 +752,38 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
             mo.DF_FeedhopperActive = DF_FeedhopperActive;
             mo.DF_FeedhopperRunningAs = DF_FeedhopperRunningAs;
 
+            mo.DeliveryplantId = DeliveryplantId;
+            mo.FeedhopperTaringDeliveryplantId = FeedhopperTaringDeliveryplantId;
+            mo.FeedhopperTaringFeedhopperId = FeedhopperTaringFeedhopperId;
+            mo.FeedhopperTaringNumberOfRounds = FeedhopperTaringNumberOfRounds;
+            mo.FeedhopperTaringTimeInSec = FeedhopperTaringTimeInSec;
+            mo.FeedhopperTaringFeedhopperAnalogSpeed = FeedhopperTaringFeedhopperAnalogSpeed;
+            mo.FeedhopperTaringRunAs = FeedhopperTaringRunAs;
+            mo.FeedhopperDeliveryPlantId = FeedhopperDeliveryPlantId;
+
+            mo.SectionId = SectionId;
+            mo.SectionDirection = SectionDirection;
+            mo.SectionForwardFull = SectionForwardFull;
+            mo.SectionBackwardFull = SectionBackwardFull;
+            mo.SectionsiloId = SectionsiloId;
+            mo.SectionSiloFeedhopperRunning = SectionSiloFeedhopperRunning;
+
+            mo.TwoWayDistributorPosition = TwoWayDistributorPosition;
+            mo.ActivateTwoWayDistributor = ActivateTwoWayDistributor;
+            mo.ActivateBottomBamper = ActivateBottomBamper;
+
+            mo.ActivateMixer = ActivateMixer;
+            mo.Position1Active = Position1Active;
+            mo.Position2Active = Position2Active;
+            mo.BufferContainer1EmptyActive = BufferContainer1EmptyActive;
+            mo.BufferContainer2EmptyActive = BufferContainer2EmptyActive;
+            mo.MixsiloDeliveryPlantId = MixsiloDeliveryPlantId;
+
+            mo.OpenReturnOutlet = OpenReturnOutlet;
+            mo.ReturnOutletOpen = ReturnOutletOpen;
+            mo.ReturnOutletClosed = ReturnOutletClosed;
+            mo.OutletDeliveryPlantId = OutletDeliveryPlantId;
+
             return mo;
         }
 
@@ -1079,6 +1111,18 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 
 		#region Serialization
 		
+		public MPViewDelivery()
+		{
+		}
+
+		/// <summary>
+		/// Deserialization constructor. It reads the members back through SerializationHelper.
+		/// </summary>
+		public MPViewDelivery(SerializationInfo info, StreamingContext context)
+		{
+			SerializationHelper.deserializeObject(info, this);
+		}
+
 		/// <summary>
 		/// Writes this object's members through SerializationHelper.
 		/// </summary>
