@@ -112,8 +112,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		#endregion ISerializable Members
 
 		/// <summary>
-		/// Copies field by field; the passage amount at start is passed, but the pulled, delivered
-		/// and return amounts are not and start at their defaults in the copy.
+		/// Copies field by field; the passage amount at start is passed, and the pulled, delivered
+		/// and return amounts are copied after construction.
 		/// </summary>
 		public DF_ActiveDelivery clone()
 		{
@@ -146,8 +146,13 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 				,this.logOrderId
 				,Convert.ToInt32(this.sectionsiloFeedhopperRunning)
 				,Convert.ToInt32(this.sectionsiloReturnOutletOpen));
-			// These three are not constructor arguments and must be copied after construction, or
-			// the copy falls back to zero times and a start time of the moment it was built.
+			// These are not constructor arguments and must be copied after construction, or
+			// the copy falls back to zero times and amounts and a start time of the moment it was built.
+			ret.AmountPulledFromPrimaryMixsiloInKg=this.AmountPulledFromPrimaryMixsiloInKg;
+			ret.AmountPulledFromSecondaryMixsiloInKg=this.AmountPulledFromSecondaryMixsiloInKg;
+			ret.AmountDeliveredToReceiverInKg=this.AmountDeliveredToReceiverInKg;
+			ret.ReturnAmountSetpoint=this.ReturnAmountSetpoint;
+			ret.ReturnAmountActual=this.ReturnAmountActual;
 			ret.EmptySectionsiloActualTimeInSec=this.EmptySectionsiloActualTimeInSec;
 			ret.EmptySectionsiloSetpointTimeInSec=this.EmptySectionsiloSetpointTimeInSec;
 			ret.SectionsiloFeedhopperStartTime=this.SectionsiloFeedhopperStartTime;
