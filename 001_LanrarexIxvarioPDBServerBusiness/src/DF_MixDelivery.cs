@@ -196,7 +196,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			this.Type = (ProgramLineType)dbType;
 			this.StepNumber = dbStepNumber;
 			this.ScaleId = dbScaleId;
-			this.DigitalAgitatorSpeed = AgitatorSpeed.STOP;
+			this.DigitalAgitatorSpeed = (AgitatorSpeed)dbDigitalAgitatorSpeed;
 			this.AnalogAgitatorSpeed = dbAnalogAgitatorSpeed;
 			this.FK_ProgramProcess_Number = dbFK_ProgramProcess_Number;
 			this.IsActive = dbIsActive;
@@ -233,7 +233,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			this.Type = dbType;
 			this.StepNumber = dbStepNumber;
 			this.ScaleId = dbScaleId;
-			this.DigitalAgitatorSpeed = AgitatorSpeed.STOP;
+			this.DigitalAgitatorSpeed = dbDigitalAgitatorSpeed;
 			this.AnalogAgitatorSpeed = dbAnalogAgitatorSpeed;
 			this.FK_ProgramProcess_Number = dbFK_ProgramProcess_Number;
 			this.IsActive = dbIsActive;
