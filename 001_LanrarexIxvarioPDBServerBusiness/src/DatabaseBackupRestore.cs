@@ -25,7 +25,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
             Type = (ProgramLineType)type;
             StepNumber = stepNumber;
             ScaleId = scaleId;
-            DigitalAgitatorSpeed = AgitatorSpeed.STOP;
+            DigitalAgitatorSpeed = (AgitatorSpeed)digitalAgitatorSpeed;
             AnalogAgitatorSpeed = analogAgitatorSpeed;
             FK_ProgramProcess_Number = fK_ProgramProcess_Number;
             IsActive = isActive;
