@@ -6,6 +6,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 	/// <summary>
 	/// Summary description for DatabaseErrorException.
 	/// </summary>
+	[Serializable()]
 	public class DatabaseErrorException : System.Exception, ISerializable
 	{
 		public DatabaseErrorException ( string message) : base (message)
