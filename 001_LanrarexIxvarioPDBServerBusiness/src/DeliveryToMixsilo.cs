@@ -6,6 +6,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
     // <summary>
     // Formaterer om på leveranserapporten for vegring til mixsilo
     // </summary>
+    [Serializable]
     public class DeliveryToMixsilo :  ISerializable
 	{
 
@@ -79,8 +80,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 
         #region  Methods
         /// <summary>
-        /// The class has no [Serializable] attribute, so BinaryFormatter refuses to serialize it
-        /// even though this constructor exists.
+        /// Deserialization constructor used by the formatter.
         /// </summary>
         public DeliveryToMixsilo( SerializationInfo info, StreamingContext context )
 		{	
