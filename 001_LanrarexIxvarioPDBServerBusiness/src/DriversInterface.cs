@@ -229,11 +229,11 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         }
 
         /// <summary>
-        /// Hashing uses the base object hash, not the three ids that Equals compares.
+        /// Hashing uses the same three ids that Equals compares.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return unchecked(((logicalId * 397) ^ physicalId) * 397 ^ node);
         }
 
         /// <summary>
