@@ -6,6 +6,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 	/// <summary>
 	/// Summary description for GetObjectFailedException.
 	/// </summary>
+	[Serializable]
 	public class GetObjectFailedException : System.Exception, ISerializable
 	{
 		public GetObjectFailedException ( string message) : base (message)
