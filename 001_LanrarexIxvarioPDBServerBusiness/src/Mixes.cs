@@ -356,7 +356,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 
 		/// <summary>
 		/// The setter accepts null and stores the table as given, with no copy. After null is
-		/// assigned, clone() skips all components because of its empty catch.
+		/// assigned, clone() throws when it reaches the component table.
 		/// </summary>
 		public Hashtable MixesConsistOfHT
 		{
@@ -512,14 +512,14 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 				{
 					MixesConsistOf currentMixesConsistOf = (MixesConsistOf)MixesConsistOfHTE.Value;
 					MixesConsistOf clonedMixesConsistOf = currentMixesConsistOf.clone();
-					// Hashtable.Add throws on a duplicate key, and the catch below swallows it.
-					// The copy then holds only the components added before the failure, with no
-					// error reported.
+					// Hashtable.Add throws on a duplicate key, and the catch below passes it on
+					// to the caller.
 					clonedMixes.MixesConsistOfHT.Add(clonedMixesConsistOf.FK_Component_ID, clonedMixesConsistOf);
 				}
 			}
 			catch (Exception)
 			{
+				throw;
 			}		
 			clonedMixes.LastMixesBatchNo = this.LastMixesBatchNo;
 			return clonedMixes;
