@@ -6,6 +6,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 	/// <summary>
 	/// Summary description for MoreThanOnePipeSegmentExeption.
 	/// </summary>
+	[Serializable]
 	public class MoreThanOnePipeSegmentExeption : System.Exception, ISerializable
 	{
 		public MoreThanOnePipeSegmentExeption ( string message) : base (message)
