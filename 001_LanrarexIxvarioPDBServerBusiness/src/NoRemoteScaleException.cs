@@ -18,10 +18,9 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		}
 
 		/// <summary>
-		/// Reads nothing back from the stream, even though GetObjectData writes the base exception
-		/// data.
+		/// Reads back the base exception data that GetObjectData writes to the stream.
 		/// </summary>
-		public NoRemoteScaleException (SerializationInfo info, StreamingContext context)
+		public NoRemoteScaleException (SerializationInfo info, StreamingContext context) : base (info, context)
 		{
 		}
 
