@@ -6,6 +6,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 	/// <summary>
 	/// Summary description for NoReturnPointException.
 	/// </summary>
+	[Serializable]
 	public class NoReturnPointException : System.Exception, ISerializable
 	{
 		public NoReturnPointException ( string message) : base (message)
