@@ -123,6 +123,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			IsAllocated					= dbIsAllocated;
 			IsAllocatedByPc				= dbIsAllocatedByPc;
 			IsHeavyThreaded				= dbIsHeavyThreaded;
+			this.isInverted             = isInverted;
 			AnalogInMode				= analogInMode;
 			DigitalInMode				= digitalInMode;
 				
@@ -533,7 +534,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			// with all counters at 0.
 			PhysicIO returnPhysicIO		= new PhysicIO(
 				Tid, PhysicId, ExitType, 
-				FK_IOModule_ID, PhysicState, 
+				FK_IOModule_ID, RealPhysicState, 
 				IsAllocated, IsAllocatedByPc,
 				IsHeavyThreaded, 	IsInverted, 
 				AnalogInMode, 	DigitalInMode );
