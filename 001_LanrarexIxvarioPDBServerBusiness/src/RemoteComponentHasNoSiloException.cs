@@ -33,7 +33,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			ComponentId = componentId;
 		}
 
-		public RemoteComponentHasNoSiloException (SerializationInfo info, StreamingContext context)
+		public RemoteComponentHasNoSiloException (SerializationInfo info, StreamingContext context) : base (info, context)
 		{
 			componentId = 0;
 			int i = 0;
