@@ -28,10 +28,10 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         public RemoteUpdateScaleStatus(bool updateScaleSucceeded)
             : base()
 		{
-            // This constructor tags the reply with ORDER_STATUS, whereas the parameterless one
-            // uses UPDATE_SCALE_STATUS. Receivers switching on the tag will treat the two
-            // differently.
-            this.Type = REMOTE_RETURN_TYPE.ORDER_STATUS;
+            // This constructor tags the reply with UPDATE_SCALE_STATUS, as the parameterless one
+            // does. Receivers switching on the tag will treat the two
+            // alike.
+            this.Type = REMOTE_RETURN_TYPE.UPDATE_SCALE_STATUS;
             this.UpdateScaleSucceeded = updateScaleSucceeded;
 
             
