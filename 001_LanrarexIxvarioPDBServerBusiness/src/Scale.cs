@@ -1606,8 +1606,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         public override string ToString()
         {
             // Reads BatchNo from ActualContentBatch, ScaleContainerBatch and TankContainerBatch,
-            // so this throws whenever any of the three is null. Every checked getter used here can
-            // also throw if its field is out of range.
+            // leaving the value empty for any of the three that is null. Every checked getter used
+            // here can throw if its field is out of range.
             string tmp = "Scales values are: Id = " + Id + ", Name = " + Name +
                                ", MaxInTank = " + MaxInTank + ", MinInTank = " + MinInTank +
                                ", AlarmMin = " + AlarmMin + ", StopAgitator = " + StopAgitator + ", StopAgitatorDuringHardAlarm = " + StopAgitatorDuringHardAlarm +
@@ -1617,14 +1617,14 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
                                ", ClOffValBfSt = " + ClOffValBfSt + ", FlowBalancing = " + FlowBalancing + ", FlowActive = " + FlowActive + ", FlowHysterese = " + FlowHysterese +
                                ", ActualMaxKg = " + ActualMaxKg + ", ActualMaxAd = " + ActualMaxAd + ", ActualNullAd = " + ActualNullAd +
                                ", FK_LogicIO_ID = " + FK_LogicIO_ID + ", ActualContentKg = " + ActualContentKg + ", ADSignal = " + ADSignal +
-                               ", ActualContentBatch.BatchNo = " + ActualContentBatch.BatchNo + ", ProgramLine = " + ProgramLine + ", FlowSetpoint = " + FlowSetpoint +
+                               ", ActualContentBatch.BatchNo = " + (ActualContentBatch == null ? (object)null : ActualContentBatch.BatchNo) + ", ProgramLine = " + ProgramLine + ", FlowSetpoint = " + FlowSetpoint +
                                ", FlowActual = " + FlowActual + ", AnalogChangeFactor = " + AnalogChangeFactor +
                                ", IsActive = " + IsActive + ", ScaleWithLoadCell = " + ScaleWithLoadCell +
                                ", MaxInScale = " + MaxInScale + ", MaxIntake = " + MaxIntake + ", LeakingPipeAlarmLimit = " + LeakingPipeAlarmLimit +
                                ", MaxIndicationTime = " + MaxIndicationTime + ", ScalePreRinseTime = " + ScalePreRinseTime + ", ScalePostRinseTime = " + ScalePostRinseTime +
                                ", TankPreRinseTime = " + TankPreRinseTime + ", TankPostRinseTime = " + TankPostRinseTime + ", ScalePostTransferPauseTime = " + ScalePostTransferPauseTime +
                                ", TankPostTransferPauseTime = " + TankPostTransferPauseTime + ", ScaleRinseFlowRateGPerSec = " + ScaleRinseFlowRateGPerSec + ", TankRinseFlowRateGPerSec = " + TankRinseFlowRateGPerSec +
-                               ", ScaleContainerBatch.BatchNo = " + ScaleContainerBatch.BatchNo + ", TankContainerBatch.BatchNo = " + TankContainerBatch.BatchNo +
+                               ", ScaleContainerBatch.BatchNo = " + (ScaleContainerBatch == null ? (object)null : ScaleContainerBatch.BatchNo) + ", TankContainerBatch.BatchNo = " + (TankContainerBatch == null ? (object)null : TankContainerBatch.BatchNo) +
                                ", ScalePostIntakePauseTime = " + ScalePostIntakePauseTime + "" + "";
 
             return tmp;
