@@ -146,9 +146,9 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			this.WaterBalancing = waterBalancing;
 			this.CurrentWaterUsage = currentWaterUsage;
 			this.OutletId = outletId;
-			this.SectionStatus = sectionStatus;
+			this.SectionStatus = (SECTION_STATUS) sectionstatus;
 			this.MixtureSiloId = mixtureSiloId;
-			this.ValveStatus = ValveStatus;
+			this.ValveStatus = valveStatus;
 			this.Small = small;
 			this.Big = big;
 			this.FixAmount = fixAmount;
