@@ -108,6 +108,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			catch(Exception ex)
 			{
 				Console.WriteLine(curObject.GetType() + " : " + ex.Message + "\n" + ex.StackTrace);
+				throw;
 			}
 		}
 	}
