@@ -226,7 +226,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
             }
             set
             {
-                if (0 > id)
+                if (0 > value)
                     throw new DataValidatingException("\nId property not over 0. Value was " + value + ".",
                                                       "SoftAlarm_Id");
                 this.id = value;
