@@ -346,7 +346,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities {
 						+ ".",
 						"Sow_SowId");
 				string trimmedId = value.Trim(GlobalSettings.illegalSowIdCharacters);
-				if (trimmedId.Length < value.Length)
+				if (trimmedId.Length < value.Length
+					|| value.IndexOfAny(GlobalSettings.illegalSowIdCharacters) >= 0)
 					throw new DataValidatingException(
 						"Illegal characters in name. Value was "
 						+ value
