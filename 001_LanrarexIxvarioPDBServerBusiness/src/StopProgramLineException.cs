@@ -6,6 +6,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 	/// <summary>
 	/// Summary description for StopProgramLineException.
 	/// </summary>
+	[Serializable()]
 	public class StopProgramLineException : System.Exception, ISerializable
 	{
 		public StopProgramLineException ( string message) : base (message)
