@@ -39,7 +39,10 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 				if (!firstTime)
 				{
 					animalPlaced = value;
-					animalUpdate = (ushort)(((animalUpdateOrgValue + (animalPlaced - animalPlacedOrgValue)) - addMortality) > 0 ? (animalUpdateOrgValue + (animalPlaced - animalPlacedOrgValue)) - addMortality : 0);
+					if (newGroup == YES_NO.YES)
+						animalUpdate = (ushort)((animalPlaced - addMortality) > 0 ? animalPlaced - addMortality : 0);
+					else
+						animalUpdate = (ushort)(((animalUpdateOrgValue + (animalPlaced - animalPlacedOrgValue)) - addMortality) > 0 ? (animalUpdateOrgValue + (animalPlaced - animalPlacedOrgValue)) - addMortality : 0);
 				}
 				else
 				{
