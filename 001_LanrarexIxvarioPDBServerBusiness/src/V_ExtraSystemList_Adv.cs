@@ -112,15 +112,15 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			}
 		}
 		/// <summary>
-		/// Only one listener is kept: a second subscriber replaces the first, and removing any
-		/// handler clears the one that is stored.
+		/// Every listener is kept: each subscriber is combined with the others, and removing a
+		/// handler drops only that handler.
 		/// </summary>
 		public event ListChangedEventHandler ListChanged {
 			add {
-				m_listChangedHandler = value;
+				m_listChangedHandler += value;
 			}
 			remove {
-				m_listChangedHandler = null;
+				m_listChangedHandler -= value;
 			}
 		}
 		protected virtual void OnListChanged(ListChangedEventArgs e) {
