@@ -123,12 +123,12 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		public event ListChangedEventHandler ListChanged
 		{
 			add { 
-				// Each add replaces the previous handler, so only the most recent subscriber is
-				// notified; removing any handler clears it.
-				m_listChangedHandler = value; 
+				// Each add combines with the existing handlers, so every subscriber is
+				// notified; removing a handler detaches only that handler.
+				m_listChangedHandler += value; 
 			}
 			remove { 
-				m_listChangedHandler = null; 
+				m_listChangedHandler -= value; 
 			}
 		}
 		
