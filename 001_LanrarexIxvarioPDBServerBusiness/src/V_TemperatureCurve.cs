@@ -136,7 +136,11 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			V_TemperatureCurve c = (V_TemperatureCurve)obj;
 			if (this.Day == c.Day && this.HighAlarm == c.HighAlarm && this.LowAlarm == c.LowAlarm && this.Target == c.Target)
 				return 0;
-			return -1;
+			int r = this.Day.CompareTo(c.Day);
+			if (r == 0) r = this.Target.CompareTo(c.Target);
+			if (r == 0) r = this.LowAlarm.CompareTo(c.LowAlarm);
+			if (r == 0) r = this.HighAlarm.CompareTo(c.HighAlarm);
+			return r;
 		}
 
 		#endregion
