@@ -154,7 +154,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
             {
                 if (reset != value)
                 {
-                    reset = 2;
+                    reset = value;
                     if(m_list != null)
                         InvokeListChanged(new ListChangedEventArgs(ListChangedType.ItemChanged, m_list.IndexOf(this)));
                 }
@@ -776,6 +776,12 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
             tmpObj.Reset = this.Reset;
             tmpObj.ScaleComponentTypeStr = this.ScaleComponentTypeStr;
             tmpObj.IsInverted = this.IsInverted;
+            tmpObj.AnalogInMode = this.AnalogInMode;
+            tmpObj.DigitalInMode = this.DigitalInMode;
+            tmpObj.MixsiloInputType = this.MixsiloInputType;
+            tmpObj.OutletInputType = this.OutletInputType;
+            tmpObj.FeedingValveDescription = this.FeedingValveDescription;
+            tmpObj.FeedingValveDescriptionStr = this.FeedingValveDescriptionStr;
 
             tmpObj.DF_DeliveryOutletType = this.DF_DeliveryOutletType;
             tmpObj.DF_DeliveryPlantOneType = this.DF_DeliveryPlantOneType;
