@@ -25,7 +25,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities{
 				this.Type = (ProgramLineType)dbType;
 				this.StepNumber = dbStepNumber;
 				this.ScaleId = dbScaleId;
-				this.DigitalAgitatorSpeed = AgitatorSpeed.STOP;
+				this.DigitalAgitatorSpeed = (AgitatorSpeed)dbDigitalAgitatorSpeed;
 				this.AnalogAgitatorSpeed = dbAnalogAgitatorSpeed;
 				this.FK_ProgramProcess_Number = dbFK_ProgramProcess_Number;
 				this.IsActive = dbIsActive;
