@@ -81,8 +81,8 @@ namespace Lanrarex.Ixvario.UI.Grid
                             goodItem = false;
                         if ((goodItem) && (!alreadyAdded.Contains(rowList[i].Cells[cellFieldName].Value)))
                         {
-                            // A null cell value throws here; the catch below logs and rethrows.
-                            CheckedListBoxItem item = new CheckedListBoxItem(rowList[i].Cells[cellFieldName].Value.ToString());                                
+                            // A null cell value is listed as an empty string.
+                            CheckedListBoxItem item = new CheckedListBoxItem(Convert.ToString(rowList[i].Cells[cellFieldName].Value));                                
                             // The check state comes from the first row holding this value; later
                             // duplicates are not consulted.
                             if (rowList[i].Cells[cellFieldName].Visible)
@@ -186,7 +186,7 @@ namespace Lanrarex.Ixvario.UI.Grid
                                 {                                    
                                     // Matches by text, so values with the same ToString share one
                                     // item.
-                                    if (rowList[i].Cells[cellFieldName].Value.ToString().Equals(cbItem.Text))
+                                    if (Convert.ToString(rowList[i].Cells[cellFieldName].Value).Equals(cbItem.Text))
                                         if (!cbItem.Checked)
                                             rowList[i].Visible = false;
                                         else
