@@ -18,9 +18,9 @@ namespace Lanrarex.Ixvario.UI.Grid
 
         void ICellEditor.SetControlValue(object value, IFormatProvider customFormatProvider)
         {
-            // The unbox needs a boxed double; a decimal or int throws InvalidCastException. Halves
+            // Convert accepts any numeric type, and null gives 0. Halves
             // round to even, so 0.125 at 2 decimals gives 0.12.
-            double roundedValue = Math.Round((double)value, this.Decimals);
+            double roundedValue = Math.Round(Convert.ToDouble(value), this.Decimals);
             this.Value = roundedValue;            
         }
 
