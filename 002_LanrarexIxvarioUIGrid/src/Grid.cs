@@ -1660,6 +1660,8 @@ namespace Lanrarex.Ixvario.UI.Grid
                         if(numericUpDownFrom.Enabled)
                         {
                             gridControl1.BeginInit();
+                            try
+                            {
 
 
                             try
@@ -1704,7 +1706,11 @@ namespace Lanrarex.Ixvario.UI.Grid
                                 }
                             }
 
-                            gridControl1.EndInit();
+                            }
+                            finally
+                            {
+                                gridControl1.EndInit();
+                            }
                         }
 
 
@@ -4211,6 +4217,11 @@ namespace Lanrarex.Ixvario.UI.Grid
                     {
                         // Each subgroup writes a "title: value" heading line. Nested groups
                         // recurse, and only the innermost groups write rows.
+                        if(exportGroup.Groups.Count == 0)
+                        {
+                            sw.WriteLine(exportGroup.GroupByRowTitle+": " + (exportGroup as Xceed.Grid.GroupBase).Title);
+                            ExportRows(exportGrid, exportGroup.GetSortedDataRows(false), sw);
+                        }
                         for(int i=0;i<exportGroup.Groups.Count;i++)
                         {
                             sw.WriteLine(exportGroup.Groups[i].GroupByRowTitle+": " + (exportGroup.Groups[i] as Xceed.Grid.GroupBase).Title);
