@@ -207,8 +207,9 @@ namespace Lanrarex.Ixvario.UI.Grid
                 PropertyInfo sourceProperty = sourceType.GetProperty(sourcePropertyName);
                 System.Console.Out.WriteLine(sourceProperty.PropertyType);
                 System.Console.Out.WriteLine("BaseType " + sourceProperty.PropertyType.BaseType);
-                // The comparisons are exact, so property types not listed here, including nullable
-                // forms such as Int32?, match no branch and the value is dropped without error.
+                // The comparisons are exact, so property types not listed here match no branch and
+                // the value is dropped without error. Nullable forms such as Int32? are converted
+                // to their underlying type.
                 if (sourceProperty.PropertyType== typeof(Byte))
                     sourceProperty.SetValue(sourceList[sourceIndex], Byte.Parse(newValue.ToString()), null);
                 else if (sourceProperty.PropertyType== typeof(Int16))
@@ -227,12 +228,18 @@ namespace Lanrarex.Ixvario.UI.Grid
                     sourceProperty.SetValue(sourceList[sourceIndex], float.Parse(newValue.ToString()), null);
                 else if (sourceProperty.PropertyType== typeof(Double))
                     sourceProperty.SetValue(sourceList[sourceIndex], Double.Parse(newValue.ToString()), null);
+                else if (sourceProperty.PropertyType== typeof(Boolean))
+                    sourceProperty.SetValue(sourceList[sourceIndex], Boolean.Parse(newValue.ToString()), null);
+                else if (sourceProperty.PropertyType== typeof(Decimal))
+                    sourceProperty.SetValue(sourceList[sourceIndex], Decimal.Parse(newValue.ToString()), null);
                 else if (sourceProperty.PropertyType== typeof(DateTime))
                     sourceProperty.SetValue(sourceList[sourceIndex], DateTime.Parse(newValue.ToString()), null);
                 else if (sourceProperty.PropertyType== typeof(String))
                     sourceProperty.SetValue(sourceList[sourceIndex], newValue.ToString(), null);
                 else if (sourceProperty.PropertyType.BaseType== typeof(Enum))
                     sourceProperty.SetValue(sourceList[sourceIndex], Enum.Parse(sourceProperty.PropertyType, newValue.ToString()), null);
+                else if (Nullable.GetUnderlyingType(sourceProperty.PropertyType) != null)
+                    sourceProperty.SetValue(sourceList[sourceIndex], Nullable.GetUnderlyingType(sourceProperty.PropertyType).IsEnum ? Enum.Parse(Nullable.GetUnderlyingType(sourceProperty.PropertyType), newValue.ToString()) : Convert.ChangeType(newValue.ToString(), Nullable.GetUnderlyingType(sourceProperty.PropertyType)), null);
             }
             else
                 throw new System.ArgumentException("Index out of bounds");
