@@ -168,18 +168,18 @@ namespace Lanrarex.Ixvario.UI.Grid
 		private ListChangedEventHandler m_listChangedHandler = null;
 
 		/// <summary>
-		/// Holds a single handler. Adding replaces any earlier subscriber, and removing clears it
-		/// whatever handler is passed.
+		/// Holds every subscribed handler. Adding appends a subscriber, and removing detaches only
+		/// the handler that is passed.
 		/// </summary>
 		public event ListChangedEventHandler ListChanged
 		{
 		add
 		{
-		m_listChangedHandler = value;
+		m_listChangedHandler += value;
 		}
 		remove
 		{
-		m_listChangedHandler = null;
+		m_listChangedHandler -= value;
 		}
 		}
 
