@@ -70,10 +70,10 @@ namespace Lanrarex.Ixvario.UI.Grid
 		bool ICellViewer.PaintCellValue(GridPaintEventArgs e, Cell cell)
 		{
 			int imageWidth = m_bitmapBatchActive.Width;
-			int offset=0;
+			int offset=e.DisplayRectangle.X;
 			if(cell.Value is int){
 				if((1==(int)cell.Value) &&  m_bitmapBatchActive!=null){
-					// The image is drawn at x = image width + 6, e.g. 22 for a 16-pixel image,
+					// The image is drawn at the cell's left + image width + 6, e.g. 22 pixels in for a 16-pixel image,
 					// stretched to the cell height.
 					offset=offset+imageWidth+6;
 					e.Graphics.DrawImage(m_bitmapBatchActive,offset,e.DisplayRectangle.Y,imageWidth,e.DisplayRectangle.Height) ;
