@@ -43,7 +43,7 @@ namespace Lanrarex.Ixvario.UI.Grid.Print
         /// </summary>
         float originalTopMargin = -1F;
         /// <summary>
-        /// Pages printed so far. setHeader resets it and each printed page adds one, so it feeds
+        /// Pages printed so far. setHeader and each new print run reset it and each printed page adds one, so it feeds
         /// the footer page number and the preview's page count.
         /// </summary>
         int totalPages = 0;
@@ -127,6 +127,12 @@ namespace Lanrarex.Ixvario.UI.Grid.Print
             this.footerDateTime = footerDateTime;
             this.footerPage = footerPage;
             this.footerImg = footerImg;
+        }
+
+        protected override void OnBeginPrint( System.Drawing.Printing.PrintEventArgs e )
+        {
+            totalPages = 0;
+            base.OnBeginPrint( e );
         }
 
         protected override void OnQueryPageSettings( System.Drawing.Printing.QueryPageSettingsEventArgs e )
@@ -331,7 +337,7 @@ namespace Lanrarex.Ixvario.UI.Grid.Print
         }
 
         /// <summary>
-        /// Pages printed since the last setHeader; read after printing ends to set the preview's
+        /// Pages printed since the last setHeader or print start; read after printing ends to set the preview's
         /// page range.
         /// </summary>
         public int TotalPages
