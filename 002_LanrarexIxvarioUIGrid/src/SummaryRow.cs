@@ -160,6 +160,7 @@ namespace Lanrarex.Ixvario.UI.Grid
 						case SummaryTypeEnum.Avg :
 
 							double average = 0;
+							int count = 0;
 
 							foreach (Xceed.Grid.DataRow row in sortedDataRows)
 							{
@@ -169,12 +170,13 @@ namespace Lanrarex.Ixvario.UI.Grid
 									continue;
 
 								average += System.Convert.ToDouble( value );
+								count++;
 							}
 
-							// Divides by all rows, including skipped nulls: 10, null, 20 gives 30
-							// / 3 = 10. With no rows the result is NaN. Math.Round rounds halves
+							// Divides by the non-null cells only: 10, null, 20 gives 30
+							// / 2 = 15. With no non-null cells the result is NaN. Math.Round rounds halves
 							// to even, so 2.5 becomes 2.
-							this.Cells[index].Value = Math.Round ( average / sortedDataRows.Count );
+							this.Cells[index].Value = Math.Round ( average / count );
 
 							break;
 
