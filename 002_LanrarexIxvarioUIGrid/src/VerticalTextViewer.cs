@@ -28,9 +28,11 @@ namespace Lanrarex.Ixvario.UI.Grid
 
 		public int GetFittedWidth( Cell cell )
 		{
-			Graphics g = this.CreateGraphics();
-			// The width adds 5 pixels beyond the measured text.
-			return ( int )g.MeasureString( this.DivideString( cell.Value.ToString() ), cell.Font, new PointF( 0f, 0f ), this.vcFormat ).Width + 5;
+			using ( Graphics g = this.CreateGraphics() )
+			{
+				// The width adds 5 pixels beyond the measured text.
+				return ( int )g.MeasureString( this.DivideString( cell.Value.ToString() ), cell.Font, new PointF( 0f, 0f ), this.vcFormat ).Width + 5;
+			}
 		}
 
 		private string DivideString( string orgString )
