@@ -133,7 +133,7 @@ namespace FarmDatabase.SharedClasses
             else if (this.componentBatchId < gp.ComponentBatchId)
                 return -1;
 
-            else if (this.timeInterval != -1)
+            else if (this.timeInterval != -1 && gp.TimeInterval != -1)
                 return this.timeInterval.CompareTo(gp.TimeInterval);
 
             else if (this.date > gp.Date)
