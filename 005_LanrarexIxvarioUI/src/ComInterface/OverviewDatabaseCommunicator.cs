@@ -166,7 +166,7 @@ namespace Lanrarex.Ixvario.UI.ComInterface
             return list;
         }
         /// <summary>
-        /// This returns true whenever no exception occurs, ignoring the service's result.
+        /// This returns the service's result, or false when an exception occurs.
         /// setExecuteClock below returns that result and lets exceptions through.
         /// </summary>
         public bool setExecutionTime(DateTime date)
@@ -176,8 +176,7 @@ namespace Lanrarex.Ixvario.UI.ComInterface
             {
                 IFarmOverviewServiceInterface instance = this.getFarmOverview();
                 instance.connectionCheck();
-                instance.setExecuteClock(date);
-                ret = true;
+                ret = instance.setExecuteClock(date);
             }
             catch { }
             return ret;
