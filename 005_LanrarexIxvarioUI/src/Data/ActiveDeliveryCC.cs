@@ -604,13 +604,14 @@ namespace Lanrarex.Ixvario.UI.Data
 							// change between the index check and the read that follows it.
 							lock(entityHolder.M_DF_DeliveryEquipmentList_Adv)
 							{
+								grid1.gridControl1.BeginInit();
+								try
+								{
 								//If the list is in sync with indexes just update the right row
 								if(entityHolder.M_DF_DeliveryEquipmentList_Adv.Count > listIndex)
 								{
-									// BeginInit is paired with the EndInit after this if block, so
-									// EndInit also runs when the index check fails; only the
-									// BeginInit is conditional.
-									grid1.gridControl1.BeginInit();
+									// BeginInit is paired with the EndInit in the finally block
+									// below, so EndInit runs once for every BeginInit.
 									DF_DeliveryEquipment temp = entityHolder.M_DF_DeliveryEquipmentList_Adv[listIndex];
 									// The entry at listIndex matches on both ReceiverId and
 									// LogicId, so the entity is still in the list at that position
@@ -655,10 +656,14 @@ namespace Lanrarex.Ixvario.UI.Data
 									}
 								}
 
-								// Refreshes the plus/minus expander after detail rows are added or
-								// removed.
-								grid1._showPlusMinusSign();
-								grid1.gridControl1.EndInit();
+								}
+								finally
+								{
+									// Refreshes the plus/minus expander after detail rows are added or
+									// removed.
+									grid1._showPlusMinusSign();
+									grid1.gridControl1.EndInit();
+								}
 							}
 						}
 					}
