@@ -621,7 +621,11 @@ namespace Lanrarex.Ixvario.UI.Data
                     }
                 }
 
-                this.saveGridSettings();
+                // A grid with no columns yet has no layout of its own to save.
+                if (this.grid1.gridControl1.Columns.Count > 0)
+                {
+                    this.saveGridSettings();
+                }
 
                 if (entityHolder != null)
                 {
@@ -874,6 +878,8 @@ namespace Lanrarex.Ixvario.UI.Data
                 // M_ComponentPerSectionList_Adv, so grid rows and list entries must stay in the
                 // same order; a sorted grid column would break that match.
                 int index = this.grid1._getEditedRowIndex();
+                ComponentPerSection changed = null;
+                object oldValue = null;
                 bool lockTakenM_ComponentPerSectionList_Adv = false;
                 try
                 {
@@ -888,13 +894,16 @@ namespace Lanrarex.Ixvario.UI.Data
                         // The grid field name is taken as the property name to set on
                         // ComponentPerSection, so every editable column must match a public or
                         // non-public instance property declared on that type itself.
+                        oldValue = type1.InvokeMember(propertyName, BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.GetProperty, null, cps, null);
                         type1.InvokeMember(propertyName, BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.SetProperty, null, cps, new object[] { e.NewValue });
+                        changed = cps;
 
                         Result res = this.coh.updateComponentPerSection(cps);
                         if (res != null)
                         {
                             if (res.Succeed)
                             {
+                                changed = null;
                                 // The section's own hashtable is updated as well, so
                                 // getComponentPerSection on a later section change or reload
                                 // returns the edited amount rather than the old one.
@@ -929,12 +938,22 @@ namespace Lanrarex.Ixvario.UI.Data
                             {
                                 // A failed update puts the old value back so the cell does not
                                 // show an amount that was not stored.
+                                type1.InvokeMember(propertyName, BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.SetProperty, null, cps, new object[] { oldValue });
+                                changed = null;
                                 e.NewValue = currentValue;
                                 e.Cancel = false;
                                 MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(res), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                         }
                     }
+                }
+                catch
+                {
+                    if (changed != null)
+                    {
+                        typeof(ComponentPerSection).InvokeMember(currentFieldName, BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.SetProperty, null, changed, new object[] { oldValue });
+                    }
+                    throw;
                 }
                 finally
                 {
@@ -972,14 +991,17 @@ namespace Lanrarex.Ixvario.UI.Data
             {
                 // Only a change to the section currently selected reloads the grid and chart; any
                 // other section goes to the definition-only invoker.
-                if (int.Parse(this.cbSection.Value.ToString()) == sectionId)
+                this.BeginInvoke(new MethodInvoker(delegate
                 {
-                    this.BeginInvoke(this.methodInvoker);
-                }
-                else
-                {
-                    this.BeginInvoke(this.methodInvokerOnlyDef);
-                }
+                    if (this.cbSection.Value != null && int.Parse(this.cbSection.Value.ToString()) == sectionId)
+                    {
+                        this.methodInvoker();
+                    }
+                    else
+                    {
+                        this.methodInvokerOnlyDef();
+                    }
+                }));
             }
         }
 
