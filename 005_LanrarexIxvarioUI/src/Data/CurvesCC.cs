@@ -1495,7 +1495,7 @@ namespace Lanrarex.Ixvario.UI.Data
 											entityHolder.M_Curve.Use = usedKey;
 										
 											// The curve object is changed before the call. On
-											// failure only the combo is reset here.
+											// failure it is reset along with the combo.
 											Result r = coh.sendChangedEntity(EntityType.Curve, entityHolder.M_Curve, Status.NEW);
                     
 											if(r.Succeed)
@@ -1507,6 +1507,7 @@ namespace Lanrarex.Ixvario.UI.Data
 											else
 											{								
 												MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(r),"",MessageBoxButtons.OK,MessageBoxIcon.Error);
+												entityHolder.M_Curve.Use = cur;
 												setOldComboValue((MultiColumnCombo)sender,cur);
 												break;
 											}
@@ -1539,6 +1540,7 @@ namespace Lanrarex.Ixvario.UI.Data
 											else
 											{							
 												MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(r),"",MessageBoxButtons.OK,MessageBoxIcon.Error);
+												entityHolder.M_Curve.FeedingType = before;
 												setOldComboValue((MultiColumnCombo)sender,before);
 												break;
 											}
@@ -1571,6 +1573,7 @@ namespace Lanrarex.Ixvario.UI.Data
 											else
 											{							
 												MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(r),"",MessageBoxButtons.OK,MessageBoxIcon.Error);
+												entityHolder.M_Curve.RegType = before;
 												setOldComboValue((MultiColumnCombo)sender,before);
 												break;
 											}
@@ -1603,6 +1606,7 @@ namespace Lanrarex.Ixvario.UI.Data
 											else
 											{							
 												MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(r),"",MessageBoxButtons.OK,MessageBoxIcon.Error);
+												entityHolder.M_Curve.QuantityAmount = before;
 												setOldComboValue((MultiColumnCombo)sender,before);
 												break;
 											}
@@ -2772,6 +2776,10 @@ namespace Lanrarex.Ixvario.UI.Data
 			{
 				if(entityHolder != null)
 				{
+					string use = cbCurveUse.Text, feedingType = cbFeedingType.Text;
+					isEditing = true;
+					try
+					{
 					buildComboWithoutSettingsValue();	
 
 					if(cbCurveNo.Value != null)
@@ -2785,6 +2793,15 @@ namespace Lanrarex.Ixvario.UI.Data
 					buildFeedingType();
 					buildCurveType();
 					buildUnitQuantity();
+					// isEditing keeps the combo handlers from rebuilding the grid, so a use or
+					// feeding type changed from outside rebuilds it here.
+					if(use != cbCurveUse.Text || feedingType != cbFeedingType.Text)
+						buildGrid();
+					}
+					finally
+					{
+						isEditing = false;
+					}
 				}										
 				
 			}
