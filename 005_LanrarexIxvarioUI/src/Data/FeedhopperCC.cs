@@ -431,12 +431,12 @@ namespace Lanrarex.Ixvario.UI.Data
 			// Captured before the change is applied, so a failed save or an exception can put the
 			// cell back to this value.
 			object oldval = ((DataCell)sender).Value;
+			DF_Feedhopper lobj = null;
 
 			try 
 			{
 				string theCellName = ((DataCell) sender).FieldName.ToString();		
 				int index = grid1._getEditedRowIndex();
-				DF_Feedhopper lobj;
 
 				lock(EntityHolder.Instance.M_DF_FeedhopperList_Adv) 
 				{
@@ -455,8 +455,8 @@ namespace Lanrarex.Ixvario.UI.Data
 						t.InvokeMember(lpropertyName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.SetProperty, null, lobj, new object[] {e.NewValue});
 
 						Result result = null;
-						// The entity is changed before the server answers; on failure only the
-						// cell's new value is reset, while lobj keeps the edited value.
+						// The entity is changed before the server answers; on failure both the
+						// cell's new value and lobj are put back to the old value.
 						result = coh.updateFeedhopper(lobj);
 
 						// A null result leaves the edit in the grid and in the list without any
@@ -482,6 +482,7 @@ namespace Lanrarex.Ixvario.UI.Data
 								// finish while showing the previous value.
 								e.NewValue = oldval;
 								e.Cancel = false;
+								restoreFeedhopperValue(lobj, lpropertyName, oldval);
 								MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
 							}
 						}
@@ -494,6 +495,7 @@ namespace Lanrarex.Ixvario.UI.Data
 				// same way a failed save does.
 				e.NewValue = oldval;
 				e.Cancel = false;
+				restoreFeedhopperValue(lobj, ((DataCell)sender).FieldName.ToString(), oldval);
 				if(ex != null && ex is DataValidatingException || ex.InnerException != null && ex.InnerException is DataValidatingException)
 					GUI_Message.Instance.showDataValidatingExceptionTranslated(ex);
 				else 
@@ -502,6 +504,17 @@ namespace Lanrarex.Ixvario.UI.Data
 					MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);	
 				}
 			}
+		}
+
+		private void restoreFeedhopperValue(DF_Feedhopper lobj, string propertyName, object value)
+		{
+			if(lobj == null)
+				return;
+			try 
+			{
+				typeof(DF_Feedhopper).InvokeMember(propertyName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.SetProperty, null, lobj, new object[] {value});
+			}
+			catch {}
 		}
 
 		/// <summary>
