@@ -182,10 +182,19 @@ namespace Lanrarex.Ixvario.UI.Data
 
         public void setPrintData()
         {
-            // This is the same as setData, but with no help setup, no isEditing guard and no error
+            // This is the same as setData, but with no help setup and no error
             // handling. Exceptions from the build reach the caller.
-            doInheritedWork();
-            buildGrid(grid1);
+            bool wasEditing = isEditing;
+            isEditing = true;
+            try
+            {
+                doInheritedWork();
+                buildGrid(grid1);
+            }
+            finally
+            {
+                isEditing = wasEditing;
+            }
         }
 
 
