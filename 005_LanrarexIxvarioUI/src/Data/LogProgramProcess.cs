@@ -477,6 +477,7 @@ namespace Lanrarex.Ixvario.UI.Data
 					TitleDockable title1 = new TitleDockable();
 					title1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
 					title1.TextColor = Color.Black;
+					chart1.chartfx.Titles.Clear();
 					chart1.chartfx.Titles.AddRange(new TitleDockable[]{title1});
 					title1.Text = coh.getConstText(CLIENT_LANGUAGE.CLIENTTEXT_645, Lanrarex.Ixvario.UI.Util.ClientObjectHolder.Instance.getUser().Language);
 					chart1.chartfx.AxisX.Title.Text = coh.getConstText(CLIENT_LANGUAGE.CLIENTTEXT_646, Lanrarex.Ixvario.UI.Util.ClientObjectHolder.Instance.getUser().Language);
@@ -583,7 +584,7 @@ namespace Lanrarex.Ixvario.UI.Data
 					{
 						// Each mode has its own column set, so each mode's layout is stored in its
 						// own user setting.
-						if (rbShowActualTime.Checked)
+						if (grid1.gridControl1.Columns["NextStartTime"] != null)
 						{
 							gridSettings = grid1._getAllColumnSettings();
 							// "###" is what _getAllColumnSettings returns when it has no layout to
@@ -598,7 +599,7 @@ namespace Lanrarex.Ixvario.UI.Data
 							}
 						}
 						
-						if (rbShowLogTime.Checked)
+						if (grid1.gridControl1.Columns["StartTime"] != null)
 						{
 							gridSettings = grid1._getAllColumnSettings();
 							if (gridSettings.Trim() !=  "###")
@@ -912,6 +913,12 @@ namespace Lanrarex.Ixvario.UI.Data
                             i++;
                         }
                     }
+                    if (!programProcessNoWasFind)
+                    {
+                        e.NewValue = oldValue;
+                        e.Cancel = false;
+                        return;
+                    }
                     // The cached entity is changed before the send. On failure only the grid cell
                     // is reset, not this field.
                     programProcess.StartTime = (DateTime)e.NewValue;
@@ -981,6 +988,7 @@ namespace Lanrarex.Ixvario.UI.Data
 		private void buildGridInvoker()
 		{
 			buildGrid(grid1, rbShowLogTime.Checked);
+			filterRows();
 		}
 
 		#endregion
