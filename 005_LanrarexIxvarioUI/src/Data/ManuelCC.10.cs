@@ -58,7 +58,18 @@ namespace Lanrarex.Ixvario.UI.Data
                         // the list order.
                         manualOperation.DeliveryplantlevelList[index] = entityHolder.M_ManualOperationDeliveryPlantLeveList_Adv[index];
 
-                        Lanrarex.Ixvario.PDBServer.BusinessEntities.Result res = coh.updateManualOperation(manualOperation, Lanrarex.Ixvario.PDBServer.BusinessEntities.MANUAL_OPERATION_CHANGED.DELIVERY_PLANT_LEVEL_CHANGED);
+                        Lanrarex.Ixvario.PDBServer.BusinessEntities.Result res;
+                        try
+                        {
+                            res = coh.updateManualOperation(manualOperation, Lanrarex.Ixvario.PDBServer.BusinessEntities.MANUAL_OPERATION_CHANGED.DELIVERY_PLANT_LEVEL_CHANGED);
+                        }
+                        catch
+                        {
+                            if (FieldName == "DriveUnitActive") DPL_Info.DriveUnitActive = (bool)oldValue;
+                            else if (FieldName == "DeliveryplantReturnOutletOpen") DPL_Info.DeliveryplantReturnOutletOpen = (bool)oldValue;
+                            else if (FieldName == "DeliveryplantOultetOpen") DPL_Info.DeliveryplantOultetOpen = (bool)oldValue;
+                            throw;
+                        }
 
                         if (res.Succeed)
                         {
