@@ -508,7 +508,7 @@ namespace Lanrarex.Ixvario.UI.Data
 
                     combo.DropDownList.Columns["Display"].Visible = false;
                     //works for feedhoppers.
-                    if (combo.Value == null)
+                    if (combo.Value == null && arrylist.Count > 0)
                     {
                         combo.Value = ((ThreeValDictionaryEntry)((ArrayList)combo.DropDownList.DataSource)[0]).Key;
                     }
