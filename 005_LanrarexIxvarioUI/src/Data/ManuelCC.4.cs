@@ -464,7 +464,7 @@ namespace Lanrarex.Ixvario.UI.Data
                 }
                 if (!this.txtValveTroughSensor.Focused)
                 {
-                    txtValveTroughSensor.Text = manualOperation.DistributedQuantityKg.ToString();
+                    txtValveTroughSensor.Text = manualOperation.ValveTroughSensorAct.ToString();
                 }
             }
             catch (Exception ex)
