@@ -47,9 +47,10 @@ namespace Lanrarex.Ixvario.UI.Data
                 lock (this)
                 {
                     isEditing = true;
+                    int oldValue = 0;
                     try
                     {
-                        int oldValue; Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
+                        Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
                         
 
                         // Controls are matched by Name, not by reference. Two controls sharing a
@@ -75,6 +76,8 @@ namespace Lanrarex.Ixvario.UI.Data
                     {
                         ((AdvTextBox)sender).Undo();
                         ((AdvTextBox)sender).ClearUndo();
+                        if (((AdvTextBox)sender).Name == txtAnalogFeedhopperSpeed.Name)
+                            manualOperation.DF_AnalogFeedhopperSpeed = oldValue;
                         // A DataValidatingException may arrive directly or wrapped as the inner
                         // exception. In both cases the outer exception is handed to the translated
                         // display.
@@ -119,9 +122,10 @@ namespace Lanrarex.Ixvario.UI.Data
                     isEditing = true;
                     if (cbScaleNo.Visible)
                     {
+                        int oldValueScaleNo = 0, oldValue = 0;
                         try
                         {
-                            int oldValueScaleNo, oldValue; Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
+                            Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
                             // ScaleNo is captured once, before any branch. Every failure path can
                             // then put it back to what it was before this call, whichever field
                             // changed.
@@ -217,6 +221,13 @@ namespace Lanrarex.Ixvario.UI.Data
                         {
                             ((AdvTextBox)sender).Undo();
                             ((AdvTextBox)sender).ClearUndo();
+                            manualOperation.ScaleNo = oldValueScaleNo;
+                            string name = ((AdvTextBox)sender).Name;
+                            if (name == txtAgitationSpeedAnalog.Name) manualOperation.AnalogAgitatorSpeed = oldValue;
+                            else if (name == txtFeedPumpSpeed.Name) manualOperation.AnalogFeedPumpSpeed = oldValue;
+                            else if (name == txtOutletId.Name) manualOperation.OutletId = oldValue;
+                            else if (name == txtAugerId.Name) manualOperation.AugerId = oldValue;
+                            else if (name == txtMixsiloId.Name) manualOperation.MixsiloId = oldValue;
                             // Validation errors, direct or wrapped, get the translated display.
                             // Everything else is logged and shown raw.
                             if (ex != null && ex is Lanrarex.Ixvario.PDBServer.BusinessEntities.DataValidatingException)
@@ -297,10 +308,11 @@ namespace Lanrarex.Ixvario.UI.Data
                 isEditing = true;
                 if (((System.Windows.Forms.CheckBox)sender).Name == chbFeedHopperActivate.Name)
                 {
+                    bool oldValue = manualOperation.DF_FeedhopperActive;
                     if (chbFeedHopperActivate.Enabled)
                         try
                         {
-                            bool oldValue; Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
+                            Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
                             oldValue = manualOperation.DF_FeedhopperActive;
                             // At this point sender has already been cast and its Name read, so it
                             // is not null here. The else branch reads the same control through its
@@ -331,6 +343,8 @@ namespace Lanrarex.Ixvario.UI.Data
                         }
                         catch (Exception ex)
                         {
+                            ((System.Windows.Forms.CheckBox)sender).Checked = oldValue;
+                            manualOperation.DF_FeedhopperActive = oldValue;
                             if (ex != null && ex is Lanrarex.Ixvario.PDBServer.BusinessEntities.DataValidatingException)
                             {
                                 Util.GUI_Message.Instance.showDataValidatingExceptionTranslated(ex);
