@@ -1216,7 +1216,7 @@ namespace Lanrarex.Ixvario.UI.Data
 
 		void Instance_mixSiloUpdateEvent(int mixSiloId) {
 			if (IsHandleCreated) {
-				if (int.Parse(cbMillSilo.Value.ToString()) == mixSiloId) {
+				if (cbMillSilo.Value != null && int.Parse(cbMillSilo.Value.ToString()) == mixSiloId) {
 					BeginInvoke(methodInvoker);
 				} else {
 					BeginInvoke(methodInvokerOnlyDef);
