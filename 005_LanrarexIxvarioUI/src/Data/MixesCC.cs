@@ -1809,13 +1809,21 @@ namespace Lanrarex.Ixvario.UI.Data {
 								buildComboWithoutSettingsValue();
 								setFields();
 							} else {
-								// Any other result type, including a failed save, puts the old
-								// cell value back.
+								// Any other result type puts the old cell value back.
 								e.NewValue = oldValue;
 								e.Cancel = false;
 								MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(result), "",
 									MessageBoxButtons.OK, MessageBoxIcon.Error);
 							}
+						} else {
+							// A failed save puts the old value back in the entity and the cell.
+							typeof(MixesConsistOf).InvokeMember(column, System.Reflection.BindingFlags.DeclaredOnly |
+								System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, entity,
+								new Object[] { oldValue });
+							e.NewValue = oldValue;
+							e.Cancel = false;
+							MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(result), "",
+								MessageBoxButtons.OK, MessageBoxIcon.Error);
 						}
 					}
 				} catch(Exception a) {
