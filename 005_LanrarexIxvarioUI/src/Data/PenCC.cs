@@ -236,13 +236,21 @@ namespace Lanrarex.Ixvario.UI.Data
 
 		#region publics
 		/// <summary>
-		/// Builds the grid for printing. isEditing is not set here, so the restored from/to values
-		/// can trigger the save-and-filter handlers.
+		/// Builds the grid for printing. isEditing stays true during the build, so the restored
+		/// from/to values do not trigger the save-and-filter handlers.
 		/// </summary>
 		public void setPrintData()
 		{
-			doInheritedWork();
-			buildGrid(grid1);
+			isEditing = true;
+			try
+			{
+				doInheritedWork();
+				buildGrid(grid1);
+			}
+			finally
+			{
+				isEditing = false;
+			}
 		}
 		
 		/// <summary>
@@ -805,6 +813,8 @@ namespace Lanrarex.Ixvario.UI.Data
 			// The old value is read before the try block, so the catch block can always restore
 			// it.
 			object oldValue = ((Xceed.Grid.DataCell)sender).Value;
+			Pen changedPen = null;
+			string changedField = null;
 			try
 			{
 				((Xceed.Grid.DataCell)sender).FieldName.ToString();
@@ -847,6 +857,8 @@ namespace Lanrarex.Ixvario.UI.Data
 						// matching property makes InvokeMember throw, and the catch block then
 						// restores the old value.
 						theType.InvokeMember (fieldName,  BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.SetProperty , null, curPen, new object[] {e.NewValue});												
+						changedPen = curPen;
+						changedField = fieldName;
 						Result result = null;
 						// Changes to section, number of sows, number of pigs or weight are sent
 						// with the second updatePen argument set to true. All other fields are
@@ -882,8 +894,9 @@ namespace Lanrarex.Ixvario.UI.Data
 							}
 							else
 							{
-								// On failure, the pen object has already been changed by
-								// reflection. Only the cell value is put back here.
+								// On failure, the pen property and the cell value are both
+								// put back to the old value.
+								theType.InvokeMember (fieldName,  BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.SetProperty , null, curPen, new object[] {oldValue});
 								e.NewValue = oldValue;
 								e.Cancel = false;
 								MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(result),"", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -896,6 +909,10 @@ namespace Lanrarex.Ixvario.UI.Data
 			{
 				e.NewValue = oldValue;
 				e.Cancel = false;
+				if (changedPen != null)
+				{
+					typeof(Pen).InvokeMember (changedField,  BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.SetProperty , null, changedPen, new object[] {oldValue});
+				}
 				if (ex != null && ex is DataValidatingException)
 				{
 					
