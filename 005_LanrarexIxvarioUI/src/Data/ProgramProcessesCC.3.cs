@@ -308,7 +308,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                 // ends up in the general error message below.
                                 int newProcess = Int32.Parse(ppd.resultText.Trim());                               
                                 ProgramProcess origProgramProcess = null;
-                                origProgramProcess = entityHolder.M_ProgramProcess;
+                                origProgramProcess = (ProgramProcess)entityHolder.M_ProgramProcess.clone();
                                 ProgramProcess sourceProgramProcess = null;
 
                                 // Locking the same list object again on this thread is allowed,
@@ -430,32 +430,32 @@ namespace Lanrarex.Ixvario.UI.Data
                         if (proceed)
                         {
                             Cursor = Cursors.WaitCursor;// show hour glass
-                            entityHolder.M_ProgramProcess.Name = "";
-                            entityHolder.M_ProgramProcess.StartTime = new DateTime(2000, 1, 1);
+                            ProgramProcess programProcessWorkingCopy = (ProgramProcess)entityHolder.M_ProgramProcess.clone();
+                            programProcessWorkingCopy.Name = "";
+                            programProcessWorkingCopy.StartTime = new DateTime(2000, 1, 1);
 
                             // The loop expects step keys to run from 1 to Count with no gaps. A
                             // missing key yields null from the Hashtable, and the next line then
                             // throws, which lands in the general error handler.
-                            for (int i = 1; i < entityHolder.M_ProgramProcess.ProgramLineHT.Count + 1; i++)
+                            for (int i = 1; i < programProcessWorkingCopy.ProgramLineHT.Count + 1; i++)
                             {
-                                ProgramLine pl = (ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[i];
+                                ProgramLine pl = (ProgramLine)programProcessWorkingCopy.ProgramLineHT[i];
                                 // The step number and id are carried over so the server updates
                                 // the existing rows and does not create new ones.
-                                DefaultProgramLine dpl = new DefaultProgramLine(pl.StepNumber, entityHolder.M_ProgramProcess.ProgramProcessNumber);
+                                DefaultProgramLine dpl = new DefaultProgramLine(pl.StepNumber, programProcessWorkingCopy.ProgramProcessNumber);
                                 dpl.StepNumber = pl.StepNumber;
-                                dpl.FK_ProgramProcess_Number = entityHolder.M_ProgramProcess.ProgramProcessNumber;
+                                dpl.FK_ProgramProcess_Number = programProcessWorkingCopy.ProgramProcessNumber;
                                 dpl.TypeStr = "";
                                 dpl.Type = ProgramLineType.Empty_Line;
                                 dpl.IsActive = 1;
                                 dpl.Id = pl.Id;
                                 dpl.ScaleId = 1;
-                                entityHolder.M_ProgramProcess.ProgramLineHT[i] = dpl;
+                                programProcessWorkingCopy.ProgramLineHT[i] = dpl;
                             }
 
-                            // Unlike insert and delete-line, this change is made on the held
-                            // object itself, not on a clone. A failed send leaves those cleared
-                            // values in memory.
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAM_PROCESS, entityHolder.M_ProgramProcess, Status.MODIFIED);
+                            // Like insert and delete-line, this change is made on a clone, so a
+                            // failed send leaves the held process as it was.
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAM_PROCESS, programProcessWorkingCopy, Status.MODIFIED);
                             if (res != null && res.Succeed && res.EntityObject is ProgramProcess)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
