@@ -124,6 +124,7 @@ namespace Lanrarex.Ixvario.UI.Data
 						}
 						else
 						{
+							programProcessType.GetProperty(propertyName).SetValue(programLine,oldValue,null);
 							setOldComboValue((MultiColumnCombo)combo,oldValue);
 							MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, 
 								MessageBoxIcon.Hand);
