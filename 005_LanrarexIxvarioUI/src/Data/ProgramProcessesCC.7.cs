@@ -140,16 +140,16 @@ namespace Lanrarex.Ixvario.UI.Data
                     {
                         ((GoToAndDo)(ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[programProcessNo]).TimePeriode = backupTime;
 
-                        // The TimeSpan ticks are read as a DateTime on day one, so a period of
-                        // 01:30 shows as 01:30 on 01.01.0001.
+                        // The TimeSpan is added to the picker's current date, so a period of
+                        // 01:30 shows as 01:30 on the date the picker already holds.
                         if (keyEvent != null)
                         {
-                            ((System.Windows.Forms.DateTimePicker)sender).Value = new System.DateTime(backupTime.Ticks);
+                            ((System.Windows.Forms.DateTimePicker)sender).Value = ((System.Windows.Forms.DateTimePicker)sender).Value.Date.Add(backupTime);
                         }
 
                         if (cancelEvent != null)
                         {
-                            ((System.Windows.Forms.DateTimePicker)sender).Value = new System.DateTime(backupTime.Ticks);
+                            ((System.Windows.Forms.DateTimePicker)sender).Value = ((System.Windows.Forms.DateTimePicker)sender).Value.Date.Add(backupTime);
                         }
                         System.Windows.Forms.MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(eventResult),
                             "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
