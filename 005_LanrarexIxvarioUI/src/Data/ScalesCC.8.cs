@@ -31,6 +31,7 @@ namespace Lanrarex.Ixvario.UI.Data {
             // null here, and the SetValue call on the next line then throws.
             System.Reflection.PropertyInfo propInfo = type.GetProperty(propertyName);
             // The property is set locally before the server has accepted the value.
+            object previousVal = propInfo.GetValue(objectToChange, null);
             propInfo.SetValue(objectToChange, propertyVal, null);
 
             Result result =
@@ -38,6 +39,7 @@ namespace Lanrarex.Ixvario.UI.Data {
             if (result.Succeed) {
                 objectToChange = result.EntityObject;
             } else {
+                propInfo.SetValue(objectToChange, previousVal, null);
                 // Undo followed by ClearUndo restores the text the user had before the edit.
                 // Clearing the undo buffer stops a second Undo from bringing the rejected value
                 // back.
@@ -390,11 +392,17 @@ namespace Lanrarex.Ixvario.UI.Data {
                         }
                         
                         // The batch number is written only when ActualContentBatch exists. If it
-                        // is null, the batch boxes keep whatever they showed for the previously
-                        // selected scale.
+                        // is null, the batch and mix boxes are cleared.
                         txtBatchNo.Text = entityHolder.M_Scale.ActualContentBatch.BatchNo.ToString();
                         txtBatchNoMill.Text = entityHolder.M_Scale.ActualContentBatch.BatchNo.ToString();
                         txtDFBatchNo.Text = entityHolder.M_Scale.ActualContentBatch.BatchNo.ToString();
+                    } else {
+                        txtActualContentBatch.Text = "";
+                        txtActualContentBatchMill.Text = "";
+                        txtDFMixNo.Text = "";
+                        txtBatchNo.Text = "";
+                        txtBatchNoMill.Text = "";
+                        txtDFBatchNo.Text = "";
                     }
 
 
