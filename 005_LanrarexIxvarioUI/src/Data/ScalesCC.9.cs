@@ -11,6 +11,17 @@ namespace Lanrarex.Ixvario.UI.Data
 {
     public partial class ScalesCC : SuperCC
     {
+        private int checkBoxDepth;
+
+        /// <summary>
+        /// Returns the state a box had before the user's click; the handlers run after the click
+        /// has toggled it.
+        /// </summary>
+        private CheckState originalCheckState(CheckBox checkBox)
+        {
+            return checkBox.CheckState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
+        }
+
         /// <summary>
         /// Handles every settings check box on this screen. The sender's Name picks which Scale
         /// property is written. The first six boxes are handled inline and the rest go through
@@ -21,6 +32,13 @@ namespace Lanrarex.Ixvario.UI.Data
         {
             // The scale list is locked first and the current scale second. Any other code that
             // takes both locks must take them in this same order, or the two threads can deadlock.
+            checkBoxDepth++;
+            try
+            {
+            // Restoring a box after a rejected change can raise its change event again; that
+            // nested call sends nothing.
+            if (checkBoxDepth > 1)
+                return;
             lock (entityHolder.M_ScaleList)
             {
                 lock (entityHolder.M_Scale)
@@ -31,9 +49,8 @@ namespace Lanrarex.Ixvario.UI.Data
                     {
                         try
                         {
-                            // The state is read inside the change handler, so it already holds the
-                            // value the user just clicked.
-                            CheckState orgState = ((CheckBox)sender).CheckState;
+                            CheckState orgState = originalCheckState((CheckBox)sender);
+                            int orgLogLinePer = entityHolder.M_Scale.LogLinePer;
                             if (cbLogLine.CheckState == CheckState.Checked)
                             {
                                 // LogLinePer is stored as an int flag: 1 when checked, 0 when
@@ -51,7 +68,9 @@ namespace Lanrarex.Ixvario.UI.Data
                                 else
                                 {
                                     // On a failed result the server's error code is translated and
-                                    // shown. The in-memory scale keeps the value set above.
+                                    // shown, and the in-memory scale and the box get their values
+                                    // back.
+                                    entityHolder.M_Scale.LogLinePer = orgLogLinePer;
                                     MessageBox.Show(Lanrarex.Ixvario.UI.Util.GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     ((CheckBox)sender).CheckState = orgState;
                                 }
@@ -66,6 +85,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                 }
                                 else
                                 {
+                                    entityHolder.M_Scale.LogLinePer = orgLogLinePer;
                                     MessageBox.Show(Lanrarex.Ixvario.UI.Util.GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     ((CheckBox)sender).CheckState = orgState;
                                 }
@@ -93,7 +113,8 @@ namespace Lanrarex.Ixvario.UI.Data
                     {
                         try
                         {
-                            CheckState orgState = ((CheckBox)sender).CheckState;
+                            CheckState orgState = originalCheckState((CheckBox)sender);
+                            int orgAlarmAfterflow = entityHolder.M_Scale.AlarmAfterflow;
                             if (cbAlarmOverflow.CheckState == CheckState.Checked)
                             {
                                 // AlarmAfterflow uses the same int 1/0 convention as LogLinePer.
@@ -105,6 +126,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                 }
                                 else
                                 {
+                                    entityHolder.M_Scale.AlarmAfterflow = orgAlarmAfterflow;
                                     MessageBox.Show(Lanrarex.Ixvario.UI.Util.GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     ((CheckBox)sender).CheckState = orgState;
                                 }
@@ -119,6 +141,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                 }
                                 else
                                 {
+                                    entityHolder.M_Scale.AlarmAfterflow = orgAlarmAfterflow;
                                     MessageBox.Show(Lanrarex.Ixvario.UI.Util.GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     ((CheckBox)sender).CheckState = orgState;
                                 }
@@ -141,7 +164,8 @@ namespace Lanrarex.Ixvario.UI.Data
                     {
                         try
                         {
-                            CheckState orgState = ((CheckBox)sender).CheckState;
+                            CheckState orgState = originalCheckState((CheckBox)sender);
+                            int orgClOffValBfSt = entityHolder.M_Scale.ClOffValBfSt;
                             if (cbCloseValve.CheckState == CheckState.Checked)
                             {
                                 // ClOffValBfSt is an int flag set to 1 or 0 like the others.
@@ -153,6 +177,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                 }
                                 else
                                 {
+                                    entityHolder.M_Scale.ClOffValBfSt = orgClOffValBfSt;
                                     MessageBox.Show(Lanrarex.Ixvario.UI.Util.GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     ((CheckBox)sender).CheckState = orgState;
                                 }
@@ -167,6 +192,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                 }
                                 else
                                 {
+                                    entityHolder.M_Scale.ClOffValBfSt = orgClOffValBfSt;
                                     MessageBox.Show(Lanrarex.Ixvario.UI.Util.GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     ((CheckBox)sender).CheckState = orgState;
                                 }
@@ -189,7 +215,8 @@ namespace Lanrarex.Ixvario.UI.Data
                     {
                         try
                         {
-                            CheckState orgState = ((CheckBox)sender).CheckState;
+                            CheckState orgState = originalCheckState((CheckBox)sender);
+                            bool orgScaleWithLoadCell = entityHolder.M_Scale.ScaleWithLoadCell;
                             if (chSCALE_WITH_LOADCELL.CheckState == CheckState.Checked)
                             {
                                 // ScaleWithLoadCell is a bool, unlike the int flags.
@@ -201,6 +228,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                 }
                                 else
                                 {
+                                    entityHolder.M_Scale.ScaleWithLoadCell = orgScaleWithLoadCell;
                                     MessageBox.Show(Lanrarex.Ixvario.UI.Util.GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     ((CheckBox)sender).CheckState = orgState;
                                 }
@@ -215,6 +243,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                 }
                                 else
                                 {
+                                    entityHolder.M_Scale.ScaleWithLoadCell = orgScaleWithLoadCell;
                                     MessageBox.Show(Lanrarex.Ixvario.UI.Util.GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     ((CheckBox)sender).CheckState = orgState;
                                 }
@@ -237,7 +266,8 @@ namespace Lanrarex.Ixvario.UI.Data
                     {
                         try
                         {
-                            CheckState orgState = ((CheckBox)sender).CheckState;
+                            CheckState orgState = originalCheckState((CheckBox)sender);
+                            bool orgScaleWithLoadCell = entityHolder.M_Scale.ScaleWithLoadCell;
                             if (chSCALE_WITH_LOADCELLMill.CheckState == CheckState.Checked)
                             {
                                 entityHolder.M_Scale.ScaleWithLoadCell = true;
@@ -248,6 +278,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                 }
                                 else
                                 {
+                                    entityHolder.M_Scale.ScaleWithLoadCell = orgScaleWithLoadCell;
                                     MessageBox.Show(Lanrarex.Ixvario.UI.Util.GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     ((CheckBox)sender).CheckState = orgState;
                                 }
@@ -262,6 +293,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                 }
                                 else
                                 {
+                                    entityHolder.M_Scale.ScaleWithLoadCell = orgScaleWithLoadCell;
                                     MessageBox.Show(Lanrarex.Ixvario.UI.Util.GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     ((CheckBox)sender).CheckState = orgState;
                                 }
@@ -284,7 +316,8 @@ namespace Lanrarex.Ixvario.UI.Data
                     {
                         try
                         {
-                            CheckState orgState = ((CheckBox)sender).CheckState;
+                            CheckState orgState = originalCheckState((CheckBox)sender);
+                            int orgAlarmAfterflow = entityHolder.M_Scale.AlarmAfterflow;
                             if (cbAlarmOverflowMill.CheckState == CheckState.Checked)
                             {
                                 entityHolder.M_Scale.AlarmAfterflow = 1;
@@ -295,6 +328,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                 }
                                 else
                                 {
+                                    entityHolder.M_Scale.AlarmAfterflow = orgAlarmAfterflow;
                                     MessageBox.Show(Lanrarex.Ixvario.UI.Util.GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     ((CheckBox)sender).CheckState = orgState;
                                 }
@@ -309,6 +343,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                 }
                                 else
                                 {
+                                    entityHolder.M_Scale.AlarmAfterflow = orgAlarmAfterflow;
                                     MessageBox.Show(Lanrarex.Ixvario.UI.Util.GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     ((CheckBox)sender).CheckState = orgState;
                                 }
@@ -354,6 +389,11 @@ namespace Lanrarex.Ixvario.UI.Data
                     }
                 }
             }
+            }
+            finally
+            {
+                checkBoxDepth--;
+            }
         }
 
         /// <summary>
@@ -366,8 +406,9 @@ namespace Lanrarex.Ixvario.UI.Data
             try
             {
                 CheckBox checkBox = ((CheckBox)sender);
-                CheckState orgState = checkBox.CheckState;
+                CheckState orgState = originalCheckState(checkBox);
                 Type type = entityHolder.M_Scale.GetType();
+                object orgVal = type.GetProperty(propertyName).GetValue(entityHolder.M_Scale, null);
 
                 // If the name is misspelled, GetProperty returns null and the call throws
                 // NullReferenceException. A type mismatch makes SetValue throw ArgumentException.
@@ -375,12 +416,13 @@ namespace Lanrarex.Ixvario.UI.Data
                 type.GetProperty(propertyName).SetValue(entityHolder.M_Scale, propertyVal, null);
                 Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.Scaletype, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
 
-                // On failure the translated error is shown. The reflected value stays set on the
-                // held scale.
+                // On failure the translated error is shown, and the held scale and the box get
+                // their values back.
                 if (result.Succeed == true)
                     entityHolder.M_Scale = (Scale)result.EntityObject;
                 else
                 {
+                    type.GetProperty(propertyName).SetValue(entityHolder.M_Scale, orgVal, null);
                     MessageBox.Show(Lanrarex.Ixvario.UI.Util.GUI_Message.Instance.getTranslatedErrorCode(result), "",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     ((CheckBox)sender).CheckState = orgState;
