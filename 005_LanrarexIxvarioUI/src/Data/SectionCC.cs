@@ -2910,10 +2910,9 @@ namespace Lanrarex.Ixvario.UI.Data
                                 }
                                 else if (((AdvTextBox)sender).Name == this.txtWeight.Name)
                                 {
-                                    // Weight is shown with "N" decimals but parsed with int.Parse.
-                                    // Unedited text such as "85.00" therefore throws and is
-                                    // undone; only whole numbers typed fresh are accepted.
-                                    tempSection.Weight = (double)int.Parse(((AdvTextBox)sender).Text);
+                                    // Weight is shown with "N" decimals and parsed back with
+                                    // double.Parse under the same culture.
+                                    tempSection.Weight = double.Parse(((AdvTextBox)sender).Text);
                                     Result result = coh.updateSection(tempSection, false);
                                     if (result.Succeed)
                                     {
@@ -3422,16 +3421,25 @@ namespace Lanrarex.Ixvario.UI.Data
         {
             if (entityHolder != null)
             {
-                buildComboWithoutSettingValue();
-
-                if (cbSection.Value != null)
+                try
                 {
-                    entityHolder.setSection(int.Parse(cbSection.Value.ToString()));
-                }
+                    isEditing = true;
+                    buildComboWithoutSettingValue();
 
-                buildSummationUnit();
-                buildValveStatus();
-                setFields();
+                    if (cbSection.Value != null)
+                    {
+                        entityHolder.setSection(int.Parse(cbSection.Value.ToString()));
+                    }
+
+                    buildSummationUnit();
+                    buildValveStatus();
+                    setFields();
+                }
+                finally
+                {
+                    globalTextChanged = false;
+                    isEditing = false;
+                }
             }
         }
         /// <summary>
