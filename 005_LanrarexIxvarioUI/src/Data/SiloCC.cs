@@ -1442,9 +1442,12 @@ namespace Lanrarex.Ixvario.UI.Data
             // The 250 ms pause gives the grid time to leave the cell edit before the new-batch
             // dialog opens.
             Thread.Sleep(250);
-            // This calls PerformClick from the worker thread started in
-            // gridSilo_cellValueChangedEvent, not from the UI thread.
-            btnNewBatch.PerformClick();
+            // The click is marshalled from the worker thread started in
+            // gridSilo_cellValueChangedEvent onto the UI thread.
+            if (IsHandleCreated)
+            {
+                BeginInvoke(new MethodInvoker(btnNewBatch.PerformClick));
+            }
         }
 
         /// <summary>
