@@ -73,6 +73,12 @@ namespace Lanrarex.Ixvario.UI.Data
         {
             try
             {
+                if (this.InvokeRequired)
+                {
+                    this.BeginInvoke(new UpdateGuiDelegate_plantOverviewChangedEvent(this.guiDelegate_plantOverviewChangedEvent), new object[] { scaleNo });
+                    return;
+                }
+
                 if (this.IsHandleCreated)
                 {
                     // Only the scale whose tab is active on the start form gets its overview
@@ -86,9 +92,7 @@ namespace Lanrarex.Ixvario.UI.Data
                    internalSafeGuiUpdater_plantOverviewChangedEvent(scaleNo);
                 }
 
-                // This block runs on the calling thread in both branches. It runs after the
-                // screen-thread update has only been queued, so the two updates may run in either
-                // order.
+                // This block runs on the screen thread, before the update queued above.
                 if (coh.ActiveTabOnStartForm == int.Parse(scaleNo))
                 {
                     updatePlantOverviewObjects(int.Parse(scaleNo));
@@ -293,7 +297,7 @@ namespace Lanrarex.Ixvario.UI.Data
         {
             if (this.IsHandleCreated)
             {
-                object[] invokeArray = new object[] { scaleNo };
+                object[] invokeArray = new object[] { scaleNo, 0 };
                 this.BeginInvoke(new UpdateGuiDelegate_numberOfScalesChagedEvent(this.internalSafeGuiUpdater_numberOfScalesChagedEvent), invokeArray);
             }
         }
