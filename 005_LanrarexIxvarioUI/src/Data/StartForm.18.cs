@@ -252,7 +252,7 @@ namespace Lanrarex.Ixvario.UI.Data
                     }
                     else if (uc is ComponentPerSectionCC)
                     {
-                        miComponentsPrint_Click(sender, e);
+                        miComponentPerSectionPrint_Click(sender, e);
                     }
                     else if (uc is ReferencesCC)
                     {
@@ -267,7 +267,7 @@ namespace Lanrarex.Ixvario.UI.Data
                     }
                     else if (uc is SectionSiloCC)
                     {
-                        miSectionsPrint_Click(sender, e);
+                        miSectionSiloPrint_Click(sender, e);
                     }
                     else if (uc is FeedhopperCC)
                     {
