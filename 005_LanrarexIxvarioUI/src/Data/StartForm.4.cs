@@ -383,6 +383,7 @@ namespace Lanrarex.Ixvario.UI.Data
                 // Forces the window handle to exist, so Invoke and BeginInvoke on this form work
                 // before it is ever shown.
                 this.CreateControl();
+                IntPtr windowHandle = this.Handle;
                 // Plant type, PC and farm must be set on coh first, because the language keys, PC
                 // type setup and plant view read them.
                 coh.Plant_type = type;
