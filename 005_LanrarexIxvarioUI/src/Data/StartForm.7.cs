@@ -14,7 +14,7 @@ namespace Lanrarex.Ixvario.UI.Data
         /// <summary>
         /// Runs on a worker thread and blinks the alarm icon through BeginInvoke, so the picture
         /// box is only changed on the UI thread. One blink cycle takes about 1.2 s: 600 ms shown,
-        /// then 600 ms hidden. The loop ends only when AlarmOnPlant turns false.
+        /// then 600 ms hidden. The loop ends when AlarmOnPlant turns false or the form or application stops.
         /// </summary>
         private void iconThread()
         {
@@ -31,6 +31,9 @@ namespace Lanrarex.Ixvario.UI.Data
                         // BeginInvoke would throw on a form whose handle is gone.
                         while (AlarmOnPlant)
                         {
+                            if (!IsHandleCreated || !Application_Is_Running)
+                                break;
+
                             if (IsHandleCreated && Application_Is_Running)
                                 BeginInvoke(haardAlarmIconInvoker);
 
