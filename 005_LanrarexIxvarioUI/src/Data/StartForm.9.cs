@@ -1448,11 +1448,9 @@ namespace Lanrarex.Ixvario.UI.Data
                                                         this.point5 = new Point(462, 100);
                                                         this.point6 = new Point(498, 100);
 
-                                                        // In the low-fill path this polygon includes point7,
-                                                        // which keeps its value from earlier code. The tip
-                                                        // triangle is therefore closed through whatever
-                                                        // point7 last held.
-                                                        this.curvePoints = new Point[] { point3, point4, point5, point6, point7 };
+                                                        // In the low-fill path this polygon closes through
+                                                        // point6, which repeats point3 at the tip triangle.
+                                                        this.curvePoints = new Point[] { point3, point4, point5, point6 };
                                                     }
 
                                                     g.FillPolygon(this.scaleBrush, this.curvePoints, FillMode.Alternate);
@@ -1538,17 +1536,17 @@ namespace Lanrarex.Ixvario.UI.Data
                                                             }
 
                                                             // The satellite body is 70 px high (y 400..470).
-                                                            // Above 30 %, the top is computed from y 400, and
-                                                            // any value above 400 is clamped back to 400.
+                                                            // Above 30 %, the top is computed upward from y 470,
+                                                            // and any value above 400 is clamped back to 400.
                                                             float i3 = (70 * ((sbScale - 30) / 70.0f));
-                                                            this.point1 = new Point(45, 400 - (int)i3);
+                                                            this.point1 = new Point(45, 470 - (int)i3);
                                                             float i4 = (70 * ((sbScale - 30) / 70.0f));
-                                                            this.point2 = new Point(130, 400 - (int)i4);
+                                                            this.point2 = new Point(130, 470 - (int)i4);
                                                             this.point3 = new Point(130, 470);
                                                             this.point4 = new Point(105, 495);
                                                             this.point5 = new Point(70, 495);
                                                             this.point6 = new Point(45, 470);
-                                                            this.point7 = new Point(45, 400 - (int)i3);
+                                                            this.point7 = new Point(45, 470 - (int)i3);
                                                             if (point1.Y < 400 || point2.Y < 400)
                                                             {
                                                                 this.point1 = new Point(45, 400);
@@ -1664,18 +1662,18 @@ namespace Lanrarex.Ixvario.UI.Data
                                                             }
 
                                                             // The intake body spans y 20..90 with the fill
-                                                            // measured from y 70. For example, sbScale 65 gives
-                                                            // 70 * 35 / 70 = 35, so the top is at y 35. At 100
-                                                            // it would be y 0, which is clamped to 20.
+                                                            // measured from y 90. For example, sbScale 65 gives
+                                                            // 70 * 35 / 70 = 35, so the top is at y 55. At 100
+                                                            // it reaches y 20.
                                                             float i3 = (70 * ((sbScale - 30) / 70.0f));
-                                                            this.point1 = new Point(45, 70 - (int)i3);
+                                                            this.point1 = new Point(45, 90 - (int)i3);
                                                             float i4 = (70 * ((sbScale - 30) / 70.0f));
-                                                            this.point2 = new Point(130, 70 - (int)i4);
+                                                            this.point2 = new Point(130, 90 - (int)i4);
                                                             this.point3 = new Point(130, 90);
                                                             this.point4 = new Point(105, 115);
                                                             this.point5 = new Point(70, 115);
                                                             this.point6 = new Point(45, 90);
-                                                            this.point7 = new Point(45, 70 - (int)i3);
+                                                            this.point7 = new Point(45, 90 - (int)i3);
                                                             // This clamp keeps the fill inside the tank's top
                                                             // edge at y 20.
                                                             if (point1.Y < 20 || point2.Y < 20)
@@ -1796,7 +1794,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                     // The scale percentage uses MaxInScale, not MaxInTank, with
                                     // the kilograms truncated before the multiplication. For
                                     // example, 45.9 kg of MaxInScale 90 gives 45 * 100 / 90 = 50.
-                                    sbScale = (int)scale.ActualContentKg * 100 / scale.MaxInScale;
+                                    sbScale = scale.MaxInScale != 0 ? (int)scale.ActualContentKg * 100 / scale.MaxInScale : 0;
 
                                     if (scale != null)
                                     {
@@ -1920,7 +1918,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                     // The summed content is truncated and taken as a percentage of
                                     // MaxInTank. For example, 600.7 over 1200 gives 600 * 100 /
                                     // 1200 = 50.
-                                    sbScale = (int)actualEquipmentContent * 100 / scale.MaxInTank;
+                                    sbScale = scale.MaxInTank != 0 ? (int)actualEquipmentContent * 100 / scale.MaxInTank : 0;
 
                                     if (scale != null)
                                     {
