@@ -104,6 +104,7 @@ namespace Lanrarex.Ixvario.UI.Data
 
                 //GenuineChannels version check
                 //-----------------------------------
+                Environment.CurrentDirectory = Application.StartupPath;
                 bool exists = File.Exists(Environment.CurrentDirectory + @"\GenuineChannels.dll");
                 if (!exists)
                 {
