@@ -523,18 +523,18 @@ private void internalSafeGuiUpdater_programLineStatusEvent(Lanrarex.Ixvario.PDBS
                   this.programLineStatusTankEmptying(operationMessage);
                 }
                 break;
-              // Emptying all tanks gives the same message to all five views, whatever ScaleId it
-              // carries, and then refreshes the delivery info.
+              // Emptying all tanks gives a copy of the message to each of the five views, whatever
+              // ScaleId it carries, and then refreshes the delivery info.
               case Lanrarex.Ixvario.PDBServer.BusinessEntities.PROGRAMLINE_STATUS_MESSAGE.PLANT_ACTIVITY_TANKS_EMPTIED:
-                ((Lanrarex.Ixvario.UI.Util.PlantOverviewObj)this.coh.plantViews[1]).localOperationMessage = operationMessage;
+                ((Lanrarex.Ixvario.UI.Util.PlantOverviewObj)this.coh.plantViews[1]).localOperationMessage = copyOperationMessageForView(operationMessage);
 
-                ((Lanrarex.Ixvario.UI.Util.PlantOverviewObj)this.coh.plantViews[2]).localOperationMessage = operationMessage;
+                ((Lanrarex.Ixvario.UI.Util.PlantOverviewObj)this.coh.plantViews[2]).localOperationMessage = copyOperationMessageForView(operationMessage);
 
-                ((Lanrarex.Ixvario.UI.Util.PlantOverviewObj)this.coh.plantViews[3]).localOperationMessage = operationMessage;
+                ((Lanrarex.Ixvario.UI.Util.PlantOverviewObj)this.coh.plantViews[3]).localOperationMessage = copyOperationMessageForView(operationMessage);
 
-                ((Lanrarex.Ixvario.UI.Util.PlantOverviewObj)this.coh.plantViews[4]).localOperationMessage = operationMessage;
+                ((Lanrarex.Ixvario.UI.Util.PlantOverviewObj)this.coh.plantViews[4]).localOperationMessage = copyOperationMessageForView(operationMessage);
 
-                ((Lanrarex.Ixvario.UI.Util.PlantOverviewObj)this.coh.plantViews[5]).localOperationMessage = operationMessage;
+                ((Lanrarex.Ixvario.UI.Util.PlantOverviewObj)this.coh.plantViews[5]).localOperationMessage = copyOperationMessageForView(operationMessage);
 
                 this.showMPViewDeliveryInfo();
                 break;
@@ -584,6 +584,14 @@ private void internalSafeGuiUpdater_programLineStatusEvent(Lanrarex.Ixvario.PDBS
         }
 
       }
+    }
+
+/// <summary>
+/// Returns a shallow copy of the message, so each view holds its own object.
+/// </summary>
+private static Lanrarex.Ixvario.PDBServer.BusinessEntities.OperationMessage copyOperationMessageForView(Lanrarex.Ixvario.PDBServer.BusinessEntities.OperationMessage source)
+    {
+      return (Lanrarex.Ixvario.PDBServer.BusinessEntities.OperationMessage)typeof(object).GetMethod("MemberwiseClone", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(source, null);
     }
 }
 }
