@@ -1003,7 +1003,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                         else if (control.Name == "panel1" || control.Name == "btnClose")
                                         {
                                             control.Enabled = true;
-                                            this.applyPermissionOnForm(control, true);
+                                            this.applyPermissionOnForm(control, false);
                                         }
                                         else
                                         {
