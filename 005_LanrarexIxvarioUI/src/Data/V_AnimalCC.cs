@@ -72,10 +72,12 @@ namespace Lanrarex.Ixvario.UI.Data
             this.isEditing = true;
             lock (this)
             {
+                bool initOpen = false;
                 try
                 {
                     doInheritedWork(false);
                     grid._beginInit();
+                    initOpen = true;
                     // Commit the pending cell edit, or drop it if committing throws, before the
                     // grid is rebound.
                     if (grid.gridControl1.CurrentRow != null && grid.gridControl1.CurrentRow is CellRow)
@@ -168,6 +170,7 @@ namespace Lanrarex.Ixvario.UI.Data
 
                         this.disableSorting(grid, "SourcePropertyDisplayName");
 
+                        initOpen = false;
                         grid._endInit();
 
                         grid._optimizeColumnWidth();
@@ -210,6 +213,10 @@ namespace Lanrarex.Ixvario.UI.Data
                 }
                 finally
                 {
+                    if (initOpen)
+                    {
+                        grid._endInit();
+                    }
                     grid.gridControl1.Update();
                     grid.gridControl1.Refresh();
                     this.isEditing = false;
