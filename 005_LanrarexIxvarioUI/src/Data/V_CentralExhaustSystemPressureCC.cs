@@ -124,7 +124,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             entityHolder.fillGridHorizontalViewObjectList(entityHolder.M_V_PressureList_Adv);
 
                         #region generate group 'FixedProperty' with title == settingName
-                        if (entityHolder.M_GridHorizontalViewObjectAnimal != null
+                        if (entityHolder.M_GridHorizontalViewObjectModeSettings != null
                             && entityHolder.M_GridHorizontalViewObjectModeSettings.Count > 0)
                         {
                             // Rows are grouped by the value of their FixedProperty, and the group
