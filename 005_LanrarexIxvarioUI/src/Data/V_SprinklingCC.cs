@@ -93,12 +93,14 @@ namespace Lanrarex.Ixvario.UI.Data
 			lock(this)
 			{
 				isEditing = true;
+				bool inInit = false;
 
 				try
 				{
 					doInheritedWork(false);
 
 					grid._beginInit();
+					inInit = true;
 
 					//try to accept editing changes
 					if (grid.gridControl1.CurrentRow != null && grid.gridControl1.CurrentRow is CellRow)
@@ -142,6 +144,7 @@ namespace Lanrarex.Ixvario.UI.Data
 						grid.ContextMenuLanguageAL = getGridContextLanguage();
 						grid._setupLanguageOnGrid(hashLanguage);
 
+						inInit = false;
 						grid._endInit();
 
 						// The user's saved settings are applied after width optimisation, so
@@ -173,6 +176,10 @@ namespace Lanrarex.Ixvario.UI.Data
 				}
 				finally
 				{
+					if (inInit)
+					{
+						grid._endInit();
+					}
 					grid.gridControl1.Update();
 					grid.gridControl1.Refresh();
 					isEditing = false;
