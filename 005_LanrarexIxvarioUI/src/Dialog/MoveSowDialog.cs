@@ -548,7 +548,16 @@ namespace Lanrarex.Ixvario.UI.Dialog
 						tempSow.PenId = (int)numericUpDown2.Value;
 						// A failed call shows its message and the loop continues, so a run can
 						// leave some sows moved and others not.
-						Result result = coh.updateSow(tempSow);
+						Result result = null;
+						try
+						{
+							result = coh.updateSow(tempSow);
+						}
+						finally
+						{
+							if(result == null || !result.Succeed)
+								tempSow.PenId = prevPenId;
+						}
 						if(result.Succeed)
 						{
 							Pen tempPen = (Pen)result.EntityObject;
@@ -811,7 +820,16 @@ namespace Lanrarex.Ixvario.UI.Dialog
 					Sow tempSow = (Sow)tempNode.Tag;
 					int prevPenId = tempSow.PenId;
 					tempSow.PenId = (int)numericUpDown2.Value;
-					Result result = coh.updateSow(tempSow);
+					Result result = null;
+					try
+					{
+						result = coh.updateSow(tempSow);
+					}
+					finally
+					{
+						if(result == null || !result.Succeed)
+							tempSow.PenId = prevPenId;
+					}
 					if(result.Succeed)
 					{
 						Pen tempPen = (Pen)result.EntityObject;
