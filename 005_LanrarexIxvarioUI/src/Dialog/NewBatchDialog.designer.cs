@@ -768,8 +768,11 @@ namespace Lanrarex.Ixvario.UI.Dialog
 						}
 					}
 				}
-				catch
+				catch (Exception f)
 				{
+					noError = false;
+					UI.Util.GUI_Logger.Instance.logMessage("Message: " + f.Message + "\nStackTrace: " + f.StackTrace);
+					System.Windows.Forms.MessageBox.Show(f.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 				}
 
 				batch.SupplierName = txtSupplierName.Text.Trim();
