@@ -330,11 +330,12 @@ namespace Lanrarex.Ixvario.UI.Dialog {
 		}
 
 		/// <summary>
-		/// Enter submits through the same path as the OK button. The handler is called with null
+		/// Enter submits through the same path as the OK button when OK is not already the accept
+		/// button. The handler is called with null
 		/// arguments, so it must not use sender or e.
 		/// </summary>
 		private void txtNewSetpoint_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e) {
-			if (e.KeyCode==Keys.Enter || e.KeyCode==Keys.Return)
+			if ((e.KeyCode==Keys.Enter || e.KeyCode==Keys.Return) && AcceptButton != btnOK)
 				btnOK_Click(null,null);
 		}
 
