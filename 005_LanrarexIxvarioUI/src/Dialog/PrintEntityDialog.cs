@@ -169,7 +169,7 @@ namespace Lanrarex.Ixvario.UI.Dialog {
             cbTo.DropDownList.RetrieveStructure();
 
             // Column 0 holds the key (number), and column 1 holds the text.
-            if ((cbFrom.DropDownList.Columns[0] != null) && (cbFrom.DropDownList.Columns[1] != null)) {
+            if (cbFrom.DropDownList.Columns.Count > 1 && cbTo.DropDownList.Columns.Count > 1) {
                 cbFrom.DropDownList.Columns[0].Width = 35;
                 cbFrom.DropDownList.Columns[1].AutoSize();
                 cbTo.DropDownList.Columns[0].Width = 35;
