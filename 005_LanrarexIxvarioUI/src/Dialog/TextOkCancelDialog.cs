@@ -176,9 +176,9 @@ namespace Lanrarex.Ixvario.UI.Dialog
 
 		private void txtResult_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			// Enter is handled on key up too, so the same checks run as for the OK button; the
-			// senders are passed as null and never read.
-			if(e.KeyCode == Keys.Return || e.KeyCode == Keys.Enter)
+			// Enter is handled on key up only when OK is not the accept button, so the same checks
+			// run as for the OK button; the senders are passed as null and never read.
+			if((e.KeyCode == Keys.Return || e.KeyCode == Keys.Enter) && AcceptButton != btnOK)
 			{
 				btnOK_Click(null, null);
 			}
