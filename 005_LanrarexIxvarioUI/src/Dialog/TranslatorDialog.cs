@@ -545,10 +545,11 @@ namespace Lanrarex.Ixvario.UI.Dialog
 					// Returns one row per screen text, pairing the reference text with the text in
 					// the language being edited; a null result leaves the previous grid contents
 					// in place.
-					list = coh.getLanguagesForChanging(cbRefLanguage.Text, cbEditLanguage.Text);
+					ArrayList newList = coh.getLanguagesForChanging(cbRefLanguage.Text, cbEditLanguage.Text);
 					
-					if (list != null)
+					if (newList != null)
 					{
+						list = newList;
 						grid1._beginInit();
             grid1._SetDataSource(list);
             
