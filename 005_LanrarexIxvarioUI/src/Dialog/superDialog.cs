@@ -130,9 +130,9 @@ namespace Lanrarex.Ixvario.UI.Dialog
 
             this.Cursor = Cursors.Default;
 
-            // Every open dialog handles this event, so doLogoutWork runs once per open dialog
-            // before each one closes.
-            guiDelegate.closeStartFormEvent += new GuiDelegates.CloseStartForm(guiDelegate_closeStartFormEvent);
+            // Every open dialog handles this event while it is shown, so doLogoutWork runs once
+            // per open dialog before each one closes.
+            this.VisibleChanged += new System.EventHandler(this.SuperDialog_VisibleChanged);
 			// Must come after InitializeComponent, which creates helpProvider1.
 			setupHelpProvider();
 		}
@@ -152,6 +152,7 @@ namespace Lanrarex.Ixvario.UI.Dialog
 		{
 			if( disposing )
 			{
+				guiDelegate.closeStartFormEvent -= new GuiDelegates.CloseStartForm(guiDelegate_closeStartFormEvent);
 				if (components != null)
 				{
 					components.Dispose();
@@ -736,6 +737,13 @@ namespace Lanrarex.Ixvario.UI.Dialog
 			// values, so repeating it gives the same result.
 			setupPermissions();
 			displayMessageBoxIfReadonlyUser();
+		}
+
+		private void SuperDialog_VisibleChanged(object sender, System.EventArgs e)
+		{
+			guiDelegate.closeStartFormEvent -= new GuiDelegates.CloseStartForm(guiDelegate_closeStartFormEvent);
+			if (this.Visible)
+				guiDelegate.closeStartFormEvent += new GuiDelegates.CloseStartForm(guiDelegate_closeStartFormEvent);
 		}
 
 		protected void guiDelegate_closeStartFormEvent()
