@@ -711,16 +711,14 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase
 							DayOfWeek cd = ci.DateTimeFormat.FirstDayOfWeek;
 							DateTime firstDate = ((DeadPigs)datasourceAL[0]).Date;
 							DateTime dateInterval = new DateTime(firstDate.Year,firstDate.Month,firstDate.Day);
-							// Sunday maps to 7, so dayOfWeek runs from 1 for Monday to 7 for
-							// Sunday.
-							int dayOfWeek = (int)cal.GetDayOfWeek(dateInterval);
-							if (dayOfWeek == 0)
-								dayOfWeek = 7;
+							// dayOfWeek runs from 1 for the calendar's first day of the week (cd, as
+							// the week numbers below use it) to 7 for its last.
+							int dayOfWeek = ((int)cal.GetDayOfWeek(dateInterval) - (int)cd + 7) % 7 + 1;
 							int interval = (((DeadPigs)datasourceAL[datasourceAL.Count-1]).Date-((DeadPigs)datasourceAL[0]).Date).Days+1;
-							int weeks = interval / 7;
-							// This test is always true, because dayOfWeek is at least 1. The
-							// result is interval / 7 + 1; 10 days give 2 weeks.
-							if ((dayOfWeek + interval % 7) > 0)
+							int weeks = (dayOfWeek - 1 + interval) / 7;
+							// The span is counted from the first day of the first week, and a week is
+							// added when it ends part-way through a week.
+							if (((dayOfWeek - 1 + interval) % 7) > 0)
 								weeks++;
 							bool first = true;
 							for (int i = 0; i < weeks; i++)
@@ -735,7 +733,7 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase
 									resultHT[week + "_" + year] = new DeadPigs(dateInterval,0,0,"",0,0,0,week);
 									first = false;
 									// After the first bucket is stored, the cursor moves back to
-									// the Monday of that week. Later AddDays(7) steps then stay
+									// the first day of that week. Later AddDays(7) steps then stay
 									// aligned to the week grid.
 									dateInterval = dateInterval.AddDays((dayOfWeek - 1) * -1);
 								}
