@@ -946,6 +946,9 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase {
 				ArrayList totals = new ArrayList();
 				String title = "";
 				fillPrintDataForCC(out grid, out chart, out header, totals, control);
+				if (grid == null || chart == null || header == null) {
+					return;
+				}
 				// control.ToString() serves both as the language form name and as the key. A
 				// missing entry gives a null lookup, which "+ """ turns into an empty title.
 				title = ClientObjectHolder.Instance.getLanguage(ClientObjectHolder.Instance.getUser().Language,control.ToString())[control.ToString()]+"";
