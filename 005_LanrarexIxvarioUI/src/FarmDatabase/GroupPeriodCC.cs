@@ -732,7 +732,7 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase
 
                     grid1._setFromField(this.coh.getUser().Guisettings_silo_from);
                     grid1._setToField(this.coh.getUser().Guisettings_silo_to);
-                    grid1._setAllGridSettings(this.coh.getUser().Guisettings_silo);
+                    grid1._setAllGridSettings(this.coh.getUser().Guisettings_groupperiod);
 
                     grid1._endInit();
 
