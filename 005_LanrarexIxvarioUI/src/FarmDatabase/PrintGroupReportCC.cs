@@ -592,6 +592,7 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase
 							// Make a picture
 							MemoryStream ms = new MemoryStream();	
 							chart.Export(FileFormat.Bmp,ms);
+							ms.Position = 0;
 							Image im = Image.FromStream(ms);
 
 							chart.Dock = DockStyle.Fill;
@@ -666,6 +667,8 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase
 			catch(Exception ex)
 			{				
 				Console.WriteLine(ex.Message + "\r\n" + ex.StackTrace);
+				GUI_Logger.Instance.logMessage("Message: " + ex.Message + "\nStackTrace: " + ex.StackTrace);
+				MessageBox.Show(ex.Message,"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
 			this.Cursor = Cursors.Default;
 		}
