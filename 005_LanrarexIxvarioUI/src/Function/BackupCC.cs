@@ -715,7 +715,7 @@ namespace Lanrarex.Ixvario.UI.Function
 					Util.AsyncDelegateWorker.backupDatabase workerDelegate = (Util.AsyncDelegateWorker.backupDatabase)ar.AsyncState;
 					// The button is re-enabled before EndInvoke, so an exception rethrown by
 					// EndInvoke cannot leave it disabled.
-					btnBackup.Enabled = true;
+					this.BeginInvoke(new MethodInvoker(this.enableBackupButton));
 					// EndInvoke rethrows any exception raised on the worker thread, and the catch
 					// below then handles it.
 					workerDelegate.EndInvoke(ar);
@@ -726,6 +726,11 @@ namespace Lanrarex.Ixvario.UI.Function
 				GUI_Logger.Instance.logMessage("Message: " + ex.Message + "\nStackTrace: " + ex.StackTrace);
 				MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
+		}
+
+		private void enableBackupButton()
+		{
+			btnBackup.Enabled = true;
 		}
 
 		private void btnChooseBackupFile_Click(object sender, System.EventArgs e)
