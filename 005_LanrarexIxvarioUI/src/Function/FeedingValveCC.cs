@@ -798,7 +798,7 @@ namespace Lanrarex.Ixvario.UI.Function
 
 						// The edited valve is sent wrapped in a Result. On failure, setting
 						// e.NewValue back to the old cell value rolls back the grid cell. The
-						// FeedingValve object keeps the value already written by InvokeMember.
+						// FeedingValve object is set back to the old value as well.
 						Result tempObj = new Result(result);
 						Result r = coh.updateFeedingValveReturnGroup(tempObj);
 						if (r!=null)
@@ -806,6 +806,7 @@ namespace Lanrarex.Ixvario.UI.Function
 							if(r.Succeed == false)
 							{	
 								e.NewValue = temp;
+								restoreValveValue((DataCell)sender, temp);
 								e.Cancel = false;
 								MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(r),"",MessageBoxButtons.OK,MessageBoxIcon.Error);
 							}
@@ -815,6 +816,7 @@ namespace Lanrarex.Ixvario.UI.Function
 				catch (Exception exc)
 				{
 					e.NewValue = temp;
+					restoreValveValue((DataCell)sender, temp);
 					e.Cancel = false;
 
 					if (exc != null && exc is DataValidatingException)
@@ -835,6 +837,22 @@ namespace Lanrarex.Ixvario.UI.Function
 				{
 					isReady = true;
 				}
+			}
+		}
+
+		private void restoreValveValue(DataCell cell, object oldValue)
+		{
+			try
+			{
+				DataRow row = (DataRow)cell.ParentRow;
+				if (row != null && row.Tag is FeedingValve)
+				{
+					typeof(FeedingValve).InvokeMember(cell.FieldName, BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.SetProperty, null, row.Tag, new Object[]{oldValue});
+				}
+			}
+			catch (Exception exp)
+			{
+				GUI_Logger.Instance.logMessage( "Message: " + exp.Message + "\nStackTrace: " + exp.StackTrace );
 			}
 		}
 
@@ -964,6 +982,8 @@ namespace Lanrarex.Ixvario.UI.Function
 		private void buildGridInvoker(int listIndex)
 		{
 			grid1._beginInit();
+			try
+			{
 			
 			ArrayList fvgl = (ArrayList)grid1.gridControl1.DataSource;
 			
@@ -993,7 +1013,15 @@ namespace Lanrarex.Ixvario.UI.Function
 					}
 				}
 			}
-			grid1._endInit();
+			}
+			catch (Exception exc)
+			{
+				GUI_Logger.Instance.logMessage( "Message: " + exc.Message + "\nStackTrace: " + exc.StackTrace );
+			}
+			finally
+			{
+				grid1._endInit();
+			}
 		}
 	}
 }
