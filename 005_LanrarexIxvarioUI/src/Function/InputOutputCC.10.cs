@@ -113,6 +113,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     // If the server rejects the change, the cell shows the old
                                     // value again. Cancel stays false, so the edit ends with the
                                     // restored value instead of being held open.
+                                    entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
                                     e.NewValue = oldValue;
                                     e.Cancel = false;
 
