@@ -118,6 +118,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         // the module number and the point id are non-zero.
                         ViewLogicPhysicIOs temp
                                 = this.entityHolder.M_IO_prep[cellIndex_temp];
+                        temp.View_logic_physic_io_type
+                                    = VIEW_LOGIC_PHYSIC_IO_TYPE.COMP_PREP_TASKS;
                         if (temp.IoModuleNo != 0 && temp.PhysicIOId != 0)
                         {
                             // The dialog edits a clone, so cancelling leaves the entity in the
