@@ -69,6 +69,12 @@ namespace Lanrarex.Ixvario.UI.Function
 
                                     Result result = null;
                                     result = coh.updateSingleLogicPhysicIOs(logicPhysicIOs);
+                                    if (result == null)
+                                    {
+                                        logicPhysicIOs.PhysicIOId = old_PhysicIOId;
+                                        logicPhysicIOs.IoModuleNo = old_IoModuleNo;
+                                        System.Windows.Forms.MessageBox.Show("Error", "Server error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                                    }
                                     if (result != null)
                                     {
                                         if (result.Succeed)
@@ -237,6 +243,12 @@ namespace Lanrarex.Ixvario.UI.Function
 
                                     Result result = null;
                                     result = coh.updateSingleLogicPhysicIOs(logicPhysicIOs);
+                                    if (result == null)
+                                    {
+                                        logicPhysicIOs.PhysicIOId = old_PhysicIOId;
+                                        logicPhysicIOs.IoModuleNo = old_IoModuleNo;
+                                        System.Windows.Forms.MessageBox.Show("Error", "Server error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                                    }
                                     if (result != null)
                                     {
                                         if (result.Succeed)
@@ -394,6 +406,12 @@ namespace Lanrarex.Ixvario.UI.Function
 
                                     Result result = null;
                                     result = coh.updateSingleLogicPhysicIOs(logicPhysicIOs);
+                                    if (result == null)
+                                    {
+                                        logicPhysicIOs.PhysicIOId = old_PhysicIOId;
+                                        logicPhysicIOs.IoModuleNo = old_IoModuleNo;
+                                        System.Windows.Forms.MessageBox.Show("Error", "Server error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                                    }
                                     if (result != null)
                                     {
                                         if (result.Succeed)
@@ -551,6 +569,12 @@ namespace Lanrarex.Ixvario.UI.Function
 
                                     Result result = null;
                                     result = coh.updateSingleLogicPhysicIOs(logicPhysicIOs);
+                                    if (result == null)
+                                    {
+                                        logicPhysicIOs.PhysicIOId = old_PhysicIOId;
+                                        logicPhysicIOs.IoModuleNo = old_IoModuleNo;
+                                        System.Windows.Forms.MessageBox.Show("Error", "Server error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                                    }
                                     if (result != null)
                                     {
                                         if (result.Succeed)
