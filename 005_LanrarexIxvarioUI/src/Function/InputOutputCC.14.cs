@@ -57,12 +57,17 @@ namespace Lanrarex.Ixvario.UI.Function
                 }
                 else
                 {
-                  // Restoring happens only when the server answers with a failure. A null result
-                  // leaves the entry reset to zero locally and shows no message.
+                  // Restoring happens when the server answers with a failure or returns nothing.
                   ioOutlet.PhysicIOId = physicIoId;
                   ioOutlet.IoModuleNo = ioModuleNo;
                   MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(singleLogicPhysicIoSs), "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
+              }
+              else
+              {
+                ioOutlet.PhysicIOId = physicIoId;
+                ioOutlet.IoModuleNo = ioModuleNo;
+                MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
               }
             }
           }
@@ -126,8 +131,7 @@ namespace Lanrarex.Ixvario.UI.Function
           }
           else
           {
-            // A null result is treated as a server error here, unlike the reset branch, and the
-            // toggle is undone.
+            // A null result is treated as a server error here, and the toggle is undone.
             ioOutlet.IsInverted = isInverted;
             MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
           }
@@ -209,6 +213,12 @@ namespace Lanrarex.Ixvario.UI.Function
                   viewLogicPhysicIos.IoModuleNo = ioModuleNo;
                   MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(singleLogicPhysicIoSs), "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
+              }
+              else
+              {
+                viewLogicPhysicIos.PhysicIOId = physicIoId;
+                viewLogicPhysicIos.IoModuleNo = ioModuleNo;
+                MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
               }
             }
           }
