@@ -30,10 +30,11 @@ namespace Lanrarex.Ixvario.UI.Function
                 // Allgemeiner Überblick
                 if (currentViewType == IO_SETTINGS_TYPE.ALL)
                 {
-                    // Assumes the grid has at least one data row. Detail grids are rebuilt only
+                    // Skipped when the grid has no data rows. Detail grids are rebuilt only
                     // when the first row actually has details, which avoids needless rebuilds of
                     // flat grids.
-                    if (gridTaskAllInputOutput.gridControl1.DataRows[0].DetailGrids.Count > 0)
+                    if (gridTaskAllInputOutput.gridControl1.DataRows.Count > 0
+                        && gridTaskAllInputOutput.gridControl1.DataRows[0].DetailGrids.Count > 0)
                     {
                         // Rebuilds the detail grids so that nested IO rows show the changed
                         // values. The Update and Refresh calls below only repaint what is already
@@ -251,14 +252,14 @@ namespace Lanrarex.Ixvario.UI.Function
                 else if (currentViewType == IO_SETTINGS_TYPE.MIXSILO
                     && entity.View_logic_physic_io_type == VIEW_LOGIC_PHYSIC_IO_TYPE.MIXSILO)
                 {
-                    // This branch refreshes gridTaskOutlet for the MIXSILO view type.
-                    if (gridTaskOutlet.gridControl1.DataRows[0].DetailGrids.Count > 0)
+                    // This branch refreshes gridTaskMixSilo for the MIXSILO view type.
+                    if (gridTaskMixSilo.gridControl1.DataRows[0].DetailGrids.Count > 0)
                     {
-                        gridTaskOutlet.gridControl1.UpdateDetailGrids();
+                        gridTaskMixSilo.gridControl1.UpdateDetailGrids();
                     }
 
-                    ((Control)gridTaskOutlet.gridControl1).Update();
-                    ((Control)gridTaskOutlet.gridControl1).Refresh();
+                    ((Control)gridTaskMixSilo.gridControl1).Update();
+                    ((Control)gridTaskMixSilo.gridControl1).Refresh();
                 }
                 else if (currentViewType == IO_SETTINGS_TYPE.DF_MIXSILO
                     && entity.View_logic_physic_io_type == VIEW_LOGIC_PHYSIC_IO_TYPE.TRANSPORT_GESTELL_MIXSILO)
