@@ -159,10 +159,16 @@ namespace Lanrarex.Ixvario.UI.Function
                               }
                            }
                            else
+                           {
+                              grid._endInit();
                               MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(res), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                           }
                         }
                         else
+                        {
+                           grid._endInit();
                            GUI_Logger.Instance.logMessage("InputOutputCC: BuildGrid(): res == null");
+                        }
 
                         // Stored user grid settings are applied after the column order and before
                         // the columns are hidden, so those settings cannot bring back columns for
