@@ -338,8 +338,8 @@ namespace Lanrarex.Ixvario.UI.Function{
 								t1.InvokeMember(propertyName1, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.SetProperty, null, entity, new object[]{e.NewValue});
 								
 								Result result=null;
-								// The entity is already changed locally before this call. On
-								// failure only the cell value is restored, not the entity.
+								// The entity is already changed locally before this call. On a
+								// refused update both the cell value and the entity are restored.
 								result = coh.updateSingleLogicPhysicIOs(entity);
 								if(result!=null){
 									if(result.Succeed){
@@ -350,6 +350,7 @@ namespace Lanrarex.Ixvario.UI.Function{
 										updateAll_IO_List((ViewLogicPhysicIOs)((Result)result).EntityObject);
 									}else{
 										e.NewValue = oldValue;
+										t1.InvokeMember(propertyName1, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.SetProperty, null, entity, new object[]{oldValue});
 										// The edit is not cancelled. Instead the old value is set
 										// as the new one, so the cell shows the old value again.
 										e.Cancel=false;
@@ -408,6 +409,7 @@ namespace Lanrarex.Ixvario.UI.Function{
 										updateAll_IO_List((ViewLogicPhysicIOs)((Result)result).EntityObject);
 									}else{
 										e.NewValue = oldValue;
+										t1.InvokeMember(propertyName1, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.SetProperty, null, entity, new object[]{oldValue});
 										e.Cancel=false;
 										MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
 									}
@@ -464,6 +466,7 @@ namespace Lanrarex.Ixvario.UI.Function{
 										updateAll_IO_List((ViewLogicPhysicIOs)((Result)result).EntityObject);
 									}else{
 										e.NewValue = oldValue;
+										t1.InvokeMember(propertyName1, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.SetProperty, null, entity, new object[]{oldValue});
 										e.Cancel=false;
 										MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
 									}
