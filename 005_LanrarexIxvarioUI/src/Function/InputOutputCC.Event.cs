@@ -114,6 +114,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     }
                                     else
                                     {
+                                        Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { oldValue });
                                         e.NewValue = oldValue;
                                         // The edit is not cancelled; it completes with the
                                         // restored old value, so the cell shows what it showed
@@ -125,6 +126,8 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
+                                    Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { oldValue });
+                                    e.NewValue = oldValue;
                                     MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                             }
@@ -561,6 +564,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     }
                                     else
                                     {
+                                        Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { oldValue });
                                         e.NewValue = oldValue;
                                         e.Cancel = false;
 
@@ -569,6 +573,8 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
+                                    Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { oldValue });
+                                    e.NewValue = oldValue;
                                     MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                             }
@@ -651,6 +657,12 @@ namespace Lanrarex.Ixvario.UI.Function
                                             temp.IoModuleNo = ioModuleNo;
                                             MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(r), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         }
+                                    }
+                                    else
+                                    {
+                                        temp.PhysicIOId = physicIOId;
+                                        temp.IoModuleNo = ioModuleNo;
+                                        MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     }
                                 }  // end lock
                             }
