@@ -223,16 +223,16 @@ namespace Lanrarex.Ixvario.UI.Function
                                     // DistributionScale1 and DistributionScale2 both map to key
                                     // "1". If both are visible, the list holds two entries with
                                     // key "1".
-                                    if (disPlant.ComponentName.ToUpper() == CLIENT_LANGUAGE.DistributionScale1.ToString() ||
-                                        disPlant.ComponentName.ToUpper() == CLIENT_LANGUAGE.DistributionScale2.ToString())
+                                    if (disPlant.ComponentName.ToUpper() == CLIENT_LANGUAGE.DistributionScale1.ToString().ToUpper() ||
+                                        disPlant.ComponentName.ToUpper() == CLIENT_LANGUAGE.DistributionScale2.ToString().ToUpper())
                                     {
                                         this.comboArrayList.Add(new System.Collections.DictionaryEntry("1", "1 - " + this.coh.getConstText(disPlant.ComponentName.Trim(), ClientObjectHolder.Instance.getUser().Language)));
                                     }
-                                    else if (disPlant.ComponentName.ToUpper() == CLIENT_LANGUAGE.DistributionScale3.ToString())
+                                    else if (disPlant.ComponentName.ToUpper() == CLIENT_LANGUAGE.DistributionScale3.ToString().ToUpper())
                                     {
                                         this.comboArrayList.Add(new System.Collections.DictionaryEntry("2", "2 - " + this.coh.getConstText(disPlant.ComponentName.Trim(), ClientObjectHolder.Instance.getUser().Language)));
                                     }
-                                    else if (disPlant.ComponentName.ToUpper() == CLIENT_LANGUAGE.DistributionScale4.ToString())
+                                    else if (disPlant.ComponentName.ToUpper() == CLIENT_LANGUAGE.DistributionScale4.ToString().ToUpper())
                                     {
                                         this.comboArrayList.Add(new System.Collections.DictionaryEntry("3", "3 - " + this.coh.getConstText(disPlant.ComponentName.Trim(), ClientObjectHolder.Instance.getUser().Language)));
                                     }
