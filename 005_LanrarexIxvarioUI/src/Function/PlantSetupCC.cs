@@ -587,7 +587,6 @@ namespace Lanrarex.Ixvario.UI.Function
                 cbDeliveryFrom.ValueMember = "Key";
                 cbDeliveryFrom.DisplayMember = "Value"; 
 
-                isReady = true;
 
                 Result myResult = ClientObjectHolder.Instance.sendSelectEntity(EntityType.PLANT_DEFINITION_SETTING);
 
@@ -609,6 +608,8 @@ namespace Lanrarex.Ixvario.UI.Function
                     // The fetched setting is kept in Tag so the change handler can edit and resend
                     // it. It is not fetched again.
                     cbDeliveryFrom.Tag = pds;
+
+                    isReady = true;
                 }
                 else
                 {
@@ -1956,7 +1957,8 @@ namespace Lanrarex.Ixvario.UI.Function
                                         // Pen, section and section silo are mutually exclusive, so
                                         // checking one clears and saves every other item in the
                                         // list.
-                                        clearCheckedItems(item, plantOrScaleNo);
+                                        if (item.Checked)
+                                            clearCheckedItems(item, plantOrScaleNo);
 
                                         // This is sent after the other items are cleared, so the
                                         // clicked item's state is saved last.
@@ -1966,7 +1968,8 @@ namespace Lanrarex.Ixvario.UI.Function
                                     break;
                                 case CLIENT_LANGUAGE.showsection:
                                     {
-                                        clearCheckedItems(item, plantOrScaleNo);
+                                        if (item.Checked)
+                                            clearCheckedItems(item, plantOrScaleNo);
 
                                         updateEntity(item, plantOrScaleNo);
                                         plantObj.showSection = item.Checked;
@@ -1974,7 +1977,8 @@ namespace Lanrarex.Ixvario.UI.Function
                                     break;
                                 case CLIENT_LANGUAGE.showsectionsilo:
                                     {
-                                        clearCheckedItems(item, plantOrScaleNo);
+                                        if (item.Checked)
+                                            clearCheckedItems(item, plantOrScaleNo);
 
                                         updateEntity(item, plantOrScaleNo);
                                         plantObj.showSectionSilo = item.Checked;
