@@ -600,9 +600,9 @@ namespace Lanrarex.Ixvario.UI.Function
 		{
 			if (!this.cmbFeedhopperId.DroppedDown)
 			{
-                // Only feedhoppers whose DeliveryPlantId reads "1" as text are listed, whatever
-                // plant is chosen in the delivery plant combo.
-                BuildComboHelperSorted(entityHolder.M_DF_FeedhopperList_Adv, "DeliveryPlantId", "Id", "1", this.cmbFeedhopperId);
+                // Only feedhoppers of the stored delivery plant are listed, using the same
+                // plant mapping as the delivery plant combo.
+                BuildComboHelperSorted(entityHolder.M_DF_FeedhopperList_Adv, "DeliveryPlantId", "Id", (manualOperation.FeedhopperTaringDeliveryplantId == 1) ? "1" : "2", this.cmbFeedhopperId);
 				this.cmbFeedhopperId.Value = manualOperation.FeedhopperTaringFeedhopperId;
 			}
 		}
@@ -788,6 +788,8 @@ namespace Lanrarex.Ixvario.UI.Function
 			lock(this)
 			{
 				isEditing = true;
+				int oldAnalogSpeed = manualOperation.FeedhopperTaringFeedhopperAnalogSpeed;
+				int oldNumberOfRounds = manualOperation.FeedhopperTaringNumberOfRounds;
 				try 
 				{
 					// An empty box saves nothing, and the box stays empty until the next refresh.
@@ -808,10 +810,12 @@ namespace Lanrarex.Ixvario.UI.Function
 							r = coh.updateManualOperation(manualOperation, MANUAL_OPERATION_CHANGED.FT_FEEDHOPPERTARING_NUMBEROFROUNDS);
 						}
 
-						// A rejected save undoes the text but leaves the new number in
-						// manualOperation until the next push or reload replaces it.
+						// A rejected save undoes the text and restores the previous number in
+						// manualOperation.
 						if (!r.Succeed) 
 						{
+							manualOperation.FeedhopperTaringFeedhopperAnalogSpeed = oldAnalogSpeed;
+							manualOperation.FeedhopperTaringNumberOfRounds = oldNumberOfRounds;
 							((AdvTextBox)sender).Undo();
 							((AdvTextBox)sender).ClearUndo();
 							MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(r), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -820,6 +824,8 @@ namespace Lanrarex.Ixvario.UI.Function
 				}
 				catch(Exception ex) 
 				{ 
+					manualOperation.FeedhopperTaringFeedhopperAnalogSpeed = oldAnalogSpeed;
+					manualOperation.FeedhopperTaringNumberOfRounds = oldNumberOfRounds;
 					((AdvTextBox)sender).Undo();
 					((AdvTextBox)sender).ClearUndo();
 
@@ -903,6 +909,10 @@ namespace Lanrarex.Ixvario.UI.Function
 							manualOperation.FeedhopperTaringDeliveryplantId = oldValue;
 							cmbFeedhopperDeliveryplantId.Value = oldValue;
 							MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(r), string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+						}
+						else
+						{
+							buildFeedHopperIdComboBox();
 						}
 					}
 					if (((Janus.Windows.GridEX.EditControls.MultiColumnCombo)sender).Name == cmbPrimarySecondary.Name && cmbPrimarySecondary.Enabled)
