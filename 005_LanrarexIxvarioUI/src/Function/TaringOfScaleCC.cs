@@ -2234,12 +2234,12 @@ namespace Lanrarex.Ixvario.UI.Function
 		/// </summary>
 		private void internalSafeGuiUpdaterScaleSettings()
 		{
-			// Only PC3 reloads the settings of the selected scale. The other plant types reload
-			// scale 1.
+			// Plant types with a scale selector reload the settings of the selected scale. The
+			// Operations plant type reloads scale 1.
 			switch (coh.Plant_type)
 			{
 				case PLANT_TYPE.PC4:
-					entityHolder.setScaleSettings(1);
+					entityHolder.setScaleSettings(int.Parse((String)cbScaleNo.Value));
 					break;
 				case PLANT_TYPE.PC3:
 					entityHolder.setScaleSettings(int.Parse((String)cbScaleNo.Value));
@@ -2248,7 +2248,7 @@ namespace Lanrarex.Ixvario.UI.Function
 					entityHolder.setScaleSettings(1);
 					break;
 				case PLANT_TYPE.Operations_FRIENDLY:
-					entityHolder.setScaleSettings(1);
+					entityHolder.setScaleSettings(int.Parse((String)cbScaleNo.Value));
 					break;
 			}
 
