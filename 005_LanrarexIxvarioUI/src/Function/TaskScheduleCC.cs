@@ -1167,11 +1167,20 @@ namespace Lanrarex.Ixvario.UI.Function
             // from the held schedule.
             if (this.entityHolder != null)
             {
+                bool wasEditing = isEditing;
+                isEditing = true;
+                try
+                {
                 buildAgitatorSpeed();
-                // Unlike setData, isEditing is not set here, so nothing in this refresh blocks the
-                // combo or checkbox handlers by that flag.
+                // As in setData, isEditing is held true here, so the combo and checkbox handlers
+                // do not send the refreshed values back to the server.
                 setCheckBox();
                 setFields();
+                }
+                finally
+                {
+                    isEditing = wasEditing;
+                }
             }
         }
 
