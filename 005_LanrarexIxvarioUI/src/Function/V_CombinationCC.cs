@@ -95,15 +95,15 @@ namespace Lanrarex.Ixvario.UI.Function
 					// keeps all of them.
 					if(ventFlags.Length > 1)
 					{
-						if(ventFlags[4] == false)
+						if(ventFlags.Length > 4 && ventFlags[4] == false)
 							alHidden.Add(IxvarioFieldName.Vent1);
-						if(ventFlags[5] == false)
+						if(ventFlags.Length > 5 && ventFlags[5] == false)
 							alHidden.Add(IxvarioFieldName.Vent2);
-						if(ventFlags[6] == false)
+						if(ventFlags.Length > 6 && ventFlags[6] == false)
 							alHidden.Add(IxvarioFieldName.Vent3);
-						if(ventFlags[7] == false)
+						if(ventFlags.Length > 7 && ventFlags[7] == false)
 							alHidden.Add(IxvarioFieldName.Vent4);
-						if(ventFlags[8] == false)
+						if(ventFlags.Length > 8 && ventFlags[8] == false)
 							alHidden.Add(IxvarioFieldName.Vent5);
 					}
 		
@@ -130,7 +130,8 @@ namespace Lanrarex.Ixvario.UI.Function
 					// optimisation would overwrite them.
 					grid._endInit(); // after menu/language is setup but before guisettings
 					grid._optimizeColumnWidth();
-					grid._setAllGridSettings(coh.getUser().Guisettings_v_combination);
+					if(coh != null && coh.getUser() != null)
+						grid._setAllGridSettings(coh.getUser().Guisettings_v_combination);
 					
 					addCombosForEnums(grid);
 				}
