@@ -132,21 +132,21 @@ namespace Lanrarex.Ixvario.UI.Function
 			ArrayList columns = new ArrayList();
 			if (levels != null && levels.Length > 1)
 			{
-				if (!levels[4])
+				if (levels.Length > 4 && !levels[4])
 					columns.Add("Function1");
-				if (!levels[5])
+				if (levels.Length > 5 && !levels[5])
 					columns.Add("Function2");
-				if (!levels[6])
+				if (levels.Length > 6 && !levels[6])
 					columns.Add("Function3");
-				if (!levels[7])
+				if (levels.Length > 7 && !levels[7])
 					columns.Add("Function4");
-				if (!levels[8])
+				if (levels.Length > 8 && !levels[8])
 					columns.Add("Function5");
-				if (!levels[3])
+				if (levels.Length > 3 && !levels[3])
 					columns.Add("Inlet");
-				if (!levels[2])
+				if (levels.Length > 2 && !levels[2])
 					columns.Add("Outlet");
-				if (!levels[9])
+				if (levels.Length > 9 && !levels[9])
 					columns.Add("Recirculation");
 			}
 			columns.AddRange(new string[]{"Changed"});
