@@ -82,10 +82,12 @@ namespace Lanrarex.Ixvario.UI.Function
       lock(this)
       {
         isEditing = true;
+        bool inInit = false;
         try
         {
       base.doInheritedWork(false);
       grid._beginInit();//MUST occurr after sc_grid_Load
+      inInit = true;
 
       // A pending cell edit is committed before the data source is replaced. If the commit throws,
       // the edit is cancelled instead.
@@ -186,6 +188,7 @@ namespace Lanrarex.Ixvario.UI.Function
         // define default context menu language and load language to grid menu
         grid.ContextMenuLanguageAL              = getGridContextLanguage();
         
+        inInit = false;
         grid._endInit();
         
         grid._setupLanguageOnGrid(hashLanguage);
@@ -228,6 +231,11 @@ namespace Lanrarex.Ixvario.UI.Function
         }
         finally
         {
+        if(inInit)
+        {
+          inInit = false;
+          grid._endInit();
+        }
         ((Control)grid.gridControl1).Update();
         ((Control)grid.gridControl1).Refresh();
 
