@@ -101,11 +101,13 @@ namespace Lanrarex.Ixvario.UI.OverviewDB
                 return searchParams;
             }
             // Each picker assignment raises its ValueChanged handler. Because searchParams is
-            // already set, the handler copies the date back and may refetch data. From is assigned
-            // first, so its clamp compares against the old to-date.
+            // already set, the handler copies the date back and may refetch data. When the new
+            // from-date lies after the current to-date, To is assigned first so neither clamp fires.
             set
             {
                 searchParams = value;
+                if (searchParams.From > datePickerTo.Value)
+                    datePickerTo.Value = searchParams.To;
                 datePickerFrom.Value = searchParams.From;
                 datePickerTo.Value = searchParams.To;
             }
