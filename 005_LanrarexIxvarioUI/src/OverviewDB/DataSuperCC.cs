@@ -919,7 +919,7 @@ namespace Lanrarex.Ixvario.UI.OverviewDB
 
                     // The x-label list is appended after all value lists. xValueList is rebuilt in
                     // the same order, so a point index maps back to a chartList key.
-                    if (current == SEARCH_TYPE.GROUP)
+                    if (current == SEARCH_TYPE.GROUP && this.type != VIEW_TYPE.PH)
                     {
                         if (chartList[0] != null)
                         {
@@ -1332,7 +1332,10 @@ namespace Lanrarex.Ixvario.UI.OverviewDB
                 if (this.type == VIEW_TYPE.TEMPERATURE || this.type == VIEW_TYPE.WATER || this.type == VIEW_TYPE.PH)
                 {
                     SortedList valueList = (SortedList)chartList[series];
-                    fillClockChart((WrapperDayClockResult)valueList[obStringValue]);
+                    if (valueList[obStringValue] is WrapperDayClockResult)
+                    {
+                        fillClockChart((WrapperDayClockResult)valueList[obStringValue]);
+                    }
                 }
             }
             else if (this.showClockValuesInChart)
