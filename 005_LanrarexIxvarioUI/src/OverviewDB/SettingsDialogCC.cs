@@ -102,7 +102,7 @@ namespace Lanrarex.Ixvario.UI.OverviewDB
 
 		/// <summary>
 		/// On any database failure, this shows the lost-connection message and closes the parent
-		/// form.
+		/// form, or this dialog when it has no parent.
 		/// </summary>
 		private void retrieveData()
 		{
@@ -137,7 +137,15 @@ namespace Lanrarex.Ixvario.UI.OverviewDB
 
 				MessageBox.Show(message);
 
-				(this.Parent as Form).Close();
+				Form parentForm = this.Parent as Form;
+				if (parentForm != null)
+				{
+					parentForm.Close();
+				}
+				else
+				{
+					this.Close();
+				}
 			}
 		}
 
@@ -456,12 +464,9 @@ namespace Lanrarex.Ixvario.UI.OverviewDB
 		{
 			try
 			{
-				// Setting DialogResult on a modal dialog makes it close once this handler returns,
-				// whichever branch below runs.
-				DialogResult = DialogResult.OK;
 				// An unfilled field such as "  :  " or a missing colon makes int.Parse or split[1]
-				// throw. The empty outer catch swallows this, so nothing is saved and no message
-				// is shown.
+				// throw. The outer catch then shows the invalid time message, so nothing is saved
+				// and the dialog stays open.
 				string[] split = txtExecutionTime.Text.Split(':');
 				int parsedHours = int.Parse(split[0]);
 				int parsedMinutes = int.Parse(split[1]);
@@ -472,6 +477,9 @@ namespace Lanrarex.Ixvario.UI.OverviewDB
 					// 1.
 					executionTime = new DateTime(1,1,1,parsedHours,
 						parsedMinutes, 0);
+					// Setting DialogResult on a modal dialog makes it close once this handler
+					// returns.
+					DialogResult = DialogResult.OK;
 					// The message is fetched once so that a false return and an exception show the
 					// same text.
 					string message = string.Concat(OverviewDBMain.hashLanguage["ERROR_LOSTCONNECTION"]);
@@ -534,7 +542,16 @@ namespace Lanrarex.Ixvario.UI.OverviewDB
 					MessageBox.Show(message);
 				}
 			}
-			catch{}
+			catch
+			{
+				string message = string.Concat(OverviewDBMain.hashLanguage["ERROR_INVALID_TIME_FORMAT"]);
+				if (message == "")
+				{
+					message = "Invalid time format";
+				}
+
+				MessageBox.Show(message);
+			}
 		}
 
 		private void btnCancel_Click(object sender, System.EventArgs e)
