@@ -75,15 +75,16 @@ namespace Lanrarex.Ixvario.UI.PlantItem
             }
             else
             {
-                // Below 30 percent this value is never used, and the whole cone is filled whatever
-                // the percentage.
+                // Below 30 percent the cone is filled from its tip up to the scaled level.
                 int fillPercentLocal = ((fillPercent * 100) / 30);
                 if (fillPercentLocal < 0) fillPercentLocal = 1;
+                float level = 20 * ((float)fillPercentLocal / 100);
+                float half = 18 * ((float)fillPercentLocal / 100);
 
-                Point pf5 = new Point(x + 36, y + 80);
+                Point pf5 = new Point(x + 18 + (int)half, y + 100 - (int)level);
                 Point pf6 = new Point(x + 18, y + 100);
-                Point pf7 = new Point(x, y + 80) ;
-                Point pf8 = new Point(x + 36, y + 80) ;
+                Point pf7 = new Point(x + 18 - (int)half, y + 100 - (int)level) ;
+                Point pf8 = new Point(x + 18 + (int)half, y + 100 - (int)level) ;
 
                 polyfill = new Point[] { pf5, pf6, pf7, pf8 };
             }
