@@ -187,7 +187,7 @@ namespace Lanrarex.Ixvario.UI.PlantItem
 		}
 
 		/// <summary>
-		/// Each frame first repaints the content, or the bare interior when empty, to erase the
+		/// Each frame first repaints the bare interior and then the content, to erase the
 		/// previous frame. It then draws the paddle as a closed curve of 13 points and a shaft at
 		/// x+31. The x and y parameters hide the fields; callers pass x+39 and y+75.
 		/// </summary>
@@ -195,6 +195,7 @@ namespace Lanrarex.Ixvario.UI.PlantItem
 		{
 			// if the fillPercent is larger than 0 the drawContent must be called
 			// to update the agtator-content
+			this.fillWithColor();
 			if(this.fillPercent > 0)
 			{
 				this.drawContent();
