@@ -23,21 +23,22 @@ namespace Lanrarex.Ixvario.UI.PlantItem
         {
             get { return fillPercent; }
             // Setting this draws the fill at once, so GraphicsObject must be set first; draw()
-            // afterwards repaints the body over it.
+            // afterwards paints the body and then the fill again.
             set { fillPercent = value; drawContent(); }
         }
 
         public override void draw()
         {
+            // The body is painted first, then the fill level, then the outline lines over both.
+            fillWithColor();
+            drawContent();
+
             g.DrawLine(pen, x, y, x + 85, y);
             g.DrawLine(pen, x, y, x, y + 70);
             g.DrawLine(pen, x + 85, y, x + 85, y + 70);
             g.DrawLine(pen, x, y + 70, x + 25, y + 95);
             g.DrawLine(pen, x + 85, y + 70, x + 60, y + 95);
             g.DrawLine(pen, x + 25, y + 95, x + 60, y + 95);
-
-            // The body is painted last and over the outline lines.
-            fillWithColor();
         }
 
         private void drawContent()
@@ -83,19 +84,18 @@ namespace Lanrarex.Ixvario.UI.PlantItem
             else
             {
 
-                // This height is not used in the polygon below, so any level from 0 to 30 fills
-                // the whole funnel.
-                int height = (fillPercent * 100) / 30;
+                // Height in pixels of the fill within the 25 pixel high funnel; 30 percent fills it.
+                int height = (fillPercent * 25) / 30;
                 if (height < 0)
                 {
                     height = 1;
                 }
 
-                Point secondVertex = new Point(x + 85, y + 70);
+                Point secondVertex = new Point(x + 60 + height, y + 95 - height);
                 Point fifthVertex = new Point(x + 60, y + 95);
                 Point seventhVertex = new Point(x + 25, y + 95);
-                Point eighthVertex = new Point(x, y + 70);
-                Point tenthVertex = new Point(x + 85, y + 70);
+                Point eighthVertex = new Point(x + 25 - height, y + 95 - height);
+                Point tenthVertex = new Point(x + 60 + height, y + 95 - height);
 
                 vertices = new Point[] {secondVertex, 
                                 fifthVertex, seventhVertex, eighthVertex, tenthVertex};
