@@ -1555,7 +1555,8 @@ namespace Lanrarex.Ixvario.UI.ProgramLines
 							else if (data.Key.ToString() == INTAKE_MIX.MixIntake.ToString())
 							{
 								// For MixIntake only the intake number is disabled. The mixture
-								// combo keeps whatever enabled state it already had.
+								// combo is enabled, since a mixture must be chosen.
+								this.cbMixOrderMixture.Enabled = true;
 								this.txtIntakeNumberOrderMixture.Enabled = false;
 							}
 							else
