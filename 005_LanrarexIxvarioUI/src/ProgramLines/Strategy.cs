@@ -252,7 +252,7 @@ namespace Lanrarex.Ixvario.UI.ProgramLines
 		
 		/// <summary>
 		/// scaleNoList comes from the base class, which setSuperScaleNo is expected to fill first.
-		/// Here the value member is the key, while the loop below writes the Value of the matching
+		/// Here the value member is the key, and the loop below writes the Key of the matching
 		/// entry into the combo.
 		/// </summary>
 		private void buildScaleCombo()
@@ -274,7 +274,7 @@ namespace Lanrarex.Ixvario.UI.ProgramLines
 
                     if (this.strategy.ScaleId.ToString() == model.Key + "")
                     {
-                        this.cbScaleNo.Value = ((DictionaryEntry)((ArrayList)this.cbScaleNo.DataSource)[i]).Value;
+                        this.cbScaleNo.Value = ((DictionaryEntry)((ArrayList)this.cbScaleNo.DataSource)[i]).Key;
                         break;
                     }
                 }
