@@ -294,10 +294,10 @@ namespace Lanrarex.Ixvario.UI.ProgramLines
                             // list.
                             if( pd.PlantType == this.coh.Plant_type && pd.Visible == 1 )
                             {
-                                // The upper-cased component name must equal the enum member name
-                                // exactly. Both Scale_1 and Scale_Sl1 map to key "1", so a plant
+                                // The upper-cased component name must equal the upper-cased enum
+                                // member name. Both Scale_1 and Scale_Sl1 map to key "1", so a plant
                                 // with both visible gets two entries with key "1".
-                                if (pd.ComponentName.ToUpper() == CLIENT_LANGUAGE.Scale_1.ToString() || pd.ComponentName.ToUpper() == CLIENT_LANGUAGE.Scale_Sl1.ToString())
+                                if (pd.ComponentName.ToUpper() == CLIENT_LANGUAGE.Scale_1.ToString().ToUpper() || pd.ComponentName.ToUpper() == CLIENT_LANGUAGE.Scale_Sl1.ToString().ToUpper())
                                 {
                                     // The key stays the bare number, and only the shown text
                                     // carries the translated component name. For example, key "2"
@@ -306,13 +306,13 @@ namespace Lanrarex.Ixvario.UI.ProgramLines
                                     this.sekundaryScaleNoList.Add(new DictionaryEntry("1", ("1 - " + coh.getConstText(pd.ComponentName.Trim(), ClientObjectHolder.Instance.getUser().Language))));
 
                                 }
-                                else if (pd.ComponentName.ToUpper() == CLIENT_LANGUAGE.Scale_2.ToString())
+                                else if (pd.ComponentName.ToUpper() == CLIENT_LANGUAGE.Scale_2.ToString().ToUpper())
                                 {
                                     this.scaleNoList.Add(new DictionaryEntry("2", ("2 - " + coh.getConstText(pd.ComponentName.Trim(), ClientObjectHolder.Instance.getUser().Language))));
                                     this.sekundaryScaleNoList.Add(new DictionaryEntry("2", ("2 - " + coh.getConstText(pd.ComponentName.Trim(), ClientObjectHolder.Instance.getUser().Language))));
 
                                 }
-                                else if (pd.ComponentName.ToUpper() == CLIENT_LANGUAGE.Scale_3.ToString())
+                                else if (pd.ComponentName.ToUpper() == CLIENT_LANGUAGE.Scale_3.ToString().ToUpper())
                                 {
                                     this.scaleNoList.Add(new DictionaryEntry("3", ("3 - " + coh.getConstText(pd.ComponentName.Trim(), ClientObjectHolder.Instance.getUser().Language))));
                                     this.sekundaryScaleNoList.Add(new DictionaryEntry("3", ("3 - " + coh.getConstText(pd.ComponentName.Trim(), ClientObjectHolder.Instance.getUser().Language))));
