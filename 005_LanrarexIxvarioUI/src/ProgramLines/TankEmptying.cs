@@ -173,7 +173,7 @@ namespace Lanrarex.Ixvario.UI.ProgramLines
                     // selection.
                     if (tankEmptying.ScaleId.ToString() == de.Key + "")
                     {
-                        cbScaleNo.Value = ((DictionaryEntry)((ArrayList)cbScaleNo.DataSource)[i]).Value;
+                        cbScaleNo.Value = ((DictionaryEntry)((ArrayList)cbScaleNo.DataSource)[i]).Key;
                         break;
                     }
                 }
