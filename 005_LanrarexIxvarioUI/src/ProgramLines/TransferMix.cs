@@ -576,8 +576,8 @@ namespace Lanrarex.Ixvario.UI.ProgramLines
         }
 
         /// <summary>
-        /// Any exception from setAnalogAgitatorSpeedKey is discarded here without a message, unlike
-        /// the Validating path for the same box.
+        /// Any exception from setAnalogAgitatorSpeedKey is reported the same way as on the
+        /// Validating path for the same box.
         /// </summary>
         private void txtAnalogAgitatorSpeed_KeyUp(object sender, KeyEventArgs e)
         {
@@ -589,8 +589,17 @@ namespace Lanrarex.Ixvario.UI.ProgramLines
                     {
                         setAnalogAgitatorSpeedKey(sender, e);
                     }
-                    catch
+                    catch (Exception error)
                     {
+                        if (error is Lanrarex.Ixvario.PDBServer.BusinessEntities.DataValidatingException)
+                            GUI_Message.Instance.showDataValidatingExceptionTranslated(error);
+                        else if (error.InnerException != null && error.InnerException is Lanrarex.Ixvario.PDBServer.BusinessEntities.DataValidatingException)
+                            GUI_Message.Instance.showDataValidatingExceptionTranslated(error);
+                        else
+                        {
+                            GUI_Logger.Instance.logMessage("Message: " + error.Message + "\nStackTrace: " + error.StackTrace);
+                            System.Windows.Forms.MessageBox.Show(error.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                        }
                     }
                     finally
                     {
