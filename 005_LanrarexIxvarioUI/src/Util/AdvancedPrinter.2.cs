@@ -1038,7 +1038,7 @@ namespace Lanrarex.Ixvario.UI.Util
 							IList siloList = silos.List;
 							ArrayList cutList = new ArrayList();
 							// The silo loop stops at the list count as well as at endInterval.
-							for (int siloIndex = startInterval;(siloIndex <= endInterval) && (siloIndex <= siloList.Count); siloIndex++)
+							for (int siloIndex = startInterval;(siloIndex <= endInterval) && (siloIndex < siloList.Count); siloIndex++)
 							{
 								cutList.Add(siloList[siloIndex]);
 							}
@@ -2000,7 +2000,7 @@ namespace Lanrarex.Ixvario.UI.Util
 							grid.BeginInit();
 							PipeList_Adv inter = pipsename;
 							PipeList_Adv pipes = new PipeList_Adv();
-							for (int pipeIndex = startInterval;(pipeIndex <= endInterval) && (pipeIndex <= inter.Count); pipeIndex++)
+							for (int pipeIndex = startInterval;(pipeIndex <= endInterval) && (pipeIndex < inter.Count); pipeIndex++)
 							{
 								pipes.Add(inter[pipeIndex]);
 							}
