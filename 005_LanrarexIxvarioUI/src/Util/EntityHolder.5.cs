@@ -127,7 +127,7 @@ namespace Lanrarex.Ixvario.UI.Util
                                         sum = 0;
                                         // The tank batch is read from the scale at index 1 of
                                         // M_ScaleList.
-                                        if (((Scale)M_ScaleList.List[1]).TankContainerBatch != null)
+                                        if (M_ScaleList.List.Count > 1 && ((Scale)M_ScaleList.List[1]).TankContainerBatch != null)
                                         {
                                             //HT - Sum the amounts in the tank
 
