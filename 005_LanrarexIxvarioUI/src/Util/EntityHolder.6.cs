@@ -431,7 +431,7 @@ namespace Lanrarex.Ixvario.UI.Util
                         {
                             for (int i = 0; i < M_LogOrderList_Adv.Count; i++)
                             {
-                                LogOrder o = M_LogOrderList_Adv[0];
+                                LogOrder o = M_LogOrderList_Adv[i];
                                 if (o.Id == ((LogOrder)entity).Id)
                                 {
                                     M_LogOrderList_Adv.RemoveAt(i);
