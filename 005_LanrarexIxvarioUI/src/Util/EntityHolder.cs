@@ -131,9 +131,9 @@ namespace Lanrarex.Ixvario.UI.Util
                 // for setting the observed datasource properties
                 setupDataGroupsToBackup();
 
-                // The handlers are attached only after the lists above have been built. Each +=
-                // adds another subscription without checking for an existing one, so calling init
-                // twice makes each handler run twice per event.
+                // The handlers are attached only after the lists above have been built. Any earlier
+                // subscriptions are removed first, so calling init again leaves one per event.
+                unsubscribeEvents();
                 GuiDelegates.Instance.changedEntityEvent += new GuiDelegates.ChangedEntityDelegate(Instance_changedEntityEvent);
                 GuiDelegates.Instance.addSoftAlarmEvent += new GuiDelegates.AddSoftAlarmDelegate(Instance_addSoftAlarmEvent);
                 GuiDelegates.Instance.addHardAlarmEvent += new GuiDelegates.AddHardAlarmDelegate(Instance_addHardAlarmEvent);
@@ -161,8 +161,8 @@ namespace Lanrarex.Ixvario.UI.Util
             try
             {
                 // Removing with a new delegate works because delegates compare equal when target
-                // and method match. Each -= removes only one subscription, so after two init
-                // calls, one subscription per event remains.
+                // and method match. Each -= removes one subscription, and init keeps at most one
+                // per event.
                 GuiDelegates.Instance.changedEntityEvent -= new GuiDelegates.ChangedEntityDelegate(Instance_changedEntityEvent);
                 GuiDelegates.Instance.addSoftAlarmEvent -= new GuiDelegates.AddSoftAlarmDelegate(Instance_addSoftAlarmEvent);
                 GuiDelegates.Instance.addHardAlarmEvent -= new GuiDelegates.AddHardAlarmDelegate(Instance_addHardAlarmEvent);
