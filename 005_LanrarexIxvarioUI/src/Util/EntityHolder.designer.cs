@@ -547,6 +547,7 @@ namespace Lanrarex.Ixvario.UI.Util
 						{
 							oldList.Add((GridHorizontalViewObject)gridHorizontalViewObject);
 						}
+						i++;
 					}
 				}
 			}
