@@ -300,9 +300,9 @@ namespace Lanrarex.Ixvario.UI.Util
                         text = coh.getConstTextIncludeParameters(Lanrarex.Ixvario.PDBServer.BusinessEntities.CLIENT_LANGUAGE.ColumnProgramProcess_ACTIVITY_TransferMix.ToString(), coh.getUser().Language, programLine);
                         text = replaceEnumHelper(text, ((Lanrarex.Ixvario.PDBServer.BusinessEntities.TransferMix)programLine).ScaleId, "TransferMix_ScaleId", programProcess);
                         text = replaceEnumHelper(text, ((Lanrarex.Ixvario.PDBServer.BusinessEntities.TransferMix)programLine).DigitalAgitatorSpeed, "TransferMix_DigitalAgitatorSpeed", programProcess);
-                        // AnalogFeedPumpSpeed is passed here and again below, so the same value
-                        // fills two positions of the template.
-                        text = replaceFirstSign(text, ((Lanrarex.Ixvario.PDBServer.BusinessEntities.TransferMix)programLine).AnalogFeedPumpSpeed);
+                        // AnalogAgitatorSpeed fills the agitator position, and AnalogFeedPumpSpeed
+                        // below fills the feed pump position of the template.
+                        text = replaceFirstSign(text, ((Lanrarex.Ixvario.PDBServer.BusinessEntities.TransferMix)programLine).AnalogAgitatorSpeed);
                         text = replaceFirstSign(text, ((Lanrarex.Ixvario.PDBServer.BusinessEntities.TransferMix)programLine).OtherScale);
                         text = replaceFirstSign(text, ((Lanrarex.Ixvario.PDBServer.BusinessEntities.TransferMix)programLine).ProcessControllerNo);
                         text = replaceEnumHelper(text, ((Lanrarex.Ixvario.PDBServer.BusinessEntities.TransferMix)programLine).DigitalFeedPumpSpeed, "TransferMix_DigitalFeedPumpSpeed", programProcess);
