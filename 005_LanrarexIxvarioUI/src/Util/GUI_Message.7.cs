@@ -564,8 +564,11 @@ namespace Lanrarex.Ixvario.UI.Util
                                             // Because names are handled in key order, each name's
                                             // first occurrence lines up with the "#" it filled.
                                             int iLenght = generatedMessage.IndexOf(property);
-                                            generatedMessage = generatedMessage.Remove(iLenght, property.Length);
-                                            generatedMessage = generatedMessage.Insert(iLenght, value);
+                                            if (iLenght != -1)
+                                            {
+                                                generatedMessage = generatedMessage.Remove(iLenght, property.Length);
+                                                generatedMessage = generatedMessage.Insert(iLenght, value);
+                                            }
                                         }
                                     }
                                     #endregion
