@@ -148,8 +148,17 @@ namespace Lanrarex.Ixvario.ObdeNixOnlinePda.SharedComponents.BusinessEntities
 
 		public PdaSow clone()
 		{
-			// Clone rebuilds Pda values from the plain fields, so handheld edits are dropped.
-			return new PdaSow(sowId,penId,pcid,isActive,lastModified);
+			// Clone copies both server values and handheld values as they stand.
+			PdaSow copy = new PdaSow();
+			copy.sowId = sowId;
+			copy.penId = penId;
+			copy.pcid = pcid;
+			copy.pdaSowId = pdaSowId;
+			copy.pdaPenId = pdaPenId;
+			copy.pdaPcid = pdaPcid;
+			copy.isActive = isActive;
+			copy.lastModified = lastModified;
+			return copy;
 		}
 
 	}
