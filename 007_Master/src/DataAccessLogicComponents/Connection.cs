@@ -113,8 +113,11 @@ namespace Master.DataAccessLogicComponents
 			catch(Exception exp)
 			{
 				// Rolls back before rethrowing so no partial batch stays committed.
-				trans.Rollback();
-				trans.Dispose();
+				if(trans != null)
+				{
+					trans.Rollback();
+					trans.Dispose();
+				}
 				if(conn != null)
 					conn.Close();
 				throw exp;
@@ -168,6 +171,8 @@ namespace Master.DataAccessLogicComponents
 				
 				// Rebuilds the failing command with its parameter values for the console, so a
 				// rejected row can be identified.
+				if(command != null)
+				{
 				StringBuilder s = new StringBuilder(4000);
 				s.Append(command.CommandText);
 				s.Append(", Parameters: ");
@@ -182,9 +187,13 @@ namespace Master.DataAccessLogicComponents
 						Console.Out.WriteLine("Has NULL: " + sqlParameter.ParameterName);
 				}
 				Console.WriteLine("This SQL-statement was not saved in the database: " + s);
+				}
 				
-				trans.Rollback();
-				trans.Dispose();
+				if(trans != null)
+				{
+					trans.Rollback();
+					trans.Dispose();
+				}
 				if(conn != null)
 					conn.Close();
 				throw exp;
