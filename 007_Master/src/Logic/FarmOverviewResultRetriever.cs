@@ -353,13 +353,14 @@ namespace Master.Logic
 						ResultGroup deads = getGroupDeadPigs( cmd, g );
                         int highestGroupDay = 0;
                         int lastSumDead = 0;
+                        Hashtable groupDaysSeen = new Hashtable();
 						foreach( DayDeadResult day in deads.Values)
 						{
                             if (deadRefs.ContainsKey(day.GroupDay))
                             {
                                 DayDeadResult dr = (DayDeadResult)deadRefs[day.GroupDay];
 								dr.Val += day.Val;
-								((DayDeadResult)deadRefs[ day.GroupDay ]).SumDeadPigCount += day.DeadPigCount;
+								((DayDeadResult)deadRefs[ day.GroupDay ]).SumDeadPigCount += groupDaysSeen.ContainsKey(day.GroupDay) ? day.DeadPigCount : day.SumDeadPigCount;
                                 deadRefCounts[day.GroupDay] = (int)deadRefCounts[day.GroupDay] + 1;
                             }
                             else
@@ -368,9 +369,11 @@ namespace Master.Logic
                                 deadRefCounts[day.GroupDay] = 1;
                             }
 
+                            groupDaysSeen[day.GroupDay] = 1;
+
                             // For each reference group, this records its last group day and the
-                            // cumulative deaths reached on it. Several rows on that same day have
-                            // their sums added together.
+                            // cumulative deaths reached on it. Of several rows on that same day,
+                            // the running total of the last one is kept.
                             if (day.GroupDay > highestGroupDay)
                             {
                                 // reference group has more days than the compared one
@@ -380,7 +383,7 @@ namespace Master.Logic
                             else if (day.GroupDay == highestGroupDay)
                             {
                                 // the two have equal number of days
-                                lastSumDead += day.SumDeadPigCount;
+                                lastSumDead = day.SumDeadPigCount;
                             }
                             Console.Out.WriteLine("day: " + day.GroupDay + ", sumdead: " + day.SumDeadPigCount +
                                     ", counted: " + deadRefCounts[day.GroupDay]);
@@ -777,7 +780,7 @@ groups.id = section.group_id AND temperature.section_id = section.id ORDER BY te
                 Hashtable sectionIdHashTable = new Hashtable();
 
                 cmd.CommandText = "SELECT distinct [section].section_id, pc_id FROM [section], feeding_usage " +
-                    "WHERE feeding_usage.reg_date > @RETRIEVE_FROM " +
+                    "WHERE feeding_usage.reg_date > @RETRIEVE_FROM AND feeding_usage.section_id = [section].id " +
                     "ORDER BY [section].section_id";
                 r = cmd.ExecuteReader();
 
@@ -793,7 +796,7 @@ groups.id = section.group_id AND temperature.section_id = section.id ORDER BY te
                 r.Close();
 
                 cmd.CommandText = "SELECT distinct [section].section_id, pc_id FROM [section], dead_pigs " +
-                    "WHERE dead_pigs.reg_date > @RETRIEVE_FROM " +
+                    "WHERE dead_pigs.reg_date > @RETRIEVE_FROM AND dead_pigs.section_id = [section].id " +
                     "ORDER BY section.section_id";
                 
                 r = cmd.ExecuteReader();
@@ -807,7 +810,7 @@ groups.id = section.group_id AND temperature.section_id = section.id ORDER BY te
                 r.Close();
 
                 cmd.CommandText = "SELECT distinct [section].section_id, pc_id FROM [section], temperature " +
-                    "WHERE temperature.reg_date > @RETRIEVE_FROM " +
+                    "WHERE temperature.reg_date > @RETRIEVE_FROM AND temperature.section_id = [section].id " +
                     "ORDER BY section.section_id";
                 
                 r = cmd.ExecuteReader();
@@ -821,7 +824,7 @@ groups.id = section.group_id AND temperature.section_id = section.id ORDER BY te
                 r.Close();
 
                 cmd.CommandText = "SELECT distinct [section].section_id, pc_id FROM [section], water_usage " +
-                    "WHERE water_usage.reg_date > @RETRIEVE_FROM " +
+                    "WHERE water_usage.reg_date > @RETRIEVE_FROM AND water_usage.section_id = [section].id " +
                     "ORDER BY section.section_id";
                 
                 r = cmd.ExecuteReader();
