@@ -44,9 +44,9 @@ namespace Master.Logic
 		public static double MathRound(double val, int decimals)
 		{
 			double tmp = Math.Pow(10, decimals);
-			// Adds 0.5 then truncates, e.g. 2.346 with 2 decimals gives 234.6+0.5=235.1, so 2.35.
+			// Adds 0.5 then rounds down, e.g. 2.346 with 2 decimals gives 234.6+0.5=235.1, so 2.35.
 			// Values above int range overflow.
-			int tmpInt =(int) (val * tmp + 0.5);
+			int tmpInt =(int) Math.Floor(val * tmp + 0.5);
 			
 			return tmpInt / tmp;
 		}
