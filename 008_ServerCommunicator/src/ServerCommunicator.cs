@@ -43,8 +43,7 @@ namespace Server_Communicator
 
         /// <summary>
         /// Searches every listed farm, and the last reachable controller with an SMS gateway wins.
-        /// The result is null if there is none, or if the last one with a gateway could not be
-        /// reached, even when an earlier one was reachable.
+        /// The result is null if no reachable controller has a gateway.
         /// </summary>
         public IGuiServiceInterface findPDBWithSMSGateWay(ArrayList farmIds)
         {
@@ -56,7 +55,7 @@ namespace Server_Communicator
                     foreach (PDBServer server in FarmAgentConnector.Instance.getPDBsWithFarmId(farmId).Values)
                     {
                         if (server.HasSmsGateway)
-                            result = getPdb(server);
+                            result = getPdb(server) ?? result;
                     }
                 }
                 return result;
