@@ -40,9 +40,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			Type 					= (ProgramLineType) dbType;
 			StepNumber 				= dbStepNumber;
 			ScaleId 				= dbScaleId;
-			// The digital agitator speed parameter is ignored; this line always starts with the
-			// agitator set to STOP.
-			DigitalAgitatorSpeed 	= AgitatorSpeed.STOP;
+			DigitalAgitatorSpeed 	= (AgitatorSpeed) dbDigitalAgitatorSpeed;
 			AnalogAgitatorSpeed 	= dbAnalogAgitatorSpeed;
 			FK_ProgramProcess_Number = dbFK_ProgramProcess_Number;
 			IsActive 				= dbIsActive;
