@@ -6,6 +6,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 	/// <summary>
 	/// Summary description for CurvePointFailureException.
 	/// </summary>
+	[Serializable]
 	public class CurvePointFailureException : System.Exception, ISerializable
 	{
 		public CurvePointFailureException ( string message) : base (message)
