@@ -277,6 +277,12 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
             return clonedIODataMessage;
         }
 #region ISerializable Members
+        public IODataMessage() { }
+
+        public IODataMessage(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            SerializationHelper.deserializeObject(info, this);
+        }
 
         /// <summary>
         /// Fields are written by the shared helper. Any deserializing code must read them under the
