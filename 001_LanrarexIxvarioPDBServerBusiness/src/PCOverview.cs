@@ -25,10 +25,15 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		public DateTime Received { get => received; set => received = value; }
 
 		#region public ISerializable Members
-		/// <summary>
-		/// Only writing is implemented here; this class has no SerializationInfo constructor of its
-		/// own.
-		/// </summary>
+		public PCOverview()
+		{
+		}
+
+		public PCOverview(SerializationInfo info, StreamingContext context)
+		{
+			SerializationHelper.deserializeObject(info, this);
+		}
+
 		public void GetObjectData(SerializationInfo info, StreamingContext context)
 		{
 			SerializationHelper.serializeObject(info, this);
