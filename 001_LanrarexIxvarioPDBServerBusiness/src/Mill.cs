@@ -56,10 +56,9 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 
             set
             {
-                // The setter checks only when both the current field and the new value are
-                // non-null. The first assignment after construction is therefore stored unchecked,
-                // and the getter catches a bad id later.
-                if ((logicIOSpeedMiddleOut != null) && (value != null))
+                // The check runs whenever a non-null value is assigned; a null value clears the
+                // stored output.
+                if (value != null)
                 if ((value.LogicId < 10000) || (value.LogicId > 50000))
                 if (value.LogicId != 0)
                     throw new DataValidatingException("\nLogicIOSpeedMiddleOut´s LogicId set value not 0 or between 10.000 and 50.000. Value was " + value + ".", "Mill_LogicIOSpeedMiddleOut");
@@ -86,7 +85,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 
             set
             {
-                if ((logicIOSpeedLowOut != null) && (value != null))
+                if (value != null)
                 if ((value.LogicId < 10000) || (value.LogicId > 50000))
                 if (value.LogicId != 0)
                     throw new DataValidatingException("\nLogicIOSpeedLowOut´s LogicId set value not 0 or between 10.000 and 50.000. Value was " + value + ".", "Mill_LogicIOSpeedLowOut");
@@ -113,7 +112,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 
             set
             {
-                if ((logicIOSpeedFreqOut != null) && (value != null))
+                if (value != null)
                 if ((value.LogicId < 10000) || (value.LogicId > 50000))
                 if (value.LogicId != 0)
                     throw new DataValidatingException("\nLogicIOSpeedFreqOut´s LogicId set value not 0 or between 10.000 and 50.000. Value was " + value + ".", "Mill_LogicIOSpeedFreqOut");
@@ -139,7 +138,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
             }
             set
             {
-                if ((logicIOForwardOut != null) && (value != null))
+                if (value != null)
                     if ((value.LogicId < 10000) || (value.LogicId > 50000))
                         if (value.LogicId != 0)
                             throw new DataValidatingException("\nLogicIOForwardOut´s LogicId set value not 0 or between 10.000 and 50.000. Value was " + value + ".", "Mill_LogicIOForwardOut");
@@ -166,7 +165,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 
             set
             {
-                if ((logicIOBackwardOut != null) && (value != null))
+                if (value != null)
                     if ((value.LogicId < 10000) || (value.LogicId > 50000))
                         if (value.LogicId != 0)
                             throw new DataValidatingException("\nLogicIOBackwardOut´s LogicId set value not 0 or between 10.000 and 50.000. Value was " + value + ".", "Mill_LogicIOBackwardOut");
@@ -192,7 +191,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 
             set
             {
-                if ((logicIOFailIn != null) && (value != null))
+                if (value != null)
                 if ((value.LogicId < 10000) || (value.LogicId > 50000))
                 if (value.LogicId != 0)
                     throw new DataValidatingException("\nLogicIOFailIn´s LogicId set value not 0 or between 10.000 and 50.000. Value was " + value + ".", "Mill_LogicIOFailIn");
