@@ -539,8 +539,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 				IsHeavyThreaded, 	IsInverted, 
 				AnalogInMode, 	DigitalInMode );
 
-			// Any exception while copying the tables stops the copying, and the copy is returned
-			// with only the entries added so far.
+			// Any exception while copying the tables is passed on to the caller.
 			try
 			{
 				IDictionaryEnumerator enumerator = LogicIoHT.GetEnumerator();
@@ -572,6 +571,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 
 			return returnPhysicIO;
