@@ -175,6 +175,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
                     tempIOModul.PhysicIoHT.Add(temp2.Tid, temp2);
                 }
             } catch (Exception) {
+                throw;
             }
 
             return tempIOModul;
