@@ -85,13 +85,13 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		public ListSortDirection SortDirection { get { throw new NotSupportedException(); } }
 
 		/// <summary>
-		/// Only one subscriber is kept: adding replaces any earlier handler, and removing clears it
-		/// whatever handler is passed.
+		/// Several subscribers are kept: adding appends a handler, and removing takes out only the
+		/// handler passed.
 		/// </summary>
 		public event ListChangedEventHandler ListChanged
 		{
-			add { m_listChangedHandler = value; }
-			remove { m_listChangedHandler = null; }
+			add { m_listChangedHandler += value; }
+			remove { m_listChangedHandler -= value; }
 		}
 
 		protected virtual void OnListChanged(ListChangedEventArgs e)
