@@ -677,10 +677,8 @@ namespace FarmDatabase.SharedClasses
 		}
 
 		/// <summary>
-		/// Ordered by component first and then by interval or date. The branch is chosen from this
-		/// object's TimeInterval only. If one item has an interval and the other is still -1,
-		/// comparing them the other way round may not give the reverse result, and a sort over such
-		/// a mixed list can come out inconsistent.
+		/// Ordered by component first and then by interval, or by date when either item's
+		/// TimeInterval is still -1.
 		/// </summary>
 		public int CompareTo(object obj){
 			ResultComponentsSumOverTime r = (ResultComponentsSumOverTime)obj;
@@ -691,7 +689,7 @@ namespace FarmDatabase.SharedClasses
 			else{
 				// Example: two items for component 4 with intervals 2 and 5 compare as -1,
 				// whatever their dates are.
-				if(this.timeInterval != -1){
+				if(this.timeInterval != -1 && r.TimeInterval != -1){
 					return this.timeInterval.CompareTo(r.TimeInterval);
 				}else{
 					return this.date.CompareTo(r.Date);
@@ -895,14 +893,14 @@ namespace FarmDatabase.SharedClasses
 		}
 
 		/// <summary>
-		/// There is no grouping key, so items are ordered only by interval or by date, and the
-		/// choice depends on this object's TimeInterval. Records from different groups or pens are
+		/// There is no grouping key, so items are ordered only by interval, or by date when either
+		/// item's TimeInterval is -1. Records from different groups or pens are
 		/// mixed together when the list is sorted.
 		/// </summary>
 		public int CompareTo(object obj){
 			DeadPigs r = (DeadPigs)obj;
 
-			if(this.timeInterval != -1)
+			if(this.timeInterval != -1 && r.TimeInterval != -1)
 				return this.timeInterval.CompareTo(r.TimeInterval);
 			else{
 				if(this.Date > r.Date)
@@ -989,8 +987,8 @@ namespace FarmDatabase.SharedClasses
 		}
 
 		/// <summary>
-		/// Ordering is by mix id and then by interval. When this object's TimeInterval is -1, the
-		/// date is used instead, so intervals and dates should not be mixed inside one mix.
+		/// Ordering is by mix id and then by interval. When either item's TimeInterval is -1, the
+		/// date is used instead.
 		/// </summary>
 		public int CompareTo(object obj){
 			ResultMixSumOverTime r = (ResultMixSumOverTime)obj;
@@ -1000,7 +998,7 @@ namespace FarmDatabase.SharedClasses
 			else if( this.mixid < r.Mixid){
 				return -1;
 			}
-			else if(this.timeInterval != -1)
+			else if(this.timeInterval != -1 && r.TimeInterval != -1)
 				return this.timeInterval.CompareTo(r.TimeInterval);
 			else{
 				if(this.Date > r.Date){
@@ -1126,7 +1124,7 @@ namespace FarmDatabase.SharedClasses
 			else if( this.group < r.Group){
 				return -1;
 			}
-			else if(this.timeInterval != -1)
+			else if(this.timeInterval != -1 && r.TimeInterval != -1)
 				return this.timeInterval.CompareTo(r.TimeInterval);
 			else{
 				if(this.Date > r.Date){
