@@ -465,8 +465,7 @@ namespace Lanrarex.Ixvario.UI.Util
                         {
                             for (int i = 0; i < M_LogProgramProcessList.Count; i++)
                             {
-                                // Remark: remove the topmost element (adding is done at bottom)
-                                LogProgramProcess l = M_LogProgramProcessList[0];
+                                LogProgramProcess l = M_LogProgramProcessList[i];
                                 if (l.Id == ((LogProgramProcess)entity).Id)
                                 {
                                     M_LogProgramProcessList.RemoveAt(i);
