@@ -22,8 +22,10 @@ namespace Lanrarex.Ixvario.UI.Grid
 
 		public int GetFittedHeight( Cell cell, AutoHeightMode mode )
 		{
-			Graphics g = this.CreateGraphics();
-			return ( int )g.MeasureString( this.DivideString( cell.Value.ToString() ), cell.Font, new PointF( 0f, 0f ), this.vcFormat ).Height;
+			using ( Graphics g = this.CreateGraphics() )
+			{
+				return ( int )g.MeasureString( this.DivideString( cell.Value.ToString() ), cell.Font, new PointF( 0f, 0f ), this.vcFormat ).Height;
+			}
 		}
 
 		public int GetFittedWidth( Cell cell )
