@@ -72,6 +72,25 @@ namespace ObdeNix.Tests
         }
 
         [Fact]
+        public void ExportGroup_WritesHeadingAndRowsOfAGroupingOnOneColumn()
+        {
+            using (Grid grid = GridWithRows(1, 2))
+            {
+                grid.gridControl1.Columns["Weight"].Visible = false;
+                grid.gridControl1.GroupTemplates.Add(new Group("Name"));
+                MemoryStream stream = new MemoryStream();
+                StreamWriter writer = new StreamWriter(stream, Encoding.UTF8);
+                MethodInfo exportGroup = typeof(Grid).GetMethod("ExportGroup", BindingFlags.NonPublic | BindingFlags.Instance);
+
+                foreach (Group group in grid.gridControl1.Groups)
+                    exportGroup.Invoke(grid, new object[] { grid.gridControl1, group, writer });
+
+                string nl = Environment.NewLine;
+                Assert.Equal("Name: n1" + nl + "1\tn1\t" + nl + "Name: n2" + nl + "2\tn2\t" + nl, Encoding.UTF8.GetString(stream.ToArray()).TrimStart('\uFEFF'));
+            }
+        }
+
+        [Fact]
         public void HorizontalView_ShowsOneRowPerPropertyAndWritesEditsBack()
         {
             ArrayList rooms = new ArrayList { new Room { Name = "A", Temperature = 20 }, new Room { Name = "B", Temperature = 22 } };
