@@ -413,14 +413,20 @@ namespace Lanrarex.Ixvario.UI.Data {
                     txtDFMaxIndicationTime.Text = scale.MaxIndicationTime.ToString();
                     txtSubcontainerEmptyingTime.Text = scale.ExtraEmptyingSubcontainerTimeInSec.ToString();
                     // The subcontainer boxes are filled only when the matching batch exists. A
-                    // null batch leaves the earlier text in place.
+                    // null batch clears them.
                     if (scale.ScaleContainerBatch != null) {
                         txtDFSubcontainerBatch1.Text = scale.ScaleContainerBatch.BatchNo.ToString();
                         txtDFSubcontainerActualAmount1.Text = scale.ScaleContainerBatch.Amount.ToString();
+                    } else {
+                        txtDFSubcontainerBatch1.Text = "";
+                        txtDFSubcontainerActualAmount1.Text = "";
                     }
                     if (scale.TankContainerBatch != null) {
                         txtDFSubcontainerBatch2.Text = scale.TankContainerBatch.BatchNo.ToString();
                         txtDFSubcontainerActualAmount2.Text = scale.TankContainerBatch.Amount.ToString();
+                    } else {
+                        txtDFSubcontainerBatch2.Text = "";
+                        txtDFSubcontainerActualAmount2.Text = "";
                     }
                         txtDFSubcontainerOrderId1.Text = scale.OrderIdDeliveryPlantOneBufferContainer.ToString();
                         txtDFSubcontainerOrderId2.Text = scale.OrderIdDeliveryPlantTwoBufferContainer.ToString();
