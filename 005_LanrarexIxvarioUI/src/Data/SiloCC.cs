@@ -1357,6 +1357,11 @@ namespace Lanrarex.Ixvario.UI.Data
                                 }
                                 else
                                 {
+                                    type.InvokeMember(atribute, System.Reflection.BindingFlags.NonPublic |
+                                        System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.SetProperty |
+                                        System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly
+                                        , null, silo, new Object[] { oldValue }
+                                        );
                                     e.NewValue = oldValue;
                                     e.Cancel = false;
                                     MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(res), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
