@@ -2568,8 +2568,8 @@ namespace Lanrarex.Ixvario.UI.Data
                                     lock (entityHolder.M_Section)
                                     {
                                         // The shared section is changed in place before the server
-                                        // answers. The local copy therefore keeps the new unit
-                                        // even on failure, and only the combo display is reverted.
+                                        // answers. On failure the old unit is put back in it and
+                                        // in the combo.
                                         entityHolder.M_Section.SummationUnit = ss;
                                         Result result = coh.updateSection(entityHolder.M_Section, false);
                                         if (result.Succeed)
@@ -2581,6 +2581,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                         }
                                         else
                                         {
+                                            entityHolder.M_Section.SummationUnit = tmpSummationUnit;
                                             MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                             setOldComboValue((MultiColumnCombo)sender, tmpSummationUnit);
                                         }
@@ -2640,6 +2641,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                         }
                                         else
                                         {
+                                            entityHolder.M_Section.ValveStatus = tmpValveStatus;
                                             MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                             setOldComboValue((MultiColumnCombo)sender, tmpValveStatus);
                                         }
@@ -2688,7 +2690,7 @@ namespace Lanrarex.Ixvario.UI.Data
                         {
 
                             // The edit is applied to a clone, so a rejected update leaves
-                            // M_Section unchanged, unlike the combo handlers.
+                            // M_Section unchanged.
                             tempSection = entityHolder.M_Section.clone();
 
                             // This check comes after clone() has already dereferenced M_Section,
