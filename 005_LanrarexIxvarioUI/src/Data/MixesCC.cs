@@ -1198,6 +1198,7 @@ namespace Lanrarex.Ixvario.UI.Data {
 							}
 
 							//First save
+							string oldName = entityHolder.M_Mixes.Name;
 							entityHolder.M_Mixes.Name = ((AdvTextBox)sender).Text;
 
 							Result result = coh.sendChangedEntity(EntityType.MIXES, entityHolder.M_Mixes, Status.UPDATE);
@@ -1206,6 +1207,7 @@ namespace Lanrarex.Ixvario.UI.Data {
 								//Then sync the combo
 								buildComboWithoutSettingsValue();
 							} else {
+								entityHolder.M_Mixes.Name = oldName;
 								txtName.Undo();
 								txtName.ClearUndo();
 								MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(result), "",
@@ -1213,6 +1215,7 @@ namespace Lanrarex.Ixvario.UI.Data {
 							}
 						} else if(((AdvTextBox)sender).Name == txtFermProcent.Name) {
 							//First save
+							int oldFermPercent = entityHolder.M_Mixes.FermPercent;
 							entityHolder.M_Mixes.FermPercent = int.Parse(((AdvTextBox)sender).Text.Trim());
 
 							Result result = coh.sendChangedEntity(EntityType.MIXES, entityHolder.M_Mixes, Status.UPDATE);
@@ -1220,6 +1223,7 @@ namespace Lanrarex.Ixvario.UI.Data {
 								entityHolder.M_Mixes = (Mixes)result.EntityObject;
 								buildComboWithoutSettingsValue();
 							} else {
+								entityHolder.M_Mixes.FermPercent = oldFermPercent;
 								txtFermProcent.Undo();
 								txtFermProcent.ClearUndo();
 								MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(result), "",
@@ -1228,6 +1232,7 @@ namespace Lanrarex.Ixvario.UI.Data {
 						}
 						//Hvis det gælder Mælkblandinger og reguleringsprocent bliver ændret
 						else if(((AdvTextBox)sender).Name == txtProteinRegulation.Name) {
+							int oldProteinRegulation = entityHolder.M_Mixes.ProteinRegulation;
 							entityHolder.M_Mixes.ProteinRegulation = int.Parse(((AdvTextBox)sender).Text.Trim());
 
 							Result result = coh.sendChangedEntity(EntityType.MIXES, entityHolder.M_Mixes, Status.UPDATE);
@@ -1239,6 +1244,7 @@ namespace Lanrarex.Ixvario.UI.Data {
 								entityHolder.synchronizeMixConsistOfAndMixes();
 								buildComboWithoutSettingsValue();
 							} else {
+								entityHolder.M_Mixes.ProteinRegulation = oldProteinRegulation;
 								txtProteinRegulation.Undo();
 								txtProteinRegulation.ClearUndo();
 								MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(result), "",
@@ -1247,6 +1253,7 @@ namespace Lanrarex.Ixvario.UI.Data {
 						}
 						//If the mix is of the type 'milk plant', and the value of proteinsickdays is changed
 						else if(((AdvTextBox)sender).Name == txtProteinSickDays.Name) {
+							int oldProteinSickDays = entityHolder.M_Mixes.ProteinSickDays;
 							entityHolder.M_Mixes.ProteinSickDays = int.Parse(((AdvTextBox)sender).Text.Trim());
 
 							Result result = coh.sendChangedEntity(EntityType.MIXES, entityHolder.M_Mixes, Status.UPDATE);
@@ -1255,6 +1262,7 @@ namespace Lanrarex.Ixvario.UI.Data {
 								entityHolder.synchronizeMixConsistOfAndMixes();
 								buildComboWithoutSettingsValue();
 							} else {
+								entityHolder.M_Mixes.ProteinSickDays = oldProteinSickDays;
 								txtProteinSickDays.Undo();
 								txtProteinSickDays.ClearUndo();
 								MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(result), "",
@@ -1263,6 +1271,7 @@ namespace Lanrarex.Ixvario.UI.Data {
 						}
 						//Opdater tætheden.
 						else if(((AdvTextBox)sender).Name == txtDensity.Name) {
+							double oldDensity = entityHolder.M_Mixes.Density;
 							entityHolder.M_Mixes.Density = Double.Parse(((AdvTextBox)sender).Text.Trim());
 
 							Result result = coh.sendChangedEntity(EntityType.MIXES, entityHolder.M_Mixes, Status.UPDATE);
@@ -1271,6 +1280,7 @@ namespace Lanrarex.Ixvario.UI.Data {
 								entityHolder.synchronizeMixConsistOfAndMixes();
 								buildComboWithoutSettingsValue();
 							} else {
+								entityHolder.M_Mixes.Density = oldDensity;
 								txtDensity.Undo();
 								txtDensity.ClearUndo();
 								MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(result), "",
