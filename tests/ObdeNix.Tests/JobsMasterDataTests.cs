@@ -259,6 +259,9 @@ namespace ObdeNix.Tests
 			Assert.Equal(heldValue("Section", "Id", 1, "Name"), text(screen, "txtName"));
 			enter(screen, "txtMaxKg", "600");
 			Assert.Equal(600.0, heldValue("Section", "Id", 1, "MaxKg"));
+			// The weight box shows two decimals, and an edit in that form is saved.
+			enter(screen, "txtWeight", 11.5.ToString("N"));
+			Assert.Equal(11.5, heldValue("Section", "Id", 1, "Weight"));
 		}
 
 		[Fact]
