@@ -649,7 +649,16 @@ namespace Lanrarex.Ixvario.UI.Dialog
 						Sow tempSow = (Sow)tempNode.Tag;
 						int prevPenId = tempSow.PenId;
 						tempSow.PenId = (int)numericUpDown1.Value;
-						Result result = coh.updateSow(tempSow);
+						Result result = null;
+						try
+						{
+							result = coh.updateSow(tempSow);
+						}
+						finally
+						{
+							if(result == null || !result.Succeed)
+								tempSow.PenId = prevPenId;
+						}
 						if(result.Succeed)
 						{
 							Pen tempPen = (Pen)result.EntityObject;
@@ -736,7 +745,16 @@ namespace Lanrarex.Ixvario.UI.Dialog
 					Sow tempSow = (Sow)tempNode.Tag;
 					int prevPenId = tempSow.PenId;
 					tempSow.PenId = (int)numericUpDown1.Value;
-					Result result = coh.updateSow(tempSow);
+					Result result = null;
+					try
+					{
+						result = coh.updateSow(tempSow);
+					}
+					finally
+					{
+						if(result == null || !result.Succeed)
+							tempSow.PenId = prevPenId;
+					}
 					if(result.Succeed)
 					{
 						Pen tempPen = (Pen)result.EntityObject;
