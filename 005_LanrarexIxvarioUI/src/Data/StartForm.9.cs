@@ -1278,21 +1278,20 @@ namespace Lanrarex.Ixvario.UI.Data
                                                         }
 
                                                         // The bins have an 80 px body. Above 30 %, the top
-                                                        // moves up from y 80. For example, sbScale 65 gives
-                                                        // 80 * 35 / 70 = 40, so the top is at y 40. i3 and
+                                                        // moves up from y 100. For example, sbScale 65 gives
+                                                        // 80 * 35 / 70 = 40, so the top is at y 60. i3 and
                                                         // i4 are always equal.
                                                         float i3 = (80 * ((sbScale - 30) / 70.0f));
                                                         float i4 = (80 * ((sbScale - 30) / 70.0f));
-                                                        this.point1 = new Point(572, 80 - (int)i3);
-                                                        this.point2 = new Point(608, 80 - (int)i4);
+                                                        this.point1 = new Point(572, 100 - (int)i3);
+                                                        this.point2 = new Point(608, 100 - (int)i4);
                                                         this.point3 = new Point(608, 100);
                                                         this.point4 = new Point(590, 120);
                                                         this.point5 = new Point(572, 100);
                                                         this.point6 = new Point(572, 20);
-                                                        this.point7 = new Point(572, 80 - (int)i3);
+                                                        this.point7 = new Point(572, 100 - (int)i3);
                                                         // The top is clamped to the bin's upper edge at y
-                                                        // 20. For example, sbScale 100 gives 80 - 80 = 0,
-                                                        // which is drawn at 20.
+                                                        // 20, which sbScale 100 reaches: 100 - 80 = 20.
                                                         if (point1.Y < 20 || point2.Y < 20)
                                                         {
                                                             this.point1 = new Point(572, 20);
@@ -1418,13 +1417,13 @@ namespace Lanrarex.Ixvario.UI.Data
                                                         // bin, with the top clamped at y 20.
                                                         float i3 = (80 * ((sbScale - 30) / 70.0f));
                                                         float i4 = (80 * ((sbScale - 30) / 70.0f));
-                                                        this.point1 = new Point(462, 80 - (int)i3);
-                                                        this.point2 = new Point(498, 80 - (int)i4);
+                                                        this.point1 = new Point(462, 100 - (int)i3);
+                                                        this.point2 = new Point(498, 100 - (int)i4);
                                                         this.point3 = new Point(498, 100);
                                                         this.point4 = new Point(480, 120);
                                                         this.point5 = new Point(462, 100);
                                                         this.point6 = new Point(462, 20);
-                                                        this.point7 = new Point(462, 80 - (int)i3);
+                                                        this.point7 = new Point(462, 100 - (int)i3);
                                                         if (point1.Y < 20 || point2.Y < 20)
                                                         {
                                                             this.point1 = new Point(462, 20);
