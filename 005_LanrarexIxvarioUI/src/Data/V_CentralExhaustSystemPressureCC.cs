@@ -89,11 +89,13 @@ namespace Lanrarex.Ixvario.UI.Data
             lock (this)
             {
                 isEditing = true;
+                bool initOpen = false;
                 try
                 {
                     doInheritedWork(false);
 
                     grid._beginInit();
+                    initOpen = true;
 
                     #region close edit field before new data is written
                     //try to end edit. If end edit fail then cancel edit.
@@ -200,6 +202,7 @@ namespace Lanrarex.Ixvario.UI.Data
                         grid.HorizontalColumnFieldName = "SourcePropertyDisplayName";
                         grid.ContextMenuLanguageAL = getGridContextLanguage();
                         this.disableSorting(grid, "SourcePropertyDisplayName");
+                        initOpen = false;
                         grid._endInit();
                         // Hiding happens after _endInit, once the groups exist, and it matches
                         // only the literal "Hidden" title set above.
@@ -257,6 +260,8 @@ namespace Lanrarex.Ixvario.UI.Data
                 }
                 finally
                 {
+                    if (initOpen)
+                        grid._endInit();
                     // The grid is always repainted and isEditing reset, even after an error.
                     grid.gridControl1.Update();
                     grid.gridControl1.Refresh();
