@@ -98,6 +98,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			{
 				isEditing = true;
 
+				bool initOpen = false;
 				try
 				{
 					// The grid is made read-only before the rebuild, so history rows can never be
@@ -107,6 +108,7 @@ namespace Lanrarex.Ixvario.UI.Data
 					doInheritedWork(false);
 
 					grid._beginInit();
+					initOpen = true;
 
 					//try to accept editing changes
 					if (grid.gridControl1.CurrentRow != null && grid.gridControl1.CurrentRow is CellRow)
@@ -148,6 +150,7 @@ namespace Lanrarex.Ixvario.UI.Data
 						grid.ContextMenuLanguageAL = getGridContextLanguage();
 						grid._setupLanguageOnGrid(hashLanguage);
 
+						initOpen = false;
 						grid._endInit();
 
 						grid._optimizeColumnWidth();
@@ -177,6 +180,8 @@ namespace Lanrarex.Ixvario.UI.Data
 				}
 				finally
 				{
+					if (initOpen)
+						grid._endInit();
 					grid.gridControl1.Update();
 					grid.gridControl1.Refresh();
 					isEditing = false;
