@@ -160,12 +160,14 @@ namespace Lanrarex.Ixvario.UI.Data {
 			lock (this) {
 				isEditing = true;
 				
+				bool initOpen = false;
 				try {
 					grid.gridControl1.ReadOnly = true;
 					
 					doInheritedWork(false);
 					
 					grid._beginInit();
+					initOpen = true;
 					
 					if (	grid.gridControl1.CurrentRow != null &&
 							grid.gridControl1.CurrentRow is Xceed.Grid.CellRow) {
@@ -205,6 +207,7 @@ namespace Lanrarex.Ixvario.UI.Data {
 						
 						grid._setupLanguageOnGrid(hashLanguage);
 						
+						initOpen = false;
 						grid._endInit();
 						
 						//-------Below several methods must be called AFTER endInit---------
@@ -229,6 +232,8 @@ namespace Lanrarex.Ixvario.UI.Data {
 						MessageBox.Show(exp.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					}
 				} finally {
+					if (initOpen)
+						grid._endInit();
 					grid.gridControl1.Update();
 					grid.gridControl1.Refresh();
 					isEditing = false;
