@@ -101,6 +101,7 @@ namespace Lanrarex.Ixvario.UI.Data
 				// Set until the finally block so other code can tell the grid is being rebuilt.
 				this.isEditing = true;
 
+				bool initOpen = false;
 				try
 				{
 
@@ -108,6 +109,7 @@ namespace Lanrarex.Ixvario.UI.Data
 					doInheritedWork(false);
 
 					grid._beginInit();
+					initOpen = true;
 					// Commits a pending cell edit before the data source is replaced. If the
 					// commit throws, the edit is discarded.
 					if (grid.gridControl1.CurrentRow!=null&&grid.gridControl1.CurrentRow is Xceed.Grid.CellRow)
@@ -161,6 +163,7 @@ namespace Lanrarex.Ixvario.UI.Data
 						grid.ContextMenuLanguageAL = this.getGridContextLanguage();
 
                         this.disableSorting(grid, "SourcePropertyDisplayName");
+						initOpen = false;
 						grid._endInit();
 
 						grid._setupLanguageOnGrid (hashLanguage);
@@ -212,6 +215,8 @@ namespace Lanrarex.Ixvario.UI.Data
 				}
 				finally
 				{
+					if (initOpen)
+						grid._endInit();
 					// Runs even on failure, so the grid is redrawn and isEditing is cleared.
 					grid.gridControl1.Update();
 					grid.gridControl1.Refresh();
