@@ -82,12 +82,14 @@ namespace Lanrarex.Ixvario.UI.Data
 			lock (this)
 			{
 				isEditing = true;
+				bool initOpen = false;
 				try
 				{
 					doInheritedWork(false);
 					
 				
 					grid._beginInit();
+					initOpen = true;
 					// A pending cell edit is committed before the data source changes; if the
 					// commit throws it is cancelled instead, so the rebuild is not blocked.
 					if (grid1.gridControl1.CurrentRow != null && grid1.gridControl1.CurrentRow is Xceed.Grid.CellRow)
@@ -143,6 +145,7 @@ namespace Lanrarex.Ixvario.UI.Data
 						grid.ContextMenuLanguageAL = getGridContextLanguage();
 						grid._setupLanguageOnGrid(hashLanguage);
 
+						initOpen = false;
 						grid._endInit();
 
 						//when get data then optimize column width to look good;
@@ -169,6 +172,8 @@ namespace Lanrarex.Ixvario.UI.Data
 				}
 				finally
 				{
+					if (initOpen)
+						grid._endInit();
 					grid.gridControl1.Update();
 					grid.gridControl1.Refresh();
 					isEditing = false;
