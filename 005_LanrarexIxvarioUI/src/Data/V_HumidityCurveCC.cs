@@ -76,10 +76,12 @@ namespace Lanrarex.Ixvario.UI.Data
             lock(this)
             {
                 this.isEditing = true;
+                bool initOpen = false;
                 try {
             		doInheritedWork(false);
 						
                     grid._beginInit();
+                    initOpen = true;
 
                     // A pending cell edit is committed before the data source is replaced. If the
                     // commit throws, the edit is cancelled instead.
@@ -117,6 +119,7 @@ namespace Lanrarex.Ixvario.UI.Data
 
                         grid.ContextMenuLanguageAL = getGridContextLanguage();
                         grid._setupLanguageOnGrid(hashLanguage);
+                        initOpen = false;
                         grid._endInit();
                         grid._optimizeColumnWidth();
                         // Saved user column settings are applied after width optimization.
@@ -141,6 +144,8 @@ namespace Lanrarex.Ixvario.UI.Data
                     }
                 }
                 finally {
+                    if (initOpen)
+                        grid._endInit();
                     grid.gridControl1.Update();
                     grid.gridControl1.Refresh();
                     this.isEditing = false;	
