@@ -67,9 +67,11 @@ namespace Lanrarex.Ixvario.UI.Data {
 			// handlers can ignore events raised while the grid is being refilled.
 			lock (this) {
 				isEditing = true;
+				bool initOpen = false;
 				try {
 					doInheritedWork(false);
 					grid._beginInit();
+					initOpen = true;
 
 					// A pending edit on the current row is committed before the data source is
 					// replaced, or cancelled if committing throws, so stale edits do not leak into
@@ -103,6 +105,7 @@ namespace Lanrarex.Ixvario.UI.Data {
 						grid.ContextMenuLanguageAL = getGridContextLanguage();
 
 						grid._setupLanguageOnGrid(hashLanguage);
+						initOpen = false;
 						grid._endInit();
 
 						// Saved user grid settings are applied after the auto width, so stored
@@ -126,6 +129,8 @@ namespace Lanrarex.Ixvario.UI.Data {
                     }
 				}
 				finally {
+					if (initOpen)
+						grid._endInit();
 					grid.gridControl1.Update();
 					grid.gridControl1.Refresh();
 					isEditing = false;
