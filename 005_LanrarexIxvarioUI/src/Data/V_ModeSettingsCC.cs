@@ -75,10 +75,12 @@ namespace Lanrarex.Ixvario.UI.Data {
 			
 			lock (this) {
 				
+				bool initOpen = false;
 				try {
 					doInheritedWork(false);
 					
 					grid._beginInit();
+					initOpen = true;
 					
 					if (	grid.gridControl1.CurrentRow != null &&
 							grid.gridControl1.CurrentRow is Xceed.Grid.CellRow) {
@@ -189,6 +191,7 @@ namespace Lanrarex.Ixvario.UI.Data {
 						// Sorting is switched off on the label column so the rows stay in grouped
 						// list order.
 						disableSorting(grid, "SourcePropertyDisplayName");
+						initOpen = false;
 						grid._endInit();
 						
 						//-------Below several methods must be called AFTER endInit---------
@@ -241,6 +244,8 @@ namespace Lanrarex.Ixvario.UI.Data {
 						MessageBox.Show(exp.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					}
 				} finally {
+					if (initOpen)
+						grid._endInit();
 					grid.gridControl1.Update();
 					grid.gridControl1.Refresh();
 					isEditing = false;
