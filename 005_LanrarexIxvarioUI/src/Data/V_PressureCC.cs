@@ -91,11 +91,13 @@ namespace Lanrarex.Ixvario.UI.Data
 			{
 				isEditing = true;
 
+				bool initOpen = false;
 				try
 				{
 					doInheritedWork(false);
 
 					grid._beginInit();
+					initOpen = true;
 
 					//try to accept editing changes
 					if (grid.gridControl1.CurrentRow != null && grid.gridControl1.CurrentRow is CellRow)
@@ -122,6 +124,7 @@ namespace Lanrarex.Ixvario.UI.Data
 						grid.ContextMenuLanguageAL = getGridContextLanguage();
 						grid._setupLanguageOnGrid(hashLanguage);
 
+						initOpen = false;
 						grid._endInit();
 
 						grid._optimizeColumnWidth();
@@ -147,6 +150,8 @@ namespace Lanrarex.Ixvario.UI.Data
 				}
 				finally
 				{
+					if (initOpen)
+						grid._endInit();
 					grid.gridControl1.Update();
 					grid.gridControl1.Refresh();
 					isEditing = false;
