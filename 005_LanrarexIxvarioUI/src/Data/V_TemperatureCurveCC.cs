@@ -82,11 +82,13 @@ namespace Lanrarex.Ixvario.UI.Data
 
             lock (this)
             {
+                bool initOpen = false;
                 try
                 {
                     doInheritedWork(false);
 
                     grid._beginInit();
+                    initOpen = true;
 
                     // Commits or drops any pending cell edit before the data source is replaced,
                     // so a half-typed value is not written into the new list.
@@ -129,6 +131,7 @@ namespace Lanrarex.Ixvario.UI.Data
                         grid.ContextMenuLanguageAL = getGridContextLanguage();
 
                         grid._setupLanguageOnGrid(hashLanguage);
+                        initOpen = false;
                         grid._endInit();
                         grid._optimizeColumnWidth();
                         // The user's stored layout is applied after the width optimisation so that
@@ -154,6 +157,8 @@ namespace Lanrarex.Ixvario.UI.Data
                 }
                 finally
                 {
+                    if (initOpen)
+                        grid._endInit();
                     grid.gridControl1.Update();
                     grid.gridControl1.Refresh();
                     isEditing = false;
