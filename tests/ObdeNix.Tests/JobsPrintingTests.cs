@@ -390,12 +390,15 @@ namespace ObdeNix.Tests
 			Assert.Contains("Delivery plant 2", tasks);
 		}
 
-		[Fact]
-		public void ToolPrintPrintsTheActiveScreen()
+		[Theory]
+		[InlineData("miCurves_Click", EntityType.CURVE)]
+		[InlineData("miComponentPerSection_Click", EntityType.ComponentPerSection)]
+		[InlineData("miSectionSilo_Click", EntityType.SectionSilo)]
+		public void ToolPrintPrintsTheActiveScreen(string screen, EntityType printed)
 		{
-			session.Click("miCurves_Click");
+			session.Click(screen);
 			PrintEntityDialog dialog = Open<PrintEntityDialog>(() => Invoke(session.Form, "toolPrint_Click"));
-			Assert.Equal(EntityType.CURVE, session.Get(() => (EntityType)Member(dialog, "entitytype")));
+			Assert.Equal(printed, session.Get(() => (EntityType)Member(dialog, "entitytype")));
 			Closes(dialog, dialog.Close);
 		}
 
