@@ -469,6 +469,16 @@ namespace ObdeNix.Tests
 			Assert.Equal("20", value(grid, "Inlet", "Room1"));
 		}
 
+		/// <summary>The exhaust's pressure rows are grouped also while the sections screen has made no rows.</summary>
+		[Fact]
+		public void CentralExhaustPressureGroupsItsRowsBeforeTheSectionsAreShown()
+		{
+			session.Run(() => EntityHolder.Instance.M_GridHorizontalViewObjectAnimal = null);
+			Grid grid = open("miV_Exhaust_Pressure_Click", "v_CentralExhaustSystemPressureCC");
+			Assert.Equal(new[] { "Actual", "Alarm", "Setpoint" }, session.Get(() => grid.gridControl1.Groups.Cast<Xceed.Grid.Group>()
+				.Where(g => g.Visible).Select(g => g.Title).OrderBy(t => t).ToArray()));
+		}
+
 		[Fact]
 		public void CentralExhaustRelayShowsOnlyTheExhaustAndKeepsTheChosenRelayType()
 		{
