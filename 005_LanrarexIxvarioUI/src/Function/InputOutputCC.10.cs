@@ -218,6 +218,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     {
                                         // On rejection the cell shows the old value, and the edit
                                         // is not cancelled.
+                                        entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
                                         e.NewValue = oldValue;
                                         e.Cancel = false;
 
@@ -317,6 +318,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
+                                    entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
                                     e.NewValue = oldValue;
                                     e.Cancel = false;
 
@@ -428,6 +430,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     }
                                     else
                                     {
+                                        entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
                                         e.NewValue = oldValue;
                                         e.Cancel = false;
 
@@ -521,6 +524,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
+                                    entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
                                     e.NewValue = oldValue;
                                     e.Cancel = false;
 
@@ -611,6 +615,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
+                                    entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
                                     e.NewValue = oldValue;
                                     e.Cancel = false;
 
@@ -701,6 +706,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
+                                    entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
                                     e.NewValue = oldValue;
                                     e.Cancel = false;
 
