@@ -222,6 +222,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     }
                                     else
                                     {
+                                        Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { oldValue });
                                         e.NewValue = oldValue;
                                         e.Cancel = false;
 
@@ -230,6 +231,8 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
+                                    Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { oldValue });
+                                    e.NewValue = oldValue;
                                     MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                             }
@@ -320,6 +323,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     }
                                     else
                                     {
+                                        Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { oldValue });
                                         e.NewValue = oldValue;
                                         e.Cancel = false;
 
@@ -328,6 +332,8 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
+                                    Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { oldValue });
+                                    e.NewValue = oldValue;
                                     MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                             }
@@ -418,6 +424,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     }
                                     else
                                     {
+                                        Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { oldValue });
                                         e.NewValue = oldValue;
                                         e.Cancel = false;
 
@@ -426,6 +433,8 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
+                                    Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { oldValue });
+                                    e.NewValue = oldValue;
                                     MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                             }
