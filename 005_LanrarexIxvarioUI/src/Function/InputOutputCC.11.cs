@@ -69,7 +69,6 @@ namespace Lanrarex.Ixvario.UI.Function
 
                             Result result = null;
                             result = coh.updateSingleLogicPhysicIOs(entity_temp);
-                            // A null result shows no message here.
                             if (result != null)
                             {
                                 if (result.Succeed)
@@ -99,6 +98,12 @@ namespace Lanrarex.Ixvario.UI.Function
                                                , "",
                                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
+                            }
+                            else
+                            {
+                                entity_temp.PhysicIOId = iobox_id_temp;
+                                entity_temp.IoModuleNo = masterIndex_temp;
+                                MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                         }
                     }
@@ -272,6 +277,12 @@ namespace Lanrarex.Ixvario.UI.Function
 
                                 }
                             }
+                            else
+                            {
+                                entity_temp.PhysicIOId = iobox_id_temp;
+                                entity_temp.IoModuleNo = masterIndex_temp;
+                                MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
                         }
                     }
 
@@ -431,6 +442,12 @@ namespace Lanrarex.Ixvario.UI.Function
                                                  MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                             }
+                            else
+                            {
+                                entity_temp.PhysicIOId = iobox_id_temp;
+                                entity_temp.IoModuleNo = masterIndex_temp;
+                                MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
                         }
                     }
                 }
@@ -586,6 +603,12 @@ namespace Lanrarex.Ixvario.UI.Function
                                         , "",
                                          MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
+                            }
+                            else
+                            {
+                                entity_temp.PhysicIOId = iobox_id_temp;
+                                entity_temp.IoModuleNo = masterIndex_temp;
+                                MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                         }
                     }
