@@ -96,6 +96,12 @@ namespace Lanrarex.Ixvario.UI.Function
                                             MessageBox.Show(Lanrarex.Ixvario.UI.Util.GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         }
                                     }
+                                    else
+                                    {
+                                        io_cl.PhysicIOId = oldPID;
+                                        io_cl.IoModuleNo = oldModuleNo;
+                                        MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    }
                                 }
                             }
                         }
@@ -260,6 +266,12 @@ namespace Lanrarex.Ixvario.UI.Function
                                             MessageBox.Show(Lanrarex.Ixvario.UI.Util.GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         }
                                     }
+                                    else
+                                    {
+                                        io_cl.PhysicIOId = oldPID;
+                                        io_cl.IoModuleNo = oldModuleNo;
+                                        MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    }
                                 }
 
                             }
@@ -413,6 +425,12 @@ namespace Lanrarex.Ixvario.UI.Function
                                             MessageBox.Show(Lanrarex.Ixvario.UI.Util.GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         }
                                     }
+                                    else
+                                    {
+                                        io_cl.PhysicIOId = oldPID;
+                                        io_cl.IoModuleNo = oldModuleNo;
+                                        MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    }
                                 }
                             }
                         }
@@ -565,6 +583,12 @@ namespace Lanrarex.Ixvario.UI.Function
                                             io_cl.IoModuleNo = oldModuleNo;
                                             MessageBox.Show(Lanrarex.Ixvario.UI.Util.GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         }
+                                    }
+                                    else
+                                    {
+                                        io_cl.PhysicIOId = oldPID;
+                                        io_cl.IoModuleNo = oldModuleNo;
+                                        MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     }
                                 }
                             }
