@@ -658,10 +658,10 @@ namespace Lanrarex.Ixvario.UI.Function
                     // store number of scales in back variable
                     numberOfScales = pds.NumberOfScales;
 
+                    cbScaleCount.Tag = pds;
                     // If the stored count is outside 1..5 there is no matching string, so nothing
                     // is selected. numberOfScales still holds the server value.
                     cbScaleCount.SelectedItem = "" + numberOfScales;
-                    cbScaleCount.Tag = pds;
                 }
                 else
                 {
