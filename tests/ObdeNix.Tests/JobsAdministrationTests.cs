@@ -322,6 +322,22 @@ namespace ObdeNix.Tests
 			Assert.Equal(1, held.List.Cast<PlantDefinition>().Single(d => d.ComponentName == "alternativecomp").Visible);
 		}
 
+		/// <summary>A background colour chosen while Plant setup is open is still the plant's when the screen is opened again.</summary>
+		[Fact]
+		public void PlantSetupKeepsTheChosenBackgroundColourWhenOpenedAgain()
+		{
+			session.Click("miPlantSetup_Click");
+			// Saved as the colour label's click saves the colour chosen in its dialog.
+			session.Run(() =>
+			{
+				PlantDefinitionSetting chosen = (PlantDefinitionSetting)ClientObjectHolder.Instance.sendSelectEntity(EntityType.PLANT_DEFINITION_SETTING).EntityObject;
+				chosen.Backgroundcolor = System.Drawing.Color.Red.ToArgb();
+				Assert.True(ClientObjectHolder.Instance.sendChangedEntity(EntityType.PLANT_DEFINITION_SETTING, chosen, Status.CHANGE).Succeed);
+			});
+			session.Click("miPlantSetup_Click");
+			Assert.Equal(System.Drawing.Color.Red.ToArgb(), session.Get(() => member<Label>(session.Field<Control>("plantSetupCC1"), "lblBackgroundColor").BackColor.ToArgb()));
+		}
+
 		[Fact]
 		public void LanguageTranslatorShowsTheEditLanguageBesideTheReferenceTexts()
 		{
