@@ -344,8 +344,8 @@ namespace Lanrarex.Ixvario.UI.Data
 					SoftwareFX.ChartFX.TitleDockable topTitle = new SoftwareFX.ChartFX.TitleDockable();
 					topTitle.Font = new Font("Arial",9.75F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0)));
 					topTitle.TextColor = Color.Black;
-					// A new title is added on every call; this code never removes the earlier
-					// ones.
+					// The earlier title is removed first; ClearData(Values) keeps the titles.
+					chart2.chartfx.Titles.Clear();
 					chart2.chartfx.Titles.AddRange(new SoftwareFX.ChartFX.TitleDockable[] { topTitle});
 					
 					topTitle.Text = this.coh.getConstText(CLIENT_LANGUAGE.KRITISK_MATERIALEBEHOLDNING, ClientObjectHolder.Instance.getUser().Language);
