@@ -343,6 +343,7 @@ namespace Lanrarex.Ixvario.UI.Data
 					SoftwareFX.ChartFX.TitleDockable topTitle = new SoftwareFX.ChartFX.TitleDockable();
 					topTitle.Font = new Font("Arial",9.75F, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(0)));
 					topTitle.TextColor = Color.Black;
+					chart2.chartfx.Titles.Clear();
 					chart2.chartfx.Titles.AddRange(new SoftwareFX.ChartFX.TitleDockable[] { topTitle});
 
 					topTitle.Text = string.Concat(this.hashLanguage[this.ToString()]);
