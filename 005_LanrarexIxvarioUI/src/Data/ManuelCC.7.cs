@@ -362,10 +362,11 @@ namespace Lanrarex.Ixvario.UI.Data
                 }
                 else if (((System.Windows.Forms.CheckBox)sender).Name == chbOpenOutlet.Name)
                 {
+                    bool oldValue = manualOperation.OutletOpen;
                     if (chbOpenOutlet.Enabled)
                         try
                         {
-                            bool oldValue; Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
+                            Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
                             oldValue = manualOperation.OutletOpen;
                             if (sender != null)
                                 manualOperation.OutletOpen = ((System.Windows.Forms.CheckBox)sender).Checked;
@@ -388,6 +389,8 @@ namespace Lanrarex.Ixvario.UI.Data
                         }
                         catch (Exception ex)
                         {
+                            ((System.Windows.Forms.CheckBox)sender).Checked = oldValue;
+                            manualOperation.OutletOpen = oldValue;
                             if (ex != null && ex is Lanrarex.Ixvario.PDBServer.BusinessEntities.DataValidatingException)
                             {
                                 Util.GUI_Message.Instance.showDataValidatingExceptionTranslated(ex);
@@ -405,10 +408,11 @@ namespace Lanrarex.Ixvario.UI.Data
                 }
                 else if (((System.Windows.Forms.CheckBox)sender).Name == chbFeedhopperRunning.Name)
                 {
+                    bool oldValue = manualOperation.SectionSiloFeedhopperRunning;
                     if (chbFeedhopperRunning.Enabled)
                         try
                         {
-                            bool oldValue; Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
+                            Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
                             oldValue = manualOperation.SectionSiloFeedhopperRunning;
                             if (sender != null)
                                 manualOperation.SectionSiloFeedhopperRunning = ((System.Windows.Forms.CheckBox)sender).Checked;
@@ -431,6 +435,8 @@ namespace Lanrarex.Ixvario.UI.Data
                         }
                         catch (Exception ex)
                         {
+                            ((System.Windows.Forms.CheckBox)sender).Checked = oldValue;
+                            manualOperation.SectionSiloFeedhopperRunning = oldValue;
                             if (ex != null && ex is Lanrarex.Ixvario.PDBServer.BusinessEntities.DataValidatingException)
                             {
                                 Util.GUI_Message.Instance.showDataValidatingExceptionTranslated(ex);
@@ -448,10 +454,11 @@ namespace Lanrarex.Ixvario.UI.Data
                 }
                 else if (((System.Windows.Forms.CheckBox)sender).Name == chbActivateBottomBamper.Name)
                 {
+                    bool oldValue = manualOperation.ActivateBottomBamper;
                     if (chbActivateBottomBamper.Enabled)
                         try
                         {
-                            bool oldValue; Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
+                            Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
                             oldValue = manualOperation.ActivateBottomBamper;
                             if (sender != null)
                                 manualOperation.ActivateBottomBamper = ((System.Windows.Forms.CheckBox)sender).Checked;
@@ -473,6 +480,8 @@ namespace Lanrarex.Ixvario.UI.Data
                         }
                         catch (Exception ex)
                         {
+                            ((System.Windows.Forms.CheckBox)sender).Checked = oldValue;
+                            manualOperation.ActivateBottomBamper = oldValue;
                             if (ex != null && ex is Lanrarex.Ixvario.PDBServer.BusinessEntities.DataValidatingException)
                             {
                                 Util.GUI_Message.Instance.showDataValidatingExceptionTranslated(ex);
@@ -490,10 +499,11 @@ namespace Lanrarex.Ixvario.UI.Data
                 }
                 else if (((System.Windows.Forms.CheckBox)sender).Name == chbOpenReturnOutlet.Name)
                 {
+                    bool oldValue = manualOperation.OpenReturnOutlet;
                     if (chbOpenReturnOutlet.Enabled)
                         try
                         {
-                            bool oldValue; Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
+                            Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
                             oldValue = manualOperation.OpenReturnOutlet;
                             if (sender != null)
                                 manualOperation.OpenReturnOutlet = ((System.Windows.Forms.CheckBox)sender).Checked;
@@ -515,6 +525,8 @@ namespace Lanrarex.Ixvario.UI.Data
                         }
                         catch (Exception ex)
                         {
+                            ((System.Windows.Forms.CheckBox)sender).Checked = oldValue;
+                            manualOperation.OpenReturnOutlet = oldValue;
                             if (ex != null && ex is Lanrarex.Ixvario.PDBServer.BusinessEntities.DataValidatingException)
                             {
                                 Util.GUI_Message.Instance.showDataValidatingExceptionTranslated(ex);
@@ -532,10 +544,11 @@ namespace Lanrarex.Ixvario.UI.Data
                 }
                 else if (((System.Windows.Forms.CheckBox)sender).Name == chbDFCoFunctionEquipActivate.Name)
                 {
+                    bool oldValue = manualOperation.CoFunctioningEquipmentInOperation;
                     if (chbDFCoFunctionEquipActivate.Enabled)
                         try
                         {
-                            bool oldValue; Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
+                            Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
                             oldValue = manualOperation.CoFunctioningEquipmentInOperation;
                             if (sender != null)
                                 manualOperation.CoFunctioningEquipmentInOperation = ((System.Windows.Forms.CheckBox)sender).Checked;
@@ -557,6 +570,8 @@ namespace Lanrarex.Ixvario.UI.Data
                         }
                         catch (Exception ex)
                         {
+                            ((System.Windows.Forms.CheckBox)sender).Checked = oldValue;
+                            manualOperation.CoFunctioningEquipmentInOperation = oldValue;
                             if (ex != null && ex is Lanrarex.Ixvario.PDBServer.BusinessEntities.DataValidatingException)
                             {
                                 Util.GUI_Message.Instance.showDataValidatingExceptionTranslated(ex);
@@ -574,10 +589,11 @@ namespace Lanrarex.Ixvario.UI.Data
                 }
                 else if (((System.Windows.Forms.CheckBox)sender).Name == chbDFPrepEquipActiv.Name)
                 {
+                    bool oldValue = manualOperation.PreparationInOperation;
                     if (chbDFPrepEquipActiv.Enabled)
                         try
                         {
-                            bool oldValue; Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
+                            Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
                             oldValue = manualOperation.PreparationInOperation;
                             if (sender != null)
                                 manualOperation.PreparationInOperation = ((System.Windows.Forms.CheckBox)sender).Checked;
@@ -600,6 +616,8 @@ namespace Lanrarex.Ixvario.UI.Data
                         }
                         catch (Exception ex)
                         {
+                            ((System.Windows.Forms.CheckBox)sender).Checked = oldValue;
+                            manualOperation.PreparationInOperation = oldValue;
                             if (ex != null && ex is Lanrarex.Ixvario.PDBServer.BusinessEntities.DataValidatingException)
                             {
                                 Util.GUI_Message.Instance.showDataValidatingExceptionTranslated(ex);
@@ -617,10 +635,11 @@ namespace Lanrarex.Ixvario.UI.Data
                 }
                 else if (((System.Windows.Forms.CheckBox)sender).Name == chbDFIntakeActiv.Name)
                 {
+                    bool oldValue = manualOperation.IntakeInOperation;
                     if (chbDFIntakeActiv.Enabled)
                         try
                         {
-                            bool oldValue; Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
+                            Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
                             oldValue = manualOperation.IntakeInOperation;
                             if (sender != null)
                                 manualOperation.IntakeInOperation = ((System.Windows.Forms.CheckBox)sender).Checked;
@@ -643,6 +662,8 @@ namespace Lanrarex.Ixvario.UI.Data
                         }
                         catch (Exception ex)
                         {
+                            ((System.Windows.Forms.CheckBox)sender).Checked = oldValue;
+                            manualOperation.IntakeInOperation = oldValue;
                             if (ex != null && ex is Lanrarex.Ixvario.PDBServer.BusinessEntities.DataValidatingException)
                             {
                                 Util.GUI_Message.Instance.showDataValidatingExceptionTranslated(ex);
