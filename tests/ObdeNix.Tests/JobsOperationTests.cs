@@ -492,6 +492,9 @@ namespace ObdeNix.Tests
 			session.Click(handler);
 			Assert.True(session.Get(() => session.Field<Control>(screen).Visible));
 			Assert.Equal(2, session.Get(() => rows(screen).Count));
+			// Opened again, the chart still has its one title.
+			session.Click(handler);
+			Assert.Equal(1, session.Get(() => member<Lanrarex.Ixvario.UI.Chart.Chart>(session.Field<object>(screen), "chart2").chartfx.Titles.Count));
 		}
 
 		[Fact]
