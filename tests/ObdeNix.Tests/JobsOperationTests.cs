@@ -266,6 +266,18 @@ namespace ObdeNix.Tests
 			Assert.Equal(2, session.Get(() => rows("logProgramProcess1").Count));
 		}
 
+		/// <summary>The runs were logged yesterday: today shows none, also after an update of the log, and the chart has one title.</summary>
+		[Fact]
+		public void ProgramProcessTimesKeepTheDayFilterAfterAnUpdate()
+		{
+			object screen = session.Field<object>("logProgramProcess1");
+			session.Click("miTimes_Click");
+			session.Run(() => member<DateTimePicker>(screen, "dateTimePicker1").Value = DateTime.Today);
+			GuiDelegates.Instance.callLogProgramProcessUpdateEvent();
+			Assert.Equal(0, session.Get(() => rows("logProgramProcess1").Cast<Xceed.Grid.DataRow>().Count(row => row.Visible)));
+			Assert.Equal(1, session.Get(() => member<Lanrarex.Ixvario.UI.Chart.Chart>(screen, "chart1").chartfx.Titles.Count));
+		}
+
 		[Fact]
 		public void ProgramProcessTimesKeepTheChosenDateAfterTheStartTimeView()
 		{
