@@ -976,6 +976,7 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase {
 				chart.Refresh();
 				MemoryStream stream = new MemoryStream();
 				chart.Export(FileFormat.Emf,stream);
+				stream.Position = 0;
 				// GDI+ needs the stream to stay open for as long as the Image is used, so the
 				// MemoryStream is not disposed here.
 				Image image = Image.FromStream(stream);
