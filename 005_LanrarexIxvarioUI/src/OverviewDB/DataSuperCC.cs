@@ -1398,6 +1398,7 @@ namespace Lanrarex.Ixvario.UI.OverviewDB
             this.chart1.chartfx.Refresh();
             MemoryStream stream = new MemoryStream();
             this.chart1.chartfx.Export(SoftwareFX.ChartFX.FileFormat.Emf, stream);
+            stream.Position = 0;
             Image bmp = Image.FromStream(stream);
             this.chart1.chartfx.Dock = DockStyle.Fill;
             this.ResumeLayout();
