@@ -573,6 +573,22 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void SettingsStayOpenOnATimeOutOfRange()
+		{
+			OverviewDBMain main = openOverview();
+			SettingsDialogCC settings = open<SettingsDialogCC>(() => invoke(main, "miSettings_Click"));
+			string shown = messageBox(() =>
+			{
+				((Control)member(settings, "txtExecutionTime")).Text = "25:00";
+				((Button)member(settings, "btnSave")).PerformClick();
+			});
+			bool open = session.Get(() => settings.Visible);
+			session.Run(() => settings.Close());
+			Assert.Contains("Write the time as hh:mm.", shown);
+			Assert.True(open);
+		}
+
+		[Fact]
 		public void SettingsSaveTheAlarmLimits()
 		{
 			OverviewDBMain main = openOverview();
