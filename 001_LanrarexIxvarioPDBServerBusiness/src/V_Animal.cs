@@ -23,7 +23,10 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 				// original 100, mortality 5: 100 + 20 - 5 = 115.
 				addMortality = value;
 				addMortalityOrgValue = value;
-				animalUpdate = (ushort) (((animalUpdateOrgValue + (animalPlaced - animalPlacedOrgValue)) - addMortality) > 0 ? (animalUpdateOrgValue + (animalPlaced - animalPlacedOrgValue)) - addMortality : 0);
+				if (newGroup == YES_NO.YES)
+					animalUpdate = (ushort)((animalPlaced - addMortality) > 0 ? animalPlaced - addMortality : 0);
+				else
+					animalUpdate = (ushort) (((animalUpdateOrgValue + (animalPlaced - animalPlacedOrgValue)) - addMortality) > 0 ? (animalUpdateOrgValue + (animalPlaced - animalPlacedOrgValue)) - addMortality : 0);
 				Changed = true;
 			}
 		}
