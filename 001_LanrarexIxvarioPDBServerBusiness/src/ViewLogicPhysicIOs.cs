@@ -740,8 +740,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         public ViewLogicPhysicIOs clone()
         {
             // The copy is filled through the public setters while its m_list is still null. No
-            // events fire, and the copy belongs to no list. Only the properties assigned below are
-            // copied; every other property keeps its field default in the copy.
+            // events fire, and the copy belongs to no list.
             ViewLogicPhysicIOs tmpObj = new ViewLogicPhysicIOs();
             tmpObj.Id = this.Id;
             // Name passes through the quote stripping again. Stored names already contain no
@@ -789,6 +788,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
             tmpObj.DF_MixsiloType = this.DF_MixsiloType;
             tmpObj.DF_SectionType = this.DF_SectionType;
             tmpObj.DF_SectionSiloType = this.DF_SectionSiloType;
+            tmpObj.DeliveryPlantOutletDescription = this.DeliveryPlantOutletDescription;
+            tmpObj.DF_DeliveryPlantLevelId = this.DF_DeliveryPlantLevelId;
 
             return tmpObj;
         }
