@@ -6,6 +6,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 	/// <summary>
 	/// Summary description for SetupErrorException.
 	/// </summary>
+	[Serializable()]
 	public class SetupErrorException : System.Exception, ISerializable
 	{
 		/// <summary>
