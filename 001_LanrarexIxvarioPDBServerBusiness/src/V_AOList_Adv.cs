@@ -111,15 +111,14 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			}
 		}
 		/// <summary>
-		/// Only one listener is kept: a second subscriber replaces the first, and removing any
-		/// handler clears the one that is stored.
+		/// Every subscriber is kept, and removing a handler drops only that one.
 		/// </summary>
 		public event ListChangedEventHandler ListChanged {
 			add {
-				m_listChangedHandler = value;
+				m_listChangedHandler += value;
 			}
 			remove {
-				m_listChangedHandler = null;
+				m_listChangedHandler -= value;
 			}
 		}
 		protected virtual void OnListChanged(ListChangedEventArgs e) {
