@@ -124,14 +124,13 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		}
 
 		/// <summary>
-		/// Only one handler is kept: a second subscription replaces the first, and any removal
-		/// clears it. The field is not serialized, so a deserialized list starts with no
-		/// subscriber.
+		/// Every handler is kept, and removing a handler drops only that one. The field is not
+		/// serialized, so a deserialized list starts with no subscriber.
 		/// </summary>
 		public event ListChangedEventHandler ListChanged
 		{
-			add { this.m_listChangedHandler = value; }
-			remove { this.m_listChangedHandler = null; }
+			add { this.m_listChangedHandler += value; }
+			remove { this.m_listChangedHandler -= value; }
 		}
 
 		protected virtual void OnListChanged(ListChangedEventArgs e)
