@@ -126,10 +126,10 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 
 			public event ListChangedEventHandler ListChanged
 			{
-				// Only one listener is kept: adding a handler replaces the previous one, and
-				// removing any handler clears it.
-				add { m_listChangedHandler = value; }
-				remove { m_listChangedHandler = null; }
+				// Every listener is kept: adding a handler combines it with the others, and
+				// removing a handler drops only that one.
+				add { m_listChangedHandler += value; }
+				remove { m_listChangedHandler -= value; }
 			}
 	
 			protected virtual void OnListChanged(ListChangedEventArgs e)
