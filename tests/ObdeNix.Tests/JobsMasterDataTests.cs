@@ -452,6 +452,42 @@ namespace ObdeNix.Tests
 			Assert.Equal(3, heldValue("Pen", "Id", 6, "NoOfSows"));
 		}
 
+		/// <summary>Add sow refuses an id with an illegal character between legal ones and puts no sow in the pen.</summary>
+		[Fact]
+		public void AddSowRefusesAnIdWithAnIllegalCharacterInside()
+		{
+			Control screen = open("miPens_Click", "penCC1");
+			Xceed.Grid.GridControl pens = grid(screen);
+			session.Run(() => pens.CurrentRow = pens.DataRows.Cast<Xceed.Grid.DataRow>().First(row => (int)row.Cells["Id"].Value == 6));
+			IAsyncResult shown = session.Form.BeginInvoke(new MethodInvoker(() => call(screen, "button1_Click")));
+			Lanrarex.Ixvario.UI.Dialog.AddSowDialog dialog = null;
+			for (int i = 0; i < 100 && dialog == null; i++)
+			{
+				Thread.Sleep(100);
+				dialog = session.Get(() => Application.OpenForms.OfType<Lanrarex.Ixvario.UI.Dialog.AddSowDialog>().FirstOrDefault(f => f.Visible));
+			}
+			Assert.NotNull(dialog);
+			session.Run(() => member<TextBox>(dialog, "txtSowId").Text = "10#3");
+			IAsyncResult ok = session.Form.BeginInvoke(new MethodInvoker(() => call(dialog, "btnOK_Click")));
+			bool refused = false;
+			for (int i = 0; i < 300 && !ok.IsCompleted; i++)
+			{
+				Thread.Sleep(100);
+				session.Run(() =>
+				{
+					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+					{
+						refused = true;
+						box.Close();
+					}
+				});
+			}
+			session.Run(() => { if (dialog.Visible) call(dialog, "btnCancel_Click"); });
+			Assert.True(shown.AsyncWaitHandle.WaitOne(10000), "the dialog is still open");
+			Assert.True(refused);
+			Assert.False(((Hashtable)heldValue("Pen", "Id", 6, "SowHT")).ContainsKey("10#3"));
+		}
+
 		[Fact]
 		public void DeleteSowListsTheSowsOfTheChosenPenAndTakesTheChosenOneOut()
 		{
