@@ -130,15 +130,13 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		}
 		// IBindingList Events
 		public event ListChangedEventHandler ListChanged {
-			// Only one listener is kept: a new add replaces the old one, and any remove clears it
-			// whatever delegate is given.
+			// Every listener is kept: add appends the delegate given, and remove takes off only that one.
 			add {
-				// by allowing only one event recipient our lives are easier in InvokeOnListChanged
-				m_listChangedHandler = value;
+				m_listChangedHandler += value;
 			}
 
 			remove {
-				m_listChangedHandler = null;
+				m_listChangedHandler -= value;
 			}
 		}
 
