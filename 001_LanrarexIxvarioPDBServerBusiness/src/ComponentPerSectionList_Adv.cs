@@ -129,15 +129,13 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		}
 		// IBindingList Events
 		public event ListChangedEventHandler ListChanged {
-			// Only a single listener is held: each add overwrites the previous one, and any remove
-			// clears it regardless of the delegate passed.
+			// Every listener is kept: add appends the delegate given, and remove takes off only that one.
 			add {
-				// by allowing only one event recipient our lives are easier in InvokeOnListChanged
-				m_listChangedHandler = value;
+				m_listChangedHandler += value;
 			}
 
 			remove {
-				m_listChangedHandler = null;
+				m_listChangedHandler -= value;
 			}
 		}
 
