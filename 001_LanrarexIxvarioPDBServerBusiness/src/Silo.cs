@@ -450,6 +450,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			return newSilo;
 
