@@ -1755,9 +1755,8 @@ namespace Lanrarex.Ixvario.UI.Data
                                 // into the minerals drawing.
                                 sbScale = 0;
                                 
-                                // Count > 0 guards access to index 1. With a single entry, List[1]
-                                // still depends on how the list is filled.
-                                if (this.entityHolder.M_ScaleList.List.Count > 0)
+                                // Count > 1 guards access to index 1.
+                                if (this.entityHolder.M_ScaleList.List.Count > 1)
                                 {
                                     scale = ((Scale)this.entityHolder.M_ScaleList.List[1]).clone();
                                 }
