@@ -52,11 +52,13 @@ namespace Lanrarex.Ixvario.UI.Function
 			{
 				isEditing = true;
 				
+				bool initOpen = false;
 				try
 				{
 					doInheritedWork(false);
 
 					grid._beginInit();
+					initOpen = true;
 
 					if (grid.gridControl1.CurrentRow != null && grid.gridControl1.CurrentRow is Xceed.Grid.CellRow)
 					{
@@ -140,6 +142,7 @@ namespace Lanrarex.Ixvario.UI.Function
 						grid.HorizontalColumnFieldName = "SourcePropertyDisplayName";
 						grid.ContextMenuLanguageAL = getGridContextLanguage();
 						disableSorting(grid, "SourcePropertyDisplayName");
+						initOpen = false;
 						grid._endInit();
 
 						// Combo editors are attached after _endInit so they apply to the bound
@@ -179,6 +182,8 @@ namespace Lanrarex.Ixvario.UI.Function
 				}
 				finally
 				{
+					if (initOpen)
+						grid._endInit();
 					grid.gridControl1.Update();
 					grid.gridControl1.Refresh();
 					isEditing = false;
