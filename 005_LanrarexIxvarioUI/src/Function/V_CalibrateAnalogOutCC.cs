@@ -81,10 +81,12 @@ namespace Lanrarex.Ixvario.UI.Function
 		public override void buildGrid(Lanrarex.Ixvario.UI.Grid.Grid grid) {
 			this.isEditing = true;
             lock (this) {
+			    bool initOpen = false;
 			    try {
                     this.doInheritedWork(false);
 
                     grid._beginInit();
+                    initOpen = true;
 
                     // A pending cell edit is committed before rebinding. A failed commit falls
                     // back to cancelling the edit, so the rebuild continues.
@@ -125,6 +127,7 @@ namespace Lanrarex.Ixvario.UI.Function
                         grid.gridControl1.Columns["Number"].ReadOnly = true;
                         grid.gridControl1.Columns["AnalogOutput"].ReadOnly = true;
 
+                        initOpen = false;
                         grid._endInit();
 
                         grid._optimizeColumnWidth();
@@ -167,6 +170,8 @@ namespace Lanrarex.Ixvario.UI.Function
 				        MessageBox.Show(exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				    }
                 } finally {
+				    if (initOpen)
+				        grid._endInit();
 				    grid.gridControl1.Update();
 				    grid.gridControl1.Refresh();
 				
