@@ -66,10 +66,12 @@ namespace Lanrarex.Ixvario.UI.Function
 			// even when it fails partway.
 			this.isEditing = true;
             lock (this) {
+			    bool initOpen = false;
 			    try {
                     this.doInheritedWork(false);
 
                     grid._beginInit();
+                    initOpen = true;
 
                     // A pending cell edit is committed before the data source is replaced. If the
                     // commit throws, the edit is cancelled so the rebuild can still go on.
@@ -112,6 +114,7 @@ namespace Lanrarex.Ixvario.UI.Function
                         grid.gridControl1.Columns["Number"].ReadOnly = true;
                         grid.gridControl1.Columns["AnalogOutput"].ReadOnly = true;
 
+                        initOpen = false;
                         grid._endInit();
 
                         grid._optimizeColumnWidth();
@@ -141,6 +144,8 @@ namespace Lanrarex.Ixvario.UI.Function
 				        MessageBox.Show(exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				    }
                 } finally {
+				    if (initOpen)
+				        grid._endInit();
 				    grid.gridControl1.Update();
 				    grid.gridControl1.Refresh();
 				
