@@ -80,12 +80,14 @@ namespace Lanrarex.Ixvario.UI.Function
 			isEditing = true;
 			lock(this)
 			{
+				bool initOpen = false;
 				try
 				{
 					// The false argument is passed on to the base work unchanged.
 					base.doInheritedWork(false);
 
 					grid._beginInit();
+					initOpen = true;
 									
 					// A pending edit is committed before the data source is replaced; if the
 					// commit fails, the edit is dropped instead so rebuilding can go on.
@@ -164,6 +166,7 @@ namespace Lanrarex.Ixvario.UI.Function
 						//disable sorting
 						disableSorting(grid,"SourcePropertyDisplayName");
 
+						initOpen = false;
 						grid._endInit();
 						// Group visibility can only be set after _endInit, when the grid has
 						// created its groups from the FixedProperty template.
@@ -226,6 +229,8 @@ namespace Lanrarex.Ixvario.UI.Function
 				}
 				finally
 				{
+					if (initOpen)
+						grid._endInit();
 					grid.gridControl1.Update();
 					grid.gridControl1.Refresh();
 					isEditing = false;
