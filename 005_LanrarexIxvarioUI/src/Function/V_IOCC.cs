@@ -68,10 +68,12 @@ namespace Lanrarex.Ixvario.UI.Function
 			{
 				isEditing = true;
 				GridHorizontalViewObject gridHorizontalViewObject;
+				bool initOpen = false;
 				try
 				{
                     doInheritedWork(false);
 					grid._beginInit();
+					initOpen = true;
 					// A pending cell edit is committed before the data source is replaced, so it
 					// is not lost or left open on a row that is about to disappear. If the commit
 					// throws, for example on a validation failure, the edit is discarded instead
@@ -148,6 +150,7 @@ namespace Lanrarex.Ixvario.UI.Function
 
                         disableSorting(grid, "SourcePropertyDisplayName");
 
+						initOpen = false;
 						grid._endInit();
 						grid._setupLanguageOnGrid(hashLanguage);
 						grid._optimizeColumnWidth();
@@ -186,6 +189,8 @@ namespace Lanrarex.Ixvario.UI.Function
 				}
 				finally
 				{
+					if (initOpen)
+						grid._endInit();
 					grid.gridControl1.Update();
 					grid.gridControl1.Refresh();
 					isEditing = false;
