@@ -71,6 +71,7 @@ namespace Lanrarex.Ixvario.UI.Function
             lock (this)
             {
                 isEditing = true;
+                bool initOpen = false;
                 try
                 {
                     try
@@ -79,6 +80,7 @@ namespace Lanrarex.Ixvario.UI.Function
 
                         grid.gridControl1.ReadOnly = true;
                         grid._beginInit();
+                        initOpen = true;
 
                         // An edit still open on the current row is committed before the rebuild.
                         // If the commit throws, the edit is cancelled instead, so a bad value
@@ -285,6 +287,7 @@ namespace Lanrarex.Ixvario.UI.Function
                             // The grid is created before the cell viewers are set and the column
                             // widths are optimized, because those steps work on the rows and
                             // columns it creates.
+                            initOpen = false;
                             grid._endInit();
                             grid._setupLanguageOnGrid(hashLanguage);
 
@@ -442,6 +445,8 @@ namespace Lanrarex.Ixvario.UI.Function
                 }
                 finally
                 {
+                    if (initOpen)
+                        grid._endInit();
                     // This always runs, even after an error, so the grid is redrawn and isEditing
                     // is reset.
                     grid.gridControl1.Update();
