@@ -66,11 +66,13 @@ namespace Lanrarex.Ixvario.UI.Function
 			lock(this)
 			{
 			isEditing = true;
+			bool initOpen = false;
 			try
 			{
 				doInheritedWork(false);
 
 				grid._beginInit();
+				initOpen = true;
 
 				// Finishes any open cell edit before the data source changes; if committing
 				// throws, the edit is dropped instead.
@@ -128,6 +130,7 @@ namespace Lanrarex.Ixvario.UI.Function
 
 					// Saved user settings must apply after the column widths are optimised, or the
 					// optimisation would overwrite them.
+					initOpen = false;
 					grid._endInit(); // after menu/language is setup but before guisettings
 					grid._optimizeColumnWidth();
 					if(coh != null && coh.getUser() != null)
@@ -154,6 +157,8 @@ namespace Lanrarex.Ixvario.UI.Function
 			}
 			finally
 			{
+				if(initOpen)
+					grid._endInit();
 				grid.gridControl1.Update();
 				grid.gridControl1.Refresh();
 				isEditing = false;
