@@ -53,11 +53,13 @@ namespace Lanrarex.Ixvario.UI.Function
 			{
 				isEditing = true;
 				
+				bool initOpen = false;
 				try
 				{
 					doInheritedWork(false);
 
 					grid._beginInit();
+					initOpen = true;
 
 					// A pending cell edit is committed before the data source is replaced. If the
 					// commit throws, the edit is cancelled instead.
@@ -90,6 +92,7 @@ namespace Lanrarex.Ixvario.UI.Function
 						grid._setColumnPosition(columns);
 						grid.ContextMenuLanguageAL = getGridContextLanguage();
 						grid._setupLanguageOnGrid(hashLanguage);
+						initOpen = false;
 						grid._endInit();
 						grid._optimizeColumnWidth();
 
@@ -116,6 +119,8 @@ namespace Lanrarex.Ixvario.UI.Function
 				}
 				finally
 				{
+					if (initOpen)
+						grid._endInit();
 					grid.gridControl1.Update();
 					grid.gridControl1.Refresh();
 					isEditing = false;
