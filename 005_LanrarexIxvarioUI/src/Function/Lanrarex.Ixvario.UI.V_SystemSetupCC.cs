@@ -60,10 +60,12 @@ namespace Lanrarex.Ixvario.UI.Function
 			Monitor.Enter(obj = this);
 			try
 			{
+				bool initOpen = false;
 				try
 				{
 					base.doInheritedWork(false);
 					grid._beginInit();
+					initOpen = true;
 					// A pending cell edit is committed before the data source is replaced. If
 					// committing throws, the edit is cancelled so the rebuild can go on.
 					if (grid.gridControl1.CurrentRow != null && grid.gridControl1.CurrentRow is Xceed.Grid.CellRow)
@@ -122,6 +124,7 @@ namespace Lanrarex.Ixvario.UI.Function
 						grid.HorizontalColumnFieldName = "SourcePropertyDisplayName";
 						grid.ContextMenuLanguageAL = this.getGridContextLanguage();
 						this.disableSorting(grid, "SourcePropertyDisplayName");
+						initOpen = false;
 						grid._endInit();
 						grid._setupLanguageOnGrid(this.hashLanguage);
 						grid._optimizeColumnWidth();
@@ -168,6 +171,8 @@ namespace Lanrarex.Ixvario.UI.Function
 				}
 				finally
 				{
+					if (initOpen)
+						grid._endInit();
 					grid.gridControl1.Update();
 					grid.gridControl1.Refresh();
 					this.isEditing = false;
