@@ -686,6 +686,8 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase
 					SoftwareFX.ChartFX.TitleDockable tit = new SoftwareFX.ChartFX.TitleDockable();
 					tit.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 					tit.TextColor = System.Drawing.Color.Black;
+					// The earlier title is removed first; ClearData(LibDlg) keeps the titles.
+					chart1.chartfx.Titles.Clear();
 					chart1.chartfx.Titles.AddRange(new SoftwareFX.ChartFX.TitleDockable[] { tit});
 					chart1.chartfx.AxisY.Title.Text = coh.getConstText(CLIENT_LANGUAGE.GROUP_PERIOD_Y_AXIS, ClientObjectHolder.Instance.getUser().Language);
 					chart1.chartfx.Gallery = SoftwareFX.ChartFX.Gallery.Gantt;
