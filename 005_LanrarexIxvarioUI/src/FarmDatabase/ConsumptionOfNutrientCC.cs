@@ -615,13 +615,13 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase
 
 			try 
 			{
-				// ClearData wipes the earlier series, but Titles.AddRange appends, so each call
-				// adds one more title object.
 				chart1.chartfx.ClearData(ClearDataFlag.HierMask);
 
 				TitleDockable title = new TitleDockable();
 				title.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((System.Byte)(0))); 
 				title.TextColor = System.Drawing.Color.Black;
+				// The earlier title is removed first; ClearData(HierMask) keeps the titles.
+				chart1.chartfx.Titles.Clear();
 				chart1.chartfx.Titles.AddRange(new TitleDockable[] {title});
 
 				chart1.chartfx.AxisY.Title.Text		=	coh.getConstText(CLIENT_LANGUAGE.chartYaxis , Util.ClientObjectHolder.Instance.getUser().Language);
