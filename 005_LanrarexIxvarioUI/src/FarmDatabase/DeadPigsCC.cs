@@ -881,6 +881,8 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase
 				titleDock.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 				titleDock.TextColor = System.Drawing.Color.Black;
 
+				// The earlier title is removed first; ClearData(Series) keeps the titles.
+				this.chart1.chartfx.Titles.Clear();
 				this.chart1.chartfx.Titles.AddRange(new SoftwareFX.ChartFX.TitleDockable[] {titleDock}); // first title becomes the main title
 			
 				chart1.chartfx.AxisY.Title.Text = coh.getConstText(CLIENT_LANGUAGE.NUMBER_OF_DEAD_PIGS, ClientObjectHolder.Instance.getUser().Language);
