@@ -189,6 +189,7 @@ namespace Lanrarex.Ixvario.UI.Dialog
 			{
 				grid1.gridControl1.ReadOnly = true;
 
+				bool initOpen = false;
 				try
 				{
 					if (Lanrarex.Ixvario.UI.Util.EntityHolder.Instance.M_V_Alarms != null)
@@ -199,6 +200,7 @@ namespace Lanrarex.Ixvario.UI.Dialog
 						{
 							//Begin INIT
 							grid._beginInit();
+							initOpen = true;
 
 							//If the grid newRow dont make any changes.
 							//Tell the editing system that we are Done changing the row.
@@ -248,6 +250,7 @@ namespace Lanrarex.Ixvario.UI.Dialog
 							//Sprog
 							grid._setupLanguageOnGrid(hashLanguage);
 
+							initOpen = false;
 							grid._endInit();
 						}//lock
 					}
@@ -278,6 +281,8 @@ namespace Lanrarex.Ixvario.UI.Dialog
 				}
 				finally
 				{
+					if (initOpen)
+						grid._endInit();
 					// The grid is repainted even when binding failed or M_V_Alarms is null.
 					grid.gridControl1.Update();
 					grid.gridControl1.Refresh();
