@@ -1439,6 +1439,7 @@ namespace Lanrarex.Ixvario.UI.Data
                 {
                     lock (list)
                     {
+                        bool initOpen = false;
                         try
                         {
                             // Makes cell change events raised by this update look like edits. The
@@ -1488,6 +1489,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                 // A change in count rebuilds the list inside begin and end init,
                                 // so the grid refreshes once and not once per item.
                                 grid._beginInit();
+                                initOpen = true;
 
                                 // Completely new data, need to set DataSource
                                 list.Clear();
@@ -1500,6 +1502,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                     }
                                 }
 
+                                initOpen = false;
                                 grid._endInit();
                                 grid.gridControl1.Update();
                                 grid.gridControl1.Refresh();
@@ -1539,6 +1542,8 @@ namespace Lanrarex.Ixvario.UI.Data
                         }
                         finally
                         {
+                            if (initOpen)
+                                grid._endInit();
                             isEditing = false;
                         }
                     }
