@@ -438,12 +438,14 @@ namespace Lanrarex.Ixvario.UI.Data
 			// are not removed from the list while columns and templates are being rebuilt.
 			lock(this)
 			{
+			bool initOpen = false;
 			try
 			{
 				
 				this.doInheritedWork(false);
 
 				grid._beginInit();
+				initOpen = true;
 
 				// Templates are cleared first because each build adds new ones. Without this,
 				// later code that indexes DetailGridTemplates[0] would keep addressing the old
@@ -1849,10 +1851,10 @@ namespace Lanrarex.Ixvario.UI.Data
 						}
 					}
 
-					// _endInit closes the _beginInit opened at the start. Any exception before it
-					// skips straight to the catch, leaving _endInit uncalled.
+					// _endInit closes the _beginInit opened at the start.
 					grid._showPlusMinusSign();
 
+					initOpen = false;
 					grid._endInit();
 
 					// Colors must be painted after _endInit, once rows exist for the Color cells.
@@ -1877,6 +1879,8 @@ namespace Lanrarex.Ixvario.UI.Data
 			}
 			finally
 			{
+				if (initOpen)
+					grid._endInit();
 				// Row filtering by the From/To range always runs, even if the build failed.
 				grid._filterRows();
 			}
