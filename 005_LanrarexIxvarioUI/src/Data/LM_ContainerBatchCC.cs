@@ -564,6 +564,7 @@ namespace Lanrarex.Ixvario.UI.Data
             {
                 lock (this)
                 {
+                    bool initOpen = false;
                     try
                     {
 						// Any open cell edit is committed before the data source is replaced, and
@@ -582,6 +583,7 @@ namespace Lanrarex.Ixvario.UI.Data
 						}
 
                         this.gridScaleContainerBatch._beginInit();
+                        initOpen = true;
 
                         if (entityHolder.M_ScaleContainerBatchList != null)
                         {
@@ -637,8 +639,7 @@ namespace Lanrarex.Ixvario.UI.Data
 							// The saved layout is applied last so it wins over the default titles
 							// and positions. The tank grid reads its own separate setting string.
 							this.gridScaleContainerBatch._setAllGridSettings(coh.getUser().Guisettings_scaleContainerBatch);
-                            // _endInit runs only when the list is non-null, so a null list leaves
-                            // the grid in its _beginInit state.
+                            initOpen = false;
                             this.gridScaleContainerBatch._endInit();
                         }
                     }
@@ -660,6 +661,8 @@ namespace Lanrarex.Ixvario.UI.Data
                     }
                     finally
                     {
+						if (initOpen)
+							this.gridScaleContainerBatch._endInit();
 						// The grid is redrawn in finally so it is repainted even after a failed
 						// build.
 						this.gridScaleContainerBatch.gridControl1.Update();
@@ -724,6 +727,7 @@ namespace Lanrarex.Ixvario.UI.Data
             {
                 lock (this)
                 {
+                    bool initOpen = false;
                     try
                     {
 						if (this.gridTankContainerBatch.gridControl1.CurrentRow is CellRow)
@@ -739,6 +743,7 @@ namespace Lanrarex.Ixvario.UI.Data
 						}
 
                         this.gridTankContainerBatch._beginInit();
+                        initOpen = true;
 
                         if (entityHolder.M_TankContainerBatchList != null)
                         {
@@ -781,6 +786,7 @@ namespace Lanrarex.Ixvario.UI.Data
 								this.AddCompoentTypeViewer(this.gridTankContainerBatch);
 							}
 							this.gridTankContainerBatch._setAllGridSettings(coh.getUser().Guisettings_tankContainerBatch);
+                            initOpen = false;
                             this.gridTankContainerBatch._endInit();
                         }
                     }
@@ -802,6 +808,8 @@ namespace Lanrarex.Ixvario.UI.Data
                     }
                     finally
                     {
+						if (initOpen)
+							this.gridTankContainerBatch._endInit();
 						this.gridTankContainerBatch.gridControl1.Update();
 						this.gridTankContainerBatch.gridControl1.Refresh();
                     }
