@@ -694,6 +694,7 @@ namespace Lanrarex.Ixvario.UI.Data
             // The lock on the control serializes grid rebuilds on one instance.
             lock (this)
             {
+            bool initOpen = false;
             try
             {
                 // The inherited work runs first. The current layout is then saved before the
@@ -705,6 +706,7 @@ namespace Lanrarex.Ixvario.UI.Data
                 //Start a new grid build process, clear and remove existing element
                 grid.gridControl1.DetailGridTemplates.Clear();
                 grid._beginInit();
+                initOpen = true;
                 // A row left in edit would hold on to the old data source. The edit is committed,
                 // or cancelled if the commit throws.
                 if (grid.gridControl1.CurrentRow != null && grid.gridControl1.CurrentRow is Xceed.Grid.CellRow)
@@ -970,6 +972,7 @@ namespace Lanrarex.Ixvario.UI.Data
                     grid._setToField((int)coh.getUser().Guisettings_silo_to);
 
                     grid._setAllGridSettings(coh.getUser().Guisettings_silo);
+                    initOpen = false;
                     grid._endInit();
                     // The detail layout can only be applied after end-init, once a first master
                     // row has a detail grid. The stored value "0" means no detail layout has been
@@ -1003,6 +1006,8 @@ namespace Lanrarex.Ixvario.UI.Data
             }
             finally
             {
+                if (initOpen)
+                    grid._endInit();
                 // Row filtering runs even when the build fails, so the range filter always applies
                 // to what is shown.
                 grid._filterRows();
