@@ -328,9 +328,11 @@ namespace Lanrarex.Ixvario.UI.Function
 			lock (this)
 			{
 				isEditing = true;
+				bool initOpen = false;
 				try
 				{
 					grid._beginInit();
+					initOpen = true;
 					if (grid.gridControl1.CurrentRow != null && grid.gridControl1.CurrentRow is Xceed.Grid.CellRow)
 					{
 						try { ((Xceed.Grid.CellRow)grid.gridControl1.CurrentRow).EndEdit(); }
@@ -370,6 +372,7 @@ namespace Lanrarex.Ixvario.UI.Function
 					}
 					grid.ContextMenuLanguageAL = getGridContextLanguage();
 					grid._setupLanguageOnGrid(hashLanguage);
+					initOpen = false;
 					grid._endInit();
 					grid._optimizeColumnWidth();
 					grid._setAllGridSettings(currentTask == taskRemoteScales
@@ -382,6 +385,8 @@ namespace Lanrarex.Ixvario.UI.Function
 				}
 				finally
 				{
+					if (initOpen)
+						grid._endInit();
 					grid.gridControl1.Update();
 					grid.gridControl1.Refresh();
 					isEditing = false;
