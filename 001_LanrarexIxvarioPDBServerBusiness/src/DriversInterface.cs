@@ -229,11 +229,11 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         }
 
         /// <summary>
-        /// Hashing uses the base object hash, not the three ids that Equals compares.
+        /// Hashing uses the same three ids that Equals compares.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return unchecked(((logicalId * 397) ^ physicalId) * 397 ^ node);
         }
 
         /// <summary>
@@ -277,6 +277,12 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
             return clonedIODataMessage;
         }
 #region ISerializable Members
+        public IODataMessage() { }
+
+        public IODataMessage(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            SerializationHelper.deserializeObject(info, this);
+        }
 
         /// <summary>
         /// Fields are written by the shared helper. Any deserializing code must read them under the

@@ -123,6 +123,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			IsAllocated					= dbIsAllocated;
 			IsAllocatedByPc				= dbIsAllocatedByPc;
 			IsHeavyThreaded				= dbIsHeavyThreaded;
+			this.isInverted             = isInverted;
 			AnalogInMode				= analogInMode;
 			DigitalInMode				= digitalInMode;
 				
@@ -533,13 +534,12 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			// with all counters at 0.
 			PhysicIO returnPhysicIO		= new PhysicIO(
 				Tid, PhysicId, ExitType, 
-				FK_IOModule_ID, PhysicState, 
+				FK_IOModule_ID, RealPhysicState, 
 				IsAllocated, IsAllocatedByPc,
 				IsHeavyThreaded, 	IsInverted, 
 				AnalogInMode, 	DigitalInMode );
 
-			// Any exception while copying the tables stops the copying, and the copy is returned
-			// with only the entries added so far.
+			// Any exception while copying the tables is passed on to the caller.
 			try
 			{
 				IDictionaryEnumerator enumerator = LogicIoHT.GetEnumerator();
@@ -571,6 +571,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 
 			return returnPhysicIO;

@@ -22,15 +22,19 @@ namespace Lanrarex.Ixvario.UI.Grid
 
 		public int GetFittedHeight( Cell cell, AutoHeightMode mode )
 		{
-			Graphics g = this.CreateGraphics();
-			return ( int )g.MeasureString( this.DivideString( cell.Value.ToString() ), cell.Font, new PointF( 0f, 0f ), this.vcFormat ).Height;
+			using ( Graphics g = this.CreateGraphics() )
+			{
+				return ( int )g.MeasureString( this.DivideString( cell.Value.ToString() ), cell.Font, new PointF( 0f, 0f ), this.vcFormat ).Height;
+			}
 		}
 
 		public int GetFittedWidth( Cell cell )
 		{
-			Graphics g = this.CreateGraphics();
-			// The width adds 5 pixels beyond the measured text.
-			return ( int )g.MeasureString( this.DivideString( cell.Value.ToString() ), cell.Font, new PointF( 0f, 0f ), this.vcFormat ).Width + 5;
+			using ( Graphics g = this.CreateGraphics() )
+			{
+				// The width adds 5 pixels beyond the measured text.
+				return ( int )g.MeasureString( this.DivideString( cell.Value.ToString() ), cell.Font, new PointF( 0f, 0f ), this.vcFormat ).Width + 5;
+			}
 		}
 
 		private string DivideString( string orgString )

@@ -47,9 +47,10 @@ namespace Lanrarex.Ixvario.UI.Data
                 lock (this)
                 {
                     isEditing = true;
+                    int oldValue = 0;
                     try
                     {
-                        int oldValue; Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
+                        Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
                         
 
                         // Controls are matched by Name, not by reference. Two controls sharing a
@@ -75,6 +76,8 @@ namespace Lanrarex.Ixvario.UI.Data
                     {
                         ((AdvTextBox)sender).Undo();
                         ((AdvTextBox)sender).ClearUndo();
+                        if (((AdvTextBox)sender).Name == txtAnalogFeedhopperSpeed.Name)
+                            manualOperation.DF_AnalogFeedhopperSpeed = oldValue;
                         // A DataValidatingException may arrive directly or wrapped as the inner
                         // exception. In both cases the outer exception is handed to the translated
                         // display.
@@ -119,9 +122,10 @@ namespace Lanrarex.Ixvario.UI.Data
                     isEditing = true;
                     if (cbScaleNo.Visible)
                     {
+                        int oldValueScaleNo = 0, oldValue = 0;
                         try
                         {
-                            int oldValueScaleNo, oldValue; Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
+                            Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
                             // ScaleNo is captured once, before any branch. Every failure path can
                             // then put it back to what it was before this call, whichever field
                             // changed.
@@ -217,6 +221,13 @@ namespace Lanrarex.Ixvario.UI.Data
                         {
                             ((AdvTextBox)sender).Undo();
                             ((AdvTextBox)sender).ClearUndo();
+                            manualOperation.ScaleNo = oldValueScaleNo;
+                            string name = ((AdvTextBox)sender).Name;
+                            if (name == txtAgitationSpeedAnalog.Name) manualOperation.AnalogAgitatorSpeed = oldValue;
+                            else if (name == txtFeedPumpSpeed.Name) manualOperation.AnalogFeedPumpSpeed = oldValue;
+                            else if (name == txtOutletId.Name) manualOperation.OutletId = oldValue;
+                            else if (name == txtAugerId.Name) manualOperation.AugerId = oldValue;
+                            else if (name == txtMixsiloId.Name) manualOperation.MixsiloId = oldValue;
                             // Validation errors, direct or wrapped, get the translated display.
                             // Everything else is logged and shown raw.
                             if (ex != null && ex is Lanrarex.Ixvario.PDBServer.BusinessEntities.DataValidatingException)
@@ -297,10 +308,11 @@ namespace Lanrarex.Ixvario.UI.Data
                 isEditing = true;
                 if (((System.Windows.Forms.CheckBox)sender).Name == chbFeedHopperActivate.Name)
                 {
+                    bool oldValue = manualOperation.DF_FeedhopperActive;
                     if (chbFeedHopperActivate.Enabled)
                         try
                         {
-                            bool oldValue; Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
+                            Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
                             oldValue = manualOperation.DF_FeedhopperActive;
                             // At this point sender has already been cast and its Name read, so it
                             // is not null here. The else branch reads the same control through its
@@ -331,6 +343,8 @@ namespace Lanrarex.Ixvario.UI.Data
                         }
                         catch (Exception ex)
                         {
+                            ((System.Windows.Forms.CheckBox)sender).Checked = oldValue;
+                            manualOperation.DF_FeedhopperActive = oldValue;
                             if (ex != null && ex is Lanrarex.Ixvario.PDBServer.BusinessEntities.DataValidatingException)
                             {
                                 Util.GUI_Message.Instance.showDataValidatingExceptionTranslated(ex);
@@ -348,10 +362,11 @@ namespace Lanrarex.Ixvario.UI.Data
                 }
                 else if (((System.Windows.Forms.CheckBox)sender).Name == chbOpenOutlet.Name)
                 {
+                    bool oldValue = manualOperation.OutletOpen;
                     if (chbOpenOutlet.Enabled)
                         try
                         {
-                            bool oldValue; Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
+                            Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
                             oldValue = manualOperation.OutletOpen;
                             if (sender != null)
                                 manualOperation.OutletOpen = ((System.Windows.Forms.CheckBox)sender).Checked;
@@ -374,6 +389,8 @@ namespace Lanrarex.Ixvario.UI.Data
                         }
                         catch (Exception ex)
                         {
+                            ((System.Windows.Forms.CheckBox)sender).Checked = oldValue;
+                            manualOperation.OutletOpen = oldValue;
                             if (ex != null && ex is Lanrarex.Ixvario.PDBServer.BusinessEntities.DataValidatingException)
                             {
                                 Util.GUI_Message.Instance.showDataValidatingExceptionTranslated(ex);
@@ -391,10 +408,11 @@ namespace Lanrarex.Ixvario.UI.Data
                 }
                 else if (((System.Windows.Forms.CheckBox)sender).Name == chbFeedhopperRunning.Name)
                 {
+                    bool oldValue = manualOperation.SectionSiloFeedhopperRunning;
                     if (chbFeedhopperRunning.Enabled)
                         try
                         {
-                            bool oldValue; Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
+                            Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
                             oldValue = manualOperation.SectionSiloFeedhopperRunning;
                             if (sender != null)
                                 manualOperation.SectionSiloFeedhopperRunning = ((System.Windows.Forms.CheckBox)sender).Checked;
@@ -417,6 +435,8 @@ namespace Lanrarex.Ixvario.UI.Data
                         }
                         catch (Exception ex)
                         {
+                            ((System.Windows.Forms.CheckBox)sender).Checked = oldValue;
+                            manualOperation.SectionSiloFeedhopperRunning = oldValue;
                             if (ex != null && ex is Lanrarex.Ixvario.PDBServer.BusinessEntities.DataValidatingException)
                             {
                                 Util.GUI_Message.Instance.showDataValidatingExceptionTranslated(ex);
@@ -434,10 +454,11 @@ namespace Lanrarex.Ixvario.UI.Data
                 }
                 else if (((System.Windows.Forms.CheckBox)sender).Name == chbActivateBottomBamper.Name)
                 {
+                    bool oldValue = manualOperation.ActivateBottomBamper;
                     if (chbActivateBottomBamper.Enabled)
                         try
                         {
-                            bool oldValue; Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
+                            Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
                             oldValue = manualOperation.ActivateBottomBamper;
                             if (sender != null)
                                 manualOperation.ActivateBottomBamper = ((System.Windows.Forms.CheckBox)sender).Checked;
@@ -459,6 +480,8 @@ namespace Lanrarex.Ixvario.UI.Data
                         }
                         catch (Exception ex)
                         {
+                            ((System.Windows.Forms.CheckBox)sender).Checked = oldValue;
+                            manualOperation.ActivateBottomBamper = oldValue;
                             if (ex != null && ex is Lanrarex.Ixvario.PDBServer.BusinessEntities.DataValidatingException)
                             {
                                 Util.GUI_Message.Instance.showDataValidatingExceptionTranslated(ex);
@@ -476,10 +499,11 @@ namespace Lanrarex.Ixvario.UI.Data
                 }
                 else if (((System.Windows.Forms.CheckBox)sender).Name == chbOpenReturnOutlet.Name)
                 {
+                    bool oldValue = manualOperation.OpenReturnOutlet;
                     if (chbOpenReturnOutlet.Enabled)
                         try
                         {
-                            bool oldValue; Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
+                            Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
                             oldValue = manualOperation.OpenReturnOutlet;
                             if (sender != null)
                                 manualOperation.OpenReturnOutlet = ((System.Windows.Forms.CheckBox)sender).Checked;
@@ -501,6 +525,8 @@ namespace Lanrarex.Ixvario.UI.Data
                         }
                         catch (Exception ex)
                         {
+                            ((System.Windows.Forms.CheckBox)sender).Checked = oldValue;
+                            manualOperation.OpenReturnOutlet = oldValue;
                             if (ex != null && ex is Lanrarex.Ixvario.PDBServer.BusinessEntities.DataValidatingException)
                             {
                                 Util.GUI_Message.Instance.showDataValidatingExceptionTranslated(ex);
@@ -518,10 +544,11 @@ namespace Lanrarex.Ixvario.UI.Data
                 }
                 else if (((System.Windows.Forms.CheckBox)sender).Name == chbDFCoFunctionEquipActivate.Name)
                 {
+                    bool oldValue = manualOperation.CoFunctioningEquipmentInOperation;
                     if (chbDFCoFunctionEquipActivate.Enabled)
                         try
                         {
-                            bool oldValue; Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
+                            Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
                             oldValue = manualOperation.CoFunctioningEquipmentInOperation;
                             if (sender != null)
                                 manualOperation.CoFunctioningEquipmentInOperation = ((System.Windows.Forms.CheckBox)sender).Checked;
@@ -543,6 +570,8 @@ namespace Lanrarex.Ixvario.UI.Data
                         }
                         catch (Exception ex)
                         {
+                            ((System.Windows.Forms.CheckBox)sender).Checked = oldValue;
+                            manualOperation.CoFunctioningEquipmentInOperation = oldValue;
                             if (ex != null && ex is Lanrarex.Ixvario.PDBServer.BusinessEntities.DataValidatingException)
                             {
                                 Util.GUI_Message.Instance.showDataValidatingExceptionTranslated(ex);
@@ -560,10 +589,11 @@ namespace Lanrarex.Ixvario.UI.Data
                 }
                 else if (((System.Windows.Forms.CheckBox)sender).Name == chbDFPrepEquipActiv.Name)
                 {
+                    bool oldValue = manualOperation.PreparationInOperation;
                     if (chbDFPrepEquipActiv.Enabled)
                         try
                         {
-                            bool oldValue; Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
+                            Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
                             oldValue = manualOperation.PreparationInOperation;
                             if (sender != null)
                                 manualOperation.PreparationInOperation = ((System.Windows.Forms.CheckBox)sender).Checked;
@@ -586,6 +616,8 @@ namespace Lanrarex.Ixvario.UI.Data
                         }
                         catch (Exception ex)
                         {
+                            ((System.Windows.Forms.CheckBox)sender).Checked = oldValue;
+                            manualOperation.PreparationInOperation = oldValue;
                             if (ex != null && ex is Lanrarex.Ixvario.PDBServer.BusinessEntities.DataValidatingException)
                             {
                                 Util.GUI_Message.Instance.showDataValidatingExceptionTranslated(ex);
@@ -603,10 +635,11 @@ namespace Lanrarex.Ixvario.UI.Data
                 }
                 else if (((System.Windows.Forms.CheckBox)sender).Name == chbDFIntakeActiv.Name)
                 {
+                    bool oldValue = manualOperation.IntakeInOperation;
                     if (chbDFIntakeActiv.Enabled)
                         try
                         {
-                            bool oldValue; Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
+                            Lanrarex.Ixvario.PDBServer.BusinessEntities.Result ret;
                             oldValue = manualOperation.IntakeInOperation;
                             if (sender != null)
                                 manualOperation.IntakeInOperation = ((System.Windows.Forms.CheckBox)sender).Checked;
@@ -629,6 +662,8 @@ namespace Lanrarex.Ixvario.UI.Data
                         }
                         catch (Exception ex)
                         {
+                            ((System.Windows.Forms.CheckBox)sender).Checked = oldValue;
+                            manualOperation.IntakeInOperation = oldValue;
                             if (ex != null && ex is Lanrarex.Ixvario.PDBServer.BusinessEntities.DataValidatingException)
                             {
                                 Util.GUI_Message.Instance.showDataValidatingExceptionTranslated(ex);

@@ -31,6 +31,7 @@ namespace Lanrarex.Ixvario.UI.Data {
             // null here, and the SetValue call on the next line then throws.
             System.Reflection.PropertyInfo propInfo = type.GetProperty(propertyName);
             // The property is set locally before the server has accepted the value.
+            object previousVal = propInfo.GetValue(objectToChange, null);
             propInfo.SetValue(objectToChange, propertyVal, null);
 
             Result result =
@@ -38,6 +39,7 @@ namespace Lanrarex.Ixvario.UI.Data {
             if (result.Succeed) {
                 objectToChange = result.EntityObject;
             } else {
+                propInfo.SetValue(objectToChange, previousVal, null);
                 // Undo followed by ClearUndo restores the text the user had before the edit.
                 // Clearing the undo buffer stops a second Undo from bringing the rejected value
                 // back.
@@ -390,11 +392,17 @@ namespace Lanrarex.Ixvario.UI.Data {
                         }
                         
                         // The batch number is written only when ActualContentBatch exists. If it
-                        // is null, the batch boxes keep whatever they showed for the previously
-                        // selected scale.
+                        // is null, the batch and mix boxes are cleared.
                         txtBatchNo.Text = entityHolder.M_Scale.ActualContentBatch.BatchNo.ToString();
                         txtBatchNoMill.Text = entityHolder.M_Scale.ActualContentBatch.BatchNo.ToString();
                         txtDFBatchNo.Text = entityHolder.M_Scale.ActualContentBatch.BatchNo.ToString();
+                    } else {
+                        txtActualContentBatch.Text = "";
+                        txtActualContentBatchMill.Text = "";
+                        txtDFMixNo.Text = "";
+                        txtBatchNo.Text = "";
+                        txtBatchNoMill.Text = "";
+                        txtDFBatchNo.Text = "";
                     }
 
 
@@ -405,14 +413,20 @@ namespace Lanrarex.Ixvario.UI.Data {
                     txtDFMaxIndicationTime.Text = scale.MaxIndicationTime.ToString();
                     txtSubcontainerEmptyingTime.Text = scale.ExtraEmptyingSubcontainerTimeInSec.ToString();
                     // The subcontainer boxes are filled only when the matching batch exists. A
-                    // null batch leaves the earlier text in place.
+                    // null batch clears them.
                     if (scale.ScaleContainerBatch != null) {
                         txtDFSubcontainerBatch1.Text = scale.ScaleContainerBatch.BatchNo.ToString();
                         txtDFSubcontainerActualAmount1.Text = scale.ScaleContainerBatch.Amount.ToString();
+                    } else {
+                        txtDFSubcontainerBatch1.Text = "";
+                        txtDFSubcontainerActualAmount1.Text = "";
                     }
                     if (scale.TankContainerBatch != null) {
                         txtDFSubcontainerBatch2.Text = scale.TankContainerBatch.BatchNo.ToString();
                         txtDFSubcontainerActualAmount2.Text = scale.TankContainerBatch.Amount.ToString();
+                    } else {
+                        txtDFSubcontainerBatch2.Text = "";
+                        txtDFSubcontainerActualAmount2.Text = "";
                     }
                         txtDFSubcontainerOrderId1.Text = scale.OrderIdDeliveryPlantOneBufferContainer.ToString();
                         txtDFSubcontainerOrderId2.Text = scale.OrderIdDeliveryPlantTwoBufferContainer.ToString();

@@ -1278,21 +1278,20 @@ namespace Lanrarex.Ixvario.UI.Data
                                                         }
 
                                                         // The bins have an 80 px body. Above 30 %, the top
-                                                        // moves up from y 80. For example, sbScale 65 gives
-                                                        // 80 * 35 / 70 = 40, so the top is at y 40. i3 and
+                                                        // moves up from y 100. For example, sbScale 65 gives
+                                                        // 80 * 35 / 70 = 40, so the top is at y 60. i3 and
                                                         // i4 are always equal.
                                                         float i3 = (80 * ((sbScale - 30) / 70.0f));
                                                         float i4 = (80 * ((sbScale - 30) / 70.0f));
-                                                        this.point1 = new Point(572, 80 - (int)i3);
-                                                        this.point2 = new Point(608, 80 - (int)i4);
+                                                        this.point1 = new Point(572, 100 - (int)i3);
+                                                        this.point2 = new Point(608, 100 - (int)i4);
                                                         this.point3 = new Point(608, 100);
                                                         this.point4 = new Point(590, 120);
                                                         this.point5 = new Point(572, 100);
                                                         this.point6 = new Point(572, 20);
-                                                        this.point7 = new Point(572, 80 - (int)i3);
+                                                        this.point7 = new Point(572, 100 - (int)i3);
                                                         // The top is clamped to the bin's upper edge at y
-                                                        // 20. For example, sbScale 100 gives 80 - 80 = 0,
-                                                        // which is drawn at 20.
+                                                        // 20, which sbScale 100 reaches: 100 - 80 = 20.
                                                         if (point1.Y < 20 || point2.Y < 20)
                                                         {
                                                             this.point1 = new Point(572, 20);
@@ -1418,13 +1417,13 @@ namespace Lanrarex.Ixvario.UI.Data
                                                         // bin, with the top clamped at y 20.
                                                         float i3 = (80 * ((sbScale - 30) / 70.0f));
                                                         float i4 = (80 * ((sbScale - 30) / 70.0f));
-                                                        this.point1 = new Point(462, 80 - (int)i3);
-                                                        this.point2 = new Point(498, 80 - (int)i4);
+                                                        this.point1 = new Point(462, 100 - (int)i3);
+                                                        this.point2 = new Point(498, 100 - (int)i4);
                                                         this.point3 = new Point(498, 100);
                                                         this.point4 = new Point(480, 120);
                                                         this.point5 = new Point(462, 100);
                                                         this.point6 = new Point(462, 20);
-                                                        this.point7 = new Point(462, 80 - (int)i3);
+                                                        this.point7 = new Point(462, 100 - (int)i3);
                                                         if (point1.Y < 20 || point2.Y < 20)
                                                         {
                                                             this.point1 = new Point(462, 20);
@@ -1448,11 +1447,9 @@ namespace Lanrarex.Ixvario.UI.Data
                                                         this.point5 = new Point(462, 100);
                                                         this.point6 = new Point(498, 100);
 
-                                                        // In the low-fill path this polygon includes point7,
-                                                        // which keeps its value from earlier code. The tip
-                                                        // triangle is therefore closed through whatever
-                                                        // point7 last held.
-                                                        this.curvePoints = new Point[] { point3, point4, point5, point6, point7 };
+                                                        // In the low-fill path this polygon closes through
+                                                        // point6, which repeats point3 at the tip triangle.
+                                                        this.curvePoints = new Point[] { point3, point4, point5, point6 };
                                                     }
 
                                                     g.FillPolygon(this.scaleBrush, this.curvePoints, FillMode.Alternate);
@@ -1538,17 +1535,17 @@ namespace Lanrarex.Ixvario.UI.Data
                                                             }
 
                                                             // The satellite body is 70 px high (y 400..470).
-                                                            // Above 30 %, the top is computed from y 400, and
-                                                            // any value above 400 is clamped back to 400.
+                                                            // Above 30 %, the top is computed upward from y 470,
+                                                            // and any value above 400 is clamped back to 400.
                                                             float i3 = (70 * ((sbScale - 30) / 70.0f));
-                                                            this.point1 = new Point(45, 400 - (int)i3);
+                                                            this.point1 = new Point(45, 470 - (int)i3);
                                                             float i4 = (70 * ((sbScale - 30) / 70.0f));
-                                                            this.point2 = new Point(130, 400 - (int)i4);
+                                                            this.point2 = new Point(130, 470 - (int)i4);
                                                             this.point3 = new Point(130, 470);
                                                             this.point4 = new Point(105, 495);
                                                             this.point5 = new Point(70, 495);
                                                             this.point6 = new Point(45, 470);
-                                                            this.point7 = new Point(45, 400 - (int)i3);
+                                                            this.point7 = new Point(45, 470 - (int)i3);
                                                             if (point1.Y < 400 || point2.Y < 400)
                                                             {
                                                                 this.point1 = new Point(45, 400);
@@ -1664,18 +1661,18 @@ namespace Lanrarex.Ixvario.UI.Data
                                                             }
 
                                                             // The intake body spans y 20..90 with the fill
-                                                            // measured from y 70. For example, sbScale 65 gives
-                                                            // 70 * 35 / 70 = 35, so the top is at y 35. At 100
-                                                            // it would be y 0, which is clamped to 20.
+                                                            // measured from y 90. For example, sbScale 65 gives
+                                                            // 70 * 35 / 70 = 35, so the top is at y 55. At 100
+                                                            // it reaches y 20.
                                                             float i3 = (70 * ((sbScale - 30) / 70.0f));
-                                                            this.point1 = new Point(45, 70 - (int)i3);
+                                                            this.point1 = new Point(45, 90 - (int)i3);
                                                             float i4 = (70 * ((sbScale - 30) / 70.0f));
-                                                            this.point2 = new Point(130, 70 - (int)i4);
+                                                            this.point2 = new Point(130, 90 - (int)i4);
                                                             this.point3 = new Point(130, 90);
                                                             this.point4 = new Point(105, 115);
                                                             this.point5 = new Point(70, 115);
                                                             this.point6 = new Point(45, 90);
-                                                            this.point7 = new Point(45, 70 - (int)i3);
+                                                            this.point7 = new Point(45, 90 - (int)i3);
                                                             // This clamp keeps the fill inside the tank's top
                                                             // edge at y 20.
                                                             if (point1.Y < 20 || point2.Y < 20)
@@ -1758,9 +1755,8 @@ namespace Lanrarex.Ixvario.UI.Data
                                 // into the minerals drawing.
                                 sbScale = 0;
                                 
-                                // Count > 0 guards access to index 1. With a single entry, List[1]
-                                // still depends on how the list is filled.
-                                if (this.entityHolder.M_ScaleList.List.Count > 0)
+                                // Count > 1 guards access to index 1.
+                                if (this.entityHolder.M_ScaleList.List.Count > 1)
                                 {
                                     scale = ((Scale)this.entityHolder.M_ScaleList.List[1]).clone();
                                 }
@@ -1796,7 +1792,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                     // The scale percentage uses MaxInScale, not MaxInTank, with
                                     // the kilograms truncated before the multiplication. For
                                     // example, 45.9 kg of MaxInScale 90 gives 45 * 100 / 90 = 50.
-                                    sbScale = (int)scale.ActualContentKg * 100 / scale.MaxInScale;
+                                    sbScale = scale.MaxInScale != 0 ? (int)scale.ActualContentKg * 100 / scale.MaxInScale : 0;
 
                                     if (scale != null)
                                     {
@@ -1920,7 +1916,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                     // The summed content is truncated and taken as a percentage of
                                     // MaxInTank. For example, 600.7 over 1200 gives 600 * 100 /
                                     // 1200 = 50.
-                                    sbScale = (int)actualEquipmentContent * 100 / scale.MaxInTank;
+                                    sbScale = scale.MaxInTank != 0 ? (int)actualEquipmentContent * 100 / scale.MaxInTank : 0;
 
                                     if (scale != null)
                                     {

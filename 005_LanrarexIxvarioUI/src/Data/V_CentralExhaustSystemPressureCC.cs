@@ -89,11 +89,13 @@ namespace Lanrarex.Ixvario.UI.Data
             lock (this)
             {
                 isEditing = true;
+                bool initOpen = false;
                 try
                 {
                     doInheritedWork(false);
 
                     grid._beginInit();
+                    initOpen = true;
 
                     #region close edit field before new data is written
                     //try to end edit. If end edit fail then cancel edit.
@@ -124,7 +126,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             entityHolder.fillGridHorizontalViewObjectList(entityHolder.M_V_PressureList_Adv);
 
                         #region generate group 'FixedProperty' with title == settingName
-                        if (entityHolder.M_GridHorizontalViewObjectAnimal != null
+                        if (entityHolder.M_GridHorizontalViewObjectModeSettings != null
                             && entityHolder.M_GridHorizontalViewObjectModeSettings.Count > 0)
                         {
                             // Rows are grouped by the value of their FixedProperty, and the group
@@ -200,6 +202,7 @@ namespace Lanrarex.Ixvario.UI.Data
                         grid.HorizontalColumnFieldName = "SourcePropertyDisplayName";
                         grid.ContextMenuLanguageAL = getGridContextLanguage();
                         this.disableSorting(grid, "SourcePropertyDisplayName");
+                        initOpen = false;
                         grid._endInit();
                         // Hiding happens after _endInit, once the groups exist, and it matches
                         // only the literal "Hidden" title set above.
@@ -257,6 +260,8 @@ namespace Lanrarex.Ixvario.UI.Data
                 }
                 finally
                 {
+                    if (initOpen)
+                        grid._endInit();
                     // The grid is always repainted and isEditing reset, even after an error.
                     grid.gridControl1.Update();
                     grid.gridControl1.Refresh();

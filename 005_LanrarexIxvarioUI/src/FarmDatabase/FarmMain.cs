@@ -946,6 +946,9 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase {
 				ArrayList totals = new ArrayList();
 				String title = "";
 				fillPrintDataForCC(out grid, out chart, out header, totals, control);
+				if (grid == null || chart == null || header == null) {
+					return;
+				}
 				// control.ToString() serves both as the language form name and as the key. A
 				// missing entry gives a null lookup, which "+ """ turns into an empty title.
 				title = ClientObjectHolder.Instance.getLanguage(ClientObjectHolder.Instance.getUser().Language,control.ToString())[control.ToString()]+"";
@@ -973,6 +976,7 @@ namespace Lanrarex.Ixvario.UI.FarmDatabase {
 				chart.Refresh();
 				MemoryStream stream = new MemoryStream();
 				chart.Export(FileFormat.Emf,stream);
+				stream.Position = 0;
 				// GDI+ needs the stream to stay open for as long as the Image is used, so the
 				// MemoryStream is not disposed here.
 				Image image = Image.FromStream(stream);

@@ -113,6 +113,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     // If the server rejects the change, the cell shows the old
                                     // value again. Cancel stays false, so the edit ends with the
                                     // restored value instead of being held open.
+                                    entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
                                     e.NewValue = oldValue;
                                     e.Cancel = false;
 
@@ -217,6 +218,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     {
                                         // On rejection the cell shows the old value, and the edit
                                         // is not cancelled.
+                                        entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
                                         e.NewValue = oldValue;
                                         e.Cancel = false;
 
@@ -316,6 +318,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
+                                    entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
                                     e.NewValue = oldValue;
                                     e.Cancel = false;
 
@@ -427,6 +430,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     }
                                     else
                                     {
+                                        entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
                                         e.NewValue = oldValue;
                                         e.Cancel = false;
 
@@ -520,6 +524,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
+                                    entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
                                     e.NewValue = oldValue;
                                     e.Cancel = false;
 
@@ -610,6 +615,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
+                                    entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
                                     e.NewValue = oldValue;
                                     e.Cancel = false;
 
@@ -700,6 +706,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
+                                    entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
                                     e.NewValue = oldValue;
                                     e.Cancel = false;
 

@@ -69,7 +69,6 @@ namespace Lanrarex.Ixvario.UI.Function
 
                             Result result = null;
                             result = coh.updateSingleLogicPhysicIOs(entity_temp);
-                            // A null result shows no message here.
                             if (result != null)
                             {
                                 if (result.Succeed)
@@ -100,6 +99,12 @@ namespace Lanrarex.Ixvario.UI.Function
                                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                             }
+                            else
+                            {
+                                entity_temp.PhysicIOId = iobox_id_temp;
+                                entity_temp.IoModuleNo = masterIndex_temp;
+                                MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
                         }
                     }
 
@@ -118,6 +123,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         // the module number and the point id are non-zero.
                         ViewLogicPhysicIOs temp
                                 = this.entityHolder.M_IO_prep[cellIndex_temp];
+                        temp.View_logic_physic_io_type
+                                    = VIEW_LOGIC_PHYSIC_IO_TYPE.COMP_PREP_TASKS;
                         if (temp.IoModuleNo != 0 && temp.PhysicIOId != 0)
                         {
                             // The dialog edits a clone, so cancelling leaves the entity in the
@@ -269,6 +276,12 @@ namespace Lanrarex.Ixvario.UI.Function
                                                  MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                                 }
+                            }
+                            else
+                            {
+                                entity_temp.PhysicIOId = iobox_id_temp;
+                                entity_temp.IoModuleNo = masterIndex_temp;
+                                MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                         }
                     }
@@ -429,6 +442,12 @@ namespace Lanrarex.Ixvario.UI.Function
                                                  MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                             }
+                            else
+                            {
+                                entity_temp.PhysicIOId = iobox_id_temp;
+                                entity_temp.IoModuleNo = masterIndex_temp;
+                                MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
                         }
                     }
                 }
@@ -584,6 +603,12 @@ namespace Lanrarex.Ixvario.UI.Function
                                         , "",
                                          MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
+                            }
+                            else
+                            {
+                                entity_temp.PhysicIOId = iobox_id_temp;
+                                entity_temp.IoModuleNo = masterIndex_temp;
+                                MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                         }
                     }

@@ -66,11 +66,13 @@ namespace Lanrarex.Ixvario.UI.Function
 			lock(this)
 			{
 			isEditing = true;
+			bool initOpen = false;
 			try
 			{
 				doInheritedWork(false);
 
 				grid._beginInit();
+				initOpen = true;
 
 				// Finishes any open cell edit before the data source changes; if committing
 				// throws, the edit is dropped instead.
@@ -95,15 +97,15 @@ namespace Lanrarex.Ixvario.UI.Function
 					// keeps all of them.
 					if(ventFlags.Length > 1)
 					{
-						if(ventFlags[4] == false)
+						if(ventFlags.Length > 4 && ventFlags[4] == false)
 							alHidden.Add(IxvarioFieldName.Vent1);
-						if(ventFlags[5] == false)
+						if(ventFlags.Length > 5 && ventFlags[5] == false)
 							alHidden.Add(IxvarioFieldName.Vent2);
-						if(ventFlags[6] == false)
+						if(ventFlags.Length > 6 && ventFlags[6] == false)
 							alHidden.Add(IxvarioFieldName.Vent3);
-						if(ventFlags[7] == false)
+						if(ventFlags.Length > 7 && ventFlags[7] == false)
 							alHidden.Add(IxvarioFieldName.Vent4);
-						if(ventFlags[8] == false)
+						if(ventFlags.Length > 8 && ventFlags[8] == false)
 							alHidden.Add(IxvarioFieldName.Vent5);
 					}
 		
@@ -128,9 +130,11 @@ namespace Lanrarex.Ixvario.UI.Function
 
 					// Saved user settings must apply after the column widths are optimised, or the
 					// optimisation would overwrite them.
+					initOpen = false;
 					grid._endInit(); // after menu/language is setup but before guisettings
 					grid._optimizeColumnWidth();
-					grid._setAllGridSettings(coh.getUser().Guisettings_v_combination);
+					if(coh != null && coh.getUser() != null)
+						grid._setAllGridSettings(coh.getUser().Guisettings_v_combination);
 					
 					addCombosForEnums(grid);
 				}
@@ -153,6 +157,8 @@ namespace Lanrarex.Ixvario.UI.Function
 			}
 			finally
 			{
+				if(initOpen)
+					grid._endInit();
 				grid.gridControl1.Update();
 				grid.gridControl1.Refresh();
 				isEditing = false;

@@ -431,7 +431,7 @@ namespace Lanrarex.Ixvario.UI.Util
                         {
                             for (int i = 0; i < M_LogOrderList_Adv.Count; i++)
                             {
-                                LogOrder o = M_LogOrderList_Adv[0];
+                                LogOrder o = M_LogOrderList_Adv[i];
                                 if (o.Id == ((LogOrder)entity).Id)
                                 {
                                     M_LogOrderList_Adv.RemoveAt(i);
@@ -465,8 +465,7 @@ namespace Lanrarex.Ixvario.UI.Util
                         {
                             for (int i = 0; i < M_LogProgramProcessList.Count; i++)
                             {
-                                // Remark: remove the topmost element (adding is done at bottom)
-                                LogProgramProcess l = M_LogProgramProcessList[0];
+                                LogProgramProcess l = M_LogProgramProcessList[i];
                                 if (l.Id == ((LogProgramProcess)entity).Id)
                                 {
                                     M_LogProgramProcessList.RemoveAt(i);
