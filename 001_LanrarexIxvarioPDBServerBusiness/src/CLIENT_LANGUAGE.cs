@@ -52,17 +52,17 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         A0241 = 241,
         // SiloCC.cs:1040 Silos grid row validation error ("Ugyldig verdi")
         A0355 = 355,
-        // StartForm.6.cs:324 grid context menu, 1st entry (OverviewDBMain.cs:999 names it A0646)
+        // StartForm.VentilationGridAndPlantView.cs:324 grid context menu, 1st entry (OverviewDBMain.cs:999 names it A0646)
         A0646 = 646,
-        // StartForm.6.cs:326 grid context menu, 2nd entry (OverviewDBMain.cs:1000)
+        // StartForm.VentilationGridAndPlantView.cs:326 grid context menu, 2nd entry (OverviewDBMain.cs:1000)
         A0647 = 647,
-        // StartForm.6.cs:328 grid context menu, 3rd entry (OverviewDBMain.cs:1001)
+        // StartForm.VentilationGridAndPlantView.cs:328 grid context menu, 3rd entry (OverviewDBMain.cs:1001)
         A0648 = 648,
-        // StartForm.6.cs:330 grid context menu, 4th entry (OverviewDBMain.cs:1002)
+        // StartForm.VentilationGridAndPlantView.cs:330 grid context menu, 4th entry (OverviewDBMain.cs:1002)
         A0649 = 649,
-        // StartForm.6.cs:332 grid context menu, 5th entry (OverviewDBMain.cs:1003)
+        // StartForm.VentilationGridAndPlantView.cs:332 grid context menu, 5th entry (OverviewDBMain.cs:1003)
         A0650 = 650,
-        // StartForm.6.cs:334 grid context menu, 6th entry (OverviewDBMain.cs:1004)
+        // StartForm.VentilationGridAndPlantView.cs:334 grid context menu, 6th entry (OverviewDBMain.cs:1004)
         A0653 = 653,
         // SiloCC.cs:1162 yes/no title when a batch amount is set to 0
         A0725 = 725,

@@ -42,7 +42,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         // I/O shows the DF section, section silo, mix silo, delivery outlet and delivery plant tasks
         // (InputOutputCC.4.cs:412).
         DF1 = DRY_FEEDING,
-        // The overview weight goes to lblDFScaleActual_Value (StartForm.12.cs:399).
+        // The overview weight goes to lblDFScaleActual_Value (StartForm.KeysAndFormEvents.cs:399).
         DFM = DRY_FEEDING,
         DF_ON_LINE = 26,
         DF_PLANT = 27,
@@ -51,7 +51,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         // Scales gives help on the DF group boxes (ScalesCC.6.cs:166).
         DRY_FEED = DRY_FEEDING,
         DRY_FEEDING = 31,
-        // The plant picture is drawn by drawDryFeedPlant (StartForm.9.cs:66).
+        // The plant picture is drawn by drawDryFeedPlant (StartForm.PlantPicture.cs:66).
         DRY_INGREDIENTS = DRY_FEEDING,
         DUAL = 33,
         Diagonalmixer = 34,
@@ -62,10 +62,10 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         // Scales panel has none, pnlDF and pnlLiquidMineralsTop1 (the only selectors, cbScaleNo and cbScaleNo_Mill, are in
         // the liquid feeding and mill panels: ScalesCC.2.cs:426, ScalesCC.Designer.cs:368).
         Digestion_SWB = DRY_FEEDING,
-        // Plant picture tooltips on 475..595 x 120..220 and 244..394 (StartForm.10.cs:580), the scale and
-        // tank the LIQUID_MINERALS picture draws (StartForm.9.cs:1755).
+        // Plant picture tooltips on 475..595 x 120..220 and 244..394 (StartForm.LineStatusAndTooltips.cs:580), the scale and
+        // tank the LIQUID_MINERALS picture draws (StartForm.PlantPicture.cs:1755).
         Drop_Release = LIQUID_MINERALS,
-        // Plant picture tooltips on the upper and lower mixer 485..585 x 245..345 (StartForm.10.cs:653), the
+        // Plant picture tooltips on the upper and lower mixer 485..585 x 245..345 (StartForm.LineStatusAndTooltips.cs:653), the
         // containers the LIQUID_MIX picture draws.
         DryAdition_1Mill_2Mixer = MILL,
         Dry_Feed_Plant = 39,
@@ -123,7 +123,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         LIQUID_FEEDING = SINGLEPATH,
         LIQUID_MEAL_PLANT = 73,
         LIQUID_MINERALS = 74,
-        // The plant picture fills the mix silos from MPViewDelivery and draws the mill (StartForm.9.cs:2006).
+        // The plant picture fills the mix silos from MPViewDelivery and draws the mill (StartForm.PlantPicture.cs:2006).
         LIQUID_MIX = MILL,
         // Manual operation shows the liquid minerals box gbLM and the scale number, and no mill or agitator box
         // (ManuelCC.2.cs:57); Components reloads the mineral silos after a silo change (retriveLMSilo reads
@@ -150,8 +150,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         // feeding or the mill (UserDataCC.cs:535).
         MIXER = SINGLEPATH,
         MMC_F = 91,
-        // The overview weight goes to lbl_LM_Scale_value (StartForm.12.cs:407), shown in grams beside the
-        // mineral scale (StartForm.2.cs:945).
+        // The overview weight goes to lbl_LM_Scale_value (StartForm.KeysAndFormEvents.cs:407), shown in grams beside the
+        // mineral scale (StartForm.Designer.Part3.cs:945).
         MMC_G = LIQUID_MINERALS,
         MM_PLANT = 93,
         MULTIPLE_FARM_GANTRY_ONLY = 94,
@@ -212,8 +212,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         PULP = DRY_FEEDING,
         Prefarm = 116,
         Premix_plant_type = 117,
-        // Plant picture tooltips on the mixing tank 475..595 x 220..360 (StartForm.10.cs:221), the tank the
-        // LIQUID_FEED picture draws (StartForm.9.cs:76).
+        // Plant picture tooltips on the mixing tank 475..595 x 220..360 (StartForm.LineStatusAndTooltips.cs:221), the tank the
+        // LIQUID_FEED picture draws (StartForm.PlantPicture.cs:76).
         Pressed_Diet_2_Mixer = SINGLEPATH,
         REPHRASE = 119,
         RM_M4 = 120,
@@ -258,7 +258,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         bulkreception = 151,
         dair_farm_plant = 152,
         // Only under this name does the ventilation timer read the room count and refresh the shown V_ screen, the
-        // room grid and the alarm notice, and a centre button save the grid settings (StartFormFarmCommandV2.cs:128, 241, 312).
+        // room grid and the alarm notice, and a centre button save the grid settings (StartForm.Ventilation.cs:128, 241, 312).
         eIpo = VENTILATION,
         f001 = 154,
         feed_production_unit = 155,

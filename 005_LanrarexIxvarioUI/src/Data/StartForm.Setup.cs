@@ -61,8 +61,9 @@ namespace Lanrarex.Ixvario.UI.Data
             {
                 item.Visible = !ventilation;
             }
-            // The Sections items open a V_ screen only for these types (StartForm.14.cs:587,
-            // StartForm.15.cs:972, StartForm.18.cs:327); elsewhere the feeding plant's sections.
+            // The Sections items open a V_ screen only for these types
+            // (StartForm.ProcessButtonsAndMenus.cs:587, StartForm.ScreenSwitching.cs:972,
+            // StartForm.Printing.cs:327); elsewhere the feeding plant's sections.
             miSections.Visible = !ventilation || type == PLANT_TYPE.Animal;
             toolSections.Visible = !ventilation || type == PLANT_TYPE.PIGS;
             miSectionsPrint.Visible = !ventilation || type == PLANT_TYPE.CIBUS;

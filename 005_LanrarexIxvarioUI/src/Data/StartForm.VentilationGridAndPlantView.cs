@@ -861,8 +861,8 @@ namespace Lanrarex.Ixvario.UI.Data
                     graphics.SmoothingMode = smoothingMode;
                     // The silos and pipes the mill picture (LIQUID_MIX) draws on this image: the
                     // component silos beside their labels, the mix silo left of its labels (the
-                    // tooltip areas of StartForm.10.cs); the pipes run from the silos to the mill
-                    // and from the lower mixer to the mix silo.
+                    // tooltip areas of StartForm.LineStatusAndTooltips.cs); the pipes run from the
+                    // silos to the mill and from the lower mixer to the mix silo.
                     primarySiloDrawing = new PlantItem.Silo();
                     primarySiloDrawing.GraphicsObject = graphics;
                     primarySiloDrawing.X = 422;
