@@ -159,8 +159,8 @@ namespace Lanrarex.Ixvario.UI.Data
 
             if (isScale)
             {
-                // Always takes the scale at index 1, so M_ScaleList must hold at least two scales,
-                // or this throws.
+                // Always takes scale 1, at index 1 behind the "No scale" placeholder at index 0, so
+                // M_ScaleList must hold at least two entries, or this throws.
                 Scale scale = (Scale)entityHolder.M_ScaleList.List[1];
                 scale = scale.clone();
                 Batch batch = null;

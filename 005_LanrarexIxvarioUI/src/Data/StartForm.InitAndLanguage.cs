@@ -380,8 +380,8 @@ namespace Lanrarex.Ixvario.UI.Data
             int pc_id = PC_id;
             try
             {
-                // Forces the window handle to exist, so Invoke and BeginInvoke on this form work
-                // before it is ever shown.
+                // CreateControl makes no handle for a form not yet shown; reading Handle forces it
+                // to exist, so Invoke and BeginInvoke on this form work before it is ever shown.
                 this.CreateControl();
                 IntPtr windowHandle = this.Handle;
                 // Plant type, PC and farm must be set on coh first, because the language keys, PC

@@ -91,9 +91,9 @@ namespace Lanrarex.Ixvario.UI.Data
                                     // stays null.
                                     for (int scaleIndex = 1; scaleIndex <= coh.ActiveTabOnStartForm; scaleIndex++)
                                     {// only get the values for the active tab, or scale
-                                        // Lists are indexed from 1, so Count >= scaleIndex is the
-                                        // bound used here. It skips indexes past the end without
-                                        // throwing.
+                                        // Scale n is at List[n] (place 0 holds no scale), yet the
+                                        // bound is Count >= scaleIndex: a list that ends just before
+                                        // scaleIndex passes it, and the read throws into the catch.
                                         if (this.entityHolder.M_ScaleList.List.Count >= scaleIndex)
                                         {
                                             // A clone is painted, so later reads of scale fields

@@ -232,10 +232,10 @@ namespace Lanrarex.Ixvario.UI.Data
                 {
                     if (entityHolder.M_ScaleList.List.Count > 0)
                     {
-                        // Button 1 reads List[1], not List[0], so scale names are taken one slot
-                        // past the button's position. The guard only checks Count > 0, so a list
-                        // holding a single scale makes this index throw; the catch below then logs
-                        // it and shows the stack trace.
+                        // Button 1 reads scale 1 at List[1]: place 0 holds the server's "No scale"
+                        // placeholder, so scale n is at List[n]. The guard only checks Count > 0, so
+                        // a list holding the placeholder alone makes this index throw; the catch
+                        // below then logs it and shows the stack trace.
                         txtStatusBarScaleName.Text = ((PDBServer.BusinessEntities.Scale)entityHolder.M_ScaleList.List[1]).Name;
                     }
                 }
@@ -269,8 +269,8 @@ namespace Lanrarex.Ixvario.UI.Data
                 {
                     if (entityHolder.M_ScaleList.List.Count > 1)
                     {
-                        // Reads List[2] under a Count > 1 guard. With exactly two scales the index
-                        // is out of range, and the exception lands in the catch below.
+                        // Reads scale 2 at List[2] under a Count > 1 guard. With one scale beside
+                        // the placeholder the index is out of range, and the catch below gets it.
                         txtStatusBarScaleName.Text = ((PDBServer.BusinessEntities.Scale)entityHolder.M_ScaleList.List[2]).Name;
                     }
                 }
@@ -298,8 +298,8 @@ namespace Lanrarex.Ixvario.UI.Data
                 {
                     if (entityHolder.M_ScaleList.List.Count > 2)
                     {
-                        // Reads List[3] under a Count > 2 guard, so exactly three scales make this
-                        // throw, in the same way as the other process buttons.
+                        // Reads scale 3 at List[3] under a Count > 2 guard, so two scales beside the
+                        // placeholder make this throw, in the same way as the other process buttons.
                         txtStatusBarScaleName.Text = ((PDBServer.BusinessEntities.Scale)entityHolder.M_ScaleList.List[3]).Name;
                     }
                 }
@@ -327,8 +327,8 @@ namespace Lanrarex.Ixvario.UI.Data
                 {
                     if (entityHolder.M_ScaleList.List.Count > 3)
                     {
-                        // Reads List[4] under a Count > 3 guard, so exactly four scales make this
-                        // throw.
+                        // Reads scale 4 at List[4] under a Count > 3 guard, so three scales beside
+                        // the placeholder make this throw.
                         txtStatusBarScaleName.Text = ((PDBServer.BusinessEntities.Scale)entityHolder.M_ScaleList.List[4]).Name;
                     }
                 }
@@ -355,8 +355,8 @@ namespace Lanrarex.Ixvario.UI.Data
                 {
                     if (entityHolder.M_ScaleList.List.Count > 4)
                     {
-                        // Reads List[5] under a Count > 4 guard, so exactly five scales make this
-                        // throw. Six entries are needed for this line to succeed.
+                        // Reads scale 5 at List[5] under a Count > 4 guard, so four scales beside the
+                        // placeholder make this throw; it needs the placeholder and five scales.
                         txtStatusBarScaleName.Text = ((PDBServer.BusinessEntities.Scale)entityHolder.M_ScaleList.List[5]).Name;
                     }
                 }
