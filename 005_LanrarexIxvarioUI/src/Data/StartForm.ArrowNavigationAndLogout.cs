@@ -268,7 +268,7 @@ namespace Lanrarex.Ixvario.UI.Data
 							{
 								if (this.ActiveControl is ProgramProcessesCC)
 								{
-									((System.Windows.Forms.Control)((ProgramProcessesCC)this.ActiveControl).ProgramLineGrid).Focus();
+									((ProgramProcessesCC)this.ActiveControl).ProgramLineGrid.Focus();
 								}
 							}
 

@@ -250,7 +250,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             {
                                 // The arrow tools are excluded here, so the inner check for them
                                 // in the NONE branch never matches.
-                                if(((object)((Tool)item).Tag).ToString()!="toolLeftArrow" && ((object)((Tool)item).Tag).ToString()!="toolRightArrow")
+                                if(((Tool)item).Tag.ToString()!="toolLeftArrow" && ((Tool)item).Tag.ToString()!="toolRightArrow")
                                 {
                                     // Unlike menu items, a tool is enabled for any mask other than
                                     // NONE, READ included.
@@ -263,7 +263,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                         {
                                             // A NONE mask does not disable the liquid minerals
                                             // component combo box, so it stays enabled.
-                                            if (((object)((Tool)item).Tag).ToString() != "toolRightArrow" && ((object)((Tool)item).Tag).ToString() != "toolLeftArrow" && ((object)((Tool)item).Tag).ToString() != "comboBoxToolLiquidMineralsComponentNo")
+                                            if (((Tool)item).Tag.ToString() != "toolRightArrow" && ((Tool)item).Tag.ToString() != "toolLeftArrow" && ((Tool)item).Tag.ToString() != "comboBoxToolLiquidMineralsComponentNo")
                                             {
                                                 ((Tool)item).Enabled = false;
                                             }

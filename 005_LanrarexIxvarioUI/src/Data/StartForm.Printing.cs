@@ -90,8 +90,8 @@ namespace Lanrarex.Ixvario.UI.Data
 					// selection handler matches that text to find the delivery again.
 					if (delivery.DeliveryToMixsiloId == 999)
 					{
-						cbMPViewDelivery.Items.Add((string)coh.getConstText(CLIENT_LANGUAGE.CLIENT_TEXT_MERTELYNGEN.ToString(), ClientObjectHolder.Instance.getUser().Language));
-						newDeliveryArray.Add((string)coh.getConstText(CLIENT_LANGUAGE.CLIENT_TEXT_MERTELYNGEN.ToString(), ClientObjectHolder.Instance.getUser().Language));
+						cbMPViewDelivery.Items.Add(coh.getConstText(CLIENT_LANGUAGE.CLIENT_TEXT_MERTELYNGEN.ToString(), ClientObjectHolder.Instance.getUser().Language));
+						newDeliveryArray.Add(coh.getConstText(CLIENT_LANGUAGE.CLIENT_TEXT_MERTELYNGEN.ToString(), ClientObjectHolder.Instance.getUser().Language));
 					}
 					else
 					{
@@ -781,7 +781,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             break;
                         }
                         else if (delivery.DeliveryToMixsiloId == 999 &&
-                                 (string)((ComboBox)sender).SelectedItem == (string)coh.getConstText(CLIENT_LANGUAGE.CLIENT_TEXT_MERTELYNGEN.ToString(), ClientObjectHolder.Instance.getUser().Language))
+                                 (string)((ComboBox)sender).SelectedItem == coh.getConstText(CLIENT_LANGUAGE.CLIENT_TEXT_MERTELYNGEN.ToString(), ClientObjectHolder.Instance.getUser().Language))
                         {
                             if (delivery.DeliveryFromTankNo == 3)
                             {

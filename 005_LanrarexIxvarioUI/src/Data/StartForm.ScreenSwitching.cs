@@ -21,7 +21,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showFeedHopperCC();
 		}
@@ -31,7 +31,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showBackgroundRefillParamsCC();
 		}
@@ -41,7 +41,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showActiveDeliveryCC();
 		}
@@ -51,7 +51,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showDeliveryPlantOutletCC();
 		}
@@ -61,7 +61,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showDF_MixSiloCC();
 		}
@@ -71,7 +71,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showTaringOfFeedhopperCC();
 		}
@@ -81,7 +81,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showV_SystemParametersCC();
 		}
@@ -91,7 +91,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showV_CombinationCC();
 		}
@@ -101,7 +101,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showV_LevelCC();
 		}
@@ -111,7 +111,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showV_AlarmSettingsCC();
 		}
@@ -121,7 +121,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showV_ServiceCC();
 		}
@@ -131,7 +131,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showV_TemperatureCurveCC();
 		}
@@ -141,7 +141,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showV_HumidityCurveCC();
 		}
@@ -151,7 +151,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showV_MinimumVentCC();
 		}
@@ -161,7 +161,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showV_SprinklingCC();		
 		}
@@ -171,7 +171,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showV_CoolingCC();
 		}
@@ -181,7 +181,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showV_PressureCC();
 		}
@@ -191,7 +191,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showV_ExtraSystemCC();
 		}
@@ -201,7 +201,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showV_CenterSetupCC();
 		}
@@ -211,7 +211,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showV_HistoryTemperatureCC();
 		}
@@ -221,7 +221,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showV_HistoryHumidityCC();
 		}
@@ -231,7 +231,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showV_HistoryAlarmEventCC();
 		}
@@ -241,7 +241,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showV_CentralExhaustSystemPressureCC();
 		}
@@ -251,7 +251,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showV_CentralExhaust_RelyCC();
 		}
@@ -261,7 +261,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showV_CentralExhaust_CalibrateAnalogOutCC();
 		}
@@ -271,7 +271,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showV_CalibrateAnalogOutCC();
 		}
@@ -280,9 +280,7 @@ namespace Lanrarex.Ixvario.UI.Data
 		/// Returns whichever work view is currently visible, testing them in this fixed order, so
 		/// if two were ever visible at once the earlier one in the list wins. It returns null when
 		/// none of the listed views is shown, for example while the farm overview is up, since
-		/// farmOverviewCC1 is not in the list. Callers cast the result to UserControl, so every
-		/// control added here must derive from UserControl or the cast in the click handlers
-		/// throws.
+		/// farmOverviewCC1 is not in the list.
 		/// </summary>
 		private UserControl getActiveUserControl()
 		{
@@ -902,7 +900,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			hideAllCustomControls();
 			millSilo.setData();
@@ -914,7 +912,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showPen();
 		}
@@ -924,7 +922,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			
 			//see if any program process exists
@@ -945,7 +943,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showMixes(0);
 		}
@@ -955,7 +953,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showComponents();		
 		}
@@ -965,7 +963,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			// On a pig plant the sections button opens the animal view instead of the section
 			// view, and the early return skips showSections entirely.
@@ -982,7 +980,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showCurves(0);		
 		}
@@ -992,7 +990,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showPipe();
 		}
@@ -1005,7 +1003,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showPipe();			
 		}
@@ -1015,7 +1013,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showNewSetpoint();		
 		}
@@ -1025,7 +1023,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 
 			// On a pig plant this button opens the alarm dialog, modal and owned by this form, in
@@ -1045,7 +1043,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showEvents();
 		}
@@ -1055,7 +1053,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showManualoperation();				
 		}
@@ -1065,7 +1063,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showContentsOfTank();
 		}
@@ -1075,7 +1073,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showOrders();
 		}
@@ -1085,7 +1083,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showProgramTimes();		
 		}
@@ -1095,7 +1093,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showSilo();
 		}
@@ -1105,7 +1103,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showContainerBatch();	
 		}
@@ -1115,7 +1113,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showMP_Outlet();
 		}
@@ -1125,7 +1123,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showScales();
 		}
@@ -1170,7 +1168,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showDF_MixSiloCC();
 		}
@@ -1180,7 +1178,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showFeedHopperCC();
 		}
@@ -1190,7 +1188,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			Control activeUserControl = getActiveUserControl();
 			if(activeUserControl != null) 
 			{
-				cancelAllEditOnGrids((UserControl)activeUserControl);
+				cancelAllEditOnGrids(activeUserControl);
 			}
 			showSectionSiloCC();
 		}

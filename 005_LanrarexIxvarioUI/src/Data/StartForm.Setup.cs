@@ -62,7 +62,7 @@ namespace Lanrarex.Ixvario.UI.Data
                 item.Visible = !ventilation;
             }
             // The Sections items open a V_ screen only for these types
-            // (StartForm.ProcessButtonsAndMenus.cs:587, StartForm.ScreenSwitching.cs:972,
+            // (StartForm.ProcessButtonsAndMenus.cs:587, StartForm.ScreenSwitching.cs:970,
             // StartForm.Printing.cs:327); elsewhere the feeding plant's sections.
             miSections.Visible = !ventilation || type == PLANT_TYPE.Animal;
             toolSections.Visible = !ventilation || type == PLANT_TYPE.PIGS;
