@@ -121,13 +121,12 @@ namespace Lanrarex.Ixvario.UI.Data
         /// </summary>
         private void internalSafeGuiUpdater_numberOfScalesChagedEvent(int scaleNo, int backgroundcolor)
         {
-            int scale_no = scaleNo;
             try
             {
                 // Layout is suspended while up to fifteen controls change visibility, so the form
                 // lays out once instead of after each change.
                 this.SuspendLayout();
-                switch (scale_no)
+                switch (scaleNo)
                 {
                     case 1:
                         this.txtActualWeigthTank1.Visible = true;
@@ -677,11 +676,10 @@ namespace Lanrarex.Ixvario.UI.Data
                     fddr = ((decimal)Math.Round(feedDistributionSpeed, 1)).ToString() + " " + kgSec;
                 }
                 //update Scaleweigth
-                int scaleNo = scaleId;
                 // Each case follows the same pattern. The tank box is updated only while it is
                 // visible, and the shared scale page is updated only when this scale's tab is
                 // active, because the page shows one scale at a time.
-                switch (scaleNo)
+                switch (scaleId)
                 {
                     case 1:
                         //Set tank1 weight textbox value

@@ -377,7 +377,6 @@ namespace Lanrarex.Ixvario.UI.Data
 
         public bool init(PLANT_TYPE type, int PC_id, int farmId, string pcName, string farmName)
         {
-            int pc_id = PC_id;
             try
             {
                 // CreateControl makes no handle for a form not yet shown; reading Handle forces it
@@ -388,7 +387,7 @@ namespace Lanrarex.Ixvario.UI.Data
                 // type setup and plant view read them.
                 coh.Plant_type = type;
                 
-                coh.PC_ID = pc_id;
+                coh.PC_ID = PC_id;
                 coh.FARM_ID = farmId;
                 coh.PcName = pcName;
                 coh.FarmName = farmName;

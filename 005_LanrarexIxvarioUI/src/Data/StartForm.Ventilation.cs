@@ -388,7 +388,6 @@ namespace Lanrarex.Ixvario.UI.Data
 		private void setGridData(Lanrarex.Ixvario.UI.Grid.Grid grid, IList list, IList newList)
 		{
 			bool lockWasTaken = false;
-			IList myCollection = list;
 			try
 			{
 				Monitor.Enter(list, ref lockWasTaken);
@@ -443,7 +442,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			{
 				if (lockWasTaken)
 				{
-					Monitor.Exit(myCollection);
+					Monitor.Exit(list);
 				}
 			}
 		}
