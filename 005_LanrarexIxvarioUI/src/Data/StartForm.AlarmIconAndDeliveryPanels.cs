@@ -10,7 +10,7 @@ namespace Lanrarex.Ixvario.UI.Data
 {
     public partial class StartForm : Form
     {
-        #region Singleton
+        #region Alarm icon
         /// <summary>
         /// Runs on a worker thread and blinks the alarm icon through BeginInvoke, so the picture
         /// box is only changed on the UI thread. One blink cycle takes about 1.2 s: 600 ms shown,

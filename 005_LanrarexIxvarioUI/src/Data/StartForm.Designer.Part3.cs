@@ -14,7 +14,7 @@ namespace Lanrarex.Ixvario.UI.Data
 {
     public partial class StartForm : Form
     {
-        #region Plant Ppicture Methods
+        #region Windows Form Designer generated code
 
         /// <summary>
         /// The timers use this form as SynchronizingObject so their Elapsed handlers run on the UI
