@@ -1390,7 +1390,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         water_down = 1287,
         west = 1288,
         LBL_PROGRAM_PROCESSES_CLEAR_ORDER_QUEUE = 1289,
-        // GUI_Message.4.cs: the program step choices, asked for by the number of the PROGSTEPRECORD_CONSTS member of the same name,
+        // GUI_Message.ReplaceEnumHelper.cs: the program step choices, asked for by the number of the PROGSTEPRECORD_CONSTS member of the same name,
         // or by a list's first id plus the chosen enum value (ACTIVATIONMETHOD, PREPARATIONTYPE, ADD_QUANTITY, EMPTYING_METHOD)
         T_DEF_CT_STEP__EC_REPORT_ErrorInFirstStep = 2000,
         T_DEF_CT_STEP__EC_REPORT_ErrorInAllSteps = 2001,

@@ -104,7 +104,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 
 		/// <summary>
 		/// Writes the object through the shared helper; the matching deserializing constructor is in
-		/// DF_ActiveDelivery.2.cs.
+		/// DF_ActiveDelivery.Constructors.cs.
 		/// </summary>
 		public void GetObjectData(SerializationInfo info, StreamingContext context)
 			{SerializationHelper.serializeObject(info, this);}

@@ -37,7 +37,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         // a manual operation carries STOP (BusinessEntities.cs:37).
         Stop = STOP,
         SHUFFLE = 8,
-        // The digital speed list of the step texts (GUI_Message.2.cs:244) offers these three and STOP for the speed
+        // The digital speed list of the step texts (GUI_Message.ProgramLineTypes.cs:244) offers these three and STOP for the speed
         // a step carries: STOP, LOW, MIDDLE or HIGH (Agitator.getDigitalSpeed), MIDDLE when none was chosen
         // (ProgramLine.cs:20). The speed below the high one is the middle speed.
         MINUS_HIGH_SPEED = MIDDLE,

@@ -9,7 +9,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
     {
         // A new scale's nominal sensitivity, 2 mV/V (ScaleSettings.cs); Taring of scale offers the sensitivity 2 as
         // Type2, with the text NOMINAL_SENSITIVITY_2 (TaringOfScaleCC.cs:1413), the key the print gives a
-        // sensitivity of 2 (AdvancedPrinter.6.cs:327).
+        // sensitivity of 2 (AdvancedPrinter.ScaleComponentMixSiloDetailGrids.cs:327).
         NS_2mV_V = Type2,
         Type0 = 1,
         Type1 = 2,

@@ -37,7 +37,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         DEFAULT = 21,
         DELIVERY_PLANT = 22,
         // Remote scales fed through a pipe (PipeId, LocalScaleId, AfterflowInKg: GenerelSettingsCC.cs:352,
-        // AdvancedPrinter.2.cs:515) and events printed with program process and step (AdvancedPrinter.2.cs:960).
+        // AdvancedPrinter.FillForPrint.cs:515) and events printed with program process and step (AdvancedPrinter.FillForPrint.cs:960).
         DE_PLANT = SINGLEPATH,
         // I/O shows the DF section, section silo, mix silo, delivery outlet and delivery plant tasks
         // (InputOutputCC.4.cs:412).
@@ -88,8 +88,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         GROUPCONTROLLER = MILL,
         HATCHERY = 53,
         HJA_PLANT = 54,
-        // Events printed without scale, program process and step (AdvancedPrinter.2.cs:968): the mineral plant
-        // has no program steps (no case in GUI_Message.2.cs:137, no P_programprocessescc for SCALE); remote scales without
+        // Events printed without scale, program process and step (AdvancedPrinter.FillForPrint.cs:968): the mineral plant
+        // has no program steps (no case in GUI_Message.ProgramLineTypes.cs:137, no P_programprocessescc for SCALE); remote scales without
         // pipe (GenerelSettingsCC.cs:347).
         HJB_PLANT = LIQUID_MINERALS,
         HORSE_FARM = 56,
@@ -184,7 +184,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         Operations_FRIENDLY = MILL,
         // Taring of scale keeps the mill group and refreshes the settings of the chosen scale (TaringOfScaleCC.cs:1153,
         // 2245): each liquid feeding tank has a mill (txtMillBoostLimit in the liquid feeding panel of Scales) and its own
-        // ScaleSettings (startup package, EntityHolder.2.cs:41).
+        // ScaleSettings (startup package, EntityHolder.StartupPackage.cs:41).
         PC3 = SINGLEPATH,
         // Taring of scale offers the scale selector and hides the mill power group (TaringOfScaleCC.cs:1135, 1207): the
         // mineral plant has a scale number and no mill in Manual operation (LM: ManuelCC.2.cs:57), and its Scales panel
@@ -195,16 +195,16 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         // Pens keeps the sow, distribution, summation and deviation columns and the full valve state list
         // (PenCC.cs:477, 643); FARROWROOM is the layout with the pen's mix silo.
         PLAN = SINGLEPATH,
-        // Program steps of the dry feeding (GUI_Message.2.cs:140), whose editors work on delivery plants.
+        // Program steps of the dry feeding (GUI_Message.ProgramLineTypes.cs:140), whose editors work on delivery plants.
         PLANT_DRYFEED = DRY_FEEDING,
         // Program steps of feed distribution, water dosage, tank emptying, residue-free feeding and batch change
-        // on a pipe (GUI_Message.2.cs:164), whose editors work on pens, pipes and feeding valves.
+        // on a pipe (GUI_Message.ProgramLineTypes.cs:164), whose editors work on pens, pipes and feeding valves.
         PLANT_MIXING = SINGLEPATH,
-        // Program steps on mix silos and outlets (GUI_Message.2.cs:196), the MP_Mixsilo and MP_Outlet that
+        // Program steps on mix silos and outlets (GUI_Message.ProgramLineTypes.cs:196), the MP_Mixsilo and MP_Outlet that
         // Mill_Silo and Mill_OutletCC edit (P_mill_silo, P_mill_outlet for MILL in UserDataCC.cs:559).
         PLANT_MIXPOINT = MILL,
-        // Components keeps the component group that liquid feeding's mix intake doses by (GUI_Message.2.cs:164,
-        // GUI_Message.6.cs:66) and gives each tank's equipment its mill speed and the logic I/O of the
+        // Components keeps the component group that liquid feeding's mix intake doses by (GUI_Message.ProgramLineTypes.cs:164,
+        // GUI_Message.ActivityColumnText.cs:66) and gives each tank's equipment its mill speed and the logic I/O of the
         // component equipment the I/O screen lists for IS2IO (ComponentCC.cs:642, 1129; InputOutputCC.4.cs:439).
         PROCESS_PLUS = SINGLEPATH,
         // Manual operation shows drive unit, feed hopper and dry feed weight and builds the feed hopper, delivery

@@ -8,12 +8,12 @@ namespace Xceed.UI
         Office2010
     }
 
-    /// <summary>Named by an alias in ProgramProcessesCC.7.cs; nothing uses it.</summary>
+    /// <summary>Named by an alias in ProgramProcessesCC.ValidateTextboxAndDateTimePicker.cs; nothing uses it.</summary>
     public class AdvParams
     {
     }
 
-    /// <summary>Holds CloseReason, named by an alias in ProgramProcessesCC.7.cs; nothing uses it.</summary>
+    /// <summary>Holds CloseReason, named by an alias in ProgramProcessesCC.ValidateTextboxAndDateTimePicker.cs; nothing uses it.</summary>
     public class DockPane
     {
         public enum CloseReason
