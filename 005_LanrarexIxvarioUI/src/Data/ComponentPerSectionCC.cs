@@ -443,7 +443,7 @@ namespace Lanrarex.Ixvario.UI.Data
                 TitleDockable titleLeft = new TitleDockable();
                 titleLeft.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold);
                 titleLeft.TextColor = Color.Black;
-                // A new title is added on every redraw, and ClearData does not remove titles.
+                // ClearData(AllData) above also removed the previous title, so each redraw shows one.
                 this.chart1.chartfx.Titles.AddRange(new TitleDockable[]{titleLeft});
 
                 titleLeft.Text = coh.getConstText(CLIENT_LANGUAGE.Tip_component_chart_title, ClientObjectHolder.Instance.getUser().Language);

@@ -372,8 +372,8 @@ namespace Lanrarex.Ixvario.UI.Data {
 					td = new TitleDockable();
 					td.Font=new Font("Arial",(float)9.75,System.Drawing.FontStyle.Bold,GraphicsUnit.Point,((byte)(0)));
 					td.TextColor = System.Drawing.Color.Black;
-					// A new title is added on every call, and titles are not cleared along with
-					// the data.
+					// ClearData(AllData) above also removed the previous title, so each call shows
+					// one.
 					chart2.chartfx.Titles.AddRange(new TitleDockable[] {td});
                     td.Text=coh.getConstText(Lanrarex.Ixvario.PDBServer.BusinessEntities.CLIENT_LANGUAGE.EXPECTCRITICALSTOCKOFMIXCC_Chart_Title,ClientObjectHolder.Instance.getUser().Language);
                     chart2.chartfx.AxisY.Title.Text=coh.getConstText(Lanrarex.Ixvario.PDBServer.BusinessEntities.CLIENT_LANGUAGE.EXPECTCRITICALSTOCKOFMIXCC_yaxix_Title,ClientObjectHolder.Instance.getUser().Language);
