@@ -96,7 +96,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                 if (res.Succeed)
                                 {
                                     entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
-                                    //CCP-74  Do NOT buildComboWithoutSettingsValue() as it undos the settings value
+                                    // buildComboWithoutSettingsValue() is not called here: it would undo the settings value.
                                 }
                                 else
                                 {
