@@ -620,26 +620,26 @@ namespace Lanrarex.Ixvario.UI.Util
             {
                 if (e != null && e is DataValidatingException)
                 {
-                    if (((DataValidatingException)((object)e)).ValidationSender != null)
+                    if (((DataValidatingException)e).ValidationSender != null)
                     {
-                        string s = coh.getConstTextIncludeParameters(((DataValidatingException)((object)e)).ValidationSender, coh.getUser().Language, e);
+                        string s = coh.getConstTextIncludeParameters(((DataValidatingException)e).ValidationSender, coh.getUser().Language, e);
                         // A blank translation is logged but still shown, so the user sees an empty
                         // box rather than no message at all.
                         if (s.Trim() == string.Empty)
                         {
-                            GUI_Logger.Instance.logMessage("**************** showDataValidatingExceptionTranslated retuned an empty string for language: " + coh.getUser().Language + "**************** for string: " + ((DataValidatingException)((object)e)).ValidationSender);
+                            GUI_Logger.Instance.logMessage("**************** showDataValidatingExceptionTranslated retuned an empty string for language: " + coh.getUser().Language + "**************** for string: " + ((DataValidatingException)e).ValidationSender);
                         }
                         MessageBox.Show(s, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                 }
                 else if (e.InnerException != null && e.InnerException is DataValidatingException)
                 {
-                    if (((DataValidatingException)((object)e.InnerException)).ValidationSender != null)
+                    if (((DataValidatingException)e.InnerException).ValidationSender != null)
                     {
-                        string s = coh.getConstTextIncludeParameters(((DataValidatingException)((object)e.InnerException)).ValidationSender, coh.getUser().Language, e.InnerException);
+                        string s = coh.getConstTextIncludeParameters(((DataValidatingException)e.InnerException).ValidationSender, coh.getUser().Language, e.InnerException);
                         if (s.Trim() == string.Empty)
                         {
-                            GUI_Logger.Instance.logMessage("**************** showDataValidatingExceptionTranslated retuned an empty string for language: " + coh.getUser().Language + "**************** for string: " + ((DataValidatingException)((object)e.InnerException)).ValidationSender);
+                            GUI_Logger.Instance.logMessage("**************** showDataValidatingExceptionTranslated retuned an empty string for language: " + coh.getUser().Language + "**************** for string: " + ((DataValidatingException)e.InnerException).ValidationSender);
                         }
                         MessageBox.Show(s, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
