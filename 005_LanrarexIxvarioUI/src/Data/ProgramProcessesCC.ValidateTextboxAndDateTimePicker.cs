@@ -123,12 +123,12 @@ namespace Lanrarex.Ixvario.UI.Data
                 if (((System.Windows.Forms.DateTimePicker)sender).Name == "dtpDbTimePeriode")
                 {
                     TimeSpan backupTime = default(TimeSpan);
-                    backupTime = ((GoToAndDo)(ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[programProcessNo]).TimePeriode;
+                    backupTime = ((GoToAndDo)entityHolder.M_ProgramProcess.ProgramLineHT[programProcessNo]).TimePeriode;
                     DateTime value = ((System.Windows.Forms.DateTimePicker)sender).Value;
                     // Only hours and minutes are kept. A picker value of 01:30:45 on any date
                     // becomes a period of 01:30:00.
                     TimeSpan newTime = new TimeSpan(value.Hour, value.Minute, 0);
-                    ((GoToAndDo)(ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[programProcessNo]).TimePeriode = newTime;
+                    ((GoToAndDo)entityHolder.M_ProgramProcess.ProgramLineHT[programProcessNo]).TimePeriode = newTime;
 
                     Result eventResult = coh.sendChangedEntity(EntityType.programLine, entityHolder.M_ProgramProcess.ProgramLineHT[programProcessNo], Status.UPDATED);
                     if (eventResult.Succeed)
@@ -138,7 +138,7 @@ namespace Lanrarex.Ixvario.UI.Data
                     }
                     else
                     {
-                        ((GoToAndDo)(ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[programProcessNo]).TimePeriode = backupTime;
+                        ((GoToAndDo)entityHolder.M_ProgramProcess.ProgramLineHT[programProcessNo]).TimePeriode = backupTime;
 
                         // The TimeSpan is added to the picker's current date, so a period of
                         // 01:30 shows as 01:30 on the date the picker already holds.
@@ -191,9 +191,9 @@ namespace Lanrarex.Ixvario.UI.Data
                 if (((System.Windows.Forms.DateTimePicker)sender).Name == "dtpTimeOfLastIntakeStrategy")
                 {
                     DateTime backupDate = default(DateTime);
-                    backupDate = ((Strategy)(ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[programProcessNo]).TimeOfLastIntake;
+                    backupDate = ((Strategy)entityHolder.M_ProgramProcess.ProgramLineHT[programProcessNo]).TimeOfLastIntake;
                     DateTime value = ((System.Windows.Forms.DateTimePicker)sender).Value;
-                    ((Strategy)(ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[programProcessNo]).TimeOfLastIntake = value;
+                    ((Strategy)entityHolder.M_ProgramProcess.ProgramLineHT[programProcessNo]).TimeOfLastIntake = value;
 
                     Result eventResult = coh.sendChangedEntity(EntityType.programLine, entityHolder.M_ProgramProcess.ProgramLineHT[programProcessNo], Status.UPDATED);
                     if (eventResult.Succeed)
@@ -203,7 +203,7 @@ namespace Lanrarex.Ixvario.UI.Data
                     }
                     else
                     {
-                        ((Strategy)(ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[programProcessNo]).TimeOfLastIntake = backupDate;
+                        ((Strategy)entityHolder.M_ProgramProcess.ProgramLineHT[programProcessNo]).TimeOfLastIntake = backupDate;
 
                         // The picker gets back the exact stored DateTime, so no conversion is
                         // needed.
