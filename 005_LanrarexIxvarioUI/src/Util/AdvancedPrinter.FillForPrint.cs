@@ -78,20 +78,20 @@ namespace Lanrarex.Ixvario.UI.Util
 						}
 						Hashtable htComponentPerSectionCC = this.coh.getLanguage(this.coh.getUser().Language, "Lanrarex.Ixvario.UI.Data.ComponentPerSectionCC");
 						ArrayList cpsHeaderList = new ArrayList();
-						cpsHeaderList.Add(new HeaderLine(htComponentPerSectionCC[(object)"Lanrarex.Ixvario.UI.Data.ComponentPerSectionCC"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
+						cpsHeaderList.Add(new HeaderLine(htComponentPerSectionCC["Lanrarex.Ixvario.UI.Data.ComponentPerSectionCC"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
 						// für den Drucktext die letzten Parameter zu Printerinfo hinzufügen
 						this.addFarmHeader(cpsHeaderList, HorizontalAlignment.Right);
 						header = new MyHeader(null, cpsHeaderList);
 						
 						if (grid.Columns.Count > 0) {
-							if (htComponentPerSectionCC[(object)"lblSection"] != null) {
-								grid.Columns[0].Title = (string)htComponentPerSectionCC[(object)"lblSection"];
+							if (htComponentPerSectionCC["lblSection"] != null) {
+								grid.Columns[0].Title = (string)htComponentPerSectionCC["lblSection"];
 							}
-							if (htComponentPerSectionCC[(object)"FK_Component_ID"] != null) {
-								grid.Columns[1].Title = (string)htComponentPerSectionCC[(object)"FK_Component_ID"];
+							if (htComponentPerSectionCC["FK_Component_ID"] != null) {
+								grid.Columns[1].Title = (string)htComponentPerSectionCC["FK_Component_ID"];
 							}
-							if (htComponentPerSectionCC[(object)"Amount"] != null) {
-								grid.Columns[3].Title = (string)htComponentPerSectionCC[(object)"Amount"];
+							if (htComponentPerSectionCC["Amount"] != null) {
+								grid.Columns[3].Title = (string)htComponentPerSectionCC["Amount"];
 							}
 							grid.Columns[2].Title = this.coh.getConstText((CLIENT_LANGUAGE)CLIENT_LANGUAGE.CON_Name, ClientObjectHolder.Instance.getUser().Language);
 							DecimalCellViewer viewer = new DecimalCellViewer(2);
@@ -121,7 +121,7 @@ namespace Lanrarex.Ixvario.UI.Util
 						switch (startInterval)
 						{
 							case 2:
-								headline = htIOCC[(object)"taskIntakeOfComp"] + "";
+								headline = htIOCC["taskIntakeOfComp"] + "";
 								ViewLogicPhysicIOsList_Adv interIOintake = EntityHolder.Instance.M_IO_intake;
 								ViewLogicPhysicIOsList_Adv resultIOintake = new ViewLogicPhysicIOsList_Adv();
 								lock(interIOintake)
@@ -137,7 +137,7 @@ namespace Lanrarex.Ixvario.UI.Util
 								inputOutputList = resultIOintake;
 								break;
 							case 1:
-								headline = htIOCC[(object)"taskPrepOfComp"] + "";
+								headline = htIOCC["taskPrepOfComp"] + "";
 								ViewLogicPhysicIOsList_Adv interIOprep = EntityHolder.Instance.M_IO_prep;
 								ViewLogicPhysicIOsList_Adv resultIOprep = new ViewLogicPhysicIOsList_Adv();
 								lock(interIOprep)
@@ -153,7 +153,7 @@ namespace Lanrarex.Ixvario.UI.Util
 								inputOutputList = resultIOprep;
 								break;
 							case 3:
-								headline = htIOCC[(object)"taskComponentEquip"] + "";
+								headline = htIOCC["taskComponentEquip"] + "";
 								ViewLogicPhysicIOsList_Adv interIOequip = EntityHolder.Instance.M_IO_equip;
 								ViewLogicPhysicIOsList_Adv resultIOequip = new ViewLogicPhysicIOsList_Adv();
 								lock(interIOequip)
@@ -169,7 +169,7 @@ namespace Lanrarex.Ixvario.UI.Util
 								inputOutputList = resultIOequip;
 								break;
 							case 4:
-								headline = htIOCC[(object)"taskFeedingvalve"] + "";
+								headline = htIOCC["taskFeedingvalve"] + "";
 								ViewLogicPhysicIOsList_Adv interIOfeedvalve = EntityHolder.Instance.M_IO_feedingvalves;
 								ViewLogicPhysicIOsList_Adv resultIOfeedvalves = new ViewLogicPhysicIOsList_Adv();
 								lock(interIOfeedvalve)
@@ -185,19 +185,19 @@ namespace Lanrarex.Ixvario.UI.Util
 								inputOutputList = resultIOfeedvalves;
 								break;
 							case 5:
-								headline = htIOCC[(object)"taskLight"] + "";
+								headline = htIOCC["taskLight"] + "";
 								// Light and silo lists are bound as they are, without the
 								// exit-type filter and without taking the lock.
 								ViewLogicPhysicIOsList_Adv inputOutputLight = EntityHolder.Instance.M_IO_light;
 								inputOutputList = inputOutputLight;
 								break;
 							case 6:
-								headline = htIOCC[(object)"taskSilo"] + "";
+								headline = htIOCC["taskSilo"] + "";
 								ViewLogicPhysicIOsList_Adv inputOutputSilo = EntityHolder.Instance.M_IO_silo;
 								inputOutputList = inputOutputSilo;
 								break;
 							case 9:
-								headline = htIOCC[(object)"taskAllInputOutput"] + "";
+								headline = htIOCC["taskAllInputOutput"] + "";
 								
 								ViewLogicPhysicIOsList_Adv interIOall = EntityHolder.Instance.M_IO_all;
 								ViewLogicPhysicIOsList_Adv resultIOAll = new ViewLogicPhysicIOsList_Adv();
@@ -214,7 +214,7 @@ namespace Lanrarex.Ixvario.UI.Util
 								inputOutputList = resultIOAll;
 								break;
 							case 10:
-								headline = htIOCC[(object)"taskLiquidMinerals"] + "";
+								headline = htIOCC["taskLiquidMinerals"] + "";
 								
 								ViewLogicPhysicIOsList_Adv interLIOall = EntityHolder.Instance.M_IO_liquidMinerals_all;
 								ViewLogicPhysicIOsList_Adv resultLIOAll = new ViewLogicPhysicIOsList_Adv();
@@ -231,7 +231,7 @@ namespace Lanrarex.Ixvario.UI.Util
 								inputOutputList = resultLIOAll;
 								break;
 							case 7:
-								headline = htIOCC[(object)"taskScales"] + "";
+								headline = htIOCC["taskScales"] + "";
 								
 								ViewLogicPhysicIOsList_Adv inputOutputInterScales = EntityHolder.Instance.M_IO_scales;
 								ViewLogicPhysicIOsList_Adv inputOutputResultScales = new ViewLogicPhysicIOsList_Adv();
@@ -259,20 +259,20 @@ namespace Lanrarex.Ixvario.UI.Util
 							grid.DataSource = inputOutputList;
 							
 							if (endInterval == 1) {
-								headline += " - " + htIOCC[(object)"rbtnDigitalOut"];
+								headline += " - " + htIOCC["rbtnDigitalOut"];
 							}
 							else if (endInterval == 2) {
-								headline += " - " + htIOCC[(object)"rbtnDigitalIn"];
+								headline += " - " + htIOCC["rbtnDigitalIn"];
 							}
 							else if (endInterval == 3) {
-								headline += " - " + htIOCC[(object)"rbtnAnalogOut"];
+								headline += " - " + htIOCC["rbtnAnalogOut"];
 							}
 							else if (endInterval == 4) {
-								headline += " - " + htIOCC[(object)"rbtnAnalogIn"];
+								headline += " - " + htIOCC["rbtnAnalogIn"];
 							}
 							
 							ArrayList headerList2 = new ArrayList();
-							headerList2.Add(new HeaderLine(htIOCC[(object)"Lanrarex.Ixvario.UI.Function.InputOutputCC"] + " (" + headline + ")", "", HorizontalAlignment.Left));
+							headerList2.Add(new HeaderLine(htIOCC["Lanrarex.Ixvario.UI.Function.InputOutputCC"] + " (" + headline + ")", "", HorizontalAlignment.Left));
 							// für den Drucktext die letzten Parameter zu Printerinfo hinzufügen
 							this.addFarmHeader(headerList2, HorizontalAlignment.Right);
 							header = new MyHeader(null, headerList2);
@@ -448,7 +448,7 @@ namespace Lanrarex.Ixvario.UI.Util
 							
 							Hashtable htProgramLineOverview = this.coh.getLanguage(this.coh.getUser().Language, "Lanrarex.Ixvario.UI.Data.ProgramLineOverview");
 							ArrayList headerList = new ArrayList();
-							headerList.Add(new HeaderLine(htProgramLineOverview[(object)"Lanrarex.Ixvario.UI.Data.ProgramLineOverview"] + "", "", HorizontalAlignment.Left));
+							headerList.Add(new HeaderLine(htProgramLineOverview["Lanrarex.Ixvario.UI.Data.ProgramLineOverview"] + "", "", HorizontalAlignment.Left));
 							// für den Drucktext die letzten Parameter zu Printerinfo hinzufügen
 							this.addFarmHeader(headerList, HorizontalAlignment.Right);
 							header = new MyHeader(null, headerList);
@@ -496,7 +496,7 @@ namespace Lanrarex.Ixvario.UI.Util
 							
 							Hashtable htScaleAfterFortplantning = ClientObjectHolder.Instance.getLanguage(ClientObjectHolder.Instance.getUser().Language, "Lanrarex.Ixvario.UI.Function.GenerelSettingsCC");
 							ArrayList headerList = new ArrayList();
-							headerList.Add(new HeaderLine(htScaleAfterFortplantning[(object)"taskRemoteScales"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
+							headerList.Add(new HeaderLine(htScaleAfterFortplantning["taskRemoteScales"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
 							// für den Drucktext die letzten Parameter zu Printerinfo hinzufügen
 							this.addFarmHeader(headerList, HorizontalAlignment.Right);
 							header = new MyHeader(null, headerList);
@@ -551,7 +551,7 @@ namespace Lanrarex.Ixvario.UI.Util
 							}
 							Hashtable htScaleAfterFortplantning = ClientObjectHolder.Instance.getLanguage(ClientObjectHolder.Instance.getUser().Language, "Lanrarex.Ixvario.UI.Function.GenerelSettingsCC");
 							ArrayList headerList = new ArrayList();
-							headerList.Add(new HeaderLine(htScaleAfterFortplantning[(object)"taskSystemSettings"] + "", "", HorizontalAlignment.Left));
+							headerList.Add(new HeaderLine(htScaleAfterFortplantning["taskSystemSettings"] + "", "", HorizontalAlignment.Left));
 							// für den Drucktext die letzten Parameter zu Printerinfo hinzufügen
 							this.addFarmHeader(headerList, HorizontalAlignment.Right);
 							header = new MyHeader(null, headerList);
@@ -586,7 +586,7 @@ namespace Lanrarex.Ixvario.UI.Util
 							succeed = true;
 							Hashtable htAmie = ClientObjectHolder.Instance.getLanguage(ClientObjectHolder.Instance.getUser().Language, "Lanrarex.Ixvario.UI.Data.LogProgramProcess");
 							ArrayList headerList = new ArrayList();
-							headerList.Add(new HeaderLine(htAmie[(object)"Lanrarex.Ixvario.UI.Data.LogProgramProcess"] + "", "", HorizontalAlignment.Left));
+							headerList.Add(new HeaderLine(htAmie["Lanrarex.Ixvario.UI.Data.LogProgramProcess"] + "", "", HorizontalAlignment.Left));
 							// für den Drucktext die letzten Parameter zu Printerinfo hinzufügen
 							this.addFarmHeader(headerList, HorizontalAlignment.Right);
 							header = new MyHeader(null, headerList);
@@ -663,9 +663,9 @@ namespace Lanrarex.Ixvario.UI.Util
 							Hashtable htProgramCC = ClientObjectHolder.Instance.getLanguage(ClientObjectHolder.Instance.getUser().Language, "Lanrarex.Ixvario.UI.Data.ProgramProcessesCC");
 							grid.DataSource = programProcesses;
 							if (grid.Columns.Count == 3) {
-								grid.Columns[0].Title = htTranslate[(object)"lblProgramProcessNo"] + "";
+								grid.Columns[0].Title = htTranslate["lblProgramProcessNo"] + "";
 								grid.Columns[1].Title = this.coh.getConstText((CLIENT_LANGUAGE)CLIENT_LANGUAGE.CON_Type, ClientObjectHolder.Instance.getUser().Language);
-								grid.Columns[2].Title = htTranslate[(object)"lblStartTime"] + "";
+								grid.Columns[2].Title = htTranslate["lblStartTime"] + "";
 							}
 							DetailGrid dg1 = new DetailGrid();
 							dg1.BackColor = Color.LightYellow;
@@ -703,7 +703,7 @@ namespace Lanrarex.Ixvario.UI.Util
 							grid.EndInit();
 							
 							ArrayList dg1headerList = new ArrayList();
-							dg1headerList.Add(new HeaderLine(htProgramCC[(object)"Lanrarex.Ixvario.UI.Data.ProgramProcessesCC"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
+							dg1headerList.Add(new HeaderLine(htProgramCC["Lanrarex.Ixvario.UI.Data.ProgramProcessesCC"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
 							// für den Drucktext die letzten Parameter zu Printerinfo hinzufügen
 							this.addFarmHeader(dg1headerList, HorizontalAlignment.Right);
 							header = new MyHeader(null, dg1headerList);
@@ -723,7 +723,7 @@ namespace Lanrarex.Ixvario.UI.Util
 						
 						Hashtable htPenCC = ClientObjectHolder.Instance.getLanguage(ClientObjectHolder.Instance.getUser().Language, "Lanrarex.Ixvario.UI.Data.PenCC");
 						ArrayList dg2headerList = new ArrayList();
-						dg2headerList.Add(new HeaderLine(htPenCC[(object)"Lanrarex.Ixvario.UI.Data.ComponentCC"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
+						dg2headerList.Add(new HeaderLine(htPenCC["Lanrarex.Ixvario.UI.Data.ComponentCC"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
 						// für den Drucktext die letzten Parameter zu Printerinfo hinzufügen
 						this.addFarmHeader(dg2headerList, HorizontalAlignment.Right);
 						header = new MyHeader(null, dg2headerList);
@@ -774,7 +774,7 @@ namespace Lanrarex.Ixvario.UI.Util
 								
 								Hashtable htMixesCC = ClientObjectHolder.Instance.getLanguage(ClientObjectHolder.Instance.getUser().Language, "Lanrarex.Ixvario.UI.Data.MixesCC");
 								ArrayList headerList = new ArrayList();
-								headerList.Add(new HeaderLine(htMixesCC[(object)"Lanrarex.Ixvario.UI.Data.MixesCC"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
+								headerList.Add(new HeaderLine(htMixesCC["Lanrarex.Ixvario.UI.Data.MixesCC"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
 								// für den Drucktext die letzten Parameter zu Printerinfo hinzufügen
 								this.addFarmHeader(headerList, HorizontalAlignment.Right);
 								header = new MyHeader(null, headerList);
@@ -795,21 +795,21 @@ namespace Lanrarex.Ixvario.UI.Util
 								ArrayList wantedColumns = new ArrayList();
 								wantedColumns.AddRange(new string[15] {"MixId", "Name", "LastMixesBatchNo", "Pc_ID", "FermPercent", "DrymatterPercent", "ProteinRegulation", "ProteinSickDays", "PricePerKg", "Energy1PerKg", "Energy2PerKg", "PricePerEnergy1", "PricePerEnergy2", "RawproteinPercent", "ProteinPercentAt86PercentDrymatter"});
 								
-								this.setColumnTitle("MixId", htMixesCC[(object)"lblMixes"] + "");
+								this.setColumnTitle("MixId", htMixesCC["lblMixes"] + "");
 								this.setColumnTitle("Name", this.coh.getConstText((CLIENT_LANGUAGE)CLIENT_LANGUAGE.CON_Name, ClientObjectHolder.Instance.getUser().Language));
-								this.setColumnTitle("Pc_ID", htMixesCC[(object)"lblPC_ID"] + "");
-								this.setColumnTitle("FermPercent", htMixesCC[(object)"lblFermProcent"] + "");
-								this.setColumnTitle("DrymatterPercent", htMixesCC[(object)"lblDryMatterProcent"] + "");
-								this.setColumnTitle("ProteinRegulation", htMixesCC[(object)"lblProteinRegulation"] + "");
-								this.setColumnTitle("ProteinSickDays", htMixesCC[(object)"lblProteinSickDays"] + "");
-								this.setColumnTitle("PricePerKg", htMixesCC[(object)"lblPricePerKilo"] + "");
-								this.setColumnTitle("Energy1PerKg", htMixesCC[(object)"lblEnergi1"] + "");
-								this.setColumnTitle("Energy2PerKg", htMixesCC[(object)"lblEnergi2"] + "");
-								this.setColumnTitle("PricePerEnergy1", htMixesCC[(object)"lblPricePerEnergi1"] + "");
-								this.setColumnTitle("PricePerEnergy2", htMixesCC[(object)"lblPricePerEnergi2"] + "");
-								this.setColumnTitle("RawproteinPercent", htMixesCC[(object)"lblProteinProcent"] + "");
-								this.setColumnTitle("ProteinPercentAt86PercentDrymatter", htMixesCC[(object)"lblProteinProcentAtDrymatterProcent"] + "");
-								this.setColumnTitle("LastMixesBatchNo", htMixesCC[(object)"lblLastMixesBatchNo"] + "");
+								this.setColumnTitle("Pc_ID", htMixesCC["lblPC_ID"] + "");
+								this.setColumnTitle("FermPercent", htMixesCC["lblFermProcent"] + "");
+								this.setColumnTitle("DrymatterPercent", htMixesCC["lblDryMatterProcent"] + "");
+								this.setColumnTitle("ProteinRegulation", htMixesCC["lblProteinRegulation"] + "");
+								this.setColumnTitle("ProteinSickDays", htMixesCC["lblProteinSickDays"] + "");
+								this.setColumnTitle("PricePerKg", htMixesCC["lblPricePerKilo"] + "");
+								this.setColumnTitle("Energy1PerKg", htMixesCC["lblEnergi1"] + "");
+								this.setColumnTitle("Energy2PerKg", htMixesCC["lblEnergi2"] + "");
+								this.setColumnTitle("PricePerEnergy1", htMixesCC["lblPricePerEnergi1"] + "");
+								this.setColumnTitle("PricePerEnergy2", htMixesCC["lblPricePerEnergi2"] + "");
+								this.setColumnTitle("RawproteinPercent", htMixesCC["lblProteinProcent"] + "");
+								this.setColumnTitle("ProteinPercentAt86PercentDrymatter", htMixesCC["lblProteinProcentAtDrymatterProcent"] + "");
+								this.setColumnTitle("LastMixesBatchNo", htMixesCC["lblLastMixesBatchNo"] + "");
 								
 								// Every double column is printed with two decimals. This includes
 								// columns not listed in wantedColumns.
@@ -950,7 +950,7 @@ namespace Lanrarex.Ixvario.UI.Util
 							
 							Hashtable htLogEventsCC = ClientObjectHolder.Instance.getLanguage(ClientObjectHolder.Instance.getUser().Language, "Lanrarex.Ixvario.UI.Data.LogEvents");
 							ArrayList headerList = new ArrayList();
-							headerList.Add(new HeaderLine(htLogEventsCC[(object)"Lanrarex.Ixvario.UI.Data.LogEvents"] + " (" + startTime.ToShortDateString() + " - " + stopTime.ToShortDateString() + ")", "", HorizontalAlignment.Left));
+							headerList.Add(new HeaderLine(htLogEventsCC["Lanrarex.Ixvario.UI.Data.LogEvents"] + " (" + startTime.ToShortDateString() + " - " + stopTime.ToShortDateString() + ")", "", HorizontalAlignment.Left));
 							// für den Drucktext die letzten Parameter zu Printerinfo hinzufügen
 							this.addFarmHeader(headerList, HorizontalAlignment.Right);
 							header = new MyHeader(null, headerList);
@@ -1046,7 +1046,7 @@ namespace Lanrarex.Ixvario.UI.Util
 							
 							Hashtable htSiloHistoryCC = ClientObjectHolder.Instance.getLanguage(ClientObjectHolder.Instance.getUser().Language, "Lanrarex.Ixvario.UI.Data.SiloCC");
 							ArrayList headerList = new ArrayList();
-							headerList.Add(new HeaderLine(htSiloHistoryCC[(object)"Lanrarex.Ixvario.UI.Data.SiloCC"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
+							headerList.Add(new HeaderLine(htSiloHistoryCC["Lanrarex.Ixvario.UI.Data.SiloCC"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
 							// für den Drucktext die letzten Parameter zu Printerinfo hinzufügen
 							this.addFarmHeader(headerList, HorizontalAlignment.Right);
 							header = new MyHeader(null, headerList);
@@ -1088,7 +1088,7 @@ namespace Lanrarex.Ixvario.UI.Util
 							TextRow txSILO = new TextRow(this.coh.getConstText((CLIENT_LANGUAGE)CLIENT_LANGUAGE.GRD_Batches, ClientObjectHolder.Instance.getUser().Language));
 							txSILO.BackColor = Color.White;
 							dgSILO.HeaderRows.Add(txSILO);
-							txSILO = new TextRow(htSiloHistoryCC[(object)"lblSectionSum"] + "");
+							txSILO = new TextRow(htSiloHistoryCC["lblSectionSum"] + "");
 							txSILO.BackColor = Color.White;
 							
 							dgSILO.HeaderRows.Add(txSILO);
@@ -1178,7 +1178,7 @@ namespace Lanrarex.Ixvario.UI.Util
 							EntityHolder entities = EntityHolder.Instance;
 							ArrayList itemsToPrint = new ArrayList();
 							ArrayList headerList = new ArrayList();
-							headerList.Add(new HeaderLine(htCC[(object)"Lanrarex.Ixvario.UI.Function.FeedingValveCC"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
+							headerList.Add(new HeaderLine(htCC["Lanrarex.Ixvario.UI.Function.FeedingValveCC"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
 							// für den Drucktext die letzten Parameter zu Printerinfo hinzufügen
 							this.addFarmHeader(headerList, HorizontalAlignment.Right);
 							header = new MyHeader(null, headerList);
@@ -1278,7 +1278,7 @@ namespace Lanrarex.Ixvario.UI.Util
 								
 								Hashtable htCC = ClientObjectHolder.Instance.getLanguage(ClientObjectHolder.Instance.getUser().Language, "Lanrarex.Ixvario.UI.Data.SectionCC");
 								ArrayList headerList = new ArrayList();
-								headerList.Add(new HeaderLine(htCC[(object)"Lanrarex.Ixvario.UI.Data.SectionCC"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
+								headerList.Add(new HeaderLine(htCC["Lanrarex.Ixvario.UI.Data.SectionCC"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
 								// für den Drucktext die letzten Parameter zu Printerinfo hinzufügen
 								this.addFarmHeader(headerList, HorizontalAlignment.Right);
 								header = new MyHeader(null, headerList);
@@ -1294,7 +1294,7 @@ namespace Lanrarex.Ixvario.UI.Util
 								wantedColumns.AddRange(new string[2] {"Id", "Name"});
 								this.setColumnPosition(wantedColumns);
 								this.grid.Columns["Name"].Width = 200;
-								this.grid.Columns["Id"].Title = htCC[(object)"lblSectionNo"] + "";
+								this.grid.Columns["Id"].Title = htCC["lblSectionNo"] + "";
 								this.grid.Columns["Name"].Title = ClientObjectHolder.Instance.getConstText(CLIENT_LANGUAGE.CON_Name.ToString(), ClientObjectHolder.Instance.getUser().Language) + "";
 								
 								
@@ -1305,7 +1305,7 @@ namespace Lanrarex.Ixvario.UI.Util
 								// templates apart. Keep them in step with that handler.
 								detailGrid.Tag = "SUM";
 								detailGrid.BackColor = Color.LightYellow;
-								TextRow row2 = new TextRow(htCC[(object)"lblSectionSum"] + "");
+								TextRow row2 = new TextRow(htCC["lblSectionSum"] + "");
 								row2.BackColor = Color.White;
 								detailGrid.HeaderRows.Add(row2);
 								ColumnManagerRow manArow2 = new ColumnManagerRow();
@@ -1344,20 +1344,20 @@ namespace Lanrarex.Ixvario.UI.Util
 								detailGrid.Columns["SumSmall"].CellViewer = cellViewer;
 								detailGrid.Columns["FeedingAmount"].CellViewer = cellViewer;
 								
-								detailGrid.Columns["SumAmount"].Title = htCC[(object)"lblSumAmount"] + "";
-								detailGrid.Columns["SumDrymatter"].Title = htCC[(object)"lblSumDryMatter"] + "";
-								detailGrid.Columns["SumEnergy1"].Title = htCC[(object)"lblSumEnergi1"] + "";
-								detailGrid.Columns["SumEnergy2"].Title = htCC[(object)"lblSumEnergi2"] + "";
-								detailGrid.Columns["SumCost"].Title = htCC[(object)"lblSumCost"] + "";
-								detailGrid.Columns["SumRawProtein"].Title = htCC[(object)"lblSumRawProtein"] + "";
-								detailGrid.Columns["SumPhosphorus"].Title = htCC[(object)"lblSumPhosphorus"] + "";
-								detailGrid.Columns["SumWater"].Title = htCC[(object)"lblSumWater"] + "";
-								detailGrid.Columns["DailyWater"].Title = htCC[(object)"lblDailyWater"] + "";
-								detailGrid.Columns["SumNitrogen"].Title = htCC[(object)"lblSumNitrogen"] + "";
-								detailGrid.Columns["SumWeight"].Title = htCC[(object)"lblSumWeight"] + "";
-								detailGrid.Columns["SumBig"].Title = htCC[(object)"lblSumBig"] + "";
-								detailGrid.Columns["SumSmall"].Title = htCC[(object)"lblSumSmall"] + "";
-								detailGrid.Columns["FeedingAmount"].Title = htCC[(object)"lblFeedingAmount"] + "";
+								detailGrid.Columns["SumAmount"].Title = htCC["lblSumAmount"] + "";
+								detailGrid.Columns["SumDrymatter"].Title = htCC["lblSumDryMatter"] + "";
+								detailGrid.Columns["SumEnergy1"].Title = htCC["lblSumEnergi1"] + "";
+								detailGrid.Columns["SumEnergy2"].Title = htCC["lblSumEnergi2"] + "";
+								detailGrid.Columns["SumCost"].Title = htCC["lblSumCost"] + "";
+								detailGrid.Columns["SumRawProtein"].Title = htCC["lblSumRawProtein"] + "";
+								detailGrid.Columns["SumPhosphorus"].Title = htCC["lblSumPhosphorus"] + "";
+								detailGrid.Columns["SumWater"].Title = htCC["lblSumWater"] + "";
+								detailGrid.Columns["DailyWater"].Title = htCC["lblDailyWater"] + "";
+								detailGrid.Columns["SumNitrogen"].Title = htCC["lblSumNitrogen"] + "";
+								detailGrid.Columns["SumWeight"].Title = htCC["lblSumWeight"] + "";
+								detailGrid.Columns["SumBig"].Title = htCC["lblSumBig"] + "";
+								detailGrid.Columns["SumSmall"].Title = htCC["lblSumSmall"] + "";
+								detailGrid.Columns["FeedingAmount"].Title = htCC["lblFeedingAmount"] + "";
 								
 								this.grid.DetailGridTemplates.Add(detailGrid);
 								
@@ -1379,7 +1379,7 @@ namespace Lanrarex.Ixvario.UI.Util
 								DetailGrid detailGridPen = new DetailGrid();
 								detailGridPen.Tag = "PEN";
 								detailGridPen.BackColor = Color.LightYellow;
-								row2 = new TextRow(htCC[(object)"lblPenData"] + "");
+								row2 = new TextRow(htCC["lblPenData"] + "");
 								row2.BackColor = Color.White;
 								detailGridPen.HeaderRows.Add(row2);
 								manArow2 = new ColumnManagerRow();
@@ -1402,20 +1402,20 @@ namespace Lanrarex.Ixvario.UI.Util
 								DictionaryEntryViewer penViewer = new DictionaryEntryViewer();
 								penViewer.DataSource = options;
 								detailGridPen.Columns["ValveStatus"].CellViewer = penViewer;
-								detailGridPen.Columns["GroupId"].Title = htCC[(object)"lblGroupId"] + "";
-								detailGridPen.Columns["Day"].Title = htCC[(object)"lblDay"] + "";
-								detailGridPen.Columns["Weight"].Title = htCC[(object)"lblWeight"] + "";
-								detailGridPen.Columns["Big"].Title = htCC[(object)"lblBig"] + "";
-								detailGridPen.Columns["Small"].Title = htCC[(object)"lblSmall"] + "";
-								detailGridPen.Columns["RecipeId"].Title = htCC[(object)"lblSmall"] + "";
-								detailGridPen.Columns["CurveId"].Title = htCC[(object)"lblCurveId"] + "";
-								detailGridPen.Columns["DeviationSign"].Title = htCC[(object)"lblDeviationSign"] + "";
-								detailGridPen.Columns["DeviationDays"].Title = htCC[(object)"lblDeviationDays"] + "";
-								detailGridPen.Columns["DeviationPct"].Title = htCC[(object)"lblDeviationPct"] + "";
-								detailGridPen.Columns["PenDays"].Title = htCC[(object)"lblPenDays"] + "";
-								detailGridPen.Columns["FixAmount"].Title = htCC[(object)"lblFixAmout"] + "";
-								detailGridPen.Columns["PctOfMaxDayAmount"].Title = htCC[(object)"lblPctOfMaxDayAmount"] + "";
-								detailGridPen.Columns["ValveStatus"].Title = htCC[(object)"lblValveStatus"] + "";
+								detailGridPen.Columns["GroupId"].Title = htCC["lblGroupId"] + "";
+								detailGridPen.Columns["Day"].Title = htCC["lblDay"] + "";
+								detailGridPen.Columns["Weight"].Title = htCC["lblWeight"] + "";
+								detailGridPen.Columns["Big"].Title = htCC["lblBig"] + "";
+								detailGridPen.Columns["Small"].Title = htCC["lblSmall"] + "";
+								detailGridPen.Columns["RecipeId"].Title = htCC["lblSmall"] + "";
+								detailGridPen.Columns["CurveId"].Title = htCC["lblCurveId"] + "";
+								detailGridPen.Columns["DeviationSign"].Title = htCC["lblDeviationSign"] + "";
+								detailGridPen.Columns["DeviationDays"].Title = htCC["lblDeviationDays"] + "";
+								detailGridPen.Columns["DeviationPct"].Title = htCC["lblDeviationPct"] + "";
+								detailGridPen.Columns["PenDays"].Title = htCC["lblPenDays"] + "";
+								detailGridPen.Columns["FixAmount"].Title = htCC["lblFixAmout"] + "";
+								detailGridPen.Columns["PctOfMaxDayAmount"].Title = htCC["lblPctOfMaxDayAmount"] + "";
+								detailGridPen.Columns["ValveStatus"].Title = htCC["lblValveStatus"] + "";
 								
 								this.grid.DetailGridTemplates.Add(detailGridPen);
 								
@@ -1425,7 +1425,7 @@ namespace Lanrarex.Ixvario.UI.Util
 									DetailGrid detailGridSettings = new DetailGrid();
 									detailGridSettings.Tag = "SETTINGS_SECTION";
 									detailGridSettings.BackColor = Color.LightYellow;
-									row2 = new TextRow(htCC[(object)"lblSectionSettings"] + "");
+									row2 = new TextRow(htCC["lblSectionSettings"] + "");
 									row2.BackColor = Color.White;
 									detailGridSettings.HeaderRows.Add(row2);
 									manArow2 = new ColumnManagerRow();
@@ -1434,9 +1434,9 @@ namespace Lanrarex.Ixvario.UI.Util
 									detailGridSettings.Columns.Add(new Column("OutletId", typeof(int)));
 									detailGridSettings.Columns.Add(new Column("LightTime", typeof(int)));
 									detailGridSettings.Columns.Add(new Column("DistanceInDiscsToOverflowSensor", typeof(int)));
-									detailGridSettings.Columns["OutletId"].Title = htCC[(object)"lblOutletId"] + "";
-									detailGridSettings.Columns["LightTime"].Title = htCC[(object)"lblLightTime"] + "";
-									detailGridSettings.Columns["DistanceInDiscsToOverflowSensor"].Title = htCC[(object)"lblDistanceInDiscsToOverflowSensor"] + "";
+									detailGridSettings.Columns["OutletId"].Title = htCC["lblOutletId"] + "";
+									detailGridSettings.Columns["LightTime"].Title = htCC["lblLightTime"] + "";
+									detailGridSettings.Columns["DistanceInDiscsToOverflowSensor"].Title = htCC["lblDistanceInDiscsToOverflowSensor"] + "";
 									this.grid.DetailGridTemplates.Add(detailGridSettings);
 								}
 								// Details grids
@@ -1444,7 +1444,7 @@ namespace Lanrarex.Ixvario.UI.Util
 								DetailGrid detailGridSection = new DetailGrid();
 								detailGridSection.Tag = "SETTINGS";
 								detailGridSection.BackColor = Color.LightYellow;
-								row2 = new TextRow(htCC[(object)"lblPenSettings"] + "");
+								row2 = new TextRow(htCC["lblPenSettings"] + "");
 								row2.BackColor = Color.White;
 								detailGridSection.HeaderRows.Add(row2);
 								manArow2 = new ColumnManagerRow();
@@ -1454,10 +1454,10 @@ namespace Lanrarex.Ixvario.UI.Util
 								detailGridSection.Columns.Add(new Column("MaxKg", typeof(double)));
 								detailGridSection.Columns.Add(new Column("SummationUnit", typeof(SECTION_SUMMATION_UNIT)));
 								detailGridSection.Columns.Add(new Column("PauseTimeBetweenPens", typeof(int)));
-								detailGridSection.Columns["MinKg"].Title = htCC[(object)"lblMinKg"] + "";
-								detailGridSection.Columns["MaxKg"].Title = htCC[(object)"lblMaxKg"] + "";
-								detailGridSection.Columns["SummationUnit"].Title = htCC[(object)"lblSummationUnit"] + "";
-								detailGridSection.Columns["PauseTimeBetweenPens"].Title = htCC[(object)"lblPauseTimeBetweenPens"] + "";
+								detailGridSection.Columns["MinKg"].Title = htCC["lblMinKg"] + "";
+								detailGridSection.Columns["MaxKg"].Title = htCC["lblMaxKg"] + "";
+								detailGridSection.Columns["SummationUnit"].Title = htCC["lblSummationUnit"] + "";
+								detailGridSection.Columns["PauseTimeBetweenPens"].Title = htCC["lblPauseTimeBetweenPens"] + "";
 								
 								ArrayList sectionsummationoptions = new ArrayList();
 								sectionsummationoptions.Add(new DictionaryEntry(SECTION_SUMMATION_UNIT.BOTH_GUI, this.coh.getConstText((CLIENT_LANGUAGE)CLIENT_LANGUAGE.GRD_Both, ClientObjectHolder.Instance.getUser().Language)));
@@ -1479,7 +1479,7 @@ namespace Lanrarex.Ixvario.UI.Util
 									DetailGrid detailGridTemperature = new DetailGrid();
 									detailGridTemperature.Tag = "TEMPERATURE";
 									detailGridTemperature.BackColor = Color.LightYellow;
-									row2 = new TextRow(htCC[(object)"gbTaringOfSection"] + "");
+									row2 = new TextRow(htCC["gbTaringOfSection"] + "");
 									row2.BackColor = Color.White;
 									detailGridTemperature.HeaderRows.Add(row2);
 									manArow2 = new ColumnManagerRow();
@@ -1491,18 +1491,18 @@ namespace Lanrarex.Ixvario.UI.Util
 									detailGridTemperature.Columns.Add(new Column("ActualTempNull", typeof(int)));
 									detailGridTemperature.Columns.Add(new Column("ActualTempMaxAd", typeof(int)));
 									detailGridTemperature.Columns.Add(new Column("ActualTempMax", typeof(int)));
-									detailGridTemperature.Columns["TempBalancing"].Title = htCC[(object)"lblBalancingSection"] + "";
-									detailGridTemperature.Columns["TempAdSignal"].Title = htCC[(object)"lblADSignalSection"] + "";
-									detailGridTemperature.Columns["ActualTempNullAd"].Title = htCC[(object)"lblZeroTaringADSection"] + "";
+									detailGridTemperature.Columns["TempBalancing"].Title = htCC["lblBalancingSection"] + "";
+									detailGridTemperature.Columns["TempAdSignal"].Title = htCC["lblADSignalSection"] + "";
+									detailGridTemperature.Columns["ActualTempNullAd"].Title = htCC["lblZeroTaringADSection"] + "";
 									detailGridTemperature.Columns["ActualTempNull"].Title = this.coh.getConstText((CLIENT_LANGUAGE)CLIENT_LANGUAGE.GRD_ActualWeigh, ClientObjectHolder.Instance.getUser().Language);
-									detailGridTemperature.Columns["ActualTempMaxAd"].Title = htCC[(object)"lblMaxTaringADSection"] + "";
+									detailGridTemperature.Columns["ActualTempMaxAd"].Title = htCC["lblMaxTaringADSection"] + "";
 									detailGridTemperature.Columns["ActualTempMax"].Title = this.coh.getConstText((CLIENT_LANGUAGE)CLIENT_LANGUAGE.GRD_ActualWeigh, ClientObjectHolder.Instance.getUser().Language);
 									this.grid.DetailGridTemplates.Add(detailGridTemperature);
 								}
 								DetailGrid detailGridWater = new DetailGrid();
 								detailGridWater.Tag = "WATER";
 								detailGridWater.BackColor = Color.LightYellow;
-								row2 = new TextRow(htCC[(object)"gbTaringOfSectionWater"] + "");
+								row2 = new TextRow(htCC["gbTaringOfSectionWater"] + "");
 								row2.BackColor = Color.White;
 								detailGridWater.HeaderRows.Add(row2);
 								manArow2 = new ColumnManagerRow();
@@ -1511,9 +1511,9 @@ namespace Lanrarex.Ixvario.UI.Util
 								detailGridWater.Columns.Add(new Column("WaterBalancing", typeof(int)));
 								detailGridWater.Columns.Add(new Column("WaterPulsePerLiter", typeof(int)));
 								detailGridWater.Columns.Add(new Column("WaterAdCounter", typeof(int)));
-								detailGridWater.Columns["WaterBalancing"].Title = htCC[(object)"lblBalancingWater"] + "";
-								detailGridWater.Columns["WaterPulsePerLiter"].Title = htCC[(object)"lblWaterPulsePerLiter"] + "";
-								detailGridWater.Columns["WaterAdCounter"].Title = htCC[(object)"lblWaterAdCounter"] + "";
+								detailGridWater.Columns["WaterBalancing"].Title = htCC["lblBalancingWater"] + "";
+								detailGridWater.Columns["WaterPulsePerLiter"].Title = htCC["lblWaterPulsePerLiter"] + "";
+								detailGridWater.Columns["WaterAdCounter"].Title = htCC["lblWaterAdCounter"] + "";
 								
 								this.grid.DetailGridTemplates.Add(detailGridWater);
 								
@@ -1568,10 +1568,10 @@ namespace Lanrarex.Ixvario.UI.Util
 								ArrayList headerList = new ArrayList();
 								
 								if (this.coh.Plant_type == PLANT_TYPE.DF_PLANT) {
-									headerList.Add(new HeaderLine(htCC[(object)("Lanrarex.Ixvario.UI.Data.ScalesCC_" + this.coh.Plant_type)] + "", "", HorizontalAlignment.Left));
+									headerList.Add(new HeaderLine(htCC["Lanrarex.Ixvario.UI.Data.ScalesCC_" + this.coh.Plant_type] + "", "", HorizontalAlignment.Left));
 								}
 								else {
-									headerList.Add(new HeaderLine(htCC[(object)"Lanrarex.Ixvario.UI.Data.ScalesCC"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
+									headerList.Add(new HeaderLine(htCC["Lanrarex.Ixvario.UI.Data.ScalesCC"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
 								}
 								// für den Drucktext die letzten Parameter zu Printerinfo hinzufügen
 								this.addFarmHeader(headerList, HorizontalAlignment.Right);
@@ -1602,7 +1602,7 @@ namespace Lanrarex.Ixvario.UI.Util
 									// name, content.
 									this.grid.Columns[0].Title = this.coh.getConstText("LBL_SCALE_NO_ON_PLANT_OVERVIEW", this.coh.getUser().Language);
 									this.grid.Columns[1].Title = this.coh.getConstText(CLIENT_LANGUAGE.CON_Name.ToString(), this.coh.getUser().Language);
-									this.grid.Columns[2].Title = htCC[(object)"lblActualWeigth"] + "";
+									this.grid.Columns[2].Title = htCC["lblActualWeigth"] + "";
 									this.grid.Columns[1].Width = 250;
 									DecimalCellViewer dcv2 = new DecimalCellViewer(3);
 									this.grid.Columns[2].CellViewer = dcv2;
@@ -1618,7 +1618,7 @@ namespace Lanrarex.Ixvario.UI.Util
 								if (this.coh.Plant_type == PLANT_TYPE.DF_PLANT) {
 									if (this.coh.NoOfActiveScalesOnPlant > 0) {
 										
-										detailTxtRow = new TextRow(htCC[(object)"gbDFControlQuantities"] + "");
+										detailTxtRow = new TextRow(htCC["gbDFControlQuantities"] + "");
 										detailTxtRow.BackColor = Color.White;
 										detailGridScaleControlQuantity.HeaderRows.Add(detailTxtRow);
 										detailGridScaleControlQuantity.HeaderRows.Add(detailManRow);
@@ -1627,16 +1627,16 @@ namespace Lanrarex.Ixvario.UI.Util
 										detailGridScaleControlQuantity.Columns.Add(new Column("ActualContentBatch", typeof(int)));
 										detailGridScaleControlQuantity.Columns.Add(new Column("MixNo", typeof(string)));
 										
-										this.setDetailColumnTitle("MaxInTank", htCC[(object)"lblDFMaxInTank"] + "", detailGridScaleControlQuantity);
-										this.setDetailColumnTitle("TankEmptyAtKg", htCC[(object)"lblDFTankEmptyAtKg"] + "", detailGridScaleControlQuantity);
-										this.setDetailColumnTitle("ActualContentBatch", htCC[(object)"lblDFBatchNo"] + "", detailGridScaleControlQuantity);
-										this.setDetailColumnTitle("MixNo", htCC[(object)"lblDFMixNo"] + "", detailGridScaleControlQuantity);
+										this.setDetailColumnTitle("MaxInTank", htCC["lblDFMaxInTank"] + "", detailGridScaleControlQuantity);
+										this.setDetailColumnTitle("TankEmptyAtKg", htCC["lblDFTankEmptyAtKg"] + "", detailGridScaleControlQuantity);
+										this.setDetailColumnTitle("ActualContentBatch", htCC["lblDFBatchNo"] + "", detailGridScaleControlQuantity);
+										this.setDetailColumnTitle("MixNo", htCC["lblDFMixNo"] + "", detailGridScaleControlQuantity);
 										this.grid.DetailGridTemplates.Add(detailGridScaleControlQuantity);
 										
 									}
 								}
 								else {
-									detailTxtRow = new TextRow(htCC[(object)"gbControlQuantity"] + "");
+									detailTxtRow = new TextRow(htCC["gbControlQuantity"] + "");
 									detailTxtRow.BackColor = Color.White;
 									detailGridScaleControlQuantity.HeaderRows.Add(detailTxtRow);
 									detailGridScaleControlQuantity.HeaderRows.Add(detailManRow);
@@ -1646,12 +1646,12 @@ namespace Lanrarex.Ixvario.UI.Util
 									detailGridScaleControlQuantity.Columns.Add(new Column("StopAgitator", typeof(int)));
 									detailGridScaleControlQuantity.Columns.Add(new Column("MinWeighingKg", typeof(string)));
 									detailGridScaleControlQuantity.Columns.Add(new Column("ActualContentBatch", typeof(int)));
-									this.setDetailColumnTitle("MaxInTank", htCC[(object)"lblMaximumTank"] + "", detailGridScaleControlQuantity);
-									this.setDetailColumnTitle("MinInTank", htCC[(object)"lblMinTank"] + "", detailGridScaleControlQuantity);
-									this.setDetailColumnTitle("AlarmMin", htCC[(object)"lblAlarmMin"] + "", detailGridScaleControlQuantity);
-									this.setDetailColumnTitle("StopAgitator", htCC[(object)"lblStopAgitator"] + "", detailGridScaleControlQuantity);
-									this.setDetailColumnTitle("MinWeighingKg", htCC[(object)"lblMinWeighingRate"] + "", detailGridScaleControlQuantity);
-									this.setDetailColumnTitle("ActualContentBatch", htCC[(object)"lblBatchNo"] + "", detailGridScaleControlQuantity);
+									this.setDetailColumnTitle("MaxInTank", htCC["lblMaximumTank"] + "", detailGridScaleControlQuantity);
+									this.setDetailColumnTitle("MinInTank", htCC["lblMinTank"] + "", detailGridScaleControlQuantity);
+									this.setDetailColumnTitle("AlarmMin", htCC["lblAlarmMin"] + "", detailGridScaleControlQuantity);
+									this.setDetailColumnTitle("StopAgitator", htCC["lblStopAgitator"] + "", detailGridScaleControlQuantity);
+									this.setDetailColumnTitle("MinWeighingKg", htCC["lblMinWeighingRate"] + "", detailGridScaleControlQuantity);
+									this.setDetailColumnTitle("ActualContentBatch", htCC["lblBatchNo"] + "", detailGridScaleControlQuantity);
 									this.grid.DetailGridTemplates.Add(detailGridScaleControlQuantity);
 								}
 								
@@ -1664,20 +1664,20 @@ namespace Lanrarex.Ixvario.UI.Util
 								if (this.coh.Plant_type == PLANT_TYPE.DF_PLANT) {
 									if (this.coh.NoOfActiveScalesOnPlant > 0) {
 										
-										detailTxtRow = new TextRow(htCC[(object)"gbDFFlowControl"] + "");
+										detailTxtRow = new TextRow(htCC["gbDFFlowControl"] + "");
 										detailTxtRow.BackColor = Color.White;
 										detailGridFlowControl.HeaderRows.Add(detailTxtRow);
 										detailGridFlowControl.HeaderRows.Add(detailManRow);
 										detailGridFlowControl.Columns.Add(new Column("PostIntakePauseTime", typeof(int)));
 										detailGridFlowControl.Columns.Add(new Column("MaxIndicationTime", typeof(int)));
-										this.setDetailColumnTitle("PostIntakePauseTime", htCC[(object)"lblDFPostIntakePauseTime"] + "", detailGridFlowControl);
-										this.setDetailColumnTitle("MaxIndicationTime", htCC[(object)"lblDFMaxIndicationTime"] + "", detailGridFlowControl);
+										this.setDetailColumnTitle("PostIntakePauseTime", htCC["lblDFPostIntakePauseTime"] + "", detailGridFlowControl);
+										this.setDetailColumnTitle("MaxIndicationTime", htCC["lblDFMaxIndicationTime"] + "", detailGridFlowControl);
 										this.grid.DetailGridTemplates.Add(detailGridFlowControl);
 										
 									}
 								}
 								else {
-									detailTxtRow = new TextRow(htCC[(object)"gbFlowControl"] + "");
+									detailTxtRow = new TextRow(htCC["gbFlowControl"] + "");
 									detailTxtRow.BackColor = Color.White;
 									detailGridFlowControl.HeaderRows.Add(detailTxtRow);
 									detailGridFlowControl.HeaderRows.Add(detailManRow);
@@ -1689,14 +1689,14 @@ namespace Lanrarex.Ixvario.UI.Util
 									detailGridFlowControl.Columns.Add(new Column("AfterflowBalancing", typeof(int)));
 									detailGridFlowControl.Columns.Add(new Column("LeakingPipeAlarmLimit", typeof(double)));
 									detailGridFlowControl.Columns.Add(new Column("AnalogChangeFactor", typeof(int)));
-									this.setDetailColumnTitle("FlowSetpoint", htCC[(object)"lblSetpoint"] + "", detailGridFlowControl);
-									this.setDetailColumnTitle("FlowActual", htCC[(object)"lblActualFeedRate"] + "", detailGridFlowControl);
-									this.setDetailColumnTitle("FlowBalancing", htCC[(object)"lblBalacingFactor"] + "", detailGridFlowControl);
-									this.setDetailColumnTitle("FlowHysterese", htCC[(object)"lblMaximumDeviation"] + "", detailGridFlowControl);
-									this.setDetailColumnTitle("FlowActive", htCC[(object)"lblPulse"] + "", detailGridFlowControl);
-									this.setDetailColumnTitle("AfterflowBalancing", htCC[(object)"lblAfterflowBalancing"] + "", detailGridFlowControl);
-									this.setDetailColumnTitle("LeakingPipeAlarmLimit", htCC[(object)"lblLeakingPipeAlarmLimit"] + "", detailGridFlowControl);
-									this.setDetailColumnTitle("AnalogChangeFactor", htCC[(object)"lblAnalogChangeFactor"] + "", detailGridFlowControl);
+									this.setDetailColumnTitle("FlowSetpoint", htCC["lblSetpoint"] + "", detailGridFlowControl);
+									this.setDetailColumnTitle("FlowActual", htCC["lblActualFeedRate"] + "", detailGridFlowControl);
+									this.setDetailColumnTitle("FlowBalancing", htCC["lblBalacingFactor"] + "", detailGridFlowControl);
+									this.setDetailColumnTitle("FlowHysterese", htCC["lblMaximumDeviation"] + "", detailGridFlowControl);
+									this.setDetailColumnTitle("FlowActive", htCC["lblPulse"] + "", detailGridFlowControl);
+									this.setDetailColumnTitle("AfterflowBalancing", htCC["lblAfterflowBalancing"] + "", detailGridFlowControl);
+									this.setDetailColumnTitle("LeakingPipeAlarmLimit", htCC["lblLeakingPipeAlarmLimit"] + "", detailGridFlowControl);
+									this.setDetailColumnTitle("AnalogChangeFactor", htCC["lblAnalogChangeFactor"] + "", detailGridFlowControl);
 									DecimalCellViewer cellViewer2 = new DecimalCellViewer(2);
 									detailGridFlowControl.Columns["FlowSetpoint"].CellViewer = cellViewer2;
 									detailGridFlowControl.Columns["FlowActive"].CellViewer = cellViewer2;
@@ -1716,7 +1716,7 @@ namespace Lanrarex.Ixvario.UI.Util
 								if (this.coh.Plant_type == PLANT_TYPE.DF_PLANT) {
 									if (this.coh.NoOfActiveScalesOnPlant > 0) {
 										
-										detailTxtRow = new TextRow(htCC[(object)"gbDFFunctionCodes"] + "");
+										detailTxtRow = new TextRow(htCC["gbDFFunctionCodes"] + "");
 										detailTxtRow.BackColor = Color.White;
 										detailGridFunctionCodes.HeaderRows.Add(detailTxtRow);
 										detailGridFunctionCodes.HeaderRows.Add(detailManRow);
@@ -1726,16 +1726,16 @@ namespace Lanrarex.Ixvario.UI.Util
 										if (this.coh.NoOfActiveScalesOnPlant == 1) {
 											detailGridFunctionCodes.Columns.Add(new Column("AlarmAfterflow", typeof(bool)));
 											detailGridFunctionCodes.Columns.Add(new Column("ScaleWithLoadCell", typeof(bool)));
-											this.setDetailColumnTitle("AlarmAfterflow", htCC[(object)"cbDFAlarmAfterflow"] + "", detailGridFunctionCodes);
-											this.setDetailColumnTitle("ScaleWithLoadCell", htCC[(object)"cbDFWithLoadCell"] + "", detailGridFunctionCodes);
+											this.setDetailColumnTitle("AlarmAfterflow", htCC["cbDFAlarmAfterflow"] + "", detailGridFunctionCodes);
+											this.setDetailColumnTitle("ScaleWithLoadCell", htCC["cbDFWithLoadCell"] + "", detailGridFunctionCodes);
 										}
-										this.setDetailColumnTitle("LogLinePer", htCC[(object)"cbDFLogPerPen"] + "", detailGridFunctionCodes);
+										this.setDetailColumnTitle("LogLinePer", htCC["cbDFLogPerPen"] + "", detailGridFunctionCodes);
 										this.grid.DetailGridTemplates.Add(detailGridFunctionCodes);
 										
 									}
 								}
 								else {
-									detailTxtRow = new TextRow(htCC[(object)"gbFunctionCodes"] + "");
+									detailTxtRow = new TextRow(htCC["gbFunctionCodes"] + "");
 									detailTxtRow.BackColor = Color.White;
 									detailGridFunctionCodes.HeaderRows.Add(detailTxtRow);
 									detailGridFunctionCodes.HeaderRows.Add(detailManRow);
@@ -1745,12 +1745,12 @@ namespace Lanrarex.Ixvario.UI.Util
 									detailGridFunctionCodes.Columns.Add(new Column("ScaleWithLoadCell", typeof(bool)));
 									detailGridFunctionCodes.Columns.Add(new Column("PumpStartDelay", typeof(int)));
 									detailGridFunctionCodes.Columns.Add(new Column("PumpStopDelay", typeof(int)));
-									this.setDetailColumnTitle("AlarmAfterflow", htCC[(object)"cbAlarmOverflow"] + "", detailGridFunctionCodes);
-									this.setDetailColumnTitle("LogLinePer", htCC[(object)"cbLogLine"] + "", detailGridFunctionCodes);
-									this.setDetailColumnTitle("ClOffValBfSt", htCC[(object)"cbCloseValve"] + "", detailGridFunctionCodes);
-									this.setDetailColumnTitle("ScaleWithLoadCell", htCC[(object)"chSCALE_WITH_LOADCELL"] + "", detailGridFunctionCodes);
-									this.setDetailColumnTitle("PumpStartDelay", htCC[(object)"lblPumpDelayStart"] + "", detailGridFunctionCodes);
-									this.setDetailColumnTitle("PumpStopDelay", htCC[(object)"lblPumpDelayStop"] + "", detailGridFunctionCodes);
+									this.setDetailColumnTitle("AlarmAfterflow", htCC["cbAlarmOverflow"] + "", detailGridFunctionCodes);
+									this.setDetailColumnTitle("LogLinePer", htCC["cbLogLine"] + "", detailGridFunctionCodes);
+									this.setDetailColumnTitle("ClOffValBfSt", htCC["cbCloseValve"] + "", detailGridFunctionCodes);
+									this.setDetailColumnTitle("ScaleWithLoadCell", htCC["chSCALE_WITH_LOADCELL"] + "", detailGridFunctionCodes);
+									this.setDetailColumnTitle("PumpStartDelay", htCC["lblPumpDelayStart"] + "", detailGridFunctionCodes);
+									this.setDetailColumnTitle("PumpStopDelay", htCC["lblPumpDelayStop"] + "", detailGridFunctionCodes);
 									this.grid.DetailGridTemplates.Add(detailGridFunctionCodes);
 								}
 								
@@ -1762,7 +1762,7 @@ namespace Lanrarex.Ixvario.UI.Util
 										DetailGrid dgSub1 = new DetailGrid();
 										dgSub1.Tag = "SUB1";
 										dgSub1.BackColor = Color.LightYellow;
-										detailTxtRow = new TextRow(htCC[(object)"gbDFSubcontainer1"] + "");
+										detailTxtRow = new TextRow(htCC["gbDFSubcontainer1"] + "");
 										detailTxtRow.BackColor = Color.White;
 										dgSub1.HeaderRows.Add(detailTxtRow);
 										detailManRow = new ColumnManagerRow();
@@ -1773,9 +1773,9 @@ namespace Lanrarex.Ixvario.UI.Util
 										dgSub1.Columns.Add(new Column("SubcontainerOrderId1", typeof(int)));
 										dgSub1.Columns.Add(new Column("SubcontainerActualAmount1", typeof(double)));
 										
-										this.setDetailColumnTitle("SubcontainerBatch1", htCC[(object)"lblDFSubcontainerBatch1"] + "", dgSub1);
-										this.setDetailColumnTitle("SubcontainerOrderId1", htCC[(object)"lblDFSubcontainerOrderId1"] + "", dgSub1);
-										this.setDetailColumnTitle("SubcontainerActualAmount1", htCC[(object)"lblDFSubcontainerActualAmount1"] + "", dgSub1);
+										this.setDetailColumnTitle("SubcontainerBatch1", htCC["lblDFSubcontainerBatch1"] + "", dgSub1);
+										this.setDetailColumnTitle("SubcontainerOrderId1", htCC["lblDFSubcontainerOrderId1"] + "", dgSub1);
+										this.setDetailColumnTitle("SubcontainerActualAmount1", htCC["lblDFSubcontainerActualAmount1"] + "", dgSub1);
 										
 										dgSub1.Columns["SubcontainerActualAmount1"].CellViewer = cellViewer2;
 										this.grid.DetailGridTemplates.Add(dgSub1);
@@ -1785,7 +1785,7 @@ namespace Lanrarex.Ixvario.UI.Util
 										DetailGrid dgSub2 = new DetailGrid();
 										dgSub2.Tag = "SUB2";
 										dgSub2.BackColor = Color.LightYellow;
-										detailTxtRow = new TextRow(htCC[(object)"gbDFSubcontainer2"] + "");
+										detailTxtRow = new TextRow(htCC["gbDFSubcontainer2"] + "");
 										detailTxtRow.BackColor = Color.White;
 										dgSub2.HeaderRows.Add(detailTxtRow);
 										detailManRow = new ColumnManagerRow();
@@ -1796,9 +1796,9 @@ namespace Lanrarex.Ixvario.UI.Util
 										dgSub2.Columns.Add(new Column("SubcontainerOrderId2", typeof(int)));
 										dgSub2.Columns.Add(new Column("SubcontainerActualAmount2", typeof(double)));
 										
-										this.setDetailColumnTitle("SubcontainerBatch2", htCC[(object)"lblDFSubcontainerBatch2"] + "", dgSub2);
-										this.setDetailColumnTitle("SubcontainerOrderId2", htCC[(object)"lblDFSubcontainerOrderId2"] + "", dgSub2);
-										this.setDetailColumnTitle("SubcontainerActualAmount2", htCC[(object)"lblDFSubcontainerActualAmount2"] + "", dgSub2);
+										this.setDetailColumnTitle("SubcontainerBatch2", htCC["lblDFSubcontainerBatch2"] + "", dgSub2);
+										this.setDetailColumnTitle("SubcontainerOrderId2", htCC["lblDFSubcontainerOrderId2"] + "", dgSub2);
+										this.setDetailColumnTitle("SubcontainerActualAmount2", htCC["lblDFSubcontainerActualAmount2"] + "", dgSub2);
 										
 										dgSub2.Columns["SubcontainerActualAmount2"].CellViewer = cellViewer2;
 										this.grid.DetailGridTemplates.Add(dgSub2);
@@ -1808,7 +1808,7 @@ namespace Lanrarex.Ixvario.UI.Util
 									DetailGrid dgDel1 = new DetailGrid();
 									dgDel1.Tag = "DEL1";
 									dgDel1.BackColor = Color.LightYellow;
-									detailTxtRow = new TextRow(htCC[(object)"gbDFDeliveryPlant1"] + "");
+									detailTxtRow = new TextRow(htCC["gbDFDeliveryPlant1"] + "");
 									detailTxtRow.BackColor = Color.White;
 									dgDel1.HeaderRows.Add(detailTxtRow);
 									detailManRow = new ColumnManagerRow();
@@ -1820,10 +1820,10 @@ namespace Lanrarex.Ixvario.UI.Util
 									dgDel1.Columns.Add(new Column("DeliveryPlantMinimumSpeedInSec1", typeof(int)));
 									dgDel1.Columns.Add(new Column("DeliveryPlantMinimumSpeedInDiscs1", typeof(int)));
 									
-									this.setDetailColumnTitle("DeliveryPlantName1", htCC[(object)"lblDFDeliveryPlantName1"] + "", dgDel1);
-									this.setDetailColumnTitle("DeliveryPlantSpeedInDiscPrMin1", htCC[(object)"lblDFDeliveryPlantSpeedInDiscPrMin1"] + "", dgDel1);
-									this.setDetailColumnTitle("DeliveryPlantMinimumSpeedInSec1", htCC[(object)"lblDFDeliveryPlantMinimumSpeedInSec1"] + "", dgDel1);
-									this.setDetailColumnTitle("DeliveryPlantMinimumSpeedInDiscs1", htCC[(object)"lblDFDeliveryPlantMinimumSpeedInDiscs1"] + "", dgDel1);
+									this.setDetailColumnTitle("DeliveryPlantName1", htCC["lblDFDeliveryPlantName1"] + "", dgDel1);
+									this.setDetailColumnTitle("DeliveryPlantSpeedInDiscPrMin1", htCC["lblDFDeliveryPlantSpeedInDiscPrMin1"] + "", dgDel1);
+									this.setDetailColumnTitle("DeliveryPlantMinimumSpeedInSec1", htCC["lblDFDeliveryPlantMinimumSpeedInSec1"] + "", dgDel1);
+									this.setDetailColumnTitle("DeliveryPlantMinimumSpeedInDiscs1", htCC["lblDFDeliveryPlantMinimumSpeedInDiscs1"] + "", dgDel1);
 									this.grid.DetailGridTemplates.Add(dgDel1);
 									
 									// delplant 2
@@ -1831,7 +1831,7 @@ namespace Lanrarex.Ixvario.UI.Util
 										DetailGrid dgDel2 = new DetailGrid();
 										dgDel2.Tag = "DEL2";
 										dgDel2.BackColor = Color.LightYellow;
-										detailTxtRow = new TextRow(htCC[(object)"gbDFDeliveryPlant2"] + "");
+										detailTxtRow = new TextRow(htCC["gbDFDeliveryPlant2"] + "");
 										detailTxtRow.BackColor = Color.White;
 										dgDel2.HeaderRows.Add(detailTxtRow);
 										detailManRow = new ColumnManagerRow();
@@ -1843,10 +1843,10 @@ namespace Lanrarex.Ixvario.UI.Util
 										dgDel2.Columns.Add(new Column("DeliveryPlantMinimumSpeedInSec2", typeof(int)));
 										dgDel2.Columns.Add(new Column("DeliveryPlantMinimumSpeedInDiscs2", typeof(int)));
 										
-										this.setDetailColumnTitle("DeliveryPlantName2", htCC[(object)"lblDFDeliveryPlantName2"] + "", dgDel2);
-										this.setDetailColumnTitle("DeliveryPlantSpeedInDiscPrMin2", htCC[(object)"lblDFDeliveryPlantSpeedInDiscPrMin2"] + "", dgDel2);
-										this.setDetailColumnTitle("DeliveryPlantMinimumSpeedInSec2", htCC[(object)"lblDFDeliveryPlantMinimumSpeedInSec2"] + "", dgDel2);
-										this.setDetailColumnTitle("DeliveryPlantMinimumSpeedInDiscs2", htCC[(object)"lblDFDeliveryPlantMinimumSpeedInDiscs2"] + "", dgDel2);
+										this.setDetailColumnTitle("DeliveryPlantName2", htCC["lblDFDeliveryPlantName2"] + "", dgDel2);
+										this.setDetailColumnTitle("DeliveryPlantSpeedInDiscPrMin2", htCC["lblDFDeliveryPlantSpeedInDiscPrMin2"] + "", dgDel2);
+										this.setDetailColumnTitle("DeliveryPlantMinimumSpeedInSec2", htCC["lblDFDeliveryPlantMinimumSpeedInSec2"] + "", dgDel2);
+										this.setDetailColumnTitle("DeliveryPlantMinimumSpeedInDiscs2", htCC["lblDFDeliveryPlantMinimumSpeedInDiscs2"] + "", dgDel2);
 										this.grid.DetailGridTemplates.Add(dgDel2);
 									}
 								}
@@ -1858,7 +1858,7 @@ namespace Lanrarex.Ixvario.UI.Util
 									DetailGrid detailGridScale = new DetailGrid();
 									detailGridScale.Tag = "TAR";
 									detailGridScale.BackColor = Color.LightYellow;
-									detailTxtRow = new TextRow(htCC[(object)"lblScaleWeightSignal"] + "");
+									detailTxtRow = new TextRow(htCC["lblScaleWeightSignal"] + "");
 									detailTxtRow.BackColor = Color.White;
 									detailGridScale.HeaderRows.Add(detailTxtRow);
 									detailManRow = new ColumnManagerRow();
@@ -1870,11 +1870,11 @@ namespace Lanrarex.Ixvario.UI.Util
 									detailGridScale.Columns.Add(new Column("ActualNullKg", typeof(int)));
 									detailGridScale.Columns.Add(new Column("ActualMaxAd", typeof(int)));
 									detailGridScale.Columns.Add(new Column("ActualMaxKg", typeof(int)));
-									this.setDetailColumnTitle("ADSignal", htCC[(object)"lblADSignal"] + "", detailGridScale);
+									this.setDetailColumnTitle("ADSignal", htCC["lblADSignal"] + "", detailGridScale);
 									this.setDetailColumnTitle("ActualContentKg", this.coh.getConstText((CLIENT_LANGUAGE)CLIENT_LANGUAGE.GRD_ActualWeigh, ClientObjectHolder.Instance.getUser().Language), detailGridScale);
-									this.setDetailColumnTitle("ActualNullAd", htCC[(object)"lblZeroTaringAD"] + "", detailGridScale);
+									this.setDetailColumnTitle("ActualNullAd", htCC["lblZeroTaringAD"] + "", detailGridScale);
 									this.setDetailColumnTitle("ActualNullKg", this.coh.getConstText((CLIENT_LANGUAGE)CLIENT_LANGUAGE.GRD_ActualWeigh, ClientObjectHolder.Instance.getUser().Language), detailGridScale);
-									this.setDetailColumnTitle("ActualMaxAd", htCC[(object)"lblMaxTaringAD"] + "", detailGridScale);
+									this.setDetailColumnTitle("ActualMaxAd", htCC["lblMaxTaringAD"] + "", detailGridScale);
 									this.setDetailColumnTitle("ActualMaxKg", this.coh.getConstText((CLIENT_LANGUAGE)CLIENT_LANGUAGE.GRD_ActualWeigh, ClientObjectHolder.Instance.getUser().Language), detailGridScale);
 									
 									DecimalCellViewer cellViewer = new DecimalCellViewer(2);
@@ -1886,7 +1886,7 @@ namespace Lanrarex.Ixvario.UI.Util
 									DetailGrid detailGridTaring2 = new DetailGrid();
 									detailGridTaring2.Tag = "TAR2";
 									detailGridTaring2.BackColor = Color.LightYellow;
-									detailTxtRow = new TextRow(htCC[(object)"lblMillPower"] + "");
+									detailTxtRow = new TextRow(htCC["lblMillPower"] + "");
 									detailTxtRow.BackColor = Color.White;
 									detailGridTaring2.HeaderRows.Add(detailTxtRow);
 									detailManRow = new ColumnManagerRow();
@@ -1899,11 +1899,11 @@ namespace Lanrarex.Ixvario.UI.Util
 									detailGridTaring2.Columns.Add(new Column("MillPowerConsumptionZeroKg", typeof(int)));
 									detailGridTaring2.Columns.Add(new Column("MillPowerConsumptionMaxAdSignal", typeof(int)));
 									detailGridTaring2.Columns.Add(new Column("MillPowerConsumptionMaxValue", typeof(double)));
-									this.setDetailColumnTitle("AdSignalMill", htCC[(object)"lblADSignalMill"] + "", detailGridTaring2);
+									this.setDetailColumnTitle("AdSignalMill", htCC["lblADSignalMill"] + "", detailGridTaring2);
 									this.setDetailColumnTitle("ActualMillPowerConsumption", this.coh.getConstText((CLIENT_LANGUAGE)CLIENT_LANGUAGE.GRD_MillPower, ClientObjectHolder.Instance.getUser().Language), detailGridTaring2);
-									this.setDetailColumnTitle("MillPowerConsumptionZeroAdSignal", htCC[(object)"lblZeroTaringADMill"] + "", detailGridTaring2);
+									this.setDetailColumnTitle("MillPowerConsumptionZeroAdSignal", htCC["lblZeroTaringADMill"] + "", detailGridTaring2);
 									this.setDetailColumnTitle("MillPowerConsumptionZeroKg", this.coh.getConstText((CLIENT_LANGUAGE)CLIENT_LANGUAGE.GRD_MillPower, ClientObjectHolder.Instance.getUser().Language), detailGridTaring2);
-									this.setDetailColumnTitle("MillPowerConsumptionMaxAdSignal", htCC[(object)"lblMaxTaringADMill"] + "", detailGridTaring2);
+									this.setDetailColumnTitle("MillPowerConsumptionMaxAdSignal", htCC["lblMaxTaringADMill"] + "", detailGridTaring2);
 									this.setDetailColumnTitle("MillPowerConsumptionMaxValue", this.coh.getConstText((CLIENT_LANGUAGE)CLIENT_LANGUAGE.GRD_MillPower, ClientObjectHolder.Instance.getUser().Language), detailGridTaring2);
 									detailGridTaring2.Columns["ActualMillPowerConsumption"].CellViewer = cellViewer;
 									detailGridTaring2.Columns["MillPowerConsumptionZeroKg"].CellViewer = cellViewer;
@@ -1914,7 +1914,7 @@ namespace Lanrarex.Ixvario.UI.Util
 									DetailGrid detailGridTaring3 = new DetailGrid();
 									detailGridTaring3.Tag = "TAR3";
 									detailGridTaring3.BackColor = Color.LightYellow;
-									detailTxtRow = new TextRow(htCC[(object)"gbTaringOfScalePH"] + "");
+									detailTxtRow = new TextRow(htCC["gbTaringOfScalePH"] + "");
 									detailTxtRow.BackColor = Color.White;
 									detailGridTaring3.HeaderRows.Add(detailTxtRow);
 									detailManRow = new ColumnManagerRow();
@@ -1926,11 +1926,11 @@ namespace Lanrarex.Ixvario.UI.Util
 									detailGridTaring3.Columns.Add(new Column("ActualPhNull", typeof(int)));
 									detailGridTaring3.Columns.Add(new Column("ActualPhMaxAd", typeof(int)));
 									detailGridTaring3.Columns.Add(new Column("ActualPhMax", typeof(int)));
-									this.setDetailColumnTitle("PHBalancing", htCC[(object)"lblBalancingPH"] + "", detailGridTaring3);
-									this.setDetailColumnTitle("PHAdSignal", htCC[(object)"lblADSignalPH"] + "", detailGridTaring3);
-									this.setDetailColumnTitle("ActualPhNullAd", htCC[(object)"lblZeroTaringADPH"] + "", detailGridTaring3);
+									this.setDetailColumnTitle("PHBalancing", htCC["lblBalancingPH"] + "", detailGridTaring3);
+									this.setDetailColumnTitle("PHAdSignal", htCC["lblADSignalPH"] + "", detailGridTaring3);
+									this.setDetailColumnTitle("ActualPhNullAd", htCC["lblZeroTaringADPH"] + "", detailGridTaring3);
 									this.setDetailColumnTitle("ActualPhNull", this.coh.getConstText((CLIENT_LANGUAGE)CLIENT_LANGUAGE.GRD_ActualWeigh, ClientObjectHolder.Instance.getUser().Language), detailGridTaring3);
-									this.setDetailColumnTitle("ActualPhMaxAd", htCC[(object)"lblMaxTaringADPH"] + "", detailGridTaring3);
+									this.setDetailColumnTitle("ActualPhMaxAd", htCC["lblMaxTaringADPH"] + "", detailGridTaring3);
 									this.setDetailColumnTitle("ActualPhMax", this.coh.getConstText((CLIENT_LANGUAGE)CLIENT_LANGUAGE.GRD_ActualWeigh, ClientObjectHolder.Instance.getUser().Language), detailGridTaring3);
 									this.grid.DetailGridTemplates.Add(detailGridTaring3);
 									
@@ -1950,12 +1950,12 @@ namespace Lanrarex.Ixvario.UI.Util
 									detailGridTaring4.Columns.Add(new Column("NominalSensitivity", typeof(string)));
 									detailGridTaring4.Columns.Add(new Column("NotchFilter", typeof(string)));
 									detailGridTaring4.Columns.Add(new Column("BridgeVoltage", typeof(string)));
-									this.setDetailColumnTitle("TimeConstant", htCC[(object)"lblTimeConstant"] + "", detailGridTaring4);
-									this.setDetailColumnTitle("InputOutputResistance", htCC[(object)"lblInputOutputResistance"] + "", detailGridTaring4);
-									this.setDetailColumnTitle("NumberOfLoadCelles", htCC[(object)"lblNumberOfLoadCelles"] + "", detailGridTaring4);
-									this.setDetailColumnTitle("NominalSensitivity", htCC[(object)"lblNominalSensitivity"] + "", detailGridTaring4);
-									this.setDetailColumnTitle("NotchFilter", htCC[(object)"lblNotchFilter"] + "", detailGridTaring4);
-									this.setDetailColumnTitle("BridgeVoltage", htCC[(object)"lblBridgeVoltage"] + "", detailGridTaring4);
+									this.setDetailColumnTitle("TimeConstant", htCC["lblTimeConstant"] + "", detailGridTaring4);
+									this.setDetailColumnTitle("InputOutputResistance", htCC["lblInputOutputResistance"] + "", detailGridTaring4);
+									this.setDetailColumnTitle("NumberOfLoadCelles", htCC["lblNumberOfLoadCelles"] + "", detailGridTaring4);
+									this.setDetailColumnTitle("NominalSensitivity", htCC["lblNominalSensitivity"] + "", detailGridTaring4);
+									this.setDetailColumnTitle("NotchFilter", htCC["lblNotchFilter"] + "", detailGridTaring4);
+									this.setDetailColumnTitle("BridgeVoltage", htCC["lblBridgeVoltage"] + "", detailGridTaring4);
 									this.grid.DetailGridTemplates.Add(detailGridTaring4);
 								}
 								
@@ -1986,7 +1986,7 @@ namespace Lanrarex.Ixvario.UI.Util
 					case EntityType.LIGHT:
 						Hashtable htCCLight = ClientObjectHolder.Instance.getLanguage(ClientObjectHolder.Instance.getUser().Language, "Lanrarex.Ixvario.UI.Data.PenCC");
 						ArrayList dgLightheaderList = new ArrayList();
-						dgLightheaderList.Add(new HeaderLine(htCCLight[(object)"Lanrarex.Ixvario.UI.Data.PenCC"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
+						dgLightheaderList.Add(new HeaderLine(htCCLight["Lanrarex.Ixvario.UI.Data.PenCC"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
 						// für den Drucktext die letzten Parameter zu Printerinfo hinzufügen
 						this.addFarmHeader(dgLightheaderList, HorizontalAlignment.Right);
 						header = new MyHeader(null, dgLightheaderList);
@@ -2010,7 +2010,7 @@ namespace Lanrarex.Ixvario.UI.Util
 							
 							ArrayList headerList = new ArrayList();
 							
-							headerList.Add(new HeaderLine(htPipesCC[(object)"Lanrarex.Ixvario.UI.Data.PipesCC"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
+							headerList.Add(new HeaderLine(htPipesCC["Lanrarex.Ixvario.UI.Data.PipesCC"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
 							
 							this.addFarmHeader(headerList, HorizontalAlignment.Right);
 							header = new MyHeader(null, headerList);
@@ -2208,7 +2208,7 @@ namespace Lanrarex.Ixvario.UI.Util
 								
 								Hashtable htCC = ClientObjectHolder.Instance.getLanguage(ClientObjectHolder.Instance.getUser().Language, "Lanrarex.Ixvario.UI.Data.CurvesCC");
 								ArrayList headerList = new ArrayList();
-								headerList.Add(new HeaderLine (htCC[(object)"Lanrarex.Ixvario.UI.Data.CurvesCC"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
+								headerList.Add(new HeaderLine (htCC["Lanrarex.Ixvario.UI.Data.CurvesCC"] + " (" + startInterval + " - " + endInterval + ")", "", HorizontalAlignment.Left));
 								// für den Drucktext die letzten Parameter zu Printerinfo hinzufügen
 								this.addFarmHeader(headerList, HorizontalAlignment.Right);
 								header = new MyHeader(null, headerList);
@@ -2233,12 +2233,12 @@ namespace Lanrarex.Ixvario.UI.Util
 								this.grid.Columns["QuantityAmount"].Width = 100;
 								this.grid.Columns["Use"].Width = 100;
 								this.grid.Columns["FeedingType"].Width = 100;
-								this.grid.Columns["Id"].Title = htCC[(object)"lblCurveNo"] + "";
+								this.grid.Columns["Id"].Title = htCC["lblCurveNo"] + "";
 								this.grid.Columns["Name"].Title = this.coh.getConstText(CLIENT_LANGUAGE.CON_Name.ToString(), ClientObjectHolder.Instance.getUser().Language);
-								this.grid.Columns["RegType"].Title = htCC[(object)"lblCurveType"] + "";
-								this.grid.Columns["QuantityAmount"].Title = htCC[(object)"lblUnitQuantity"] + "";
-								this.grid.Columns["Use"].Title = htCC[(object)"lblCurveInUse"] + "";
-								this.grid.Columns["FeedingType"].Title = htCC[(object)"lblFeedingType"] + "";
+								this.grid.Columns["RegType"].Title = htCC["lblCurveType"] + "";
+								this.grid.Columns["QuantityAmount"].Title = htCC["lblUnitQuantity"] + "";
+								this.grid.Columns["Use"].Title = htCC["lblCurveInUse"] + "";
+								this.grid.Columns["FeedingType"].Title = htCC["lblFeedingType"] + "";
 								
 								ArrayList values = new ArrayList();
 								values.Add(new DictionaryEntry(CURVE_REG_TYPE.TIME, this.coh.getConstText((CLIENT_LANGUAGE)CLIENT_LANGUAGE.DIG_Time, ClientObjectHolder.Instance.getUser().Language)));
