@@ -24,7 +24,7 @@ namespace Lanrarex.Ixvario.UI.Util
             try
             {
                 // pupulate the rows of the the detail grid view: e.Grid
-                ArrayList arr = (ArrayList)((Xceed.Grid.GridElement)(e.Grid)).ParentGrid.DataSource;
+                ArrayList arr = (ArrayList)e.Grid.ParentGrid.DataSource;
                 // A parent grid with no ArrayList data source leaves the detail grid empty. A data
                 // source that is not an ArrayList makes the cast throw, and the catch below
                 // handles it.
@@ -54,25 +54,25 @@ namespace Lanrarex.Ixvario.UI.Util
                                 // The row's Tag holds the business object, so later code can reach
                                 // the FeedingValve straight from the grid row.
                                 Xceed.Grid.DataRow dr = e.Grid.DataRows.AddNew();  // new row
-                                (dr as Xceed.Grid.GridElement).Tag = fva;
+                                dr.Tag = fva;
 
                                 // Each cell is checked for null so a detail layout that leaves out
                                 // a column skips that value instead of throwing.
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["Id"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["Id"].Value = fva.Id;
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["Name"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["Name"].Value = fva.Name;
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["AfterflowInKg"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["AfterflowInKg"].Value = fva.AfterflowInKg;
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["MaxAfterflow"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["MaxAfterflow"].Value = fva.MaxAfterflow;
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["SecondaryAfterflowInKg"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["SecondaryAfterflowInKg"].Value = fva.SecondaryAfterflowInKg;
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["AnalogPumpeSpeedMix1"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["AnalogPumpeSpeedMix1"].Value = fva.AnalogPumpeSpeedMix1;
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["AnalogPumpeSpeedMix2"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["AnalogPumpeSpeedMix2"].Value = fva.AnalogPumpeSpeedMix2;
-                                ((Xceed.Grid.CellRow)(dr)).EndEdit();
+                                if (dr.Cells["Id"] != null)
+                                    dr.Cells["Id"].Value = fva.Id;
+                                if (dr.Cells["Name"] != null)
+                                    dr.Cells["Name"].Value = fva.Name;
+                                if (dr.Cells["AfterflowInKg"] != null)
+                                    dr.Cells["AfterflowInKg"].Value = fva.AfterflowInKg;
+                                if (dr.Cells["MaxAfterflow"] != null)
+                                    dr.Cells["MaxAfterflow"].Value = fva.MaxAfterflow;
+                                if (dr.Cells["SecondaryAfterflowInKg"] != null)
+                                    dr.Cells["SecondaryAfterflowInKg"].Value = fva.SecondaryAfterflowInKg;
+                                if (dr.Cells["AnalogPumpeSpeedMix1"] != null)
+                                    dr.Cells["AnalogPumpeSpeedMix1"].Value = fva.AnalogPumpeSpeedMix1;
+                                if (dr.Cells["AnalogPumpeSpeedMix2"] != null)
+                                    dr.Cells["AnalogPumpeSpeedMix2"].Value = fva.AnalogPumpeSpeedMix2;
+                                dr.EndEdit();
 
                             }
                         }
@@ -99,7 +99,7 @@ namespace Lanrarex.Ixvario.UI.Util
             try
             {
                 // pupulate the rows of the the detail grid view: e.Grid
-                ArrayList arr = (ArrayList)((Xceed.Grid.GridElement)(e.Grid)).ParentGrid.DataSource;
+                ArrayList arr = (ArrayList)e.Grid.ParentGrid.DataSource;
                 if (arr != null)
                 {
                     // Every element must be a Curve, because the foreach casts each one.
@@ -125,30 +125,30 @@ namespace Lanrarex.Ixvario.UI.Util
                                 Lanrarex.Ixvario.PDBServer.BusinessEntities.CurvePoint cp = (Lanrarex.Ixvario.PDBServer.BusinessEntities.CurvePoint)de.Value;
                                 Xceed.Grid.DataRow dr = e.Grid.DataRows.AddNew();  // new row
 
-                                (dr as Xceed.Grid.GridElement).Tag = cp;
+                                dr.Tag = cp;
 
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["PointNo"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["PointNo"].Value = cp.PointNo;
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["Mix1"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["Mix1"].Value = cp.Mix1;
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["Mix2"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["Mix2"].Value = cp.Mix2;
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["Mix3"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["Mix3"].Value = cp.Mix3;
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["Mix4"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["Mix4"].Value = cp.Mix4;
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["DayNo"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["DayNo"].Value = cp.DayNo;
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["Weight"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["Weight"].Value = cp.Weight;
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["KgPerDay"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["KgPerDay"].Value = cp.KgPerDay;
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["KgPerDayPiglet"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["KgPerDayPiglet"].Value = cp.KgPerDayPiglet;
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["AverageIncreasePrDay"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["AverageIncreasePrDay"].Value = cp.AverageIncreasePrDay;
+                                if (dr.Cells["PointNo"] != null)
+                                    dr.Cells["PointNo"].Value = cp.PointNo;
+                                if (dr.Cells["Mix1"] != null)
+                                    dr.Cells["Mix1"].Value = cp.Mix1;
+                                if (dr.Cells["Mix2"] != null)
+                                    dr.Cells["Mix2"].Value = cp.Mix2;
+                                if (dr.Cells["Mix3"] != null)
+                                    dr.Cells["Mix3"].Value = cp.Mix3;
+                                if (dr.Cells["Mix4"] != null)
+                                    dr.Cells["Mix4"].Value = cp.Mix4;
+                                if (dr.Cells["DayNo"] != null)
+                                    dr.Cells["DayNo"].Value = cp.DayNo;
+                                if (dr.Cells["Weight"] != null)
+                                    dr.Cells["Weight"].Value = cp.Weight;
+                                if (dr.Cells["KgPerDay"] != null)
+                                    dr.Cells["KgPerDay"].Value = cp.KgPerDay;
+                                if (dr.Cells["KgPerDayPiglet"] != null)
+                                    dr.Cells["KgPerDayPiglet"].Value = cp.KgPerDayPiglet;
+                                if (dr.Cells["AverageIncreasePrDay"] != null)
+                                    dr.Cells["AverageIncreasePrDay"].Value = cp.AverageIncreasePrDay;
 
-                                ((Xceed.Grid.CellRow)(dr)).EndEdit();
+                                dr.EndEdit();
                             }
                         }
                     }
@@ -172,7 +172,7 @@ namespace Lanrarex.Ixvario.UI.Util
             try
             {
                 // pupulate the rows of the the detail grid view: e.Grid
-                ArrayList arr = (ArrayList)((Xceed.Grid.GridElement)(e.Grid)).ParentGrid.DataSource;
+                ArrayList arr = (ArrayList)e.Grid.ParentGrid.DataSource;
                 if (arr != null)
                 {
                     // Every element must be a Silo, because the foreach casts each one. Matching
@@ -193,45 +193,45 @@ namespace Lanrarex.Ixvario.UI.Util
                                 // no further batches are listed.
                                 Xceed.Grid.DataRow dr = e.Grid.DataRows.AddNew();  // new row
 
-                                (dr as Xceed.Grid.GridElement).Tag = b;
+                                dr.Tag = b;
 
-                                ((Xceed.Grid.CellRow)(dr)).Cells["BatchNo"].Value = b.BatchNo;
-                                ((Xceed.Grid.CellRow)(dr)).Cells["DeliveryDate"].Value = b.DeliveryDate;
-                                ((Xceed.Grid.CellRow)(dr)).Cells["SupplierName"].Value = b.SupplierName;
-                                ((Xceed.Grid.CellRow)(dr)).Cells["SupplierBatchNo"].Value = b.SupplierBatchNo;
-                                ((Xceed.Grid.CellRow)(dr)).Cells["Price"].Value = b.Price;
-                                ((Xceed.Grid.CellRow)(dr)).Cells["Amount"].Value = b.Amount;
-                                ((Xceed.Grid.CellRow)(dr)).Cells["SumKg"].Value = b.SumKg;
+                                dr.Cells["BatchNo"].Value = b.BatchNo;
+                                dr.Cells["DeliveryDate"].Value = b.DeliveryDate;
+                                dr.Cells["SupplierName"].Value = b.SupplierName;
+                                dr.Cells["SupplierBatchNo"].Value = b.SupplierBatchNo;
+                                dr.Cells["Price"].Value = b.Price;
+                                dr.Cells["Amount"].Value = b.Amount;
+                                dr.Cells["SumKg"].Value = b.SumKg;
 
-                                ((Xceed.Grid.CellRow)(dr)).Cells["Ana_v_1"].Value = b.Ana_v_1;
-                                ((Xceed.Grid.CellRow)(dr)).Cells["Ana_v_2"].Value = b.Ana_v_2;
-                                ((Xceed.Grid.CellRow)(dr)).Cells["Ana_v_3"].Value = b.Ana_v_3;
-                                ((Xceed.Grid.CellRow)(dr)).Cells["Ana_v_4"].Value = b.Ana_v_4;
-                                ((Xceed.Grid.CellRow)(dr)).Cells["Ana_v_5"].Value = b.Ana_v_5;
-                                ((Xceed.Grid.CellRow)(dr)).Cells["Ana_v_6"].Value = b.Ana_v_6;
-                                ((Xceed.Grid.CellRow)(dr)).Cells["Ana_v_7"].Value = b.Ana_v_7;
-                                ((Xceed.Grid.CellRow)(dr)).Cells["Ana_v_8"].Value = b.Ana_v_8;
-                                ((Xceed.Grid.CellRow)(dr)).Cells["Ana_v_9"].Value = b.Ana_v_9;
-                                ((Xceed.Grid.CellRow)(dr)).Cells["Ana_v_10"].Value = b.Ana_v_10;
-                                ((Xceed.Grid.CellRow)(dr)).Cells["Ana_v_11"].Value = b.Ana_v_11;
-                                ((Xceed.Grid.CellRow)(dr)).Cells["Ana_v_12"].Value = b.Ana_v_12;
+                                dr.Cells["Ana_v_1"].Value = b.Ana_v_1;
+                                dr.Cells["Ana_v_2"].Value = b.Ana_v_2;
+                                dr.Cells["Ana_v_3"].Value = b.Ana_v_3;
+                                dr.Cells["Ana_v_4"].Value = b.Ana_v_4;
+                                dr.Cells["Ana_v_5"].Value = b.Ana_v_5;
+                                dr.Cells["Ana_v_6"].Value = b.Ana_v_6;
+                                dr.Cells["Ana_v_7"].Value = b.Ana_v_7;
+                                dr.Cells["Ana_v_8"].Value = b.Ana_v_8;
+                                dr.Cells["Ana_v_9"].Value = b.Ana_v_9;
+                                dr.Cells["Ana_v_10"].Value = b.Ana_v_10;
+                                dr.Cells["Ana_v_11"].Value = b.Ana_v_11;
+                                dr.Cells["Ana_v_12"].Value = b.Ana_v_12;
 
-                                ((Xceed.Grid.CellRow)(dr)).Cells["SiloId"].Value = b.SiloId;
+                                dr.Cells["SiloId"].Value = b.SiloId;
 
                                 // Status 1 marks a batch that is active on the silo and can be
                                 // edited. Status 2 marks an inactive batch, and its row is made
                                 // read-only.
                                 if (b.ActiveOnSilo == true)
                                 {
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["Status"].Value = 1;
-                                    ((Xceed.Grid.CellRow)(dr)).ReadOnly = false;
+                                    dr.Cells["Status"].Value = 1;
+                                    dr.ReadOnly = false;
                                 }
                                 else
                                 {
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["Status"].Value = 2;
-                                    ((Xceed.Grid.CellRow)(dr)).ReadOnly = true;
+                                    dr.Cells["Status"].Value = 2;
+                                    dr.ReadOnly = true;
                                 }
-                                ((Xceed.Grid.CellRow)(dr)).EndEdit();
+                                dr.EndEdit();
                             }
                         }
                     }
@@ -255,7 +255,7 @@ namespace Lanrarex.Ixvario.UI.Util
             try
             {
                 // pupulate the rows of the the detail grid view: e.Grid
-                ArrayList arr = (ArrayList)((Xceed.Grid.GridElement)(e.Grid)).ParentGrid.DataSource;
+                ArrayList arr = (ArrayList)e.Grid.ParentGrid.DataSource;
                 if (arr != null)
                 {
                     // Every element must be a Mixes, because the foreach casts each one.
@@ -289,39 +289,39 @@ namespace Lanrarex.Ixvario.UI.Util
                                 Lanrarex.Ixvario.PDBServer.BusinessEntities.MixesConsistOf mc = (Lanrarex.Ixvario.PDBServer.BusinessEntities.MixesConsistOf)de.Value;
                                 Xceed.Grid.DataRow dr = e.Grid.DataRows.AddNew();  // new row
 
-                                (dr as Xceed.Grid.GridElement).Tag = mc;
+                                dr.Tag = mc;
 
                                 // The Id cell is filled but hidden, so the row still carries the
                                 // key while the user does not see it.
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["Id"] != null)
+                                if (dr.Cells["Id"] != null)
                                 {
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["Id"].Value = mc.Id;
+                                    dr.Cells["Id"].Value = mc.Id;
                                     (((Xceed.Grid.CellRow)dr).Cells["Id"] as Xceed.Grid.GridElement).Visible = false;
                                 }
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["FK_Component_ID"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["FK_Component_ID"].Value = mc.FK_Component_ID;
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["ComponentName"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["ComponentName"].Value = mc.ComponentName;
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["ComponentAmount"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["ComponentAmount"].Value = mc.ComponentAmount;
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["DigitalAgitatorSpeed"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["DigitalAgitatorSpeed"].Value = mc.DigitalAgitatorSpeed;
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["AnalogAgitatorSpeed"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["AnalogAgitatorSpeed"].Value = mc.AnalogAgitatorSpeed;
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["AlternativeComponentId"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["AlternativeComponentId"].Value = mc.AlternativeComponentId;
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["LastIntakeCalculatedKg"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["LastIntakeCalculatedKg"].Value = mc.LastIntakeCalculatedKg;
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["LastIntakeActualKg"] != null)
-                                    ((Xceed.Grid.CellRow)(dr)).Cells["LastIntakeActualKg"].Value = mc.LastIntakeActualKg;
-                                if (((Xceed.Grid.CellRow)(dr)).Cells["ColorComponent"] != null)
+                                if (dr.Cells["FK_Component_ID"] != null)
+                                    dr.Cells["FK_Component_ID"].Value = mc.FK_Component_ID;
+                                if (dr.Cells["ComponentName"] != null)
+                                    dr.Cells["ComponentName"].Value = mc.ComponentName;
+                                if (dr.Cells["ComponentAmount"] != null)
+                                    dr.Cells["ComponentAmount"].Value = mc.ComponentAmount;
+                                if (dr.Cells["DigitalAgitatorSpeed"] != null)
+                                    dr.Cells["DigitalAgitatorSpeed"].Value = mc.DigitalAgitatorSpeed;
+                                if (dr.Cells["AnalogAgitatorSpeed"] != null)
+                                    dr.Cells["AnalogAgitatorSpeed"].Value = mc.AnalogAgitatorSpeed;
+                                if (dr.Cells["AlternativeComponentId"] != null)
+                                    dr.Cells["AlternativeComponentId"].Value = mc.AlternativeComponentId;
+                                if (dr.Cells["LastIntakeCalculatedKg"] != null)
+                                    dr.Cells["LastIntakeCalculatedKg"].Value = mc.LastIntakeCalculatedKg;
+                                if (dr.Cells["LastIntakeActualKg"] != null)
+                                    dr.Cells["LastIntakeActualKg"].Value = mc.LastIntakeActualKg;
+                                if (dr.Cells["ColorComponent"] != null)
                                 {
                                     // This inner try keeps a bad colour string from reaching the
                                     // outer catch, which would stop the loop and leave the
                                     // remaining components of this mix without rows.
                                     try
                                     {
-                                        Xceed.Grid.Cell celltmp = ((Xceed.Grid.CellRow)(dr)).Cells["ColorComponent"];
+                                        Xceed.Grid.Cell celltmp = dr.Cells["ColorComponent"];
                                         string csName = mc.ColorComponent;
                                         if (csName != null && csName.Trim() != "")
                                         {
@@ -343,7 +343,7 @@ namespace Lanrarex.Ixvario.UI.Util
                                     catch (Exception ) { }
 
                                 }
-                                ((Xceed.Grid.CellRow)(dr)).EndEdit();
+                                dr.EndEdit();
 
                             }
                         }
