@@ -37,7 +37,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         DEFAULT = 21,
         DELIVERY_PLANT = 22,
         // Remote scales fed through a pipe (PipeId, LocalScaleId, AfterflowInKg: GenerelSettingsCC.cs:352,
-        // AdvancedPrinter.FillForPrint.cs:515) and events printed with program process and step (AdvancedPrinter.FillForPrint.cs:960).
+        // AdvancedPrinter.FillForPrint.cs:515) and events printed with program process and step (AdvancedPrinter.FillForPrint.cs:958).
         DE_PLANT = SINGLEPATH,
         // I/O shows the DF section, section silo, mix silo, delivery outlet and delivery plant tasks
         // (InputOutputCC.4.cs:412).
@@ -88,7 +88,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         GROUPCONTROLLER = MILL,
         HATCHERY = 53,
         HJA_PLANT = 54,
-        // Events printed without scale, program process and step (AdvancedPrinter.FillForPrint.cs:968): the mineral plant
+        // Events printed without scale, program process and step (AdvancedPrinter.FillForPrint.cs:966): the mineral plant
         // has no program steps (no case in GUI_Message.ProgramLineTypes.cs:137, no P_programprocessescc for SCALE); remote scales without
         // pipe (GenerelSettingsCC.cs:347).
         HJB_PLANT = LIQUID_MINERALS,

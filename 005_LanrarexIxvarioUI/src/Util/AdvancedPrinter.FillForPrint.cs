@@ -759,10 +759,9 @@ namespace Lanrarex.Ixvario.UI.Util
 										
 										/* Follow the batch chain to the latest batch of this mix. */
 										if (mix.LastMixesBatchNo > 0) {
-											Mixes mixToChange = mix;
 											while (batchList.Where(m => m.PreviousBatchNo == mix.LastMixesBatchNo).Any())
 											{
-												mixToChange.LastMixesBatchNo = batchList.Find((Batch m)=>(m.PreviousBatchNo == mix.LastMixesBatchNo)).BatchNo;
+												mix.LastMixesBatchNo = batchList.Find((Batch m)=>(m.PreviousBatchNo == mix.LastMixesBatchNo)).BatchNo;
 											}
 											
 										}
@@ -904,9 +903,8 @@ namespace Lanrarex.Ixvario.UI.Util
 							succeed = true;
 							LogEventList_Adv logEvents = (LogEventList_Adv)dbResponse.EntityObject;
 							grid.BeginInit();
-							LogEventList_Adv itemsToPrint = logEvents;
 							ArrayList allItems = new ArrayList();
-							foreach (LogEvent logEventRecord in itemsToPrint)
+							foreach (LogEvent logEventRecord in logEvents)
 							{
 								// The field "no" is used as a bit mask of log groups: 1 is hard
 								// alarm, 2 soft alarm, 4 manual operation, 8 operation status.
@@ -1998,11 +1996,10 @@ namespace Lanrarex.Ixvario.UI.Util
 							succeed = true;
 							PipeList_Adv pipsename = ((PipeList_Adv)(resPrintPipe.EntityObject));
 							grid.BeginInit();
-							PipeList_Adv inter = pipsename;
 							PipeList_Adv pipes = new PipeList_Adv();
-							for (int pipeIndex = startInterval;(pipeIndex <= endInterval) && (pipeIndex < inter.Count); pipeIndex++)
+							for (int pipeIndex = startInterval;(pipeIndex <= endInterval) && (pipeIndex < pipsename.Count); pipeIndex++)
 							{
-								pipes.Add(inter[pipeIndex]);
+								pipes.Add(pipsename[pipeIndex]);
 							}
 							this.grid.DataSource = pipes;
 							Hashtable htPipesCC = ClientObjectHolder.Instance.getLanguage(ClientObjectHolder.Instance.getUser().Language, "Lanrarex.Ixvario.UI.Data.PipesCC");
