@@ -142,7 +142,7 @@ namespace Lanrarex.Ixvario.UI.Function
 						{
 							if (gho.SourcePropertyName == "Unit" || gho.SourcePropertyName == "BaudRate")
 							{
-								((Xceed.Grid.GridElement)grid.gridControl1.DataRows[rowidx]).ReadOnly = true;
+								grid.gridControl1.DataRows[rowidx].ReadOnly = true;
 							}
 							rowidx++;
 						}
