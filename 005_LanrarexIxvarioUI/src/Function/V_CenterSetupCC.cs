@@ -56,8 +56,7 @@ namespace Lanrarex.Ixvario.UI.Function
 		public override void buildGrid(Lanrarex.Ixvario.UI.Grid.Grid grid)
 		{
 			this.isEditing = true;
-			V_CenterSetupCC obj;
-			Monitor.Enter(obj = this);
+			Monitor.Enter(this);
 			try
 			{
 				bool initOpen = false;
@@ -182,7 +181,7 @@ namespace Lanrarex.Ixvario.UI.Function
 			{
 				// The lock is released in the outer finally, so it is freed even if the grid
 				// refresh throws.
-				Monitor.Exit(obj);
+				Monitor.Exit(this);
 			}
 		}
 
