@@ -89,13 +89,13 @@ namespace Lanrarex.Ixvario.UI.Data
 
 		/// <summary>
 		/// Applies the drop-down choice to one program line by reflection on propertyName, sends it
-		/// to the server, and on failure puts the combo back to the value the line held before.
+		/// to the server, and on failure puts the line and the combo back to the value held before.
 		/// </summary>
 		private void comboHelper(Object combo,int programProcessNo,string propertyName,Lanrarex.Ixvario.UI.ProgramLines.SuperProgramLine programProcessControl)
 		{
 			ProgramLine programLine = (ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[programProcessNo];
 			System.Type programProcessType = programLine.GetType();
-			// Read before the change so a rejected save can restore the combo.
+			// Read before the change so a rejected save can restore the line and the combo.
 			object oldValue = programProcessType.GetProperty(propertyName).GetValue(programLine,null);
 
 			ArrayList al = (ArrayList)((MultiColumnCombo)combo).DataSource;
