@@ -598,8 +598,8 @@ namespace FarmDatabase.SharedClasses
 	}
 
 	/// <summary>
-	/// TimeInterval is not set by the constructor and stays -1 until assigned. While it is -1,
-	/// items with the same component are ordered by Date.
+	/// TimeInterval is not set by the constructor and stays -1 until assigned. While either item's
+	/// is -1, items with the same component are ordered by Date.
 	/// </summary>
 	[Serializable]
 	public class ResultComponentsSumOverTime : IComparable
@@ -1048,8 +1048,8 @@ namespace FarmDatabase.SharedClasses
 		}
 	}
 	/// <summary>
-	/// Sorted by group and then by interval, or by date while TimeInterval is -1. TimeInterval is
-	/// only ever set through the property.
+	/// Sorted by group and then by interval, or by date while either item's TimeInterval is -1.
+	/// TimeInterval is only ever set through the property.
 	/// </summary>
 	[Serializable]
 	public class ComponentBatch: IComparable
