@@ -13,8 +13,8 @@ using ViewLogicPhysicIOs = Lanrarex.Ixvario.PDBServer.BusinessEntities.ViewLogic
 namespace Lanrarex.Ixvario.UI.Function
 {
     /// <summary>
-    ///   The Control for the input-output mapping - uses seven
-    ///   different Grid - each for a different type of physic
+    ///   The Control for the input-output mapping - uses one
+    ///   Grid for each task, each for a different type of physic
     ///   IO
     /// </summary>
     public partial class InputOutputCC : SuperCC

@@ -335,8 +335,8 @@ namespace Lanrarex.Ixvario.UI.Function
 
         /// <summary>
         /// Default entry point. It passes true, a null second argument, ALL for every type filter
-        /// and an empty string as the last argument, so no kind, scale component, pipe, outlet,
-        /// mixsilo, delivery plant or section filter narrows the grid.
+        /// and an empty string as the last argument. With ignoreParameters true the full overload
+        /// replaces these placeholders with the control's current view, filters and grid.
         /// </summary>
         public void buildGrid()
         {

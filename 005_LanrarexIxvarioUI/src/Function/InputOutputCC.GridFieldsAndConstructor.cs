@@ -58,7 +58,7 @@ namespace Lanrarex.Ixvario.UI.Function
 		/// Unlike the other category grids, this one is given a Name and handlers but no Tag
 		/// category.
 		/// </summary>
-		private Grid.Grid gridTaskLiquidMinerals = new Grid.Grid();/*Added for Liquid Minerals FR 11084*/
+		private Grid.Grid gridTaskLiquidMinerals = new Grid.Grid();
 
 		/// <summary>
 		/// This has a Name and handlers but no Tag category.
@@ -165,7 +165,7 @@ namespace Lanrarex.Ixvario.UI.Function
 			smartExplorerTaskPane1.UIStyle = Xceed.SmartUI.UIStyle.UIStyle.System;
 			// The Tag string identifies this control for security role management. Other code
 			// matching on it would break if it changed.
-			this.Tag = "P_inputoutputcc";// [TFS1875] [TFS1780] changed for new security role management
+			this.Tag = "P_inputoutputcc";
 			// This runs after InitializeComponent so that the designer-created containers exist
 			// before the custom controls are added to them.
 			addCustomControlsToUserControl();

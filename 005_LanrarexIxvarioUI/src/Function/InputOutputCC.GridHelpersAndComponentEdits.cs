@@ -63,8 +63,8 @@ namespace Lanrarex.Ixvario.UI.Function{
 			setColumnOrder(grid);
 			grid._setAllGridSettings(gridSettings);
 			hideGridColumns(grid, currentPhysicio_exit_type);	
-			// These two columns stay editable after _setAllGridSettings, because the saved
-			// settings are applied first and could otherwise leave them read-only.
+			// hideGridColumns just above locks every column, so these two are unlocked again to
+			// stay editable.
 			grid._SetColumnReadOnly("PhysicIOId", false );
 			grid._SetColumnReadOnly("IoModuleNo", false );
 

@@ -52,8 +52,8 @@ namespace Lanrarex.Ixvario.UI.Function {
                     //added for liquidplant
                     case PLANT_TYPE.LIQUIDMINERALS:
                         currentViewType = IO_SETTINGS_TYPE.LIQUID_MINERALS;
-                        // For liquid mineral plants the scale click handler opens the view, while
-                        // the label and currentViewType use the liquid minerals entry.
+                        // The scale click handler opens the scales view and sets currentViewType to
+                        // SCALE; only the label takes the liquid minerals entry's text.
                         taskScales_Click(null, null);
                         if (hashLanguage.ContainsKey(taskLiquidMinerals.Key)) lblSettingsType.Text = (string)hashLanguage[taskLiquidMinerals.Key];
                         taskScales.Select();

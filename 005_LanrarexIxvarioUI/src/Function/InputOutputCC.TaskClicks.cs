@@ -107,8 +107,8 @@ namespace Lanrarex.Ixvario.UI.Function
                 rbtnDigitalIn.Visible = true;
                 rbtnDigitalOut.Visible = true;
                 rbtnAnalogOut.Visible = true;
-                // Analog In is not made visible here, so it keeps whatever visibility the previous
-                // task or hideAllGrids left it with.
+                // Analog In is not made visible here, so it stays hidden by
+                // showOrHideAllHelpControl(false) above.
                 rbtnDigitalOut.Checked = true;
                 currentViewType = IO_SETTINGS_TYPE.INTAKE_OF_COMPONENTS;
                 currentPhysicio_exit_type = getCurrentPhysicio_exit_type();
@@ -241,8 +241,8 @@ namespace Lanrarex.Ixvario.UI.Function
                 lblSettingsType.Text = ((Task)sender).Text;
                 showOrHideAllHelpControl(false);
                 // The combo is widened and moved to the left edge because the help controls are
-                // hidden in this view. The label is hidden and the combo shown explicitly, since
-                // showOrHideAllHelpControl(false) may hide the combo.
+                // hidden in this view. The combo is shown again explicitly, since
+                // showOrHideAllHelpControl(false) hid it along with the label.
                 multiColumnCombo1.Width = 300;
                 Point location = multiColumnCombo1.Location;
                 location.X = 8;

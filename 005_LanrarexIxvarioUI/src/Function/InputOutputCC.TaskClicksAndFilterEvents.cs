@@ -32,9 +32,9 @@ namespace Lanrarex.Ixvario.UI.Function
             try
             {
                 // While this flag is true, cmbInputType_TextChanged records the selected input
-                // type but does not rebuild the grid. Setting up the radio buttons and the input
-                // type combo below can raise TextChanged, and the grid should only be built once
-                // the view type is settled.
+                // type but does not rebuild the grid, so the grid is built once, below, when the
+                // view type is settled. The radio button change below may still rebuild the grid
+                // of the view being left.
                 handlingTaskClick = true;
 
                 this.Cursor = Cursors.WaitCursor;
@@ -151,9 +151,9 @@ namespace Lanrarex.Ixvario.UI.Function
 
                 setupInputTypeCombo();
 
-                // The flag is cleared only after setupInputTypeCombo, so filling that combo
-                // updates current_MIXSILO_INPUT_TYPE without building a grid for a half-configured
-                // view.
+                // setupInputTypeCombo attaches cmbInputType_TextChanged only after setting the
+                // combo's value, so filling it changes no current type. The flag is cleared
+                // before buildGrid so later edits in the input type combo rebuild the grid again.
                 handlingTaskClick = false;
 
                 buildGrid();

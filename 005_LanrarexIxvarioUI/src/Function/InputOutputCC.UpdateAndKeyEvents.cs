@@ -160,8 +160,8 @@ namespace Lanrarex.Ixvario.UI.Function
                                 // overwritten.
                                 if ((int)cells["LogicIOId"].Value == item.LogicIOId && item.IoModuleNo == 0 && item.PhysicIOId == 0)
                                 {
-                                    // The cast is needed because valueOfModuleNo is not an int; it
-                                    // is already known to be greater than zero here.
+                                    // valueOfModuleNo is already known to be greater than zero
+                                    // here.
                                     item.IoModuleNo = (int)valueOfModuleNo;
                                 }
                             }
@@ -416,8 +416,8 @@ namespace Lanrarex.Ixvario.UI.Function
         }
 
         /// <summary>
-        /// Keyboard counterpart of the scale click handler. That handler may start the row edit
-        /// that the scale refresh above relies on.
+        /// Keyboard counterpart of the scale click handler. The pending module number that the
+        /// scale refresh above uses is recorded by the scale cell value handler, not here.
         /// </summary>
         private void gridTaskScales_cellKeyUpEvent(object sender, KeyEventArgs e)
         {

@@ -302,8 +302,8 @@ namespace Lanrarex.Ixvario.UI.Function
                 this.comboArrayList.Clear();
                 if (this.currentViewType == IO_SETTINGS_TYPE.DF_MIXSILO)
                 {
-                    // Assigns a new list instead of filling the existing one, so any object still
-                    // bound to the old list is not changed by this.
+                    // Assigns a new list instead of filling the cleared one, so anything still
+                    // bound to the old list keeps that empty list until it is bound again below.
                     this.comboArrayList = coh.buildDictionaryEntryListWithEnums(typeof(DF_MIXSILO_INPUT_OUTPUT_TYPE));
                 }
                 if (this.currentViewType == IO_SETTINGS_TYPE.DF_DELIVERY_PLANT_ONE)

@@ -67,20 +67,20 @@ namespace Lanrarex.Ixvario.UI.Function
         public Janus.Windows.GridEX.EditControls.MultiColumnCombo cmbInputType;
 
         /// <summary>
-        /// Module number taken from the module selection and used along with the analog/digital
-        /// radio choice.
+        /// Module number picked in the scales grid for a row that has no channel yet; the scale
+        /// update handler fills it into the entity of the row at indexOfRowInEditMode.
         /// </summary>
         private int valueOfModuleNo;
         /// <summary>
-        /// Set while a task click is being handled. Keep the flag false outside that handling, or
-        /// later clicks may be taken for re-entrant ones.
+        /// Set while a task click is being handled; cmbInputType_TextChanged then leaves building
+        /// the grid to the click handler. Left true, input type changes no longer rebuild the grid.
         /// </summary>
         bool handlingTaskClick = false;
         private Xceed.SmartUI.Controls.ExplorerTaskPane.Task taskLiquidMinerals;
 
         /// <summary>
-        /// The settings view shown first is the intake of components, and it stays so until another
-        /// task is picked in the task pane.
+        /// Starts at the intake of components. setData resets it and opens the plant type's default
+        /// view, and each task click sets it to that task's view.
         /// </summary>
         IO_SETTINGS_TYPE currentViewType = IO_SETTINGS_TYPE.Intake_of_Component;
 
