@@ -169,9 +169,9 @@ namespace Lanrarex.Ixvario.UI.Data
                 // was not accepted.
                 coh.setOperationMode(OperationMode.STOP);
                 guiDelegate.callOperationModeChangedEvent(OperationMode.STOP);
-                // All three mode boxes are updated, whichever panel is visible, so switching the
-                // plant type later still shows the current mode. The shown text is the button
-                // caption.
+                // The liquid feeding, mill and liquid minerals mode boxes are updated, whichever
+                // panel is visible, with the button caption. The mode change event above lets
+                // setStatusMode set these and the dry-feed box from the language table.
                 txtOperationMode.Text = btnStop.Text;
                 txtMillOperationMode.Text = btnStop.Text;
                 txtLiquidMineralsOperationMode.Text = btnStop.Text;

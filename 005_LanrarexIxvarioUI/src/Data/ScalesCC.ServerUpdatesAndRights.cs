@@ -10,9 +10,9 @@ namespace Lanrarex.Ixvario.UI.Data {
     public partial class ScalesCC : SuperCC {
 
         /// <summary>
-        /// Copies the selected scale's values into the panel. Every field is written only while it
-        /// lacks focus, so a periodic refresh never overwrites a value the user is typing. Any
-        /// exception is reported instead of thrown, so one bad value does not end the refresh loop.
+        /// Copies the selected scale's values into the panel on each scale update event. Every
+        /// field is written only while it lacks focus, so an update never overwrites a value the
+        /// user is typing. Any exception is reported instead of thrown.
         /// </summary>
         private void internalSafeGuiUpdater() {
             try {

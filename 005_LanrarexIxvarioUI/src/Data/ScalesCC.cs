@@ -18,9 +18,9 @@ namespace Lanrarex.Ixvario.UI.Data
 		private System.Windows.Forms.Button btnClose;
 		private System.Windows.Forms.Panel panel2;
 		/// <summary>
-		/// This combo is public rather than private like the other designer fields. Code outside
-		/// the control can reach it directly, so renaming or changing its type affects those
-		/// callers.
+		/// This combo is public rather than private like the other designer fields, so code
+		/// outside the control could reach it directly; none does at present, and the control
+		/// itself fills and reads it.
 		/// </summary>
 		public Janus.Windows.GridEX.EditControls.MultiColumnCombo cbScaleNo;
 		private AdvTextBox txtName;
