@@ -458,8 +458,8 @@ namespace Lanrarex.Ixvario.UI.Data
             try
             {
                 
-                    // Unlike the other build methods, this one has no DroppedDown check, so it
-                    // rebuilds even while the list is open.
+                    // Like the scale, valve, mill and pump builders, this one has no DroppedDown
+                    // check, so it rebuilds even while the list is open.
                     cbAgitationSpeed.DropDownList.ScrollBars = Janus.Windows.GridEX.ScrollBars.Vertical;
 
                     ArrayList agitationValueList = new ArrayList();

@@ -17,7 +17,8 @@ namespace Lanrarex.Ixvario.UI.Data
                 // Only the Return key commits the typed value. Other keys just edit the text.
                 if (e.KeyCode == System.Windows.Forms.Keys.Return || e.KeyCode == System.Windows.Forms.Keys.Return)
                 {
-                    // Both argument slots are passed as null; valdateText reads neither of them.
+                    // The cancel slot gets null and the key event goes last; valdateText reads
+                    // neither of them.
                     valdateText(sender, null, e);
                 }
             }
@@ -111,8 +112,8 @@ namespace Lanrarex.Ixvario.UI.Data
         /// Sends a changed agitator, pump, outlet, auger or mix silo value to the server. Nothing
         /// is sent while cbScaleNo is hidden: the whole body sits inside that visibility check. A
         /// box whose name matches no branch is ignored. The old value is captured before parsing.
-        /// If int.Parse throws on empty, non-numeric or out-of-range text, the property has not
-        /// been assigned yet, and the catch only undoes the text box.
+        /// If int.Parse throws on empty, non-numeric or out-of-range text, the catch undoes the
+        /// text box and writes the captured old value and ScaleNo back.
         /// </summary>
         private void valdateText(object sender, CancelEventArgs cancelEventArgs, KeyEventArgs keyEventArgs)
         {

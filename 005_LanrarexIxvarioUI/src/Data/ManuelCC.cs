@@ -93,8 +93,8 @@ namespace Lanrarex.Ixvario.UI.Data
 		/// </summary>
 		private ArrayList scaleNoList = new ArrayList();
 		/// <summary>
-		/// Kept apart from scaleNoList so remote scales and local scales can be listed and chosen
-		/// independently.
+		/// Not used: buildRemoteScaleComboBox fills cbRemoteScale from a list of its own, apart
+		/// from scaleNoList.
 		/// </summary>
 		private ArrayList remoteScaleNoList = new ArrayList();
 		public Janus.Windows.GridEX.EditControls.MultiColumnCombo cbRemoteScale;
@@ -229,8 +229,8 @@ namespace Lanrarex.Ixvario.UI.Data
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
-			// The components container exists only if the designer added components that need it,
-			// such as toolTip1, so it may be null and is checked first.
+			// InitializeComponent creates the components container first, for toolTip1; it is
+			// null only if construction stopped before that, so it is checked first.
 			if (disposing && components != null)
 			{
 				// Disposing the container releases the tooltip and any other components registered
