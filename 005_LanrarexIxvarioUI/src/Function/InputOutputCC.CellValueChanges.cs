@@ -47,7 +47,7 @@ namespace Lanrarex.Ixvario.UI.Function
                     var editedRow = -1;
                     // This grid row index is used directly as the index into M_IO_feedingvalves,
                     // so the grid rows must stay in the same order as that list.
-                    editedRow = Convert.ToInt32(gridTaskFeedingvalve._getEditedRowIndex());
+                    editedRow = gridTaskFeedingvalve._getEditedRowIndex();
 
                     // This lock guards reading the record, changing it and writing back the server
                     // copy as one step against other users of the same list.
@@ -161,7 +161,7 @@ namespace Lanrarex.Ixvario.UI.Function
                         // Get the row which was edited
                         var editedRow = -1;
                         // The row index must match the order of M_IO_light.
-                        editedRow = Convert.ToInt32(gridTaskLight._getEditedRowIndex());
+                        editedRow = gridTaskLight._getEditedRowIndex();
 
                         lock (EntityHolder.Instance.M_IO_light)
                         {
@@ -266,7 +266,7 @@ namespace Lanrarex.Ixvario.UI.Function
                     // Get the row which was edited
                     var editedRow = -1;
                     // The row index must match the order of M_IO_pipe.
-                    editedRow = Convert.ToInt32(gridTaskPipeCircuits._getEditedRowIndex());
+                    editedRow = gridTaskPipeCircuits._getEditedRowIndex();
 
                     lock (EntityHolder.Instance.M_IO_pipe)
                     {
@@ -359,7 +359,7 @@ namespace Lanrarex.Ixvario.UI.Function
 
                     // Get the row which was edited
                     var editedRow = -1;
-                    editedRow = Convert.ToInt32(gridTaskScales._getEditedRowIndex());
+                    editedRow = gridTaskScales._getEditedRowIndex();
 
                     // Declared outside the lock and checked for null below, because a scales entry
                     // may be null. In that case nothing is set or saved, but the grid is still
@@ -473,7 +473,7 @@ namespace Lanrarex.Ixvario.UI.Function
                     // Get the row which was edited
                     var editedRow = -1;
                     // The row index must match the order of M_IO_liquidMinerals_all.
-                    editedRow = Convert.ToInt32(gridTaskLiquidMinerals._getEditedRowIndex());
+                    editedRow = gridTaskLiquidMinerals._getEditedRowIndex();
 
                     lock (EntityHolder.Instance.M_IO_liquidMinerals_all)
                     {
@@ -565,7 +565,7 @@ namespace Lanrarex.Ixvario.UI.Function
                     // Get the row which was edited
                     var editedRow = -1;
                     // The row index must match the order of M_IO_silo.
-                    editedRow = Convert.ToInt32(gridTaskSilo._getEditedRowIndex());
+                    editedRow = gridTaskSilo._getEditedRowIndex();
 
                     lock (EntityHolder.Instance.M_IO_silo)
                     {
@@ -656,7 +656,7 @@ namespace Lanrarex.Ixvario.UI.Function
                     // Get the row which was edited
                     var editedRow = -1;
                     // The row index must match the order of M_IO_SectionWater.
-                    editedRow = Convert.ToInt32(gridTaskSectionWater._getEditedRowIndex());
+                    editedRow = gridTaskSectionWater._getEditedRowIndex();
 
                     lock (EntityHolder.Instance.M_IO_SectionWater)
                     {

@@ -92,7 +92,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 // rethrows it. The cached object is changed in place before the
                                 // server call, so the entity sent to the server already carries
                                 // the new value.
-                                Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { e.NewValue });
+                                Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { e.NewValue });
                                 Lanrarex.Ixvario.PDBServer.BusinessEntities.Result r = null;
                                 #endregion
 
@@ -114,7 +114,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     }
                                     else
                                     {
-                                        Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { oldValue });
+                                        Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
                                         e.NewValue = oldValue;
                                         // The edit is not cancelled; it completes with the
                                         // restored old value, so the cell shows what it showed
@@ -126,7 +126,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
-                                    Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { oldValue });
+                                    Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
                                     e.NewValue = oldValue;
                                     MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
@@ -204,7 +204,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 Type Ctype = typeof(ViewLogicPhysicIOs);
 
                                 String value = ((DataCell)sender).FieldName;
-                                Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { e.NewValue });
+                                Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { e.NewValue });
                                 Lanrarex.Ixvario.PDBServer.BusinessEntities.Result r = null;
                                 #endregion
 
@@ -222,7 +222,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     }
                                     else
                                     {
-                                        Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { oldValue });
+                                        Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
                                         e.NewValue = oldValue;
                                         e.Cancel = false;
 
@@ -231,7 +231,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
-                                    Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { oldValue });
+                                    Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
                                     e.NewValue = oldValue;
                                     MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
@@ -305,7 +305,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 Type Ctype = typeof(ViewLogicPhysicIOs);
 
                                 String value = ((DataCell)sender).FieldName;
-                                Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { e.NewValue });
+                                Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { e.NewValue });
                                 Lanrarex.Ixvario.PDBServer.BusinessEntities.Result r = null;
                                 #endregion
 
@@ -323,7 +323,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     }
                                     else
                                     {
-                                        Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { oldValue });
+                                        Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
                                         e.NewValue = oldValue;
                                         e.Cancel = false;
 
@@ -332,7 +332,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
-                                    Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { oldValue });
+                                    Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
                                     e.NewValue = oldValue;
                                     MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
@@ -406,7 +406,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 Type Ctype = typeof(ViewLogicPhysicIOs);
 
                                 String value = ((DataCell)sender).FieldName;
-                                Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { e.NewValue });
+                                Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { e.NewValue });
                                 Lanrarex.Ixvario.PDBServer.BusinessEntities.Result r = null;
                                 #endregion
 
@@ -424,7 +424,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     }
                                     else
                                     {
-                                        Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { oldValue });
+                                        Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
                                         e.NewValue = oldValue;
                                         e.Cancel = false;
 
@@ -433,7 +433,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
-                                    Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { oldValue });
+                                    Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
                                     e.NewValue = oldValue;
                                     MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
@@ -553,7 +553,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 // FieldName must name a property declared directly on
                                 // ViewLogicPhysicIOs, and the list entry is mutated before the
                                 // server has accepted it.
-                                Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { e.NewValue });
+                                Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { e.NewValue });
                                 Lanrarex.Ixvario.PDBServer.BusinessEntities.Result r = null;
                                 #endregion
 
@@ -573,7 +573,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     }
                                     else
                                     {
-                                        Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { oldValue });
+                                        Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
                                         e.NewValue = oldValue;
                                         e.Cancel = false;
 
@@ -582,7 +582,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
-                                    Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, (Object)temp, new Object[] { oldValue });
+                                    Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
                                     e.NewValue = oldValue;
                                     MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }

@@ -36,11 +36,11 @@ namespace Lanrarex.Ixvario.UI.Function{
 			
 			bool flag = true;
 			foreach( DataRow row in grid.gridControl1.DataRows){
-				foreach( Cell c in ((CellRow)row).Cells ){
+				foreach( Cell c in row.Cells ){
 					// A row is shown only when its fieldName cell equals currentType. Rows without
 					// that field keep their earlier visibility, and if no row matches, the exit
 					// type passed in is used as is.
-					if( c.FieldName == fieldName && ((CellRow)row).Cells[fieldName]!=null ){	
+					if( c.FieldName == fieldName && row.Cells[fieldName]!=null ){	
 						if( currentType.Equals( c.Value ) ){
 							if( flag ){								
 								// Only the first visible row's ExitType is kept. The value is
@@ -49,10 +49,10 @@ namespace Lanrarex.Ixvario.UI.Function{
 								currentPhysicio_exit_type = (PHYSICIO_EXIT_TYPE)c.ParentRow.Cells["ExitType"].Value;
 								flag = false;
 							}
-							((GridElement)row).Visible = true;
+							row.Visible = true;
 						}
 						else{
-							((GridElement)row).Visible = false;
+							row.Visible = false;
 						}
 					}
 				}
@@ -276,7 +276,7 @@ namespace Lanrarex.Ixvario.UI.Function{
 				if( currentViewType == IO_SETTINGS_TYPE.PIPE_CIRCUITS_VALVES){
 					// Int32 LogicIOId above 50000 is shown as text
 					foreach( DataRow row in ((GridControl)sender).DataRows){
-						foreach( Cell c in ((CellRow)row).Cells ){
+						foreach( Cell c in row.Cells ){
 							if( c.FieldName == "LogicIOId" && c.ParentColumn.DataType==typeof(System.Int32))
 							{
 								// LogicIOId is parsed from its text. A null value throws and is
@@ -346,8 +346,8 @@ namespace Lanrarex.Ixvario.UI.Function{
 										// The server's copy replaces the local entry and is also
 										// merged into the list of all channels, so both show the
 										// stored values.
-										entityHolder.M_IO_equip[index] = (ViewLogicPhysicIOs)((Result)result).EntityObject;
-										updateAll_IO_List((ViewLogicPhysicIOs)((Result)result).EntityObject);
+										entityHolder.M_IO_equip[index] = (ViewLogicPhysicIOs)result.EntityObject;
+										updateAll_IO_List((ViewLogicPhysicIOs)result.EntityObject);
 									}else{
 										e.NewValue = oldValue;
 										t1.InvokeMember(propertyName1, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.SetProperty, null, entity, new object[]{oldValue});
@@ -405,8 +405,8 @@ namespace Lanrarex.Ixvario.UI.Function{
 								result = coh.updateSingleLogicPhysicIOs(entity);
 								if(result!=null){
 									if(result.Succeed){
-										entityHolder.M_IO_prep[index] = (ViewLogicPhysicIOs)((Result)result).EntityObject;
-										updateAll_IO_List((ViewLogicPhysicIOs)((Result)result).EntityObject);
+										entityHolder.M_IO_prep[index] = (ViewLogicPhysicIOs)result.EntityObject;
+										updateAll_IO_List((ViewLogicPhysicIOs)result.EntityObject);
 									}else{
 										e.NewValue = oldValue;
 										t1.InvokeMember(propertyName1, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.SetProperty, null, entity, new object[]{oldValue});
@@ -462,8 +462,8 @@ namespace Lanrarex.Ixvario.UI.Function{
 								result = coh.updateSingleLogicPhysicIOs(entity);
 								if(result!=null){
 									if(result.Succeed){
-										entityHolder.M_IO_intake[index] = (ViewLogicPhysicIOs)((Result)result).EntityObject;
-										updateAll_IO_List((ViewLogicPhysicIOs)((Result)result).EntityObject);
+										entityHolder.M_IO_intake[index] = (ViewLogicPhysicIOs)result.EntityObject;
+										updateAll_IO_List((ViewLogicPhysicIOs)result.EntityObject);
 									}else{
 										e.NewValue = oldValue;
 										t1.InvokeMember(propertyName1, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.SetProperty, null, entity, new object[]{oldValue});

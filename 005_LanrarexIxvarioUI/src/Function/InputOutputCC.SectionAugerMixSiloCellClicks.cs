@@ -132,11 +132,11 @@ namespace Lanrarex.Ixvario.UI.Function
                                     // result whenever it returns either value.
                                     if (iohDialog.DialogResult == DialogResult.OK)
                                     {
-                                        entityHolder.M_IO_SectionTemperature[id] = (ViewLogicPhysicIOs)((Result)iohDialog.result).EntityObject;
+                                        entityHolder.M_IO_SectionTemperature[id] = (ViewLogicPhysicIOs)iohDialog.result.EntityObject;
                                     }
                                     else if (iohDialog.DialogResult == DialogResult.Yes)
                                     {
-                                        entityHolder.M_IO_SectionTemperature[id] = (ViewLogicPhysicIOs)((Result)iohDialog.result).EntityObject;
+                                        entityHolder.M_IO_SectionTemperature[id] = (ViewLogicPhysicIOs)iohDialog.result.EntityObject;
                                     } 
                                 } 
                             } 
@@ -298,11 +298,11 @@ namespace Lanrarex.Ixvario.UI.Function
                                     // close keeps the current entry.
                                     if (iohDialog.DialogResult == DialogResult.OK)
                                     {
-                                        entityHolder.M_IO_SectionWater[id] = (ViewLogicPhysicIOs)((Result)iohDialog.result).EntityObject;
+                                        entityHolder.M_IO_SectionWater[id] = (ViewLogicPhysicIOs)iohDialog.result.EntityObject;
                                     }
                                     else if (iohDialog.DialogResult == DialogResult.Yes)
                                     {
-                                        entityHolder.M_IO_SectionWater[id] = (ViewLogicPhysicIOs)((Result)iohDialog.result).EntityObject;
+                                        entityHolder.M_IO_SectionWater[id] = (ViewLogicPhysicIOs)iohDialog.result.EntityObject;
                                     }
                                 }
                             }
@@ -460,11 +460,11 @@ namespace Lanrarex.Ixvario.UI.Function
                                     // saved entity.
                                     if (iohDialog.DialogResult == DialogResult.OK)
                                     {
-                                        entityHolder.M_IO_Auger[id] = (ViewLogicPhysicIOs)((Result)iohDialog.result).EntityObject;
+                                        entityHolder.M_IO_Auger[id] = (ViewLogicPhysicIOs)iohDialog.result.EntityObject;
                                     }
                                     else if (iohDialog.DialogResult == DialogResult.Yes)
                                     {
-                                        entityHolder.M_IO_Auger[id] = (ViewLogicPhysicIOs)((Result)iohDialog.result).EntityObject;
+                                        entityHolder.M_IO_Auger[id] = (ViewLogicPhysicIOs)iohDialog.result.EntityObject;
                                     }
                                 }
                             }
@@ -622,11 +622,11 @@ namespace Lanrarex.Ixvario.UI.Function
                                     // OK and Yes both store the dialog's result entity.
                                     if (iohDialog.DialogResult == DialogResult.OK)
                                     {
-                                        entityHolder.M_IO_MixSilo[id] = (ViewLogicPhysicIOs)((Result)iohDialog.result).EntityObject;
+                                        entityHolder.M_IO_MixSilo[id] = (ViewLogicPhysicIOs)iohDialog.result.EntityObject;
                                     }
                                     else if (iohDialog.DialogResult == DialogResult.Yes)
                                     {
-                                        entityHolder.M_IO_MixSilo[id] = (ViewLogicPhysicIOs)((Result)iohDialog.result).EntityObject;
+                                        entityHolder.M_IO_MixSilo[id] = (ViewLogicPhysicIOs)iohDialog.result.EntityObject;
                                     }
                                 }
                             }

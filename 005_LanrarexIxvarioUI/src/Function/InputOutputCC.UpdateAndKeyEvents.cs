@@ -42,8 +42,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         gridTaskAllInputOutput.gridControl1.UpdateDetailGrids();
                     }
 
-                    ((Control)gridTaskAllInputOutput.gridControl1).Update();
-                    ((Control)gridTaskAllInputOutput.gridControl1).Refresh();
+                    gridTaskAllInputOutput.gridControl1.Update();
+                    gridTaskAllInputOutput.gridControl1.Refresh();
                 }
                 // Komponente/Geraete
                 else if (currentViewType == IO_SETTINGS_TYPE.COMPONENT_EQUIPMENT
@@ -55,8 +55,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         gridTaskComponentEquip.gridControl1.UpdateDetailGrids();
                     }
 
-                    ((Control)gridTaskComponentEquip.gridControl1).Update();
-                    ((Control)gridTaskComponentEquip.gridControl1).Refresh();
+                    gridTaskComponentEquip.gridControl1.Update();
+                    gridTaskComponentEquip.gridControl1.Refresh();
                 }
                 // Vorbereitung der Komponenten
                 else if (currentViewType == IO_SETTINGS_TYPE.PREPARATION_OF_COMPONENTS
@@ -68,8 +68,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         gridTaskPrepOfComp.gridControl1.UpdateDetailGrids();
                     }
 
-                    ((Control)gridTaskPrepOfComp.gridControl1).Update();
-                    ((Control)gridTaskPrepOfComp.gridControl1).Refresh();
+                    gridTaskPrepOfComp.gridControl1.Update();
+                    gridTaskPrepOfComp.gridControl1.Refresh();
                 }
                 // Aufnehmen der Komponenten
                 else if (currentViewType == IO_SETTINGS_TYPE.INTAKE_OF_COMPONENTS
@@ -81,8 +81,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         gridTaskIntakeOfComp.gridControl1.UpdateDetailGrids();
                     }
 
-                    ((Control)gridTaskIntakeOfComp.gridControl1).Update();
-                    ((Control)gridTaskIntakeOfComp.gridControl1).Refresh();
+                    gridTaskIntakeOfComp.gridControl1.Update();
+                    gridTaskIntakeOfComp.gridControl1.Refresh();
                 }
                 // Futterschieberkreise
                 else if (currentViewType == IO_SETTINGS_TYPE.FEED_VALVE_GROUPS
@@ -94,8 +94,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         gridTaskFeedingvalve.gridControl1.UpdateDetailGrids();
                     }
 
-                    ((Control)gridTaskFeedingvalve.gridControl1).Update();
-                    ((Control)gridTaskFeedingvalve.gridControl1).Refresh();
+                    gridTaskFeedingvalve.gridControl1.Update();
+                    gridTaskFeedingvalve.gridControl1.Refresh();
                 }
                 // Licht
                 else if (currentViewType == IO_SETTINGS_TYPE.LIGHT_IN_PIGGERY
@@ -107,8 +107,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         gridTaskLight.gridControl1.UpdateDetailGrids();
                     }
 
-                    ((Control)gridTaskLight.gridControl1).Update();
-                    ((Control)gridTaskLight.gridControl1).Refresh();
+                    gridTaskLight.gridControl1.Update();
+                    gridTaskLight.gridControl1.Refresh();
                 }
                 // Rohrkreisläufe & Ventile
                 else if (currentViewType == IO_SETTINGS_TYPE.PIPE_CIRCUITS_VALVES
@@ -120,8 +120,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         gridTaskPipeCircuits.gridControl1.UpdateDetailGrids();
                     }
 
-                    ((Control)gridTaskPipeCircuits.gridControl1).Update();
-                    ((Control)gridTaskPipeCircuits.gridControl1).Refresh();
+                    gridTaskPipeCircuits.gridControl1.Update();
+                    gridTaskPipeCircuits.gridControl1.Refresh();
                 }
                 // Scales
                 else if (currentViewType == IO_SETTINGS_TYPE.SCALE
@@ -139,8 +139,8 @@ namespace Lanrarex.Ixvario.UI.Function
                             gridTaskScales.gridControl1.UpdateDetailGrids();
                         }
 
-                        ((Control)gridTaskScales.gridControl1).Update();
-                        ((Control)gridTaskScales.gridControl1).Refresh();
+                        gridTaskScales.gridControl1.Update();
+                        gridTaskScales.gridControl1.Refresh();
 
                         //check if any row in edit mode and NOT value of ioModuleno is 0 
                         if (indexOfRowInEditMode > -1 && valueOfModuleNo > 0)
@@ -162,7 +162,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 {
                                     // valueOfModuleNo is already known to be greater than zero
                                     // here.
-                                    item.IoModuleNo = (int)valueOfModuleNo;
+                                    item.IoModuleNo = valueOfModuleNo;
                                 }
                             }
                         }                        
@@ -178,8 +178,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         gridTaskSilo.gridControl1.UpdateDetailGrids();
                     }
 
-                    ((Control)gridTaskSilo.gridControl1).Update();
-                    ((Control)gridTaskSilo.gridControl1).Refresh();
+                    gridTaskSilo.gridControl1.Update();
+                    gridTaskSilo.gridControl1.Refresh();
                 }
                 // Fluessige Mineralien
                 else if (currentViewType == IO_SETTINGS_TYPE.LIQUID_MINERALS
@@ -191,8 +191,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         gridTaskLiquidMinerals.gridControl1.UpdateDetailGrids();
                     }
 
-                    ((Control)gridTaskLiquidMinerals.gridControl1).Update();
-                    ((Control)gridTaskLiquidMinerals.gridControl1).Refresh();
+                    gridTaskLiquidMinerals.gridControl1.Update();
+                    gridTaskLiquidMinerals.gridControl1.Refresh();
                 }
                 // SECTION TEMPERATURE 
                 else if (currentViewType == IO_SETTINGS_TYPE.SECTION_TEMPERATURE
@@ -204,8 +204,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         gridTaskSectionTemperature.gridControl1.UpdateDetailGrids();
                     }
 
-                    ((Control)gridTaskSectionTemperature.gridControl1).Update();
-                    ((Control)gridTaskSectionTemperature.gridControl1).Refresh();
+                    gridTaskSectionTemperature.gridControl1.Update();
+                    gridTaskSectionTemperature.gridControl1.Refresh();
                 }
                 // SECTION WATER 
                 else if (currentViewType == IO_SETTINGS_TYPE.SECTION_WATER
@@ -217,8 +217,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         gridTaskSectionWater.gridControl1.UpdateDetailGrids();
                     }
 
-                    ((Control)gridTaskSectionWater.gridControl1).Update();
-                    ((Control)gridTaskSectionWater.gridControl1).Refresh();
+                    gridTaskSectionWater.gridControl1.Update();
+                    gridTaskSectionWater.gridControl1.Refresh();
                 }
                 // FEEDING
                 else if (currentViewType == IO_SETTINGS_TYPE.OUTLET
@@ -230,8 +230,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         gridTaskOutlet.gridControl1.UpdateDetailGrids();
                     }
 
-                    ((Control)gridTaskOutlet.gridControl1).Update();
-                    ((Control)gridTaskOutlet.gridControl1).Refresh();
+                    gridTaskOutlet.gridControl1.Update();
+                    gridTaskOutlet.gridControl1.Refresh();
                 }
 
                 // AUGER
@@ -244,8 +244,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         gridTaskAuger.gridControl1.UpdateDetailGrids();
                     }
 
-                    ((Control)gridTaskAuger.gridControl1).Update();
-                    ((Control)gridTaskAuger.gridControl1).Refresh();
+                    gridTaskAuger.gridControl1.Update();
+                    gridTaskAuger.gridControl1.Refresh();
                 }
 
                 //Trans Gestell (Mixsilo)
@@ -258,8 +258,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         gridTaskMixSilo.gridControl1.UpdateDetailGrids();
                     }
 
-                    ((Control)gridTaskMixSilo.gridControl1).Update();
-                    ((Control)gridTaskMixSilo.gridControl1).Refresh();
+                    gridTaskMixSilo.gridControl1.Update();
+                    gridTaskMixSilo.gridControl1.Refresh();
                 }
                 else if (currentViewType == IO_SETTINGS_TYPE.DF_MIXSILO
                     && entity.View_logic_physic_io_type == VIEW_LOGIC_PHYSIC_IO_TYPE.TRANSPORT_GESTELL_MIXSILO)
@@ -270,8 +270,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         gridTaskDF_MixSilo.gridControl1.UpdateDetailGrids();
                     }
 
-                    ((Control)gridTaskDF_MixSilo.gridControl1).Update();
-                    ((Control)gridTaskDF_MixSilo.gridControl1).Refresh();
+                    gridTaskDF_MixSilo.gridControl1.Update();
+                    gridTaskDF_MixSilo.gridControl1.Refresh();
                 }
                 //transgestell Lieferzentrale1
                 else if (currentViewType == IO_SETTINGS_TYPE.DF_DELIVERY_PLANT_ONE
@@ -283,8 +283,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         gridTaskDF_DeliveryPlantOne.gridControl1.UpdateDetailGrids();
                     }
 
-                    ((Control)gridTaskDF_DeliveryPlantOne.gridControl1).Update();
-                    ((Control)gridTaskDF_DeliveryPlantOne.gridControl1).Refresh();
+                    gridTaskDF_DeliveryPlantOne.gridControl1.Update();
+                    gridTaskDF_DeliveryPlantOne.gridControl1.Refresh();
                 }
                 //transgestell lieferzentrale2
                 else if (currentViewType == IO_SETTINGS_TYPE.DF_DELIVERY_PLANT_TWO
@@ -296,8 +296,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         gridTaskDF_DeliveryPlantTwo.gridControl1.UpdateDetailGrids();
                     }
 
-                    ((Control)gridTaskDF_DeliveryPlantTwo.gridControl1).Update();
-                    ((Control)gridTaskDF_DeliveryPlantTwo.gridControl1).Refresh();
+                    gridTaskDF_DeliveryPlantTwo.gridControl1.Update();
+                    gridTaskDF_DeliveryPlantTwo.gridControl1.Refresh();
                 }
                 //transgestell sektion
                 else if (currentViewType == IO_SETTINGS_TYPE.DF_SECTION
@@ -309,8 +309,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         gridTaskDF_Section.gridControl1.UpdateDetailGrids();
                     }
 
-                    ((Control)gridTaskDF_Section.gridControl1).Update();
-                    ((Control)gridTaskDF_Section.gridControl1).Refresh();
+                    gridTaskDF_Section.gridControl1.Update();
+                    gridTaskDF_Section.gridControl1.Refresh();
                 }
                 //transgestell sektionsilo
                 else if (currentViewType == IO_SETTINGS_TYPE.DF_SECTIONSILO
@@ -322,8 +322,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         gridTaskDF_SectionSilo.gridControl1.UpdateDetailGrids();
                     }
 
-                    ((Control)gridTaskDF_SectionSilo.gridControl1).Update();
-                    ((Control)gridTaskDF_SectionSilo.gridControl1).Refresh();
+                    gridTaskDF_SectionSilo.gridControl1.Update();
+                    gridTaskDF_SectionSilo.gridControl1.Refresh();
                 }
                 //transgestell lieferausgang
                 else if (currentViewType == IO_SETTINGS_TYPE.DF_DELIVERY_OUTLET
@@ -335,8 +335,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         gridTaskDF_DeliveryOutlet.gridControl1.UpdateDetailGrids();
                     }
 
-                    ((Control)gridTaskDF_DeliveryOutlet.gridControl1).Update();
-                    ((Control)gridTaskDF_DeliveryOutlet.gridControl1).Refresh();
+                    gridTaskDF_DeliveryOutlet.gridControl1.Update();
+                    gridTaskDF_DeliveryOutlet.gridControl1.Refresh();
                 }
             }
         }
@@ -586,9 +586,9 @@ namespace Lanrarex.Ixvario.UI.Function
                 // database until the row leaves edit mode. Calling EndEdit here commits the change
                 // the moment the selection is committed. The guard skips the call when there is no
                 // current row, or when the row is not being edited.
-                if (((Xceed.Grid.GridControl)((Control)sender).Parent).CurrentRow != null && (((Xceed.Grid.DataRow)((Xceed.Grid.CellRow)((Xceed.Grid.GridControl)((Control)sender).Parent).CurrentRow))).IsBeingEdited)
+                if (((Xceed.Grid.GridControl)((Control)sender).Parent).CurrentRow != null && (((Xceed.Grid.DataRow)((Xceed.Grid.GridControl)((Control)sender).Parent).CurrentRow)).IsBeingEdited)
                 {
-                    ((Xceed.Grid.DataRow)((Xceed.Grid.CellRow)((Xceed.Grid.GridControl)((Control)sender).Parent).CurrentRow))
+                    ((Xceed.Grid.DataRow)((Xceed.Grid.GridControl)((Control)sender).Parent).CurrentRow)
                         .EndEdit();
                 }
             }
