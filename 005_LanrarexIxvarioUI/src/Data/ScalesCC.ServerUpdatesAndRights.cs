@@ -19,14 +19,14 @@ namespace Lanrarex.Ixvario.UI.Data {
                 // Mill plants pick the scale from their own combo box; every other plant type uses
                 // cbScaleNo. An empty or blank selection leaves the current scale unchanged.
                 if (coh.Plant_type != PLANT_TYPE.MILL_PLANT) {
-                    if (cbScaleNo.Value != null && !((object)cbScaleNo.Value).ToString().Trim().Equals(String.Empty)) {
+                    if (cbScaleNo.Value != null && !cbScaleNo.Value.ToString().Trim().Equals(String.Empty)) {
                         // Int32.Parse throws on non-numeric text, and the cast throws if Value is
                         // not a string; both end in the catch below.
                         entityHolder.setScale(Int32.Parse((System.String)cbScaleNo.Value));
                     }
                 }
                 else {
-                    if (cbScaleNo_Mill.Value != null && !((object)cbScaleNo_Mill.Value).ToString().Trim().Equals(String.Empty)) {
+                    if (cbScaleNo_Mill.Value != null && !cbScaleNo_Mill.Value.ToString().Trim().Equals(String.Empty)) {
                         entityHolder.setScale(Int32.Parse((System.String)cbScaleNo_Mill.Value));
                     }
                 }

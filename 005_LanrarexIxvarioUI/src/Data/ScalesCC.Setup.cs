@@ -131,7 +131,7 @@ namespace Lanrarex.Ixvario.UI.Data
                         }
                         else
                         {
-                            ((Control)cbScaleNo_Mill).Focus();
+                            cbScaleNo_Mill.Focus();
                         }
                     }
                 }
