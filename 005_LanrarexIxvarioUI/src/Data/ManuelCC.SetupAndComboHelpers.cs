@@ -219,7 +219,7 @@ namespace Lanrarex.Ixvario.UI.Data
                         // sent when sendToServer is true.
                         if (grid1.gridControl1.DataRows.Count > 0)
                         {
-                            string settings = (string)grid1._getAllColumnSettings();
+                            string settings = grid1._getAllColumnSettings();
                             coh.getUser().Guisettings_manual_operation_grid = settings;
                         }
                         if (sendToServer)

@@ -24,8 +24,8 @@ namespace Lanrarex.Ixvario.UI.Data
                     ArrayList valueList = new ArrayList();
                     // Entries appear in the order they are added. Each display text is looked up
                     // by the enum member's name in the user's language.
-                    valueList.Add(new DictionaryEntry((BusinessEntities.FEEDHOPPER_RUNNING_AS)BusinessEntities.FEEDHOPPER_RUNNING_AS.ASPRIMARY, coh.getConstText(((BusinessEntities.FEEDHOPPER_RUNNING_AS)BusinessEntities.FEEDHOPPER_RUNNING_AS.ASPRIMARY).ToString(), ClientObjectHolder.Instance.getUser().Language)));
-                    valueList.Add(new DictionaryEntry((BusinessEntities.FEEDHOPPER_RUNNING_AS)BusinessEntities.FEEDHOPPER_RUNNING_AS.ASSECONDARY, coh.getConstText(((BusinessEntities.FEEDHOPPER_RUNNING_AS)BusinessEntities.FEEDHOPPER_RUNNING_AS.ASSECONDARY).ToString(), ClientObjectHolder.Instance.getUser().Language)));
+                    valueList.Add(new DictionaryEntry(BusinessEntities.FEEDHOPPER_RUNNING_AS.ASPRIMARY, coh.getConstText(BusinessEntities.FEEDHOPPER_RUNNING_AS.ASPRIMARY.ToString(), ClientObjectHolder.Instance.getUser().Language)));
+                    valueList.Add(new DictionaryEntry(BusinessEntities.FEEDHOPPER_RUNNING_AS.ASSECONDARY, coh.getConstText(BusinessEntities.FEEDHOPPER_RUNNING_AS.ASSECONDARY.ToString(), ClientObjectHolder.Instance.getUser().Language)));
 
                     this.cmbPrimarySecondary.DropDownList.DataSource = valueList;
                     this.cmbPrimarySecondary.DropDownList.DisplayMember = "Value";
@@ -86,9 +86,9 @@ namespace Lanrarex.Ixvario.UI.Data
                 ArrayList valueList = new ArrayList();
                 // The shut-off valve offers three states. The key is the SHUTOFF_VALVE member, and
                 // the label is looked up under a CLIENT_LANGUAGE key.
-                valueList.Add(new DictionaryEntry((BusinessEntities.SHUTOFF_VALVE)BusinessEntities.SHUTOFF_VALVE.NEITHEROPEN, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.neitheropen, ClientObjectHolder.Instance.getUser().Language)));
-                valueList.Add(new DictionaryEntry((BusinessEntities.SHUTOFF_VALVE)BusinessEntities.SHUTOFF_VALVE.OPENA, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.openA, ClientObjectHolder.Instance.getUser().Language)));
-                valueList.Add(new DictionaryEntry((BusinessEntities.SHUTOFF_VALVE)BusinessEntities.SHUTOFF_VALVE.OPENB, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.openB, ClientObjectHolder.Instance.getUser().Language)));
+                valueList.Add(new DictionaryEntry(BusinessEntities.SHUTOFF_VALVE.NEITHEROPEN, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.neitheropen, ClientObjectHolder.Instance.getUser().Language)));
+                valueList.Add(new DictionaryEntry(BusinessEntities.SHUTOFF_VALVE.OPENA, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.openA, ClientObjectHolder.Instance.getUser().Language)));
+                valueList.Add(new DictionaryEntry(BusinessEntities.SHUTOFF_VALVE.OPENB, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.openB, ClientObjectHolder.Instance.getUser().Language)));
 
                 this.cbShutOffValve.DropDownList.DataSource = valueList;
                 this.cbShutOffValve.DropDownList.DisplayMember = "Value";
@@ -137,14 +137,14 @@ namespace Lanrarex.Ixvario.UI.Data
                 // OPENTOWARDSWEST uses notForPig4. CLOGGEDBOTHPIGS uses notForPig8 and
                 // CLOGGEDSOUTHPIG uses notForPig7. When reordering, keep each enum paired with its
                 // key, not with its index.
-                valueList.Add(new DictionaryEntry((BusinessEntities.THROTTLE_VALVE)BusinessEntities.THROTTLE_VALVE.CLOSEDTOWARDSEAST, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.notForPig1, ClientObjectHolder.Instance.getUser().Language)));
-                valueList.Add(new DictionaryEntry((BusinessEntities.THROTTLE_VALVE)BusinessEntities.THROTTLE_VALVE.NEUTRALPOSITION, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.notForPig2, ClientObjectHolder.Instance.getUser().Language)));
-                valueList.Add(new DictionaryEntry((BusinessEntities.THROTTLE_VALVE)BusinessEntities.THROTTLE_VALVE.CLOSEDTOWARDSWEST, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.notForPig3, ClientObjectHolder.Instance.getUser().Language)));
-                valueList.Add(new DictionaryEntry((BusinessEntities.THROTTLE_VALVE)BusinessEntities.THROTTLE_VALVE.OPENTOWARDSEAST, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.notForPig5, ClientObjectHolder.Instance.getUser().Language)));
-                valueList.Add(new DictionaryEntry((BusinessEntities.THROTTLE_VALVE)BusinessEntities.THROTTLE_VALVE.OPENTOWARDSWEST, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.notForPig4, ClientObjectHolder.Instance.getUser().Language)));
-                valueList.Add(new DictionaryEntry((BusinessEntities.THROTTLE_VALVE)BusinessEntities.THROTTLE_VALVE.CLOGGEDNORTHPIG, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.notForPig6, ClientObjectHolder.Instance.getUser().Language)));
-                valueList.Add(new DictionaryEntry((BusinessEntities.THROTTLE_VALVE)BusinessEntities.THROTTLE_VALVE.CLOGGEDBOTHPIGS, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.notForPig8, ClientObjectHolder.Instance.getUser().Language)));
-                valueList.Add(new DictionaryEntry((BusinessEntities.THROTTLE_VALVE)BusinessEntities.THROTTLE_VALVE.CLOGGEDSOUTHPIG, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.notForPig7, ClientObjectHolder.Instance.getUser().Language)));
+                valueList.Add(new DictionaryEntry(BusinessEntities.THROTTLE_VALVE.CLOSEDTOWARDSEAST, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.notForPig1, ClientObjectHolder.Instance.getUser().Language)));
+                valueList.Add(new DictionaryEntry(BusinessEntities.THROTTLE_VALVE.NEUTRALPOSITION, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.notForPig2, ClientObjectHolder.Instance.getUser().Language)));
+                valueList.Add(new DictionaryEntry(BusinessEntities.THROTTLE_VALVE.CLOSEDTOWARDSWEST, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.notForPig3, ClientObjectHolder.Instance.getUser().Language)));
+                valueList.Add(new DictionaryEntry(BusinessEntities.THROTTLE_VALVE.OPENTOWARDSEAST, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.notForPig5, ClientObjectHolder.Instance.getUser().Language)));
+                valueList.Add(new DictionaryEntry(BusinessEntities.THROTTLE_VALVE.OPENTOWARDSWEST, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.notForPig4, ClientObjectHolder.Instance.getUser().Language)));
+                valueList.Add(new DictionaryEntry(BusinessEntities.THROTTLE_VALVE.CLOGGEDNORTHPIG, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.notForPig6, ClientObjectHolder.Instance.getUser().Language)));
+                valueList.Add(new DictionaryEntry(BusinessEntities.THROTTLE_VALVE.CLOGGEDBOTHPIGS, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.notForPig8, ClientObjectHolder.Instance.getUser().Language)));
+                valueList.Add(new DictionaryEntry(BusinessEntities.THROTTLE_VALVE.CLOGGEDSOUTHPIG, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.notForPig7, ClientObjectHolder.Instance.getUser().Language)));
 
                 this.cbThrottleValves.DropDownList.DataSource = valueList;
                 this.cbThrottleValves.DropDownList.DisplayMember = "Value";
@@ -190,9 +190,9 @@ namespace Lanrarex.Ixvario.UI.Data
 
                 ArrayList valueList = new ArrayList();
                 // STOPPED is listed first, so it is the top entry the operator sees.
-                valueList.Add(new DictionaryEntry((BusinessEntities.MILL_DIRECTION)BusinessEntities.MILL_DIRECTION.STOPPED, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.stop, ClientObjectHolder.Instance.getUser().Language)));
-                valueList.Add(new DictionaryEntry((BusinessEntities.MILL_DIRECTION)BusinessEntities.MILL_DIRECTION.WEST, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.west, ClientObjectHolder.Instance.getUser().Language)));
-                valueList.Add(new DictionaryEntry((BusinessEntities.MILL_DIRECTION)BusinessEntities.MILL_DIRECTION.EAST, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.east, ClientObjectHolder.Instance.getUser().Language)));
+                valueList.Add(new DictionaryEntry(BusinessEntities.MILL_DIRECTION.STOPPED, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.stop, ClientObjectHolder.Instance.getUser().Language)));
+                valueList.Add(new DictionaryEntry(BusinessEntities.MILL_DIRECTION.WEST, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.west, ClientObjectHolder.Instance.getUser().Language)));
+                valueList.Add(new DictionaryEntry(BusinessEntities.MILL_DIRECTION.EAST, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.east, ClientObjectHolder.Instance.getUser().Language)));
 
                 this.cbMillDirection.DropDownList.DataSource = valueList;
                 this.cbMillDirection.DropDownList.DisplayMember = "Value";
@@ -239,10 +239,10 @@ namespace Lanrarex.Ixvario.UI.Data
 
                 ArrayList valueList = new ArrayList();
                 // The four digital pump speeds are listed from IDLE up to FAST.
-                valueList.Add(new DictionaryEntry((BusinessEntities.FEED_PUMP_SPEED)BusinessEntities.FEED_PUMP_SPEED.IDLE, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.idle, ClientObjectHolder.Instance.getUser().Language)));
-                valueList.Add(new DictionaryEntry((BusinessEntities.FEED_PUMP_SPEED)BusinessEntities.FEED_PUMP_SPEED.SLOW, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.slow, ClientObjectHolder.Instance.getUser().Language)));
-                valueList.Add(new DictionaryEntry((BusinessEntities.FEED_PUMP_SPEED)BusinessEntities.FEED_PUMP_SPEED.MEDIUM, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.medium, ClientObjectHolder.Instance.getUser().Language)));
-                valueList.Add(new DictionaryEntry((BusinessEntities.FEED_PUMP_SPEED)BusinessEntities.FEED_PUMP_SPEED.FAST, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.fast, ClientObjectHolder.Instance.getUser().Language)));
+                valueList.Add(new DictionaryEntry(BusinessEntities.FEED_PUMP_SPEED.IDLE, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.idle, ClientObjectHolder.Instance.getUser().Language)));
+                valueList.Add(new DictionaryEntry(BusinessEntities.FEED_PUMP_SPEED.SLOW, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.slow, ClientObjectHolder.Instance.getUser().Language)));
+                valueList.Add(new DictionaryEntry(BusinessEntities.FEED_PUMP_SPEED.MEDIUM, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.medium, ClientObjectHolder.Instance.getUser().Language)));
+                valueList.Add(new DictionaryEntry(BusinessEntities.FEED_PUMP_SPEED.FAST, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.fast, ClientObjectHolder.Instance.getUser().Language)));
 
                 this.cbFeedPumpSpeed.DropDownList.DataSource = valueList;
                 this.cbFeedPumpSpeed.DropDownList.DisplayMember = "Value";
@@ -293,9 +293,9 @@ namespace Lanrarex.Ixvario.UI.Data
                     this.cbDFFeedingValve.DropDownList.ScrollBars = Janus.Windows.GridEX.ScrollBars.Auto;
 
                     ArrayList valueList = new ArrayList();
-                    valueList.Add(new DictionaryEntry((BusinessEntities.VALVE_TROUGH_SENSOR_ACT)BusinessEntities.VALVE_TROUGH_SENSOR_ACT.NOTFEEDING, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.notfeeding, ClientObjectHolder.Instance.getUser().Language)));
-                    valueList.Add(new DictionaryEntry((BusinessEntities.VALVE_TROUGH_SENSOR_ACT)BusinessEntities.VALVE_TROUGH_SENSOR_ACT.FEEDING_SENSOR, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.feeding_sensors, ClientObjectHolder.Instance.getUser().Language)));
-                    valueList.Add(new DictionaryEntry((BusinessEntities.VALVE_TROUGH_SENSOR_ACT)BusinessEntities.VALVE_TROUGH_SENSOR_ACT.FEEDING_TROUGH_LEVEL, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.feeding_trough_level, ClientObjectHolder.Instance.getUser().Language)));
+                    valueList.Add(new DictionaryEntry(BusinessEntities.VALVE_TROUGH_SENSOR_ACT.NOTFEEDING, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.notfeeding, ClientObjectHolder.Instance.getUser().Language)));
+                    valueList.Add(new DictionaryEntry(BusinessEntities.VALVE_TROUGH_SENSOR_ACT.FEEDING_SENSOR, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.feeding_sensors, ClientObjectHolder.Instance.getUser().Language)));
+                    valueList.Add(new DictionaryEntry(BusinessEntities.VALVE_TROUGH_SENSOR_ACT.FEEDING_TROUGH_LEVEL, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.feeding_trough_level, ClientObjectHolder.Instance.getUser().Language)));
 
                     this.cbDFFeedingValve.DropDownList.DataSource = valueList;
                     this.cbDFFeedingValve.DropDownList.DisplayMember = "Value";
@@ -345,11 +345,11 @@ namespace Lanrarex.Ixvario.UI.Data
                 // The first three entries match the DF feeding valve list, followed by
                 // RECIRC_PIGVALVE and PACK_DEFAULT_OUTLET. Both combos select from the same
                 // ValveTroughSensorAct property.
-                valueList.Add(new DictionaryEntry((BusinessEntities.VALVE_TROUGH_SENSOR_ACT)BusinessEntities.VALVE_TROUGH_SENSOR_ACT.NOTFEEDING, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.notfeeding, ClientObjectHolder.Instance.getUser().Language)));
-                valueList.Add(new DictionaryEntry((BusinessEntities.VALVE_TROUGH_SENSOR_ACT)BusinessEntities.VALVE_TROUGH_SENSOR_ACT.FEEDING_SENSOR, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.feeding_sensors, ClientObjectHolder.Instance.getUser().Language)));
-                valueList.Add(new DictionaryEntry((BusinessEntities.VALVE_TROUGH_SENSOR_ACT)BusinessEntities.VALVE_TROUGH_SENSOR_ACT.FEEDING_TROUGH_LEVEL, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.feeding_trough_level, ClientObjectHolder.Instance.getUser().Language)));
-                valueList.Add(new DictionaryEntry((BusinessEntities.VALVE_TROUGH_SENSOR_ACT)BusinessEntities.VALVE_TROUGH_SENSOR_ACT.RECIRC_PIGVALVE, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.recirc_pigvalve, ClientObjectHolder.Instance.getUser().Language)));
-                valueList.Add(new DictionaryEntry((BusinessEntities.VALVE_TROUGH_SENSOR_ACT)BusinessEntities.VALVE_TROUGH_SENSOR_ACT.PACK_DEFAULT_OUTLET, coh.getConstText((BusinessEntities.CLIENT_LANGUAGE)BusinessEntities.CLIENT_LANGUAGE.pack_def_outlet, ClientObjectHolder.Instance.getUser().Language)));
+                valueList.Add(new DictionaryEntry(BusinessEntities.VALVE_TROUGH_SENSOR_ACT.NOTFEEDING, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.notfeeding, ClientObjectHolder.Instance.getUser().Language)));
+                valueList.Add(new DictionaryEntry(BusinessEntities.VALVE_TROUGH_SENSOR_ACT.FEEDING_SENSOR, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.feeding_sensors, ClientObjectHolder.Instance.getUser().Language)));
+                valueList.Add(new DictionaryEntry(BusinessEntities.VALVE_TROUGH_SENSOR_ACT.FEEDING_TROUGH_LEVEL, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.feeding_trough_level, ClientObjectHolder.Instance.getUser().Language)));
+                valueList.Add(new DictionaryEntry(BusinessEntities.VALVE_TROUGH_SENSOR_ACT.RECIRC_PIGVALVE, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.recirc_pigvalve, ClientObjectHolder.Instance.getUser().Language)));
+                valueList.Add(new DictionaryEntry(BusinessEntities.VALVE_TROUGH_SENSOR_ACT.PACK_DEFAULT_OUTLET, coh.getConstText(BusinessEntities.CLIENT_LANGUAGE.pack_def_outlet, ClientObjectHolder.Instance.getUser().Language)));
 
                 this.cbValveSensorAct.DropDownList.DataSource = valueList;
                 this.cbValveSensorAct.DropDownList.DisplayMember = "Value";
