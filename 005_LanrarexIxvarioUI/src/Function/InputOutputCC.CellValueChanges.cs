@@ -87,9 +87,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         // must also fit the property's type.
                         if (okToSave)
                         {
-                            var FieldNameVal = ((Xceed.Grid.Cell) sender).FieldName;
                             var entityType = typeof (ViewLogicPhysicIOs);
-                            entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {e.NewValue});
+                            entityType.InvokeMember(tmpFeldName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {e.NewValue});
 
                             // Store the record in the ResultObject
                             Result res = null;
@@ -113,7 +112,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     // If the server rejects the change, the cell shows the old
                                     // value again. Cancel stays false, so the edit ends with the
                                     // restored value instead of being held open.
-                                    entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
+                                    entityType.InvokeMember(tmpFeldName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
                                     e.NewValue = oldValue;
                                     e.Cancel = false;
 
@@ -192,11 +191,10 @@ namespace Lanrarex.Ixvario.UI.Function
                             }
                             if (okToSave)
                             {
-                                var FieldNameVal = ((Xceed.Grid.Cell) sender).FieldName;
                                 var entityType = typeof (ViewLogicPhysicIOs);
                                 // The cell field name must be a property declared on
                                 // ViewLogicPhysicIOs itself.
-                                entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {e.NewValue});
+                                entityType.InvokeMember(tmpFeldName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {e.NewValue});
 
                                 // Store the record in the ResultObject
                                 Result res = null;
@@ -218,7 +216,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     {
                                         // On rejection the cell shows the old value, and the edit
                                         // is not cancelled.
-                                        entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
+                                        entityType.InvokeMember(tmpFeldName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
                                         e.NewValue = oldValue;
                                         e.Cancel = false;
 
@@ -294,11 +292,10 @@ namespace Lanrarex.Ixvario.UI.Function
                         }
                         if (okToSave)
                         {
-                            var FieldNameVal = ((Xceed.Grid.Cell) sender).FieldName;
                             var entityType = typeof (ViewLogicPhysicIOs);
                             // The property is set by the cell's field name and must be declared on
                             // ViewLogicPhysicIOs.
-                            entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {e.NewValue});
+                            entityType.InvokeMember(tmpFeldName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {e.NewValue});
 
                             // Store the record in the ResultObject
                             Result res = null;
@@ -318,7 +315,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
-                                    entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
+                                    entityType.InvokeMember(tmpFeldName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
                                     e.NewValue = oldValue;
                                     e.Cancel = false;
 
@@ -406,11 +403,10 @@ namespace Lanrarex.Ixvario.UI.Function
                             }
                             if (okToSave)
                             {
-                                var FieldNameVal = ((Xceed.Grid.Cell) sender).FieldName;
                                 var entityType = typeof (ViewLogicPhysicIOs);
                                 // The property is set by the cell's field name and must be
                                 // declared on ViewLogicPhysicIOs.
-                                entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {e.NewValue});
+                                entityType.InvokeMember(tmpFeldName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {e.NewValue});
 
                                 // Store the record in the ResultObject
                                 Result res = null;
@@ -430,7 +426,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     }
                                     else
                                     {
-                                        entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
+                                        entityType.InvokeMember(tmpFeldName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
                                         e.NewValue = oldValue;
                                         e.Cancel = false;
 
@@ -502,9 +498,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         }
                         if (okToSave)
                         {
-                            var FieldNameVal = ((Xceed.Grid.Cell) sender).FieldName;
                             var entityType = typeof (ViewLogicPhysicIOs);
-                            entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {e.NewValue});
+                            entityType.InvokeMember(tmpFeldName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {e.NewValue});
 
                             // Store the record in the ResultObject
                             Result res = null;
@@ -524,7 +519,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
-                                    entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
+                                    entityType.InvokeMember(tmpFeldName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
                                     e.NewValue = oldValue;
                                     e.Cancel = false;
 
@@ -593,9 +588,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         }
                         if (okToSave)
                         {
-                            var FieldNameVal = ((Xceed.Grid.Cell) sender).FieldName;
                             var entityType = typeof (ViewLogicPhysicIOs);
-                            entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {e.NewValue});
+                            entityType.InvokeMember(tmpFeldName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {e.NewValue});
 
                             // Store the record in the ResultObject
                             Result res = null;
@@ -615,7 +609,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
-                                    entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
+                                    entityType.InvokeMember(tmpFeldName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
                                     e.NewValue = oldValue;
                                     e.Cancel = false;
 
@@ -684,9 +678,8 @@ namespace Lanrarex.Ixvario.UI.Function
                         }
                         if (okToSave)
                         {
-                            var FieldNameVal = ((Xceed.Grid.Cell) sender).FieldName;
                             var entityType = typeof (ViewLogicPhysicIOs);
-                            entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {e.NewValue});
+                            entityType.InvokeMember(tmpFeldName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {e.NewValue});
 
                             // Store the record in the ResultObject
                             Result res = null;
@@ -706,7 +699,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
-                                    entityType.InvokeMember(FieldNameVal, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
+                                    entityType.InvokeMember(tmpFeldName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, vlpio, new[] {oldValue});
                                     e.NewValue = oldValue;
                                     e.Cancel = false;
 

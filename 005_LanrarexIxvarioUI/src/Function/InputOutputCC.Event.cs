@@ -83,7 +83,6 @@ namespace Lanrarex.Ixvario.UI.Function
                                 // set relative info
                                 Type Ctype = typeof(ViewLogicPhysicIOs);
 
-                                String value = ((DataCell)sender).FieldName;
                                 // Writes the edited value into the cached entity by reflection,
                                 // using the grid column's FieldName as the property name. Because
                                 // of DeclaredOnly, the name must match a property declared on
@@ -92,7 +91,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 // rethrows it. The cached object is changed in place before the
                                 // server call, so the entity sent to the server already carries
                                 // the new value.
-                                Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { e.NewValue });
+                                Ctype.InvokeMember(cellName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { e.NewValue });
                                 Lanrarex.Ixvario.PDBServer.BusinessEntities.Result r = null;
                                 #endregion
 
@@ -114,7 +113,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     }
                                     else
                                     {
-                                        Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
+                                        Ctype.InvokeMember(cellName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
                                         e.NewValue = oldValue;
                                         // The edit is not cancelled; it completes with the
                                         // restored old value, so the cell shows what it showed
@@ -126,7 +125,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
-                                    Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
+                                    Ctype.InvokeMember(cellName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
                                     e.NewValue = oldValue;
                                     MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
@@ -203,8 +202,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 // set relative info
                                 Type Ctype = typeof(ViewLogicPhysicIOs);
 
-                                String value = ((DataCell)sender).FieldName;
-                                Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { e.NewValue });
+                                Ctype.InvokeMember(cellName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { e.NewValue });
                                 Lanrarex.Ixvario.PDBServer.BusinessEntities.Result r = null;
                                 #endregion
 
@@ -222,7 +220,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     }
                                     else
                                     {
-                                        Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
+                                        Ctype.InvokeMember(cellName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
                                         e.NewValue = oldValue;
                                         e.Cancel = false;
 
@@ -231,7 +229,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
-                                    Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
+                                    Ctype.InvokeMember(cellName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
                                     e.NewValue = oldValue;
                                     MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
@@ -304,8 +302,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 // set relative info
                                 Type Ctype = typeof(ViewLogicPhysicIOs);
 
-                                String value = ((DataCell)sender).FieldName;
-                                Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { e.NewValue });
+                                Ctype.InvokeMember(cellName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { e.NewValue });
                                 Lanrarex.Ixvario.PDBServer.BusinessEntities.Result r = null;
                                 #endregion
 
@@ -323,7 +320,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     }
                                     else
                                     {
-                                        Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
+                                        Ctype.InvokeMember(cellName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
                                         e.NewValue = oldValue;
                                         e.Cancel = false;
 
@@ -332,7 +329,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
-                                    Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
+                                    Ctype.InvokeMember(cellName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
                                     e.NewValue = oldValue;
                                     MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
@@ -405,8 +402,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 // set relative info
                                 Type Ctype = typeof(ViewLogicPhysicIOs);
 
-                                String value = ((DataCell)sender).FieldName;
-                                Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { e.NewValue });
+                                Ctype.InvokeMember(cellName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { e.NewValue });
                                 Lanrarex.Ixvario.PDBServer.BusinessEntities.Result r = null;
                                 #endregion
 
@@ -424,7 +420,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     }
                                     else
                                     {
-                                        Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
+                                        Ctype.InvokeMember(cellName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
                                         e.NewValue = oldValue;
                                         e.Cancel = false;
 
@@ -433,7 +429,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
-                                    Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
+                                    Ctype.InvokeMember(cellName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
                                     e.NewValue = oldValue;
                                     MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
@@ -548,12 +544,11 @@ namespace Lanrarex.Ixvario.UI.Function
                                 // set relative info
                                 Type Ctype = typeof(ViewLogicPhysicIOs);
 
-                                String value = ((DataCell)sender).FieldName;
                                 // Same reflective write as in the per-grid handlers. The column
                                 // FieldName must name a property declared directly on
                                 // ViewLogicPhysicIOs, and the list entry is mutated before the
                                 // server has accepted it.
-                                Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { e.NewValue });
+                                Ctype.InvokeMember(cellName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { e.NewValue });
                                 Lanrarex.Ixvario.PDBServer.BusinessEntities.Result r = null;
                                 #endregion
 
@@ -573,7 +568,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                     }
                                     else
                                     {
-                                        Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
+                                        Ctype.InvokeMember(cellName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
                                         e.NewValue = oldValue;
                                         e.Cancel = false;
 
@@ -582,7 +577,7 @@ namespace Lanrarex.Ixvario.UI.Function
                                 }
                                 else
                                 {
-                                    Ctype.InvokeMember(value, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
+                                    Ctype.InvokeMember(cellName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, temp, new Object[] { oldValue });
                                     e.NewValue = oldValue;
                                     MessageBox.Show("Error", "Server error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }

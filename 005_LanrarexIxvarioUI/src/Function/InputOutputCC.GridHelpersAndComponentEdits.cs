@@ -329,13 +329,12 @@ namespace Lanrarex.Ixvario.UI.Function{
 								}
 							}
 							if(flag){
-								string propertyName1 = ((DataCell)sender).FieldName;
 								Type t1 = typeof(ViewLogicPhysicIOs);
 								// Sets the entity property with the same name as the cell's
 								// column. The column names must match ViewLogicPhysicIOs
 								// properties declared on that type, not on a base class, because
 								// DeclaredOnly is used.
-								t1.InvokeMember(propertyName1, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.SetProperty, null, entity, new object[]{e.NewValue});
+								t1.InvokeMember(propertyName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.SetProperty, null, entity, new object[]{e.NewValue});
 								
 								Result result=null;
 								// The entity is already changed locally before this call. On a
@@ -350,7 +349,7 @@ namespace Lanrarex.Ixvario.UI.Function{
 										updateAll_IO_List((ViewLogicPhysicIOs)result.EntityObject);
 									}else{
 										e.NewValue = oldValue;
-										t1.InvokeMember(propertyName1, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.SetProperty, null, entity, new object[]{oldValue});
+										t1.InvokeMember(propertyName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.SetProperty, null, entity, new object[]{oldValue});
 										// The edit is not cancelled. Instead the old value is set
 										// as the new one, so the cell shows the old value again.
 										e.Cancel=false;
@@ -397,9 +396,8 @@ namespace Lanrarex.Ixvario.UI.Function{
 								}
 							}
 							if(flag){
-								string propertyName1 = ((DataCell)sender).FieldName;
 								Type t1 = typeof(ViewLogicPhysicIOs);
-								t1.InvokeMember(propertyName1, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.SetProperty, null, entity, new object[]{e.NewValue});
+								t1.InvokeMember(propertyName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.SetProperty, null, entity, new object[]{e.NewValue});
 							
 								Result result=null;
 								result = coh.updateSingleLogicPhysicIOs(entity);
@@ -409,7 +407,7 @@ namespace Lanrarex.Ixvario.UI.Function{
 										updateAll_IO_List((ViewLogicPhysicIOs)result.EntityObject);
 									}else{
 										e.NewValue = oldValue;
-										t1.InvokeMember(propertyName1, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.SetProperty, null, entity, new object[]{oldValue});
+										t1.InvokeMember(propertyName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.SetProperty, null, entity, new object[]{oldValue});
 										e.Cancel=false;
 										MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
 									}
@@ -454,9 +452,8 @@ namespace Lanrarex.Ixvario.UI.Function{
 								}
 							}
 							if(flag){
-								string propertyName1 = ((DataCell)sender).FieldName;
 								Type t1 = typeof(ViewLogicPhysicIOs);
-								t1.InvokeMember(propertyName1, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.SetProperty, null, entity, new object[]{e.NewValue});
+								t1.InvokeMember(propertyName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.SetProperty, null, entity, new object[]{e.NewValue});
 													
 								Result result=null;
 								result = coh.updateSingleLogicPhysicIOs(entity);
@@ -466,7 +463,7 @@ namespace Lanrarex.Ixvario.UI.Function{
 										updateAll_IO_List((ViewLogicPhysicIOs)result.EntityObject);
 									}else{
 										e.NewValue = oldValue;
-										t1.InvokeMember(propertyName1, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.SetProperty, null, entity, new object[]{oldValue});
+										t1.InvokeMember(propertyName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.SetProperty, null, entity, new object[]{oldValue});
 										e.Cancel=false;
 										MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
 									}
