@@ -33,7 +33,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         Off = 4,
         Running = 5,
         Start = 6,
-        // The Manual operation agitation lists (ManuelCC.3.cs:471, 525) title this entry with CLIENT_LANGUAGE.STOP;
+        // The Manual operation agitation lists (ManuelCC.DistributionAndScaleCombos.cs:471, 525) title this entry with CLIENT_LANGUAGE.STOP;
         // a manual operation carries STOP (BusinessEntities.cs:37).
         Stop = STOP,
         SHUFFLE = 8,

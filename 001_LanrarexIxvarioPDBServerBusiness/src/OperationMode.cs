@@ -9,8 +9,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         KONTROLL = 1,
         LOCAL = 2,
         MANUAL = 3,
-        // setStatusMode (ManuelCC.2.cs:106-124) shows the Auto, Manual and Stop buttons' texts for these three;
-        // those buttons send AUTO, MANUAL and STOP (ManuelCC.9.cs:65, 97, 131; ScalesCC.7.cs:170-232), the modes
+        // setStatusMode (ManuelCC.SetupAndComboHelpers.cs:106-124) shows the Auto, Manual and Stop buttons' texts for these three;
+        // those buttons send AUTO, MANUAL and STOP (ManuelCC.ModeButtonsAndUpdates.cs:65, 97, 131; ScalesCC.PanelsButtonsAndTextEvents.cs:170-232), the modes
         // getOperationMode then answers.
         ModeAuto = AUTO,
         ModeManual = MANUAL,

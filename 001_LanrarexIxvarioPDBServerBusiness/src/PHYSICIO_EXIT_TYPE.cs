@@ -11,13 +11,13 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
     public enum PHYSICIO_EXIT_TYPE
     {
         ALL = 0,
-        // hideGridColumns' analog column set (InputOutputCC.7.cs:289), the one Light reaches: its columns
+        // hideGridColumns' analog column set (InputOutputCC.ColumnVisibility.cs:289), the one Light reaches: its columns
         // match PHYSIC_DI's, those of an input.
         ANALOG = analogInput,
-        // Set by the Analog out radio button of the I/O screen (InputOutputCC.6.cs:362), which
+        // Set by the Analog out radio button of the I/O screen (InputOutputCC.TaskClicksAndFilterEvents.cs:362), which
         // getCurrentPhysicio_exit_type maps to analogOutput.
         ANALOG_EXIT = analogOutput,
-        // Set by the Analog in radio button (InputOutputCC.6.cs:388); getCurrentPhysicio_exit_type: analogInput.
+        // Set by the Analog in radio button (InputOutputCC.TaskClicksAndFilterEvents.cs:388); getCurrentPhysicio_exit_type: analogInput.
         ANALOG_INPUT = analogInput,
         // Print > Input-Output's Analog in (PrintEntityDialog.cs:1611) filters the rows the I/O screen
         // shows for Analog in (InputOutputCC.buildGrid).
@@ -28,40 +28,40 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         // as PhysicIO inverts the state of a digital input (DIGITAL_IN).
         DI = digitalInput,
         DIGITAL = 7,
-        // Set by the Digital out radio button (InputOutputCC.6.cs:277); getCurrentPhysicio_exit_type: digitalOutput.
+        // Set by the Digital out radio button (InputOutputCC.TaskClicksAndFilterEvents.cs:277); getCurrentPhysicio_exit_type: digitalOutput.
         DIGITAL_EXIT = digitalOutput,
         // PhysicIO.PhysicState inverts an inverted I/O of this exit type (PhysicIO.cs:292): a digital input's state.
         DIGITAL_IN = digitalInput,
-        // Set by the Digital in radio button (InputOutputCC.6.cs:311); getCurrentPhysicio_exit_type: digitalInput.
+        // Set by the Digital in radio button (InputOutputCC.TaskClicksAndFilterEvents.cs:311); getCurrentPhysicio_exit_type: digitalInput.
         DIGITAL_INPUT = digitalInput,
         // Print > Input-Output's Digital in, its choice when none is checked (PrintEntityDialog.cs:1548, 1599),
         // filters the rows the I/O screen shows for Digital in (InputOutputCC.buildGrid).
         DIGI_IN = digitalInput,
         // Print > Input-Output's Digital out (PrintEntityDialog.cs:1593), as DIGI_IN.
         DIGI_OUT = digitalOutput,
-        // Inverting a preparation of components I/O is offered for this exit type of a row (InputOutputCC.11.cs:166),
-        // the digital outputs whose IsInverted column PHYSIC_DO shows (InputOutputCC.7.cs:237).
+        // Inverting a preparation of components I/O is offered for this exit type of a row (InputOutputCC.ComponentValveLightCellClicks.cs:166),
+        // the digital outputs whose IsInverted column PHYSIC_DO shows (InputOutputCC.ColumnVisibility.cs:237).
         DOUT = digitalOutput,
         FeedValveGroup = 14,
-        // As Pipe, for the analog inputs: Section temperature (InputOutputCC.8.cs:1009) and the Medicine
-        // component type of the Scales task (InputOutputCC.8.cs:907, FCS) ask for it. FeedValveGroup, which
+        // As Pipe, for the analog inputs: Section temperature (InputOutputCC.BuildGrid.cs:1009) and the Medicine
+        // component type of the Scales task (InputOutputCC.BuildGrid.cs:907, FCS) ask for it. FeedValveGroup, which
         // the analog outputs ask for, keeps a value of its own: the one column set left, ALL's, is also the
-        // value 0 and buildGrid's default filter (InputOutputCC.7.cs:346).
+        // value 0 and buildGrid's default filter (InputOutputCC.ColumnVisibility.cs:346).
         Light = analogInput,
         NONE_OF_THE_ABOVE = 16,
         NOT_EXIT = 17,
-        // hideGridColumns picks the columns of a row's own exit type (InputOutputCC.9.cs:49, 65) from ALL,
-        // PHYSIC_DI, PHYSIC_DO and ANALOG (InputOutputCC.7.cs:190): the digital inputs' columns.
+        // hideGridColumns picks the columns of a row's own exit type (InputOutputCC.GridHelpersAndComponentEdits.cs:49, 65) from ALL,
+        // PHYSIC_DI, PHYSIC_DO and ANALOG (InputOutputCC.ColumnVisibility.cs:190): the digital inputs' columns.
         PHYSIC_DI = digitalInput,
-        // As PHYSIC_DI: the digital outputs' columns, with IsInverted and DigitalInMode (InputOutputCC.7.cs:237).
+        // As PHYSIC_DI: the digital outputs' columns, with IsInverted and DigitalInMode (InputOutputCC.ColumnVisibility.cs:237).
         PHYSIC_DO = digitalOutput,
-        // The column set buildGrid picks for a task's digital outputs (InputOutputCC.8.cs:174-181, hideGridColumns):
-        // Light in piggery's (InputOutputCC.8.cs:683) and Preparation of components', whose one kind is Digital
+        // The column set buildGrid picks for a task's digital outputs (InputOutputCC.BuildGrid.cs:174-181, hideGridColumns):
+        // Light in piggery's (InputOutputCC.BuildGrid.cs:683) and Preparation of components', whose one kind is Digital
         // out (PrintEntityDialog.cs comboChooseOneSpecific_TextChanged); Component equipment, digital only, asks
         // for Pipe and Silo.
         Pipe = digitalOutput,
-        // As Pipe, for the digital inputs: the Silo and Section water tasks (InputOutputCC.8.cs:730, 962); the outlet,
-        // auger and mix silo tasks filter their inputs by input type (InputOutputCC.8.cs:1078).
+        // As Pipe, for the digital inputs: the Silo and Section water tasks (InputOutputCC.BuildGrid.cs:730, 962); the outlet,
+        // auger and mix silo tasks filter their inputs by input type (InputOutputCC.BuildGrid.cs:1078).
         Silo = digitalInput,
         Silo_Exit = 22,
         Utilization = 23,

@@ -40,7 +40,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         // AdvancedPrinter.FillForPrint.cs:515) and events printed with program process and step (AdvancedPrinter.FillForPrint.cs:958).
         DE_PLANT = SINGLEPATH,
         // I/O shows the DF section, section silo, mix silo, delivery outlet and delivery plant tasks
-        // (InputOutputCC.4.cs:412).
+        // (InputOutputCC.Setup.cs:412).
         DF1 = DRY_FEEDING,
         // The overview weight goes to lblDFScaleActual_Value (StartForm.KeysAndFormEvents.cs:399).
         DFM = DRY_FEEDING,
@@ -48,19 +48,19 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         DF_PLANT = 27,
         DKRON = 28,
         DROP = 29,
-        // Scales gives help on the DF group boxes (ScalesCC.6.cs:166).
+        // Scales gives help on the DF group boxes (ScalesCC.Setup.cs:166).
         DRY_FEED = DRY_FEEDING,
         DRY_FEEDING = 31,
         // The plant picture is drawn by drawDryFeedPlant (StartForm.PlantPicture.cs:66).
         DRY_INGREDIENTS = DRY_FEEDING,
         DUAL = 33,
         Diagonalmixer = 34,
-        // Scales loads the scale chosen in cbScaleNo (ScalesCC.9.cs:428), the selector of the liquid feeding panel
-        // (panel2 in pnlLiquidFeedingTopLeft: ScalesCC.2.cs:426, ScalesCC.Designer.cs:1085, 1103).
+        // Scales loads the scale chosen in cbScaleNo (ScalesCC.CheckBoxesScaleLoadAndPaint.cs:428), the selector of the liquid feeding panel
+        // (panel2 in pnlLiquidFeedingTopLeft: ScalesCC.InitializeComponent.cs:426, ScalesCC.Designer.cs:1085, 1103).
         Digestion = SINGLEPATH,
-        // Scales loads scale 1 with no selector (ScalesCC.9.cs:419), as in MC's case of its own (463): the two kinds whose
+        // Scales loads scale 1 with no selector (ScalesCC.CheckBoxesScaleLoadAndPaint.cs:419), as in MC's case of its own (463): the two kinds whose
         // Scales panel has none, pnlDF and pnlLiquidMineralsTop1 (the only selectors, cbScaleNo and cbScaleNo_Mill, are in
-        // the liquid feeding and mill panels: ScalesCC.2.cs:426, ScalesCC.Designer.cs:368).
+        // the liquid feeding and mill panels: ScalesCC.InitializeComponent.cs:426, ScalesCC.Designer.cs:368).
         Digestion_SWB = DRY_FEEDING,
         // Plant picture tooltips on 475..595 x 120..220 and 244..394 (StartForm.LineStatusAndTooltips.cs:580), the scale and
         // tank the LIQUID_MINERALS picture draws (StartForm.PlantPicture.cs:1755).
@@ -74,7 +74,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         FARM_BATCH = 42,
         FARM_SILO = 43,
         // Pens keeps the pen's mix silo (PenCC.cs:591); mix silos feed the dry feeding pens (P_df_mixsilocc in
-        // UserDataCC.cs:518, the mix silo selector of PULP in ManuelCC.2.cs:335).
+        // UserDataCC.cs:518, the mix silo selector of PULP in ManuelCC.SetupAndComboHelpers.cs:335).
         FARROWROOM = DRY_FEEDING,
         FEED = 45,
         FEEDLOT = 46,
@@ -83,7 +83,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         Feed_plant_type = 49,
         GRAIN = 50,
         GRANULA = 51,
-        // I/O shows the outlet, auger and mix silo tasks (InputOutputCC.4.cs:481), the list Print > Input-Output
+        // I/O shows the outlet, auger and mix silo tasks (InputOutputCC.Setup.cs:481), the list Print > Input-Output
         // gives MILL (PrintEntityDialog.cs:547).
         GROUPCONTROLLER = MILL,
         HATCHERY = 53,
@@ -97,7 +97,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         HUSK = 58,
         HYDROPONIK = 59,
         // I/O shows the feeding valve, stable light, pipe circuit, section temperature and water tasks
-        // (InputOutputCC.4.cs:439): the pipes, valves and sections of liquid feeding; Print > Input-Output lists them for OUTLET_FARM.
+        // (InputOutputCC.Setup.cs:439): the pipes, valves and sections of liquid feeding; Print > Input-Output lists them for OUTLET_FARM.
         IS2IO = SINGLEPATH,
         // Events without scale, program process and step, as HJB_PLANT prints them, and the weight titled for
         // two scales, the mineral scale and tank (LogEvents.cs:773, 802).
@@ -105,7 +105,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         IxvaRio_SILO = 62,
         KO0 = 63,
         // Manual operation shows agitator speed, component and pen, pipe and scale number and hides the dry feeding,
-        // mill and mineral boxes (ManuelCC.2.cs:45).
+        // mill and mineral boxes (ManuelCC.SetupAndComboHelpers.cs:45).
         KO1 = SINGLEPATH,
         KRIBDE = 65,
         LANLENEX = 66,
@@ -115,7 +115,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         // tasks the I/O screen shows for LIQUIDMINERALS.
         LIQUIDMINERAL = LIQUID_MINERALS,
         // I/O opens IO_SETTINGS_TYPE.LIQUID_MINERALS and shows only the liquid minerals and scale tasks
-        // (InputOutputCC.4.cs:53, 461).
+        // (InputOutputCC.Setup.cs:53, 461).
         LIQUIDMINERALS = LIQUID_MINERALS,
         // The plant picture draws liquid feeding plants under this name (see LIQUID_FEEDING).
         LIQUID_FEED = SINGLEPATH,
@@ -126,16 +126,16 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         // The plant picture fills the mix silos from MPViewDelivery and draws the mill (StartForm.PlantPicture.cs:2006).
         LIQUID_MIX = MILL,
         // Manual operation shows the liquid minerals box gbLM and the scale number, and no mill or agitator box
-        // (ManuelCC.2.cs:57); Components reloads the mineral silos after a silo change (retriveLMSilo reads
+        // (ManuelCC.SetupAndComboHelpers.cs:57); Components reloads the mineral silos after a silo change (retriveLMSilo reads
         // getAllMineralSilos: ComponentCC.cs:2043, EntityHolder.designer.cs:16).
         LM = LIQUID_MINERALS,
         LMMODE = 77,
         Liquid_plant_type = 78,
         MACOTA = 79,
-        // Manual operation shows the mill box (ManuelCC.2.cs:68).
+        // Manual operation shows the mill box (ManuelCC.SetupAndComboHelpers.cs:68).
         MASHCAR = MILL,
         MASTER = 81,
-        // Scales loads scale 1 with no selector (ScalesCC.9.cs:463), as the mineral plant's pnlLiquidMineralsTop1 has
+        // Scales loads scale 1 with no selector (ScalesCC.CheckBoxesScaleLoadAndPaint.cs:463), as the mineral plant's pnlLiquidMineralsTop1 has
         // none; Digestion_SWB's case beside it is the dry feeding plant's (see there).
         MC = LIQUID_MINERALS,
         MEDIUM_MIT = 83,
@@ -143,7 +143,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         MILK_PLANT = 85,
         MILL = 86,
         MILLER = 87,
-        // Scales reads the scale from cbScaleNo_Mill, the selector of pnlMill (ScalesCC.10.cs:21).
+        // Scales reads the scale from cbScaleNo_Mill, the selector of pnlMill (ScalesCC.ServerUpdatesAndRights.cs:21).
         MILL_PLANT = MILL,
         MIR = 89,
         // Users offers the pen, pipe, section, curve, feeding valve and program process screens and none of dry
@@ -156,10 +156,10 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         MM_PLANT = 93,
         MULTIPLE_FARM_GANTRY_ONLY = 94,
         MULTIPLE_FARM_GANTRY_ONLY_CONTROL_ROOM = 95,
-        // Scales loads the scale chosen in cbScaleNo_Mill, the selector of pnlMill (ScalesCC.9.cs:473).
+        // Scales loads the scale chosen in cbScaleNo_Mill, the selector of pnlMill (ScalesCC.CheckBoxesScaleLoadAndPaint.cs:473).
         Mill = MILL,
         // Spjæld shows the outlets' disc position DF_DiscPosition (Mill_OutletCC.cs:425): the outlets Manual operation
-        // offers the dry feeding plant (cbDFOutletId from M_MP_OutletList_Adv under PULP: ManuelCC.2.cs:348, ManuelCC.3.cs:35).
+        // offers the dry feeding plant (cbDFOutletId from M_MP_OutletList_Adv under PULP: ManuelCC.SetupAndComboHelpers.cs:348, ManuelCC.DistributionAndScaleCombos.cs:35).
         Mill_jigging = DRY_FEEDING,
         // Spjæld shows the outlets' emptying time and type (Mill_OutletCC.cs:357); only the mill's Users list offers
         // the screen (P_mill_outlet, UserDataCC.cs:566).
@@ -171,23 +171,23 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         NIR = VENTILATION,
         OIL = 101,
         // Print > Input-Output lists the tasks the I/O screen shows for IS2IO (PrintEntityDialog.cs:533,
-        // InputOutputCC.4.cs:439).
+        // InputOutputCC.Setup.cs:439).
         OUTLET_FARM = SINGLEPATH,
         Obsaza = 103,
         // Taring of scale works on scale 1 with no selector and takes out the mill power group (TaringOfScaleCC.cs:991,
-        // 1168, 1323): only the dry feeding plant has no scale number in Manual operation (PULP: ManuelCC.2.cs:30-41),
+        // 1168, 1323): only the dry feeding plant has no scale number in Manual operation (PULP: ManuelCC.SetupAndComboHelpers.cs:30-41),
         // and its Scales panel pnlDF has no mill power.
         Operations = DRY_FEEDING,
         // Taring of scale offers the scale selector and keeps the mill power group (TaringOfScaleCC.cs:1182, 1329), as
         // the mill panel of Scales has both (cbScaleNo_Mill, txtActualMillPower_Mill: ScalesCC.Designer.cs:368,
-        // ScalesCC.3.cs:485); PC3 is the liquid feeding plant's layout.
+        // ScalesCC.InitializeComponentPart2.cs:485); PC3 is the liquid feeding plant's layout.
         Operations_FRIENDLY = MILL,
         // Taring of scale keeps the mill group and refreshes the settings of the chosen scale (TaringOfScaleCC.cs:1153,
         // 2245): each liquid feeding tank has a mill (txtMillBoostLimit in the liquid feeding panel of Scales) and its own
         // ScaleSettings (startup package, EntityHolder.StartupPackage.cs:41).
         PC3 = SINGLEPATH,
         // Taring of scale offers the scale selector and hides the mill power group (TaringOfScaleCC.cs:1135, 1207): the
-        // mineral plant has a scale number and no mill in Manual operation (LM: ManuelCC.2.cs:57), and its Scales panel
+        // mineral plant has a scale number and no mill in Manual operation (LM: ManuelCC.SetupAndComboHelpers.cs:57), and its Scales panel
         // pnlLiquidMineralsTop1 no mill power.
         PC4 = LIQUID_MINERALS,
         PHAR_FORMULATION = 108,
@@ -205,10 +205,10 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         PLANT_MIXPOINT = MILL,
         // Components keeps the component group that liquid feeding's mix intake doses by (GUI_Message.ProgramLineTypes.cs:164,
         // GUI_Message.ActivityColumnText.cs:66) and gives each tank's equipment its mill speed and the logic I/O of the
-        // component equipment the I/O screen lists for IS2IO (ComponentCC.cs:642, 1129; InputOutputCC.4.cs:439).
+        // component equipment the I/O screen lists for IS2IO (ComponentCC.cs:642, 1129; InputOutputCC.Setup.cs:439).
         PROCESS_PLUS = SINGLEPATH,
         // Manual operation shows drive unit, feed hopper and dry feed weight and builds the feed hopper, delivery
-        // plant, section silo and mix silo selectors (ManuelCC.2.cs:30, 335).
+        // plant, section silo and mix silo selectors (ManuelCC.SetupAndComboHelpers.cs:30, 335).
         PULP = DRY_FEEDING,
         Prefarm = 116,
         Premix_plant_type = 117,
@@ -229,7 +229,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         SINGLEPATH_V10 = 128,
         SINGLEPATH_V9 = 129,
         SLAUGHTER = 130,
-        // Scales focuses cbScaleNo_Mill, the selector of pnlMill (ScalesCC.6.cs:128).
+        // Scales focuses cbScaleNo_Mill, the selector of pnlMill (ScalesCC.Setup.cs:128).
         SLUSH = MILL,
         SMALL_A_FORCE_PLC = 132,
         SMALL_A_TRiLOGI_PLC = 133,
@@ -239,16 +239,16 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         SWINE = 137,
         SYNCHROTRON = 138,
         TWOPATH = 139,
-        // Scales shows the liquid minerals panel pnlLiquidMineralsTop1 (ScalesCC.7.cs:59).
+        // Scales shows the liquid minerals panel pnlLiquidMineralsTop1 (ScalesCC.PanelsButtonsAndTextEvents.cs:59).
         TYPE_ANIMAL_FEED = LIQUID_MINERALS,
-        // Scales selects the active scale in cbScaleNo_Mill, the selector of pnlMill (ScalesCC.8.cs:189, 275).
+        // Scales selects the active scale in cbScaleNo_Mill, the selector of pnlMill (ScalesCC.FieldsAndScaleSelector.cs:189, 275).
         TYPE_DRY_MIX = MILL,
-        // Scales shows the mill panel pnlMill (ScalesCC.7.cs:69).
+        // Scales shows the mill panel pnlMill (ScalesCC.PanelsButtonsAndTextEvents.cs:69).
         TYPE_GRAIN = MILL,
-        // Scales shows the dry feeding panel pnlDF (ScalesCC.7.cs:23).
+        // Scales shows the dry feeding panel pnlDF (ScalesCC.PanelsButtonsAndTextEvents.cs:23).
         TYPE_GROUNDNUT = DRY_FEEDING,
         TYPE_LIQUID = 144,
-        // Scales shows the liquid feeding panels pnlLiquidFeedingTop1/2 (ScalesCC.7.cs:49).
+        // Scales shows the liquid feeding panels pnlLiquidFeedingTop1/2 (ScalesCC.PanelsButtonsAndTextEvents.cs:49).
         TYPE_MILASSES_OR_2_LIQUIDS = SINGLEPATH,
         VENTILATION = 146,
         VIRK_DK_PLANT = 147,

@@ -394,7 +394,7 @@ namespace ObdeNix.Tests
 		/// Opens Input - output and clicks each task it shows: the names of the chosen rows of the grid
 		/// each task shows.
 		/// Pipe circuits is left out: its combo offers pipe types (InputOutputCC setupPipeCombo) that
-		/// its row filter (InputOutputCC.8.cs PIPE_CIRCUITS_VALVES) never shows.
+		/// its row filter (InputOutputCC.BuildGrid.cs PIPE_CIRCUITS_VALVES) never shows.
 		/// </summary>
 		private Dictionary<string, List<string>> ioTasks(Func<Xceed.Grid.DataRow, bool> rows)
 		{
