@@ -127,7 +127,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         LIQUID_MIX = MILL,
         // Manual operation shows the liquid minerals box gbLM and the scale number, and no mill or agitator box
         // (ManuelCC.SetupAndComboHelpers.cs:57); Components reloads the mineral silos after a silo change (retriveLMSilo reads
-        // getAllMineralSilos: ComponentCC.cs:2043, EntityHolder.designer.cs:16).
+        // getAllMineralSilos: ComponentCC.cs:2043, EntityHolder.DataSource.cs:16).
         LM = LIQUID_MINERALS,
         LMMODE = 77,
         Liquid_plant_type = 78,
