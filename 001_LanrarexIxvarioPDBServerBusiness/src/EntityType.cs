@@ -4,6 +4,11 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
     /// Kind of entity named in server calls, server pushes and print requests. The names the
     /// receiving switches test (ServerCommunicator, PrintEntityDialog, AdvancedPrinter) come first; the
     /// other spellings the screens send for the same entity share their values.
+    /// Misleading names no code uses any more (NONE, EmergencyStopObj, ET_ENTITY, OVERVIEW_USER for
+    /// USER_DATA; Animal, CURVEGROUP, COMPONENTGROUP, MIXING, POINT, PROGRAM, Run, Scaletype,
+    /// ScreenSettingGrid, FEEDINGVALVES) stay: ToString() gives three of them (Scaletype for SCALE, POINT
+    /// for LOGEVENT, COMPONENTGROUP for COMPONENT_PER_SECTION) and finds a value's name by a binary
+    /// search over all members, so removing any of them changes the names it gives.
     /// </summary>
     public enum EntityType
     {

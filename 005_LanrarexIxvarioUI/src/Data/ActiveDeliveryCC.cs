@@ -249,7 +249,7 @@ namespace Lanrarex.Ixvario.UI.Data
 					gridSettings = grid1._getAllColumnSettings();
 					coh.getUser().Guisettings_activedelivery = gridSettings;					
 				
-					sendChangedUserData(EntityType.OVERVIEW_USER, coh.getUser(),Status.UPDATED);
+					sendChangedUserData(EntityType.USER_DATA, coh.getUser(),Status.UPDATED);
 				}
 			}
 			catch(Exception ex)

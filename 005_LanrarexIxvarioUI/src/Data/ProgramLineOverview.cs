@@ -244,7 +244,7 @@ namespace Lanrarex.Ixvario.UI.Data
 					gridSettings = grid1._getAllColumnSettings();
 					coh.getUser().Guisettings_programlineOverview = gridSettings;
 					// The user object with the new layout is sent on as a created change.
-					this.sendChangedUserData(EntityType.EmergencyStopObj,coh.getUser(), Status.Created);
+					this.sendChangedUserData(EntityType.USER_DATA,coh.getUser(), Status.Created);
 				}
 			}
             catch (Exception ex)

@@ -58,7 +58,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                 entityHolder.M_Scale.LogLinePer = 1;
                                 // The scale entity is changed in memory before it is sent. The
                                 // server's reply replaces it only when Succeed is true.
-                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.Scaletype, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
+                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.SCALE, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
                                 if (result.Succeed == true)
                                 {
                                     // The object returned by the server becomes the held scale, so
@@ -78,7 +78,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             else
                             {
                                 entityHolder.M_Scale.LogLinePer = 0;
-                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.Scaletype, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
+                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.SCALE, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
                                 if (result.Succeed == true)
                                 {
                                     entityHolder.M_Scale = (Scale)result.EntityObject;
@@ -119,7 +119,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             {
                                 // AlarmAfterflow uses the same int 1/0 convention as LogLinePer.
                                 entityHolder.M_Scale.AlarmAfterflow = 1;
-                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.Scaletype, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
+                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.SCALE, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
                                 if (result.Succeed == true)
                                 {
                                     entityHolder.M_Scale = (Scale)result.EntityObject;
@@ -134,7 +134,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             else
                             {
                                 entityHolder.M_Scale.AlarmAfterflow = 0;
-                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.Scaletype, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
+                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.SCALE, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
                                 if (result.Succeed == true)
                                 {
                                     entityHolder.M_Scale = (Scale)result.EntityObject;
@@ -170,7 +170,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             {
                                 // ClOffValBfSt is an int flag set to 1 or 0 like the others.
                                 entityHolder.M_Scale.ClOffValBfSt = 1;
-                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.Scaletype, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
+                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.SCALE, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
                                 if (result.Succeed == true)
                                 {
                                     entityHolder.M_Scale = (Scale)result.EntityObject;
@@ -185,7 +185,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             else
                             {
                                 entityHolder.M_Scale.ClOffValBfSt = 0;
-                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.Scaletype, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
+                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.SCALE, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
                                 if (result.Succeed == true)
                                 {
                                     entityHolder.M_Scale = (Scale)result.EntityObject;
@@ -221,7 +221,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             {
                                 // ScaleWithLoadCell is a bool, unlike the int flags.
                                 entityHolder.M_Scale.ScaleWithLoadCell = true;
-                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.Scaletype, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
+                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.SCALE, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
                                 if (result.Succeed == true)
                                 {
                                     entityHolder.M_Scale = (Scale)result.EntityObject;
@@ -236,7 +236,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             else
                             {
                                 entityHolder.M_Scale.ScaleWithLoadCell = false;
-                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.Scaletype, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
+                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.SCALE, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
                                 if (result.Succeed == true)
                                 {
                                     entityHolder.M_Scale = (Scale)result.EntityObject;
@@ -271,7 +271,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             if (chSCALE_WITH_LOADCELLMill.CheckState == CheckState.Checked)
                             {
                                 entityHolder.M_Scale.ScaleWithLoadCell = true;
-                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.Scaletype, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
+                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.SCALE, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
                                 if (result.Succeed == true)
                                 {
                                     entityHolder.M_Scale = (Scale)result.EntityObject;
@@ -286,7 +286,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             else
                             {
                                 entityHolder.M_Scale.ScaleWithLoadCell = false;
-                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.Scaletype, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
+                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.SCALE, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
                                 if (result.Succeed == true)
                                 {
                                     entityHolder.M_Scale = (Scale)result.EntityObject;
@@ -321,7 +321,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             if (cbAlarmOverflowMill.CheckState == CheckState.Checked)
                             {
                                 entityHolder.M_Scale.AlarmAfterflow = 1;
-                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.Scaletype, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
+                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.SCALE, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
                                 if (result.Succeed == true)
                                 {
                                     entityHolder.M_Scale = (Scale)result.EntityObject;
@@ -336,7 +336,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             else
                             {
                                 entityHolder.M_Scale.AlarmAfterflow = 0;
-                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.Scaletype, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
+                                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.SCALE, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
                                 if (result.Succeed == true)
                                 {
                                     entityHolder.M_Scale = (Scale)result.EntityObject;
@@ -414,7 +414,7 @@ namespace Lanrarex.Ixvario.UI.Data
                 // NullReferenceException. A type mismatch makes SetValue throw ArgumentException.
                 // Both are caught below and shown as a general error.
                 type.GetProperty(propertyName).SetValue(entityHolder.M_Scale, propertyVal, null);
-                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.Scaletype, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
+                Result result = coh.sendChangedEntity(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.SCALE, entityHolder.M_Scale, Lanrarex.Ixvario.PDBServer.BusinessEntities.Status.Updated);
 
                 // On failure the translated error is shown, and the held scale and the box get
                 // their values back.

@@ -148,7 +148,7 @@ namespace Lanrarex.Ixvario.UI.Data {
                 return;
 
             object objectToChange = entityHolder.M_Scale;
-            EntityType entityType = EntityType.Scaletype;
+            EntityType entityType = EntityType.SCALE;
             if (name == txtName_Mill.Name)
             {
                 objectToChange = entityHolder.M_ScaleList.List[1];

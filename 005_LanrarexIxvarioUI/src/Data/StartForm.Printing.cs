@@ -302,7 +302,7 @@ namespace Lanrarex.Ixvario.UI.Data
         private void miPrintProgramProcess_Click(object sender, SmartItemClickEventArgs e)
 		{
 			PrintEntityDialog showDialog = new PrintEntityDialog();
-			showDialog.setEntityType(EntityType.Run);
+			showDialog.setEntityType(EntityType.PROGRAM_PROCESS_DEFINITION);
 			showDialog.ShowDialog();
 		}
 
@@ -331,7 +331,7 @@ namespace Lanrarex.Ixvario.UI.Data
             }
 
 			PrintEntityDialog printEntityDialog = new PrintEntityDialog();
-			printEntityDialog.setEntityType(EntityType.Animal);
+			printEntityDialog.setEntityType(EntityType.SECTION);
 			printEntityDialog.ShowDialog();
 		}
 
@@ -389,7 +389,7 @@ namespace Lanrarex.Ixvario.UI.Data
         private void miProgramProcessesPrint_Click(object sender, SmartItemClickEventArgs e)
 		{
 			PrintEntityDialog printEntityDialog = new PrintEntityDialog();
-			printEntityDialog.setEntityType(EntityType.Run);
+			printEntityDialog.setEntityType(EntityType.PROGRAM_PROCESS_DEFINITION);
 			printEntityDialog.ShowDialog();
 		}
 
@@ -469,7 +469,7 @@ namespace Lanrarex.Ixvario.UI.Data
 			PrintEntityDialog printEntityDialog = new PrintEntityDialog(true);
 			gridForPrint.gridControl1 = printEntityDialog.GetGrid();
 
-			printEntityDialog.setEntityType(EntityType.ScreenSettingGrid, inputOutputCC1);
+			printEntityDialog.setEntityType(EntityType.INPUTOUTPUT, inputOutputCC1);
 			printEntityDialog.ShowDialog();
 		}
 

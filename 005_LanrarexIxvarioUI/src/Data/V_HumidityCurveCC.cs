@@ -52,7 +52,7 @@ namespace Lanrarex.Ixvario.UI.Data
                 if(grid1 != null && coh != null && coh.getUser() != null) {
                     gridSettings = grid1._getAllColumnSettings();
                     coh.getUser().Guisettings_v_humiditycurve = gridSettings;
-                    sendChangedUserData(EntityType.ET_ENTITY, coh.getUser(), Status.ST_UPDATE);
+                    sendChangedUserData(EntityType.USER_DATA, coh.getUser(), Status.ST_UPDATE);
                 }
             }
             catch(Exception exc) 

@@ -285,14 +285,14 @@ namespace Lanrarex.Ixvario.UI.Dialog {
                     setVisibleChooseGroupBox(gbPrintInterval);
                     break;
 
-                case EntityType.COMPONENTGROUP:
+                case EntityType.COMPONENT_PER_SECTION:
                     SetTitle("Lanrarex.Ixvario.UI.Data.ComponentPerSectionCC");
                     ArrayList sectiondef = EntityHolder.Instance.getSectionDef();
                     setDropDownDefinitions(sectiondef);
                     setVisibleChooseGroupBox(gbPrintInterval);
                     break;
 
-                case EntityType.CURVEGROUP:
+                case EntityType.REFERENCE:
                     SetTitle("Lanrarex.Ixvario.UI.Data.ReferencesCC");
                     setVisibleChooseGroupBox(gbPrintInterval);
                     this.cbFrom.Enabled = false;
@@ -449,7 +449,7 @@ namespace Lanrarex.Ixvario.UI.Dialog {
                     comboChooseOneSpecific.DropDownList.Columns["Value"].Visible = true;
                     comboChooseOneSpecific.DropDownList.Columns["Value"].Width = 180;
                     break;
-                case EntityType.PROGRAM:
+                case EntityType.SYSTEM_SETTING:
                     setVisibleChooseGroupBox(gbPrintInterval);
                     this.cbFrom.Enabled = false;
                     this.cbTo.Enabled = false;
@@ -809,7 +809,7 @@ namespace Lanrarex.Ixvario.UI.Dialog {
                     setVisibleChooseGroupBox(gbPrintSpecific);
                     columnManagerRow1.Visible = true;
                     break;
-                case EntityType.MIXING:
+                case EntityType.MIX_DEFINITION:
                     SetTitle("Lanrarex.Ixvario.UI.Data.MixesCC");
                     setVisibleChooseGroupBox(gbPrintInterval);
                     try {
@@ -1555,11 +1555,11 @@ namespace Lanrarex.Ixvario.UI.Dialog {
                     this.entitytype == EntityType.SCALE ||
                     this.entitytype == EntityType.PROGRAMPROCESS ||
                     this.entitytype == EntityType.SILO ||
-                    this.entitytype == EntityType.MIXING ||
+                    this.entitytype == EntityType.MIX_DEFINITION ||
                     this.entitytype == EntityType.CURVE ||
                     this.entitytype == EntityType.FEEDINGVALVEGROUP ||
                     this.entitytype == EntityType.REMOTESCALE ||
-                    this.entitytype == EntityType.COMPONENTGROUP ||
+                    this.entitytype == EntityType.COMPONENT_PER_SECTION ||
                     this.entitytype == EntityType.SECTION ||
                     this.entitytype == EntityType.MIXSILO ||
                     this.entitytype == EntityType.SECTIONSILO
@@ -1888,7 +1888,7 @@ namespace Lanrarex.Ixvario.UI.Dialog {
                 bool marginsVsual = true;
                 // These entity types print with marginsVsual set to false. Every other type passes
                 // true.
-                if (this.entitytype == EntityType.PROGRAM || this.entitytype == EntityType.LOG_PROGRAMPROCESS || this.entitytype == EntityType.REMOTESCALE || this.entitytype == EntityType.COMPONENTGROUP || this.entitytype == EntityType.CURVEGROUP)
+                if (this.entitytype == EntityType.SYSTEM_SETTING || this.entitytype == EntityType.LOG_PROGRAMPROCESS || this.entitytype == EntityType.REMOTESCALE || this.entitytype == EntityType.COMPONENT_PER_SECTION || this.entitytype == EntityType.REFERENCE)
                 {
                    marginsVsual = false;
                 }

@@ -55,7 +55,7 @@ namespace Lanrarex.Ixvario.UI.Function
             {
                 gridSettings = grid1._getAllColumnSettings();
                 coh.getUser().Guisettings_v_service = gridSettings;
-                sendChangedUserData(EntityType.NONE, coh.getUser(),
+                sendChangedUserData(EntityType.USER_DATA, coh.getUser(),
                                     Status.Changed);
             }
         }

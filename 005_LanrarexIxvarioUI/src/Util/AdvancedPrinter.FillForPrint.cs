@@ -1163,7 +1163,7 @@ namespace Lanrarex.Ixvario.UI.Util
 						}
 						
 						break;
-					case EntityType.FEEDINGVALVES:
+					case EntityType.FEEDINGVALVEGROUP:
 						try
 						{
 							this.grid.DetailGridTemplates.Clear();

@@ -45,9 +45,9 @@ namespace Lanrarex.Ixvario.UI.Util
 		public AdvancedPrinter(EntityType entityToPrint, int startInterval, int endInterval, int no, Flag detailGridEventSet)
 		{
 			this.entityToPrint = entityToPrint;
-			// Clamps the start of the range to 1 for every entity type except POINT, which keeps a
+			// Clamps the start of the range to 1 for every entity type except LOGEVENT, which keeps a
 			// start of zero or below as given.
-			if(startInterval < 1 && entityToPrint != EntityType.POINT) startInterval = 1;
+			if(startInterval < 1 && entityToPrint != EntityType.LOGEVENT) startInterval = 1;
 			this.startInterval = startInterval;
 			this.endInterval = endInterval;
 			this.no = no;
