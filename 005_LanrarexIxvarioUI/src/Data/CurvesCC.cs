@@ -1496,7 +1496,7 @@ namespace Lanrarex.Ixvario.UI.Data
 										
 											// The curve object is changed before the call. On
 											// failure it is reset along with the combo.
-											Result r = coh.sendChangedEntity(EntityType.Curve, entityHolder.M_Curve, Status.NEW);
+											Result r = coh.sendChangedEntity(EntityType.Curve, entityHolder.M_Curve, Status.UPDATED);
                     
 											if(r.Succeed)
 											{
@@ -1529,7 +1529,7 @@ namespace Lanrarex.Ixvario.UI.Data
 											CURVE_FEEDING_TYPE usedKey = (CURVE_FEEDING_TYPE)de.Key;
 											entityHolder.M_Curve.FeedingType = usedKey;
                                             
-											Result r = coh.sendChangedEntity(EntityType.Curve, entityHolder.M_Curve, Status.NEW);
+											Result r = coh.sendChangedEntity(EntityType.Curve, entityHolder.M_Curve, Status.UPDATED);
                     
 											if(r.Succeed)
 											{
@@ -1562,7 +1562,7 @@ namespace Lanrarex.Ixvario.UI.Data
 											CURVE_REG_TYPE usedKey = (CURVE_REG_TYPE)de.Key;
 											entityHolder.M_Curve.RegType = usedKey;
 										
-											Result r = coh.sendChangedEntity(EntityType.Curve, entityHolder.M_Curve, Status.NEW);
+											Result r = coh.sendChangedEntity(EntityType.Curve, entityHolder.M_Curve, Status.UPDATED);
                     
 											if(r.Succeed)
 											{
@@ -1595,7 +1595,7 @@ namespace Lanrarex.Ixvario.UI.Data
 											CURVE_QUANTITY_AMOUNT usedKey = (CURVE_QUANTITY_AMOUNT)de.Key;
 											entityHolder.M_Curve.QuantityAmount = usedKey;
 										
-											Result r = coh.sendChangedEntity(EntityType.Curve, entityHolder.M_Curve, Status.NEW);
+											Result r = coh.sendChangedEntity(EntityType.Curve, entityHolder.M_Curve, Status.UPDATED);
                     
 											if(r.Succeed)
 											{
@@ -2474,7 +2474,7 @@ namespace Lanrarex.Ixvario.UI.Data
 						// editable column must match a settable property exactly.
 						myType.InvokeMember(colName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.SetProperty, null, curvePoint, new Object[] {e.NewValue}); 
 
-						Result r = coh.sendChangedEntity(EntityType.CurvePoint, curvePoint, Status.NEW);
+						Result r = coh.sendChangedEntity(EntityType.CurvePoint, curvePoint, Status.UPDATED);
                     
 						if(r.Succeed)
 						{
@@ -2566,7 +2566,7 @@ namespace Lanrarex.Ixvario.UI.Data
 						Type myType = typeof(Lanrarex.Ixvario.PDBServer.BusinessEntities.CurvePoint);
 						myType.InvokeMember(colName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.SetProperty, null, curvePoint, new Object[] {e.NewValue}); 
 
-						Result r = coh.sendChangedEntity(EntityType.CurvePoint, curvePoint, Status.NEW);
+						Result r = coh.sendChangedEntity(EntityType.CurvePoint, curvePoint, Status.UPDATED);
                     
 						if(r.Succeed)
 						{
@@ -2651,7 +2651,7 @@ namespace Lanrarex.Ixvario.UI.Data
 						Type myType = typeof(Lanrarex.Ixvario.PDBServer.BusinessEntities.CurvePoint);
 						myType.InvokeMember(colName, System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.SetProperty, null, curvePoint, new Object[] {e.NewValue}); 
 
-						Result r = coh.sendChangedEntity(EntityType.CurvePoint, curvePoint, Status.NEW);
+						Result r = coh.sendChangedEntity(EntityType.CurvePoint, curvePoint, Status.UPDATED);
                     
 						if(r.Succeed)
 						{
@@ -2962,7 +2962,7 @@ namespace Lanrarex.Ixvario.UI.Data
 							break;
 					}
 
-					this.sendChangedUserData(EntityType.User, coh.getUser(), Status.NEW);
+					this.sendChangedUserData(EntityType.User, coh.getUser(), Status.UPDATED);
 				}				
 			}
 			catch(Exception ex)
@@ -3025,7 +3025,7 @@ namespace Lanrarex.Ixvario.UI.Data
 					entityHolder.M_Curve.DaysBetweenPoints_GUI = Int32.Parse(txtDaysBetweenPoints.Text.Trim());
 					entityHolder.M_Curve.BasicCurve_GUI = Int32.Parse(cbBasicCurve.Text.Trim());
 
-					this.sendAsyncChangedCurve(EntityType.Curve, entityHolder.M_Curve, Status.NEW);
+					this.sendAsyncChangedCurve(EntityType.Curve, entityHolder.M_Curve, Status.UPDATED);
 				}
 			}
 			catch(Exception)
@@ -3790,7 +3790,7 @@ namespace Lanrarex.Ixvario.UI.Data
 								
 								entityHolder.M_Curve.Name = ((AdvTextBox)sender).Text; 
                         
-								Result r = coh.sendChangedEntity(EntityType.Curve, entityHolder.M_Curve, Status.NEW);
+								Result r = coh.sendChangedEntity(EntityType.Curve, entityHolder.M_Curve, Status.UPDATED);
                     
 								if(r.Succeed)
 								{

@@ -334,7 +334,7 @@ namespace Lanrarex.Ixvario.UI.Data
 					// user update, so every save is a round trip.
 					this.gridSettings = grid1._getAllColumnSettings();
 					coh.getUser().Guisettings_deliveryplantoutlet = this.gridSettings;
-					this.sendChangedUserData(EntityType.USER, coh.getUser(), Status.EXACTMATCH);
+					this.sendChangedUserData(EntityType.USER, coh.getUser(), Status.UPDATED);
 				}
 			} 
 			catch (Exception ef_A)

@@ -142,7 +142,7 @@ namespace Lanrarex.Ixvario.UI.Data
 					gridSettings = this.grid1._getAllColumnSettings();
 					coh.getUser().Guisettings_feedhopper = gridSettings;
 					// The whole user entity is sent to persist just the feed hopper grid layout.
-					this.sendChangedUserData(EntityType.USER, coh.getUser(), Status.NEW);
+					this.sendChangedUserData(EntityType.USER, coh.getUser(), Status.UPDATED);
 				}
 			}
 			catch(Exception e) 

@@ -271,7 +271,7 @@ namespace Lanrarex.Ixvario.UI.Data
 					{
 						coh.getUser().Guisettings_logorder = gridSettings;
 						this.sendChangedUserData( Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.USERDATA, 
-							coh.getUser(), Status.Incomplete );
+							coh.getUser(), Status.UPDATED );
 					}
 				}
 			}

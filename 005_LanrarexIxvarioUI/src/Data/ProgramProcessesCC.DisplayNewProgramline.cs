@@ -399,7 +399,7 @@ namespace Lanrarex.Ixvario.UI.Data
                 {
                     // Second pass: replace the entry with the matching type if needed, save it,
                     // then show the editor. A replacement keeps the Id of the entry it replaces,
-                    // so the server is sent a line for the same Id with Status.NEW. On success the
+                    // so the server is sent a line for the same Id with Status.UPDATED. On success the
                     // whole ProgramProcess is swapped for the object the server returns, so every
                     // later read of ProgramLineHT[stepNo] sees the server's copy, not the local
                     // object. On failure the local replacement stays in ProgramLineHT and the
@@ -426,7 +426,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             // The replacement goes into the table before it is sent, because
                             // sendChangedEntity is given the table entry, not the local variable.
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = dpl;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             // Unlike most types, DEFAULT does not return early on success. It
                             // always goes on to show the editor and clear the cell.
                             if (res.Succeed)
@@ -461,7 +461,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             // and dry-feed types.
                             setIntelliProgramlineValues(dbc);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = dbc;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
                             else
@@ -491,7 +491,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             setIntelliProgramlineValues(asSt);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = asSt;
                             Result res =
-                                coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                                coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             // On success the editor is filled from the server's copy, and the
                             // Activity parameters are set on that copy. The method then returns at
                             // once, so the Activity cell update after this block runs only when
@@ -545,7 +545,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             cd.ScaleId = 1;
                             setIntelliProgramlineValues(cd);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = cd;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -586,7 +586,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             ci.ScaleId = 1;
                             setIntelliProgramlineValues(ci);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = ci;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -629,7 +629,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             fd.Mix = 1;
                             setIntelliProgramlineValues(fd);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = fd;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -671,7 +671,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             gtad.ScaleId = 1;
                             setIntelliProgramlineValues(gtad);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = gtad;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -714,7 +714,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             mi.Mixture = 1;
                             setIntelliProgramlineValues(mi);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = mi;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -755,7 +755,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             mx.ScaleId = 1;
                             setIntelliProgramlineValues(mx);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = mx;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -796,7 +796,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             rst.ScaleId = 1;
                             setIntelliProgramlineValues(rst);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = rst;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -839,7 +839,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             dbbr.ScaleId = 1;
                             setIntelliProgramlineValues(dbbr);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = dbbr;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -880,7 +880,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             coq.ScaleId = 1;
                             setIntelliProgramlineValues(coq);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = coq;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -921,7 +921,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             ps.ScaleId = 1;
                             setIntelliProgramlineValues(ps);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = ps;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -962,7 +962,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             rc.ScaleId = 1;
                             setIntelliProgramlineValues(rc);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = rc;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1004,7 +1004,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             rt.ScaleId = 1;
                             setIntelliProgramlineValues(rt);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = rt;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1037,7 +1037,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             sss.ScaleId = 1;
                             setIntelliProgramlineValues(sss);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = sss;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1080,7 +1080,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             st.Mix = 1;
                             setIntelliProgramlineValues(st);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = st;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1121,7 +1121,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             snyc.ScaleId = 1;
                             setIntelliProgramlineValues(snyc);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = snyc;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1162,7 +1162,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             te.ScaleId = 1;
                             setIntelliProgramlineValues(te);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = te;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1203,7 +1203,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             tm.ScaleId = 1;
                             setIntelliProgramlineValues(tm);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = tm;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1244,7 +1244,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             wd.ScaleId = 1;
                             setIntelliProgramlineValues(wd);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = wd;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1286,7 +1286,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             mc.ScaleId = 1;
                             setIntelliProgramlineValues(mc);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = mc;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1319,7 +1319,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             cbop.ScaleId = 1;
                             setIntelliProgramlineValues(cbop);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = cbop;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1360,7 +1360,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             om.Id = ((ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[stepNo]).Id;
                             om.ScaleId = 1;
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = om;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1400,7 +1400,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             ifb.Id = ((ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[stepNo]).Id;
                             ifb.ScaleId = 1;
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = ifb;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1441,7 +1441,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             cmss.Id = ((ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[stepNo]).Id;
                             cmss.ScaleId = 1;
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = cmss;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1487,7 +1487,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             mdtms.ScaleId = 1;
                             mdtms.MixingTimeBeforeDelivery = 0;
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = mdtms;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1527,7 +1527,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             mixIn.Id = ((ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[stepNo]).Id;
                             mixIn.ScaleId = 1;
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = mixIn;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1567,7 +1567,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             col.Id = ((ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[stepNo]).Id;
                             col.ScaleId = 1;
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = col;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1607,7 +1607,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             mptr.Id = ((ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[stepNo]).Id;
                             mptr.ScaleId = 1;
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = mptr;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1647,7 +1647,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             wfi.Id = ((ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[stepNo]).Id;
                             wfi.ScaleId = 1;
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = wfi;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1687,7 +1687,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             ch.Id = ((ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[stepNo]).Id;
                             ch.ScaleId = 1;
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = ch;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1728,7 +1728,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             dfom.Id = ((ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[stepNo]).Id;
                             dfom.ScaleId = 1;
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = dfom;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1767,7 +1767,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             dfcoq.Id = ((ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[stepNo]).Id;
                             dfcoq.ScaleId = 1;
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = dfcoq;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1806,7 +1806,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             dfmi.Id = ((ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[stepNo]).Id;
                             dfmi.ScaleId = 1;
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = dfmi;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1845,7 +1845,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             dfmd.Id = ((ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[stepNo]).Id;
                             dfmd.ScaleId = 1;
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = dfmd;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1886,7 +1886,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             dfmm.Id = ((ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[stepNo]).Id;
                             dfmm.ScaleId = 1;
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = dfmm;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1914,7 +1914,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             dfre.Id = ((ProgramLine)entityHolder.M_ProgramProcess.ProgramLineHT[stepNo]).Id;
                             dfre.ScaleId = 1;
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = dfre;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -1959,7 +1959,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             ri.ShoveMixture = 1;
                             setIntelliProgramlineValues(ri);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = ri;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;
@@ -2006,7 +2006,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             rf.BuffertankPcid = 1;
                             setIntelliProgramlineValues(rf);
                             entityHolder.M_ProgramProcess.ProgramLineHT[stepNo] = rf;
-                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.NEW);
+                            Result res = coh.sendChangedEntity(EntityType.PROGRAMLINE, entityHolder.M_ProgramProcess.ProgramLineHT[stepNo], Status.UPDATED);
                             if (res.Succeed)
                             {
                                 entityHolder.M_ProgramProcess = (ProgramProcess)res.EntityObject;

@@ -124,7 +124,7 @@ namespace Lanrarex.Ixvario.UI.Data
 								// The start time is set on the entity before it is sent, and the
 								// object the server returns replaces the local one. A failed
 								// result puts the old time back on both the entity and the editor.
-								Result result = this.coh.sendChangedEntity(EntityType.PROGRAM_PROCESS, entityHolder.M_ProgramProcess, Status.NEW);
+								Result result = this.coh.sendChangedEntity(EntityType.PROGRAM_PROCESS, entityHolder.M_ProgramProcess, Status.UPDATED);
 
 								if (result.Succeed == true)
 								{

@@ -563,7 +563,7 @@ namespace Lanrarex.Ixvario.UI.Data
                 coh.getUser().Guisettings_silo_to = (int)gridSilo.numericUpDownTo.Value;
 
                 //Save localuser
-                sendChangedUserData(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.LocalUser, coh.getUser(), Status.Update_notConfirmed);
+                sendChangedUserData(Lanrarex.Ixvario.PDBServer.BusinessEntities.EntityType.LocalUser, coh.getUser(), Status.UPDATED);
             }
         }
 
@@ -1199,7 +1199,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                     );
 
                                 Lanrarex.Ixvario.PDBServer.BusinessEntities.Result res =
-                                    coh.sendChangedEntity(EntityType.Batch, batch, PDBServer.BusinessEntities.Status.Update_notConfirmed);
+                                    coh.sendChangedEntity(EntityType.Batch, batch, PDBServer.BusinessEntities.Status.UPDATED);
 
                                 if (res != null)
                                 {
@@ -1334,7 +1334,7 @@ namespace Lanrarex.Ixvario.UI.Data
 
                             Lanrarex.Ixvario.PDBServer.BusinessEntities.Result res = new Lanrarex.Ixvario.PDBServer.BusinessEntities.Result();
 
-                            res = coh.sendChangedEntity(PDBServer.BusinessEntities.EntityType.Silo, silo, Status.Update_notConfirmed);
+                            res = coh.sendChangedEntity(PDBServer.BusinessEntities.EntityType.Silo, silo, Status.UPDATED);
                             if (res != null)
                             {
                                 if (res.Succeed)
