@@ -42,11 +42,11 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         // Inverting a preparation of components I/O is offered for this exit type of a row (InputOutputCC.ComponentValveLightCellClicks.cs:166),
         // the digital outputs whose IsInverted column PHYSIC_DO shows (InputOutputCC.ColumnVisibility.cs:237).
         DOUT = digitalOutput,
+        // The analog outputs ask for this one's column set (InputOutputCC.BuildGrid.cs:186), yet it keeps a value of its
+        // own: the one column set left, ALL's, is also the value 0 and buildGrid's default filter
+        // (InputOutputCC.ColumnVisibility.cs:346).
         FeedValveGroup = 14,
-        // As Pipe, for the analog inputs: Section temperature (InputOutputCC.BuildGrid.cs:1009) and the Medicine
-        // component type of the Scales task (InputOutputCC.BuildGrid.cs:907, FCS) ask for it. FeedValveGroup, which
-        // the analog outputs ask for, keeps a value of its own: the one column set left, ALL's, is also the
-        // value 0 and buildGrid's default filter (InputOutputCC.ColumnVisibility.cs:346).
+        // No code uses this name; it stays because dropping it changes the names ToString() gives.
         Light = analogInput,
         NONE_OF_THE_ABOVE = 16,
         NOT_EXIT = 17,
@@ -55,13 +55,9 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         PHYSIC_DI = digitalInput,
         // As PHYSIC_DI: the digital outputs' columns, with IsInverted and DigitalInMode (InputOutputCC.ColumnVisibility.cs:237).
         PHYSIC_DO = digitalOutput,
-        // The column set buildGrid picks for a task's digital outputs (InputOutputCC.BuildGrid.cs:174-181, hideGridColumns):
-        // Light in piggery's (InputOutputCC.BuildGrid.cs:683) and Preparation of components', whose one kind is Digital
-        // out (PrintEntityDialog.cs comboChooseOneSpecific_TextChanged); Component equipment, digital only, asks
-        // for Pipe and Silo.
+        // No code uses this name; it stays because dropping it changes the names ToString() gives.
         Pipe = digitalOutput,
-        // As Pipe, for the digital inputs: the Silo and Section water tasks (InputOutputCC.BuildGrid.cs:730, 962); the outlet,
-        // auger and mix silo tasks filter their inputs by input type (InputOutputCC.BuildGrid.cs:1078).
+        // No code uses this name; ToString() gives it for digitalInput.
         Silo = digitalInput,
         Silo_Exit = 22,
         Utilization = 23,

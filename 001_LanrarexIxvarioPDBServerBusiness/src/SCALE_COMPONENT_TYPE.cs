@@ -15,27 +15,28 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         ANA_IN = analogInput,
         // Print > Input-Output's Analog out (PrintEntityDialog.cs:1606), as ANA_IN.
         ANA_OUT = analogOutput,
-        // Set by the Digital in radio button (InputOutputCC.TaskClicksAndFilterEvents.cs:312); getCurrentScaleComponentType: digitalInput.
+        // No code uses this name; it stays because dropping it changes the names ToString() gives.
         BWI = digitalInput,
-        // The Scales task picks Pipe's column set for this type (InputOutputCC.BuildGrid.cs:905): the digital outputs'.
+        // No code uses this name; ToString() gives it for digitalOutput.
         Component = digitalOutput,
-        // Set by the Digital out radio button (InputOutputCC.TaskClicksAndFilterEvents.cs:278); getCurrentScaleComponentType: digitalOutput.
+        // No code uses this name; it stays because dropping it changes the names ToString() gives.
         DIGITAL = digitalOutput,
         // Print > Input-Output's Digital in, its choice when none is checked (PrintEntityDialog.cs:1549, 1600),
         // as ANA_IN.
         DIGI_IN = digitalInput,
         // Print > Input-Output's Digital out (PrintEntityDialog.cs:1594), as ANA_IN.
         DIGI_OUT = digitalOutput,
-        // Set by the Analog in radio button (InputOutputCC.TaskClicksAndFilterEvents.cs:389); getCurrentScaleComponentType: analogInput.
+        // No code uses this name; it stays because dropping it changes the names ToString() gives.
         FCS = analogInput,
         Feed = 9,
-        // As Component: Light's column set (InputOutputCC.BuildGrid.cs:907), the analog inputs'.
+        // No code uses this name; it stays because dropping it changes the names ToString() gives.
         Medicine = analogInput,
-        // Set by the Analog out radio button (InputOutputCC.TaskClicksAndFilterEvents.cs:363); getCurrentScaleComponentType: analogOutput.
+        // No code uses this name; it stays because dropping it changes the names ToString() gives.
         SPEED_REF = analogOutput,
+        // The Scales task hides columns for this type as for the exit type FeedValveGroup (InputOutputCC.BuildGrid.cs:915),
+        // which reaches no column set in hideGridColumns; it keeps its value.
         Scale = 12,
-        // As Component: Silo's column set (InputOutputCC.BuildGrid.cs:903), the digital inputs'. Scale asks for
-        // FeedValveGroup's (InputOutputCC.BuildGrid.cs:909), which reaches no column set, and keeps its value.
+        // No code uses this name; ToString() gives it for digitalInput.
         Water = digitalInput,
         analogInput = 14,
         analogOutput = 15,

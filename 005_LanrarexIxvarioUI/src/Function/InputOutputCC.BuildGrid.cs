@@ -177,12 +177,12 @@ namespace Lanrarex.Ixvario.UI.Function
                         grid._setAllGridSettings(coh.getUser().Guisettings_taskAllInputOutput);
 
                         // An exit type outside these four values hides no columns.
-                        if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.Silo)
-                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Silo);
-                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.Pipe)
-                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Pipe);
-                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.Light)
-                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Light);
+                        if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.digitalInput)
+                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.digitalInput);
+                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.digitalOutput)
+                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.digitalOutput);
+                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.analogInput)
+                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.analogInput);
                         else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.FeedValveGroup)
                            hideGridColumns(grid, PHYSICIO_EXIT_TYPE.FeedValveGroup);
 
@@ -260,12 +260,12 @@ namespace Lanrarex.Ixvario.UI.Function
                         setColumnOrder(grid);
                         grid._setAllGridSettings(coh.getUser().Guisettings_taskLiquidMinerals);
 
-                        if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.Silo)
-                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Silo);
-                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.Pipe)
-                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Pipe);
-                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.Light)
-                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Light);
+                        if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.digitalInput)
+                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.digitalInput);
+                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.digitalOutput)
+                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.digitalOutput);
+                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.analogInput)
+                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.analogInput);
                         else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.FeedValveGroup)
                            hideGridColumns(grid, PHYSICIO_EXIT_TYPE.FeedValveGroup);
 
@@ -338,12 +338,12 @@ namespace Lanrarex.Ixvario.UI.Function
                         setColumnOrder(grid);
                         grid._setAllGridSettings(coh.getUser().Guisettings_taskComponentEquip);
 
-                        // Component equipment handles only the Silo and Pipe column sets, so other
+                        // Component equipment handles only the digital input and output column sets, so other
                         // exit types hide no columns.
-                        if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.Silo)
-                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Silo);
-                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.Pipe)
-                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Pipe);
+                        if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.digitalInput)
+                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.digitalInput);
+                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.digitalOutput)
+                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.digitalOutput);
 
                         // change readonly on columns to false so we can add a new row...
                         grid._SetColumnReadOnly("Name", false);
@@ -412,12 +412,12 @@ namespace Lanrarex.Ixvario.UI.Function
                         setColumnOrder(grid);
                         grid._setAllGridSettings(coh.getUser().Guisettings_taskIntakeOfComp);
 
-                        if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.Silo)
-                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Silo);
-                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.Pipe)
-                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Pipe);
-                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.Light)
-                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Light);
+                        if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.digitalInput)
+                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.digitalInput);
+                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.digitalOutput)
+                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.digitalOutput);
+                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.analogInput)
+                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.analogInput);
                         else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.FeedValveGroup)
                            hideGridColumns(grid, PHYSICIO_EXIT_TYPE.FeedValveGroup);
 
@@ -462,7 +462,7 @@ namespace Lanrarex.Ixvario.UI.Function
 
                         // Pipe columns are hidden before the user settings are applied. The
                         // exit-type branch further down then hides columns again.
-                        hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Pipe);
+                        hideGridColumns(grid, PHYSICIO_EXIT_TYPE.digitalOutput);
 
                         // hide all grid rows first
                         foreach (DataRow dr in grid.gridControl1.DataRows)
@@ -494,12 +494,12 @@ namespace Lanrarex.Ixvario.UI.Function
                         setColumnOrder(grid);
                         grid._setAllGridSettings(coh.getUser().Guisettings_taskPrepOfComp);
 
-                        if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.Silo)
-                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Silo);
-                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.Pipe)
-                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Pipe);
-                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.Light)
-                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Light);
+                        if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.digitalInput)
+                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.digitalInput);
+                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.digitalOutput)
+                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.digitalOutput);
+                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.analogInput)
+                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.analogInput);
                         else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.FeedValveGroup)
                            hideGridColumns(grid, PHYSICIO_EXIT_TYPE.FeedValveGroup);
 
@@ -529,11 +529,11 @@ namespace Lanrarex.Ixvario.UI.Function
 
                         // The pipe view derives its exit type from the selected pipe sub-type, so
                         // any passed-in exit type is overwritten. Water output for component
-                        // preparation uses the Silo column set and everything else uses Pipe.
+                        // preparation uses the digitalInput column set and everything else uses digitalOutput.
                         if (current_PIPE_INPUT_OUTPUT == PIPE_INPUT_OUTPUT.OUTPUT_WATER_PREPARATION_OF_COMPONENTS)
-                           currentPhysicio_exit_type = PHYSICIO_EXIT_TYPE.Silo;
+                           currentPhysicio_exit_type = PHYSICIO_EXIT_TYPE.digitalInput;
                         else
-                          currentPhysicio_exit_type = PHYSICIO_EXIT_TYPE.Pipe;
+                          currentPhysicio_exit_type = PHYSICIO_EXIT_TYPE.digitalOutput;
 
                         grid.gridControl1.DetailGridTemplates.Clear();
 
@@ -686,7 +686,7 @@ namespace Lanrarex.Ixvario.UI.Function
 
                         // Light, silo and section views always use one fixed column set, whatever
                         // exit type is selected.
-                        hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Pipe);
+                        hideGridColumns(grid, PHYSICIO_EXIT_TYPE.digitalOutput);
 
                         grid._SetColumnReadOnly("PhysicIOId", false);
                         grid._SetColumnReadOnly("IoModuleNo", false);
@@ -733,7 +733,7 @@ namespace Lanrarex.Ixvario.UI.Function
                         setColumnOrder(grid);
                         grid._setAllGridSettings(coh.getUser().Guisettings_taskSilo);
 
-                        hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Silo);
+                        hideGridColumns(grid, PHYSICIO_EXIT_TYPE.digitalInput);
 
                         grid._SetColumnReadOnly("PhysicIOId", false);
                         grid._SetColumnReadOnly("IoModuleNo", false);
@@ -803,12 +803,12 @@ namespace Lanrarex.Ixvario.UI.Function
                         setColumnOrder(grid);
                         grid._setAllGridSettings(coh.getUser().Guisettings_taskFeedingvalve);
 
-                        if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.Silo)
-                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Silo);
-                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.Pipe)
-                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Pipe);
-                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.Light)
-                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Light);
+                        if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.digitalInput)
+                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.digitalInput);
+                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.digitalOutput)
+                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.digitalOutput);
+                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.analogInput)
+                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.analogInput);
                         else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.FeedValveGroup)
                            hideGridColumns(grid, PHYSICIO_EXIT_TYPE.FeedValveGroup);
 
@@ -904,14 +904,14 @@ namespace Lanrarex.Ixvario.UI.Function
                            grid._setAllGridSettings(coh.getUser().Guisettings_taskScales);
 
                            // The scale view maps each component type onto an exit type's column
-                           // set to choose which columns to hide. Water uses Silo, Component uses
-                           // Pipe, Medicine uses Light and Scale uses FeedValveGroup.
-                           if (currentScaleComponentType == SCALE_COMPONENT_TYPE.Water)
-                              hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Silo);
-                           else if (currentScaleComponentType == SCALE_COMPONENT_TYPE.Component)
-                              hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Pipe);
-                           else if (currentScaleComponentType == SCALE_COMPONENT_TYPE.Medicine)
-                              hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Light);
+                           // set to choose which columns to hide: each signal kind takes the exit type
+                           // of the same kind, and Scale takes FeedValveGroup.
+                           if (currentScaleComponentType == SCALE_COMPONENT_TYPE.digitalInput)
+                              hideGridColumns(grid, PHYSICIO_EXIT_TYPE.digitalInput);
+                           else if (currentScaleComponentType == SCALE_COMPONENT_TYPE.digitalOutput)
+                              hideGridColumns(grid, PHYSICIO_EXIT_TYPE.digitalOutput);
+                           else if (currentScaleComponentType == SCALE_COMPONENT_TYPE.analogInput)
+                              hideGridColumns(grid, PHYSICIO_EXIT_TYPE.analogInput);
                            else if (currentScaleComponentType == SCALE_COMPONENT_TYPE.Scale)
                               hideGridColumns(grid, PHYSICIO_EXIT_TYPE.FeedValveGroup);
 
@@ -965,7 +965,7 @@ namespace Lanrarex.Ixvario.UI.Function
                         setColumnOrder(grid);
                         grid._setAllGridSettings(coh.getUser().Guisettings_taskSectionWater);
 
-                        hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Silo);
+                        hideGridColumns(grid, PHYSICIO_EXIT_TYPE.digitalInput);
 
                         grid._SetColumnReadOnly("PhysicIOId", false);
                         grid._SetColumnReadOnly("IoModuleNo", false);
@@ -1012,7 +1012,7 @@ namespace Lanrarex.Ixvario.UI.Function
                         setColumnOrder(grid);
                         grid._setAllGridSettings(coh.getUser().Guisettings_taskSectionTemperature);
 
-                        hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Light);
+                        hideGridColumns(grid, PHYSICIO_EXIT_TYPE.analogInput);
 
                         grid._SetColumnReadOnly("PhysicIOId", false);
                         grid._SetColumnReadOnly("IoModuleNo", false);
@@ -1080,8 +1080,8 @@ namespace Lanrarex.Ixvario.UI.Function
                                  // Outlet rows are filtered only by hiding. A row that failed an
                                  // earlier check stays hidden, because nothing here sets Visible
                                  // back to true. The outlet input type check applies only while
-                                 // the exit type is Silo.
-                                 if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.Silo && cell.FieldName == "OutletInputType")
+                                 // the exit type is digitalInput.
+                                 if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.digitalInput && cell.FieldName == "OutletInputType")
                                  {
                                     if (dr.Cells["OutletInputType"] != null)
                                     {
@@ -1097,10 +1097,10 @@ namespace Lanrarex.Ixvario.UI.Function
                         setColumnOrder(grid);
                         grid._setAllGridSettings(coh.getUser().Guisettings_taskOutlet);
 
-                        if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.Silo)
-                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Silo);
-                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.Pipe)
-                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.Pipe);
+                        if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.digitalInput)
+                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.digitalInput);
+                        else if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.digitalOutput)
+                           hideGridColumns(grid, PHYSICIO_EXIT_TYPE.digitalOutput);
 
                         grid._SetColumnReadOnly("PhysicIOId", false);
                         grid._SetColumnReadOnly("IoModuleNo", false);
@@ -1160,8 +1160,8 @@ namespace Lanrarex.Ixvario.UI.Function
 
                                  // For augers, the pipe input/output value is compared with the
                                  // auger field, not with the current pipe parameter. The check
-                                 // applies only while the exit type is Silo.
-                                 if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.Silo && cell.FieldName == "PipeInputOutput")
+                                 // applies only while the exit type is digitalInput.
+                                 if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.digitalInput && cell.FieldName == "PipeInputOutput")
                                  {
                                     if (dr.Cells["PipeInputOutput"] != null)
                                     {
@@ -1234,9 +1234,9 @@ namespace Lanrarex.Ixvario.UI.Function
                                  }
 
                                  // The mix silo input type narrows the rows only when the exit
-                                 // type is Silo. With any other exit type, rows are filtered by
+                                 // type is digitalInput. With any other exit type, rows are filtered by
                                  // exit type alone.
-                                 if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.Silo && cell.FieldName == "MixsiloInputType")
+                                 if (currentPhysicio_exit_type == PHYSICIO_EXIT_TYPE.digitalInput && cell.FieldName == "MixsiloInputType")
                                  {
                                     if (dr.Cells["MixsiloInputType"] != null)
                                     {

@@ -275,7 +275,7 @@ namespace Lanrarex.Ixvario.UI.Function
                 saveGridSettings();
 
                 currentPhysicio_exit_type = PHYSICIO_EXIT_TYPE.DIGITAL_EXIT;
-                currentScaleComponentType = SCALE_COMPONENT_TYPE.DIGITAL;
+                currentScaleComponentType = SCALE_COMPONENT_TYPE.digitalOutput;
 
                 // Outlets offer an input type combo only for digital input, so it is hidden when
                 // switching to digital output.
@@ -309,7 +309,7 @@ namespace Lanrarex.Ixvario.UI.Function
                 saveGridSettings();
 
                 currentPhysicio_exit_type = PHYSICIO_EXIT_TYPE.DIGITAL_INPUT;
-                currentScaleComponentType = SCALE_COMPONENT_TYPE.BWI;
+                currentScaleComponentType = SCALE_COMPONENT_TYPE.digitalInput;
 
                 // The input type combo is only set up for outlets, mix silos and augers on a
                 // dry-feed plant. Other views with digital input show no such combo.
@@ -360,7 +360,7 @@ namespace Lanrarex.Ixvario.UI.Function
                 saveGridSettings();
 
                 currentPhysicio_exit_type = PHYSICIO_EXIT_TYPE.ANALOG_EXIT;
-                currentScaleComponentType = SCALE_COMPONENT_TYPE.SPEED_REF;
+                currentScaleComponentType = SCALE_COMPONENT_TYPE.analogOutput;
                 
                 if ((sender as RadioButton).Checked)
                     buildGrid();
@@ -386,7 +386,7 @@ namespace Lanrarex.Ixvario.UI.Function
                 saveGridSettings();
 
                 currentPhysicio_exit_type = PHYSICIO_EXIT_TYPE.ANALOG_INPUT;
-                currentScaleComponentType = SCALE_COMPONENT_TYPE.FCS;
+                currentScaleComponentType = SCALE_COMPONENT_TYPE.analogInput;
 
 
                 if ((sender as RadioButton).Checked)
