@@ -261,7 +261,7 @@ namespace Lanrarex.Ixvario.UI.Data
 					case PLANT_TYPE.COMPONENT_HANDLING:
 						this.btnAddLMComponent.Visible = false;
 						break;
-					case PLANT_TYPE.PROCESS_PLUS:
+					case PLANT_TYPE.SINGLEPATH:
 						this.btnAddLMComponent.Visible = false;
 						break;
 					case PLANT_TYPE.LM:
@@ -641,7 +641,7 @@ namespace Lanrarex.Ixvario.UI.Data
 						#endregion
 
 						#region PROCESS+
-						case PLANT_TYPE.PROCESS_PLUS:
+						case PLANT_TYPE.SINGLEPATH:
 
 							ArrayList removeColumns3 = new ArrayList();
 							removeColumns3.AddRange(new string[] {"FK_Scale_ID", "MinRateKgSec", "EquipmentListHT", "LogicIOIntakeComponentOut", 
@@ -921,7 +921,7 @@ namespace Lanrarex.Ixvario.UI.Data
 					GridComboBox LogicalInput_Cell;
 
 					// Detail templates per plant type. COMPONENT_HANDLING has scale/afterflow rows
-					// with a flag grid below them and no logic-I/O combo. PROCESS_PLUS and
+					// with a flag grid below them and no logic-I/O combo. SINGLEPATH and
 					// ROD_MILL add mill speed and mill F/I/P columns plus a logic-I/O combo. LM
 					// has a single level without Scale. BALL_MILL gets no detail template.
 					switch(coh.Plant_type)
@@ -1128,7 +1128,7 @@ namespace Lanrarex.Ixvario.UI.Data
 						#endregion
 
 						#region PROCESS+
-						case PLANT_TYPE.PROCESS_PLUS:
+						case PLANT_TYPE.SINGLEPATH:
 
 							#region Outer detailgrid
 
@@ -2697,7 +2697,7 @@ namespace Lanrarex.Ixvario.UI.Data
 								break;
 
 
-							case PLANT_TYPE.PROCESS_PLUS:
+							case PLANT_TYPE.SINGLEPATH:
 								COMPONENT_TYPE cpis = 0;
 
 								if ( ((DataCell)sender).ParentRow.Cells["ComponentType"] != null )

@@ -28,7 +28,7 @@ namespace Lanrarex.Ixvario.UI.Data
             pnlScaleNo.Visible = panel1.Visible = panel8.Visible = panel9.Visible = true;
             switch (coh.Plant_type)
             {
-                case PLANT_TYPE.PULP:
+                case PLANT_TYPE.DRY_FEEDING:
                     gbDriveUnit.Visible = true;
                     gbFeedHopper.Visible = true;
                     gbDryfeedWeight.Visible = true;
@@ -39,11 +39,11 @@ namespace Lanrarex.Ixvario.UI.Data
                     gbComponentAndPen.Visible = false;
                     gbPipe.Visible = false;
                     gbScaleNo.Visible = false;
-                    // PULP hides the scale panel as well as the scale group box.
+                    // DRY_FEEDING hides the scale panel as well as the scale group box.
                     pnlScaleNo.Visible = false;
                     break;
 
-                case PLANT_TYPE.KO1:
+                case PLANT_TYPE.SINGLEPATH:
                     gbDryfeedWeight.Visible = false;
                     gbFeedHopper.Visible = false;
                     gbDriveUnit.Visible = false;
@@ -66,7 +66,7 @@ namespace Lanrarex.Ixvario.UI.Data
                     gbPipe.Visible = false;
                     gbScaleNo.Visible = true;
                     break;
-                case PLANT_TYPE.MASHCAR:
+                case PLANT_TYPE.MILL:
                     gbDryfeedWeight.Visible = false;
                     gbFeedHopper.Visible = false;
                     gbDriveUnit.Visible = false;
@@ -77,7 +77,7 @@ namespace Lanrarex.Ixvario.UI.Data
                     gbComponentAndPen.Visible = true;
                     gbPipe.Visible = false;
                     gbMill.Visible = true;
-                    // These three panels are hidden only for MASHCAR.
+                    // These three panels are hidden only for MILL.
                     panel1.Visible = false;
                     panel8.Visible = false;
                     panel9.Visible = false;
@@ -330,9 +330,9 @@ namespace Lanrarex.Ixvario.UI.Data
                         SetComboBoxes();
                     }
 
-                    // The extra pulp lists read manualOperation, which init is only called with
+                    // The extra dry feeding lists read manualOperation, which init is only called with
                     // when it is non-null.
-                    if (coh.Plant_type == PLANT_TYPE.PULP)
+                    if (coh.Plant_type == PLANT_TYPE.DRY_FEEDING)
                     {
                         buildFeedHopperIdComboBox();
                         buildFeedHopperDeliveryPlantIdComboBox();
@@ -348,7 +348,7 @@ namespace Lanrarex.Ixvario.UI.Data
                         buildOutletIdComboBox();
                         buildDFValveSensorActComboBox();
                         BuildDFPenComboBox();
-                        // SetComboBoxes runs a second time here so that the pulp lists built just
+                        // SetComboBoxes runs a second time here so that the dry feeding lists built just
                         // above are included.
                         SetComboBoxes();
                         // Dry-feed weighing is enabled only when there is a scale to select.

@@ -191,8 +191,8 @@ namespace Lanrarex.Ixvario.UI.Data
 		private void setupHelpProvider() 
 		{ 
 
-			// A help keyword is only set for jigging plants.
-			if (coh.Plant_type == PLANT_TYPE.Mill_jigging) 
+			// A help keyword is only set for dry feeding plants.
+			if (coh.Plant_type == PLANT_TYPE.DRY_FEEDING) 
 				this.helpProvider1.SetHelpKeyword(this,"Spjæld.htm");
 		}
 
@@ -354,7 +354,7 @@ namespace Lanrarex.Ixvario.UI.Data
 
 						// START GRID SPECIFIC METODIK ////////////////////////////////////////
 
-						if (coh.Plant_type == PLANT_TYPE.Mill_thinbed)
+						if (coh.Plant_type == PLANT_TYPE.MILL)
 						{
 							removeColumnsAL.AddRange(new string[]{"OutletDigitalOutLogicId", "OutletOpenDigitalInLogicId", "OutletClosedDigitalInLogicId", "DF_DiscPosition"});
 							grid1._RemoveColumns(removeColumnsAL);
@@ -422,7 +422,7 @@ namespace Lanrarex.Ixvario.UI.Data
 							grid1._SetColumnTitle("EmptyingTime", coh.getConstText(CLIENT_LANGUAGE.Outlet_EDIT_EmptyingTime, Util.ClientObjectHolder.Instance.getUser().Language));
 							grid1._SetColumnTitle("OutletType", coh.getConstText(CLIENT_LANGUAGE.Outlet_EDIT_OutletType, Util.ClientObjectHolder.Instance.getUser().Language));
 						}
-						else if (coh.Plant_type == PLANT_TYPE.Mill_jigging) 
+						else if (coh.Plant_type == PLANT_TYPE.DRY_FEEDING) 
 						{
 							removeColumnsAL.AddRange(new string[]{"OutletDigitalOutLogicId", "OutletOpenDigitalInLogicId", "OutletClosedDigitalInLogicId", "EmptyingTime", "OutletType"});
 							grid1._RemoveColumns(removeColumnsAL);

@@ -482,11 +482,11 @@ namespace Lanrarex.Ixvario.UI.Data
 						grid._SetDataSource(entityHolder.M_PenList_Adv);
 				
 						//hide some columns
-						if(coh.Plant_type == PLANT_TYPE.PLAN)
+						if(coh.Plant_type == PLANT_TYPE.SINGLEPATH)
 						{
-							// Every plant type removes technical and audit columns. PLAN also
-							// hides FeedingValve_Id and MixSiloId. Plant types other than PLAN,
-							// MILL and FARROWROOM get no column removal, no ordering and no change
+							// Every plant type removes technical and audit columns. SINGLEPATH also
+							// hides FeedingValve_Id and MixSiloId. Plant types other than SINGLEPATH,
+							// MILL and DRY_FEEDING get no column removal, no ordering and no change
 							// to the "to" maximum.
 							ArrayList removeColumns = new ArrayList();
 							//_RemoveColumns
@@ -592,13 +592,13 @@ namespace Lanrarex.Ixvario.UI.Data
 							// borrows the Section_Id caption. This must be done before
 							// _setupLanguageOnGrid reads hashLanguage.
 							hashLanguage["Id"] = hashLanguage["Section_Id"];
-							// The "to" filter range is 0..99 for mills and 0..1000 for PLAN and
-							// FARROWROOM.
+							// The "to" filter range is 0..99 for mills and 0..1000 for SINGLEPATH and
+							// DRY_FEEDING.
 							grid.numericUpDownTo.Maximum = 99;
 						}
-                        else if (coh.Plant_type == PLANT_TYPE.FARROWROOM)
+                        else if (coh.Plant_type == PLANT_TYPE.DRY_FEEDING)
                         {
-                            // Unlike PLAN, a farrow room keeps FeedingValve_Id and MixSiloId and
+                            // Unlike SINGLEPATH, DRY_FEEDING keeps FeedingValve_Id and MixSiloId and
                             // places FeedingValve_Id last. The deviation columns are removed.
                             var removeColumns = new ArrayList();
                             //_RemoveColumns
@@ -649,7 +649,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             grid.numericUpDownTo.Maximum = 1000;
                         }
 						// The valve states offered depend on the plant type. A mill gets four, a
-						// farrow room three (no CLOSED), and every other type the full list
+						// dry feeding plant three (no CLOSED), and every other type the full list
 						// including cooking and calibration states. A stored value that is missing
 						// from this list cannot be matched to a display text.
 						ArrayList alValveStatus = new ArrayList();
@@ -660,7 +660,7 @@ namespace Lanrarex.Ixvario.UI.Data
 							alValveStatus.Add(new DictionaryEntry(FEEDINGVALVE_STATUS.CLOSED,      coh.getConstText(CLIENT_LANGUAGE.FEEDINGVALVESTATUS_CLOSED,     ClientObjectHolder.Instance.getUser().Language)));
 							alValveStatus.Add(new DictionaryEntry(FEEDINGVALVE_STATUS.FORCEOPENED, coh.getConstText(CLIENT_LANGUAGE.FEEDINGVALVESTATUS_FORCEOPENED,ClientObjectHolder.Instance.getUser().Language)));
 						}
-                        else if (coh.Plant_type == PLANT_TYPE.FARROWROOM)
+                        else if (coh.Plant_type == PLANT_TYPE.DRY_FEEDING)
                         {
                             alValveStatus.Add(new DictionaryEntry(FEEDINGVALVE_STATUS.NOTSEEDED, coh.getConstText(CLIENT_LANGUAGE.FEEDINGVALVESTATUS_NOTSEEDED, ClientObjectHolder.Instance.getUser().Language)));
                             alValveStatus.Add(new DictionaryEntry(FEEDINGVALVE_STATUS.SEEDED, coh.getConstText(CLIENT_LANGUAGE.FEEDINGVALVESTATUS_SEEDED, ClientObjectHolder.Instance.getUser().Language)));

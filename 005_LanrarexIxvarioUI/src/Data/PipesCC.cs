@@ -540,7 +540,7 @@ namespace Lanrarex.Ixvario.UI.Data
 						grid._beginInit();
 						grid._SetDataSource(entityHolder.M_PipeList_Adv);
 
-						if (coh.Plant_type==PLANT_TYPE.COMPOUND)
+						if (coh.Plant_type==PLANT_TYPE.SINGLEPATH)
 						{
 							ArrayList arrRemove = new ArrayList();
 							arrRemove.AddRange(new string[] {"LogicIOCentralFlowMix1Out", "LogicIODecentralFlowMix1Out", "LogicIOCentralRecirculationMix1Out", "LogicIODecentralRecirculationMix1Out",

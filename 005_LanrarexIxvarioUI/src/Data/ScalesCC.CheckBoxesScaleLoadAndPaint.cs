@@ -456,9 +456,9 @@ namespace Lanrarex.Ixvario.UI.Data
             {
                 switch(coh.Plant_type)
                 {
-                    // Digestion_SWB plants always use scale number 1. There is no scale selector
+                    // Dry feeding plants always use scale number 1. There is no scale selector
                     // involved.
-                    case PLANT_TYPE.Digestion_SWB:
+                    case PLANT_TYPE.DRY_FEEDING:
                         {   
                             if (entityHolder != null)
                             {
@@ -467,9 +467,9 @@ namespace Lanrarex.Ixvario.UI.Data
                             }
                             break;
                         }
-                    case PLANT_TYPE.Digestion:
+                    case PLANT_TYPE.SINGLEPATH:
                         {
-                             // Digestion plants pick the scale from cbScaleNo. Its DataSource must
+                             // Liquid feeding plants pick the scale from cbScaleNo. Its DataSource must
                              // be an ArrayList of DictionaryEntry items, or the cast throws and
                              // the catch below reports it.
                              if (cbScaleNo != null && cbScaleNo.DataSource != null)
@@ -501,8 +501,8 @@ namespace Lanrarex.Ixvario.UI.Data
                             }
                             break;
                         }
-                    // MC plants also always use scale number 1.
-                    case PLANT_TYPE.MC:
+                    // Mineral plants also always use scale number 1.
+                    case PLANT_TYPE.LIQUID_MINERALS:
                         {   
                             if (entityHolder != null)
                             {
@@ -511,7 +511,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             }
                             break;
                         }
-                    // Mill plants use the same lookup as Digestion, but on cbScaleNo_Mill.
+                    // Mill plants use the same lookup as liquid feeding, but on cbScaleNo_Mill.
                     case PLANT_TYPE.Mill:
                         {
                             if (cbScaleNo_Mill != null && cbScaleNo_Mill.DataSource != null)

@@ -188,9 +188,9 @@ namespace Lanrarex.Ixvario.UI.Data {
                     // Dry-mix plants build the list from their visible plant definitions, with the
                     // translated component name as the label. Every other plant type just numbers
                     // its scales from 1 to the active count.
-                    if (coh.Plant_type == PLANT_TYPE.TYPE_DRY_MIX) {
+                    if (coh.Plant_type == PLANT_TYPE.MILL) {
                         PlantDefinitionList plantDefinitionList = null;
-                        Result result = ClientObjectHolder.Instance.getPlantDefinition((int) PLANT_TYPE.TYPE_DRY_MIX);
+                        Result result = ClientObjectHolder.Instance.getPlantDefinition((int) PLANT_TYPE.MILL);
                         if (result.Succeed) {
                             plantDefinitionList = (PlantDefinitionList) result.EntityObject;
                             for (int i = 0; i < plantDefinitionList.List.Count; i++) {
@@ -274,7 +274,7 @@ namespace Lanrarex.Ixvario.UI.Data {
                                 // Non-dry-mix plants select on cbScaleNo, and dry-mix plants
                                 // select on the mill selector. Setting Value raises the selector's
                                 // change handling, which loads the chosen scale.
-                                if (coh.Plant_type != PLANT_TYPE.TYPE_DRY_MIX) {
+                                if (coh.Plant_type != PLANT_TYPE.MILL) {
                                     if (((ArrayList)cbScaleNo.DataSource)[number - 1] != null)
                                         if (((DictionaryEntry)((ArrayList)cbScaleNo.DataSource)[number - 1]).Key != null)
                                             cbScaleNo.Value = ((DictionaryEntry)((ArrayList)cbScaleNo.DataSource)[number - 1]).Key;

@@ -9,18 +9,18 @@ namespace Lanrarex.Ixvario.UI.Data
     {
         /// <summary>
         /// Shows only the panel for the current plant type and docks it to fill the form. The
-        /// dry-feed groups inside the groundnut panel also depend on the active scale count and the
+        /// dry-feed groups inside the dry feeding panel also depend on the active scale count and the
         /// number of delivery plants.
         /// </summary>
         private void setupPCType()
         {
-            // Cleared first so that only the groundnut layout adds a suffix to the form name.
+            // Cleared first so that only the dry feeding layout adds a suffix to the form name.
             // Every other type keeps the base name, even when this method runs again after a type
             // change.
             LanguageAppendToFormName = "";
             switch (coh.Plant_type)
             {
-                case PLANT_TYPE.TYPE_GROUNDNUT:
+                case PLANT_TYPE.DRY_FEEDING:
                     {
                         // The suffix is the enum member name, so renaming that member changes
                         // which form name is used.
@@ -46,7 +46,7 @@ namespace Lanrarex.Ixvario.UI.Data
                         }
                         break;
                     }
-                case PLANT_TYPE.TYPE_MILASSES_OR_2_LIQUIDS:
+                case PLANT_TYPE.SINGLEPATH:
                     {
                         pnlMill.Visible = false;
                         pnlLiquidMineralsTop1.Visible = false;
@@ -56,7 +56,7 @@ namespace Lanrarex.Ixvario.UI.Data
                         pnlLiquidFeedingTop2.Dock = DockStyle.Fill;
                         break;
                     }
-                case PLANT_TYPE.TYPE_ANIMAL_FEED:
+                case PLANT_TYPE.LIQUID_MINERALS:
                     {
                         pnlMill.Visible = false;
                         pnlLiquidFeedingTop1.Visible = false;
@@ -66,7 +66,7 @@ namespace Lanrarex.Ixvario.UI.Data
                         pnlLiquidMineralsTop1.Dock = DockStyle.Fill;
                         break;
                     }
-                case PLANT_TYPE.TYPE_GRAIN:
+                case PLANT_TYPE.MILL:
                     {
                         pnlLiquidMineralsTop1.Visible = false;
                         pnlLiquidFeedingTop1.Visible = false;

@@ -123,9 +123,9 @@ namespace Lanrarex.Ixvario.UI.Data
                         // moment.
                         checkUserRights(txtMillBoostLimit);
                         checkUserRights(txtMillBoostLimit_Mill);
-                        // Focus goes to the mill scale combo box only for slush plants. Every
+                        // Focus goes to the mill scale combo box only for mill plants. Every
                         // other plant type focuses panel3.
-                        if (coh.Plant_type != PLANT_TYPE.SLUSH)
+                        if (coh.Plant_type != PLANT_TYPE.MILL)
                         {
                             panel3.Focus();
                         }

@@ -334,7 +334,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             break;
                         case PLANT_TYPE.MMC_F:
                             break;
-                        case PLANT_TYPE.MMC_G:
+                        case PLANT_TYPE.LIQUID_MINERALS:
                             break;
                         case PLANT_TYPE.CCC_H:
                             if (!lblMix.IsDisposed)
@@ -404,7 +404,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             break;
                         case PLANT_TYPE.MMC_F:
                             break;
-                        case PLANT_TYPE.MMC_G:
+                        case PLANT_TYPE.LIQUID_MINERALS:
                             lbl_LM_Scale_value.Text = val + " " + kg;
                             lbl_LM_Scale_value.Invalidate();
                             break;

@@ -218,7 +218,7 @@ namespace Lanrarex.Ixvario.UI.Data
                     // tooltips and no cursor change.
                     switch (coh.Plant_type)
                     {                        
-                        case PLANT_TYPE.Pressed_Diet_2_Mixer:
+                        case PLANT_TYPE.SINGLEPATH:
                             // The else-if chain is first match wins. All bounds are inclusive, so
                             // a point on a shared edge belongs to whichever region is tested
                             // first. Reordering the chain can change which part a border pixel
@@ -577,7 +577,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                 }
                             }
                             break;
-                        case PLANT_TYPE.Drop_Release:
+                        case PLANT_TYPE.LIQUID_MINERALS:
                             // The drum mixer (y 120 to 220), the valve under it (y 220 to 244) and
                             // the paddle part (y 244 to 394) share edges at y 220 and y 244. The
                             // earlier test takes each border row, so the valve region owns only
@@ -650,7 +650,7 @@ namespace Lanrarex.Ixvario.UI.Data
                                 }
                             }
                             break;
-                        case PLANT_TYPE.DryAdition_1Mill_2Mixer:
+                        case PLANT_TYPE.MILL:
                             // In this layout the cursor is set inside the toolTipOff test. Staying
                             // in a region after the tooltip is set does not reapply the cursor.
                             if (MouseX >= 422 && MouseX <= 498 && MouseY >= 20 && MouseY <= 150) //Prim

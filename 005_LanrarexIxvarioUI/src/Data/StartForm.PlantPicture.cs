@@ -1999,7 +1999,7 @@ namespace Lanrarex.Ixvario.UI.Data
                             // The mixing plant reads two fixed scales: index 2 as the upper
                             // container (mixScale1) and index 1 as the lower or diagonal mixer
                             // (mixScale2).
-                            case PLANT_TYPE.LIQUID_MIX:
+                            case PLANT_TYPE.MILL:
 
                                 Graphics gLiq = Graphics.FromImage(this.pictureBoxPlantOverview.Image);
 

@@ -859,7 +859,7 @@ namespace Lanrarex.Ixvario.UI.Data
                     graphics = Graphics.FromImage(pictureBoxPlantOverview.Image);
                     graphics.Clear(pnlPlantOverview.BackColor);
                     graphics.SmoothingMode = smoothingMode;
-                    // The silos and pipes the mill picture (LIQUID_MIX) draws on this image: the
+                    // The silos and pipes the mill picture (MILL) draws on this image: the
                     // component silos beside their labels, the mix silo left of its labels (the
                     // tooltip areas of StartForm.LineStatusAndTooltips.cs); the pipes run from the
                     // silos to the mill and from the lower mixer to the mix silo.

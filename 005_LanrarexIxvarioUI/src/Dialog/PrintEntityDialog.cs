@@ -270,7 +270,7 @@ namespace Lanrarex.Ixvario.UI.Dialog {
 
             switch (entitytype) {
                 case EntityType.MIXSILO:
-                    if (coh.Plant_type == PLANT_TYPE.BIRD_FARM)
+                    if (coh.Plant_type == PLANT_TYPE.DRY_FEEDING)
                     {
                         SetTitle("Lanrarex.Ixvario.UI.Data.DF_MixSiloCC");
                     }
@@ -312,7 +312,7 @@ namespace Lanrarex.Ixvario.UI.Dialog {
 
                 case EntityType.SCALE:
 
-                    if (coh.Plant_type == PLANT_TYPE.BIRD_FARM)
+                    if (coh.Plant_type == PLANT_TYPE.DRY_FEEDING)
                     {
                         SetTitle("Lanrarex.Ixvario.UI.Data.ScalesCC", "_" + coh.Plant_type.ToString());
                     }
@@ -330,7 +330,7 @@ namespace Lanrarex.Ixvario.UI.Dialog {
                     if (noOfscales != -1) {
                         switch (noOfscales) {
                             case 0:
-                                if (coh.Plant_type == PLANT_TYPE.BIRD_FARM)
+                                if (coh.Plant_type == PLANT_TYPE.DRY_FEEDING)
                                 {
                                     //We do however need at least one entry not to trigger an error
                                     scaledef.Add(new DictionaryEntry("1", "1"));
@@ -365,8 +365,8 @@ namespace Lanrarex.Ixvario.UI.Dialog {
                     }
                     if (scaledef.Count > 0) setDropDownDefinitions(scaledef);
                     this.setVisibleChooseGroupBox(gbPrintInterval);
-                    // Bird farms print all scales, so From/To are shown but locked.
-                    if (coh.Plant_type == PLANT_TYPE.BIRD_FARM)
+                    // Dry feeding plants print all scales, so From/To are shown but locked.
+                    if (coh.Plant_type == PLANT_TYPE.DRY_FEEDING)
                     {
                         this.cbFrom.Enabled = false;
                         this.cbTo.Enabled = false;
@@ -509,7 +509,7 @@ namespace Lanrarex.Ixvario.UI.Dialog {
                     // entries with the same text overwrite each other.
                     SortedList ioSettingsSortedList = new SortedList();
                     Hashtable locText = coh.getLanguage(coh.getUser().Language, "Lanrarex.Ixvario.UI.Function.InputOutputCC");
-                    if (coh.Plant_type == PLANT_TYPE.BIRD_FARM)
+                    if (coh.Plant_type == PLANT_TYPE.DRY_FEEDING)
                     {
                         ioSettingsSortedList[locText["taskIntakeOfComp"] + ""] = IO_SETTINGS_TYPE.INTAKE_OF_COMPONENTS;
                         ioSettingsSortedList[locText["taskPrepOfComp"] + ""] = IO_SETTINGS_TYPE.PREPARATION_OF_COMPONENTS;
@@ -530,7 +530,7 @@ namespace Lanrarex.Ixvario.UI.Dialog {
                         ioSettingsSortedList[locText["taskDF_MixSilo"] + ""] = IO_SETTINGS_TYPE.DF_MIXSILO;
 
                     }
-                    else if (coh.Plant_type == PLANT_TYPE.OUTLET_FARM)
+                    else if (coh.Plant_type == PLANT_TYPE.SINGLEPATH)
                     {
                         ioSettingsSortedList[locText["taskIntakeOfComp"] + ""] = IO_SETTINGS_TYPE.INTAKE_OF_COMPONENTS;
                         ioSettingsSortedList[locText["taskPrepOfComp"] + ""] = IO_SETTINGS_TYPE.PREPARATION_OF_COMPONENTS;
@@ -798,7 +798,7 @@ namespace Lanrarex.Ixvario.UI.Dialog {
                     {
                         SetTitle("Lanrarex.Ixvario.UI.Data.PipesCC_Mill");
                     }
-                    else if (coh.Plant_type == PLANT_TYPE.BIRD_FARM)
+                    else if (coh.Plant_type == PLANT_TYPE.DRY_FEEDING)
                     {
                         SetTitle("Lanrarex.Ixvario.UI.Data.PipesCC", "_" + coh.Plant_type.ToString());
                     }

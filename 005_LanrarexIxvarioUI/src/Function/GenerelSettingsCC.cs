@@ -346,12 +346,12 @@ namespace Lanrarex.Ixvario.UI.Function
 					{
 						hideList.Add("Id");
 						// The columns a remote scale has depend on the plant type.
-						if (coh.Plant_type == PLANT_TYPE.HJB_PLANT)
+						if (coh.Plant_type == PLANT_TYPE.LIQUID_MINERALS)
 						{
 							hideList.AddRange(new string[] {"AfterflowInKg", "LocalScaleId", "PipeId"});
 							positionList.AddRange(new string[] {"Name", "ScaleId", "PcId", "HoseAirTime", "HoseWaterTime", "DrainValveIOId"});
 						}
-						else if (coh.Plant_type == PLANT_TYPE.DE_PLANT)
+						else if (coh.Plant_type == PLANT_TYPE.SINGLEPATH)
 						{
 							hideList.AddRange(new string[] {"HoseAirTime", "HoseWaterTime", "DrainValveIOId"});
 							positionList.AddRange(new string[] {"Name", "ScaleId", "PcId", "PipeId", "LocalScaleId", "AfterflowInKg"});

@@ -31,7 +31,7 @@ namespace Lanrarex.Ixvario.UI.Function {
                 // nothing, and the label is left unchanged.
                 switch (coh.Plant_type) {
                     //added for IS2IO
-                    case PLANT_TYPE.IS2IO:
+                    case PLANT_TYPE.SINGLEPATH:
                         currentViewType = IO_SETTINGS_TYPE.INTAKE_OF_COMPONENTS;
                         // The click handler is called directly with null sender and args, so it
                         // must not depend on either. currentViewType is set first so the opened
@@ -42,7 +42,7 @@ namespace Lanrarex.Ixvario.UI.Function {
                         if (hashLanguage.ContainsKey(taskIntakeOfComp.Key)) lblSettingsType.Text = (string)hashLanguage[taskIntakeOfComp.Key];
                         taskIntakeOfComp.Select();
                         break;
-                    case PLANT_TYPE.GROUPCONTROLLER:
+                    case PLANT_TYPE.MILL:
                         currentViewType = IO_SETTINGS_TYPE.INTAKE_OF_COMPONENTS;
                         taskIntakeOfComp_Click(null, null);
                         if (hashLanguage.ContainsKey(taskIntakeOfComp.Key)) lblSettingsType.Text = (string)hashLanguage[taskIntakeOfComp.Key];
@@ -114,10 +114,10 @@ namespace Lanrarex.Ixvario.UI.Function {
                     // selected.
                     smartExplorerTaskPane1.Focus();
                     switch (coh.Plant_type) {
-                        case PLANT_TYPE.GROUPCONTROLLER:
+                        case PLANT_TYPE.MILL:
                             taskIntakeOfComp.Select();
                             break;
-                        case PLANT_TYPE.IS2IO:
+                        case PLANT_TYPE.SINGLEPATH:
                             taskIntakeOfComp.Select();
                             break;
                         //added for liquidplant
@@ -436,7 +436,7 @@ namespace Lanrarex.Ixvario.UI.Function {
                     break;
                 //Added for Df1
                 //added for IS2IO
-                case PLANT_TYPE.IS2IO:
+                case PLANT_TYPE.SINGLEPATH:
                     taskAllInputOutput.Visible = true;
                     taskComponentEquip.Visible = true;
                     taskPrepOfComp.Visible = true;
@@ -478,7 +478,7 @@ namespace Lanrarex.Ixvario.UI.Function {
 
                     break;
                 //added for liquidplants
-                case PLANT_TYPE.GROUPCONTROLLER:
+                case PLANT_TYPE.MILL:
                     taskAllInputOutput.Visible = true;
                     taskComponentEquip.Visible = true;
                     taskPrepOfComp.Visible = true;

@@ -986,13 +986,13 @@ namespace Lanrarex.Ixvario.UI.Function
 		{
 			try
 			{
-				// The Operations plant type has no mill power section, so its group box is taken
+				// The dry feeding plant has no mill power section, so its group box is taken
 				// out of the form entirely rather than only hidden.
-				if (coh.Plant_type == PLANT_TYPE.Operations)
+				if (coh.Plant_type == PLANT_TYPE.DRY_FEEDING)
 				{
 					this.Controls.Remove(groupBox3);
 				}
-				// A plant logged into after an Operations plant has the group back, in its docking place.
+				// A plant logged into after a dry feeding plant has the group back, in its docking place.
 				else if (groupBox3.Parent == null)
 				{
 					this.Controls.Add(groupBox3);
@@ -1128,11 +1128,11 @@ namespace Lanrarex.Ixvario.UI.Function
 		/// </summary>
 		private void setupPCType()
 		{
-			// The mill group starts visible and is hidden again for PC4. For the Operations plant
-			// type it has already been removed from the form.
+			// The mill group starts visible and is hidden again for the mineral plant. For the dry feeding plant
+			// it has already been removed from the form.
 			groupBox3.Visible = true;
 
-			if (coh.Plant_type == PLANT_TYPE.PC4)
+			if (coh.Plant_type == PLANT_TYPE.LIQUID_MINERALS)
 			{
 				groupBox3.Visible = false;
 
@@ -1150,7 +1150,7 @@ namespace Lanrarex.Ixvario.UI.Function
 				lblAmp4.Text = coh.getConstText(CLIENT_LANGUAGE.AMP, Lanrarex.Ixvario.UI.Util.ClientObjectHolder.Instance.getUser().Language);
 			}
 
-			if (coh.Plant_type == PLANT_TYPE.PC3)
+			if (coh.Plant_type == PLANT_TYPE.SINGLEPATH)
 			{
 				pnlTop.Visible = true;
 				groupBox1.Visible = true;
@@ -1165,11 +1165,11 @@ namespace Lanrarex.Ixvario.UI.Function
 				lblAmp4.Text = coh.getConstText(CLIENT_LANGUAGE.AMP, Lanrarex.Ixvario.UI.Util.ClientObjectHolder.Instance.getUser().Language);
 			}
 
-			if (coh.Plant_type == PLANT_TYPE.Operations)
+			if (coh.Plant_type == PLANT_TYPE.DRY_FEEDING)
 			{
 				pnlTop.Visible = false;
 				groupBox1.Visible = false;
-				// The Operations plant type uses the KILO_GRAM text rather than KG, and calls
+				// The dry feeding plant uses the KILO_GRAM text rather than KG, and calls
 				// setFields here because it has no selector to trigger a load.
 				lblKg.Text = coh.getConstText(CLIENT_LANGUAGE.KILO_GRAM, coh.getUser().Language);
 				lblKg2.Text = coh.getConstText(CLIENT_LANGUAGE.KILO_GRAM, coh.getUser().Language);
@@ -1179,7 +1179,7 @@ namespace Lanrarex.Ixvario.UI.Function
 				setFields();
 			}
 
-			if (coh.Plant_type == PLANT_TYPE.Operations_FRIENDLY)
+			if (coh.Plant_type == PLANT_TYPE.MILL)
 			{
 				pnlTop.Visible = true;
 				groupBox1.Visible = true;
@@ -1204,7 +1204,7 @@ namespace Lanrarex.Ixvario.UI.Function
 			{
 				switch (coh.Plant_type)
 				{
-					case PLANT_TYPE.PC4:
+					case PLANT_TYPE.LIQUID_MINERALS:
 						//Antal aktive vægte, hentes her, så kunden kun kan ændre i disse.
 						int NoOfActiveScales = -1;
 						// The list is cleared first, because buildCombo may run more than once and
@@ -1266,7 +1266,7 @@ namespace Lanrarex.Ixvario.UI.Function
 
 						break;
 
-					case PLANT_TYPE.PC3:
+					case PLANT_TYPE.SINGLEPATH:
 							//Antal aktive vægte, hentes her, så kunden kun kan ændre i disse.
 							int NoOfActiveScales2 = -1;
 							scaleNoList.Clear();
@@ -1320,13 +1320,13 @@ namespace Lanrarex.Ixvario.UI.Function
 
 						break;
 
-					case PLANT_TYPE.Operations:
-						// The Operations plant type always works on scale 1.
+					case PLANT_TYPE.DRY_FEEDING:
+						// The dry feeding plant always works on scale 1.
 						entityHolder.setScale(1);
 						entityHolder.setScaleSettings(1);
 						break;
 
-					case PLANT_TYPE.Operations_FRIENDLY:
+					case PLANT_TYPE.MILL:
 						//Antal aktive vægte, hentes her, så kunden kun kan ændre i disse.
 						int NoOfActiveScales3 = -1;
 						scaleNoList.Clear();
@@ -1571,14 +1571,14 @@ namespace Lanrarex.Ixvario.UI.Function
 					
 					if (!Double.IsNaN(entityHolder.M_Scale.ActualContentKg))
 					{
-						if (coh.Plant_type != PLANT_TYPE.Operations)
+						if (coh.Plant_type != PLANT_TYPE.DRY_FEEDING)
 						{
 							// Weights are shown with one decimal, for example 1234.56 kg shows as
-							// 1234.6. The Operations plant type rounds to whole kilograms, so it
+							// 1234.6. The dry feeding plant rounds to whole kilograms, so it
 							// shows 1235. A NaN weight leaves the box unchanged.
 							txtActualWeight.Text = ((decimal)(double)Math.Round(entityHolder.M_Scale.ActualContentKg, 1)).ToString();
 						}
-						else if (coh.Plant_type == PLANT_TYPE.Operations)
+						else if (coh.Plant_type == PLANT_TYPE.DRY_FEEDING)
 						{
 							txtActualWeight.Text = ((decimal)(double)Math.Round(entityHolder.M_Scale.ActualContentKg, 0)).ToString();
 						}
@@ -1657,7 +1657,7 @@ namespace Lanrarex.Ixvario.UI.Function
 					int inputedMaxVal = -1;
 					switch (coh.Plant_type)
 					{
-						case PLANT_TYPE.PC4:
+						case PLANT_TYPE.LIQUID_MINERALS:
 							// For a plant type with a selector, a null selection makes int.Parse
 							// throw, and the catch reports the error.
 							scaleNo = int.Parse((string)cbScaleNo.Value);
@@ -1680,7 +1680,7 @@ namespace Lanrarex.Ixvario.UI.Function
 							txtMaxTaring.Text = "";
 							break;
 
-						case PLANT_TYPE.PC3:
+						case PLANT_TYPE.SINGLEPATH:
 							scaleNo = int.Parse((string)cbScaleNo.Value);
 							inputedMaxVal = int.Parse(txtMaxTaring.Text);
 							if (scaleNo != -1)
@@ -1699,9 +1699,9 @@ namespace Lanrarex.Ixvario.UI.Function
 							txtMaxTaring.Text = "";
 							break;
 
-						case PLANT_TYPE.Operations:
+						case PLANT_TYPE.DRY_FEEDING:
 							inputedMaxVal = int.Parse(txtMaxTaring.Text);
-							// The Operations plant type tares scale 1, since it has no selector.
+							// The dry feeding plant tares scale 1, since it has no selector.
 							Result res2 = coh.maxTaring(1, inputedMaxVal);
 
 							if (res2.Succeed)
@@ -1716,7 +1716,7 @@ namespace Lanrarex.Ixvario.UI.Function
 							txtMaxTaring.Text = "";
 							break;
 
-						case PLANT_TYPE.Operations_FRIENDLY:
+						case PLANT_TYPE.MILL:
 							scaleNo = int.Parse((string)cbScaleNo.Value);
 							inputedMaxVal = int.Parse(txtMaxTaring.Text);
 							if (scaleNo != -1)
@@ -1768,10 +1768,10 @@ namespace Lanrarex.Ixvario.UI.Function
 			try
 			{
 				// Zero balancing takes no input value. It only needs a scale number, which is
-				// fixed at 1 for the Operations plant type.
+				// fixed at 1 for the dry feeding plant.
 				switch (coh.Plant_type)
 				{
-					case PLANT_TYPE.PC4:
+					case PLANT_TYPE.LIQUID_MINERALS:
 						int scaleNo = -1;
 						scaleNo = int.Parse((string)cbScaleNo.Value);
 						if (scaleNo != -1)
@@ -1789,7 +1789,7 @@ namespace Lanrarex.Ixvario.UI.Function
 						}
 						break;
 
-					case PLANT_TYPE.PC3:
+					case PLANT_TYPE.SINGLEPATH:
 						int scaleNo2 = -1;
 						scaleNo2 = int.Parse((string)cbScaleNo.Value);
 						if (scaleNo2 != -1)
@@ -1807,7 +1807,7 @@ namespace Lanrarex.Ixvario.UI.Function
 						}
 						break;
 
-					case PLANT_TYPE.Operations:
+					case PLANT_TYPE.DRY_FEEDING:
 						Result res2 = coh.zeroBalancing(1);
 						if (res2.Succeed)
 						{
@@ -1820,7 +1820,7 @@ namespace Lanrarex.Ixvario.UI.Function
 						}
 						break;
 
-					case PLANT_TYPE.Operations_FRIENDLY:
+					case PLANT_TYPE.MILL:
 						int scaleNo3 = -1;
 						scaleNo3 = int.Parse((string)cbScaleNo.Value);
 						if (scaleNo3 != -1)
@@ -2142,22 +2142,22 @@ namespace Lanrarex.Ixvario.UI.Function
 			{
 				switch (coh.Plant_type)
 				{
-					case PLANT_TYPE.PC4:
+					case PLANT_TYPE.LIQUID_MINERALS:
 						// The scale is re-read on every update, because the selection may have
-						// changed since the event was raised. The Operations plant type always
+						// changed since the event was raised. The dry feeding plant always
 						// reads scale 1, since it has no scale selector.
 						entityHolder.setScale(int.Parse((String)cbScaleNo.Value));
 						entityHolder.setScaleSettings(int.Parse((String)cbScaleNo.Value));
 						break;
-					case PLANT_TYPE.PC3:
+					case PLANT_TYPE.SINGLEPATH:
 						entityHolder.setScale(int.Parse((String)cbScaleNo.Value));
 						entityHolder.setScaleSettings(int.Parse((String)cbScaleNo.Value));
 						break;
-					case PLANT_TYPE.Operations:
+					case PLANT_TYPE.DRY_FEEDING:
 						entityHolder.setScale(1);
 						entityHolder.setScaleSettings(1);
 						break;
-					case PLANT_TYPE.Operations_FRIENDLY:
+					case PLANT_TYPE.MILL:
 						entityHolder.setScale(int.Parse((String)cbScaleNo.Value));
 						entityHolder.setScaleSettings(int.Parse((String)cbScaleNo.Value));
 						break;
@@ -2168,14 +2168,14 @@ namespace Lanrarex.Ixvario.UI.Function
 					// A NaN weight leaves the previous text in place rather than showing "NaN".
 					if (!Double.IsNaN(entityHolder.M_Scale.ActualContentKg))
 					{
-						if (coh.Plant_type != PLANT_TYPE.Operations)
+						if (coh.Plant_type != PLANT_TYPE.DRY_FEEDING)
 						{
 							// Weights are shown with one decimal, for example 1234.56 kg shows as
-							// 1234.6. The Operations plant type rounds to whole kilograms, so the
+							// 1234.6. The dry feeding plant rounds to whole kilograms, so the
 							// same weight shows as 1235.
 							txtActualWeight.Text = ((decimal)(double)Math.Round(entityHolder.M_Scale.ActualContentKg, 1)).ToString();
 						}
-						else if (coh.Plant_type == PLANT_TYPE.Operations)
+						else if (coh.Plant_type == PLANT_TYPE.DRY_FEEDING)
 						{
 							txtActualWeight.Text = ((decimal)(double)Math.Round(entityHolder.M_Scale.ActualContentKg, 0)).ToString();
 						}
@@ -2235,19 +2235,19 @@ namespace Lanrarex.Ixvario.UI.Function
 		private void internalSafeGuiUpdaterScaleSettings()
 		{
 			// Plant types with a scale selector reload the settings of the selected scale. The
-			// Operations plant type reloads scale 1.
+			// dry feeding plant reloads scale 1.
 			switch (coh.Plant_type)
 			{
-				case PLANT_TYPE.PC4:
+				case PLANT_TYPE.LIQUID_MINERALS:
 					entityHolder.setScaleSettings(int.Parse((String)cbScaleNo.Value));
 					break;
-				case PLANT_TYPE.PC3:
+				case PLANT_TYPE.SINGLEPATH:
 					entityHolder.setScaleSettings(int.Parse((String)cbScaleNo.Value));
 					break;
-				case PLANT_TYPE.Operations:
+				case PLANT_TYPE.DRY_FEEDING:
 					entityHolder.setScaleSettings(1);
 					break;
-				case PLANT_TYPE.Operations_FRIENDLY:
+				case PLANT_TYPE.MILL:
 					entityHolder.setScaleSettings(int.Parse((String)cbScaleNo.Value));
 					break;
 			}
@@ -2531,7 +2531,7 @@ namespace Lanrarex.Ixvario.UI.Function
 					double inputedMaxVal = -1;
 					switch (coh.Plant_type)
 					{
-						case PLANT_TYPE.PC4:
+						case PLANT_TYPE.LIQUID_MINERALS:
 							scaleNo = int.Parse((string)cbScaleNo.Value);
 							inputedMaxVal = double.Parse(txtMaxTaringMill.Text);
 							if (scaleNo != -1)
@@ -2551,7 +2551,7 @@ namespace Lanrarex.Ixvario.UI.Function
 							txtMaxTaringMill.Text = "";
 							break;
 
-						case PLANT_TYPE.PC3:
+						case PLANT_TYPE.SINGLEPATH:
 							scaleNo = int.Parse((string)cbScaleNo.Value);
 							inputedMaxVal = double.Parse(txtMaxTaringMill.Text);
 							if (scaleNo != -1)
@@ -2570,12 +2570,12 @@ namespace Lanrarex.Ixvario.UI.Function
 							txtMaxTaringMill.Text = "";
 							break;
 
-						// The Operations plant type has no mill section on this screen, so nothing
+						// The dry feeding plant has no mill section on this screen, so nothing
 						// happens here.
-						case PLANT_TYPE.Operations:
+						case PLANT_TYPE.DRY_FEEDING:
 							break;
 
-						case PLANT_TYPE.Operations_FRIENDLY:
+						case PLANT_TYPE.MILL:
 							scaleNo = int.Parse((string)cbScaleNo.Value);
 							inputedMaxVal = double.Parse(txtMaxTaringMill.Text);
 							if (scaleNo != -1)
@@ -2621,7 +2621,7 @@ namespace Lanrarex.Ixvario.UI.Function
 			{
 				switch (coh.Plant_type)
 				{
-					case PLANT_TYPE.PC4:
+					case PLANT_TYPE.LIQUID_MINERALS:
 						int scaleNo = -1;
 						scaleNo = int.Parse((string)cbScaleNo.Value);
 						if (scaleNo != -1)
@@ -2659,7 +2659,7 @@ namespace Lanrarex.Ixvario.UI.Function
 						}
 						break;
 
-					case PLANT_TYPE.PC3:
+					case PLANT_TYPE.SINGLEPATH:
 						int scaleNo2 = -1;
 						scaleNo2 = int.Parse((string)cbScaleNo.Value);
 						if (scaleNo2 != -1)
@@ -2695,11 +2695,11 @@ namespace Lanrarex.Ixvario.UI.Function
 						}
 						break;
 
-					case PLANT_TYPE.Operations:
+					case PLANT_TYPE.DRY_FEEDING:
 						//A manually entered value is used for zero-balancing when given
 						if (txtBalancingMillPower.Text.Trim().Length == 0)
 						{
-							// The Operations plant type always balances scale 1.
+							// The dry feeding plant always balances scale 1.
 							Result res = coh.zeroBalancingMill(1);
 							if (res.Succeed)
 							{
@@ -2728,7 +2728,7 @@ namespace Lanrarex.Ixvario.UI.Function
 						
 						break;
 
-					case PLANT_TYPE.Operations_FRIENDLY:
+					case PLANT_TYPE.MILL:
 						int scaleNo3 = -1;
 						scaleNo3 = int.Parse((string)cbScaleNo.Value);
 						if (scaleNo3 != -1)

@@ -532,7 +532,7 @@ namespace Lanrarex.Ixvario.UI.Function
 							this.AddListItems(destinationGui, "_" + coh.Plant_type);
 						}
 							break;
-						case PLANT_TYPE.MIXER:
+						case PLANT_TYPE.SINGLEPATH:
 						{
 							string[] destinationGui = {	"P_componentcc", "P_equipment_and_haveequipment", "P_pencc","P_pipescc","P_mixescc",
 														  "P_scalescc","P_taringofscalecc","P_scalecontentscc","P_sectioncc","P_taringofsectioncc","P_curvescc",
@@ -545,7 +545,7 @@ namespace Lanrarex.Ixvario.UI.Function
 							this.AddListItems(destinationGui, "");
 						}
 							break;
-						case PLANT_TYPE.SCALE:
+						case PLANT_TYPE.LIQUID_MINERALS:
 						{
 							string[] destinationGui = {	"P_componentcc", "P_equipment_and_haveequipment","P_scalescc","P_taringofscalecc",
 														  "P_silocc", "P_clockcc","P_manualoperationcc","P_logevents",

@@ -503,7 +503,7 @@ namespace Lanrarex.Ixvario.UI.Util
 							
 							// Column sets depend on plant type. Any other plant type keeps the
 							// full default column set.
-							if (ClientObjectHolder.Instance.Plant_type == PLANT_TYPE.HJB_PLANT) {
+							if (ClientObjectHolder.Instance.Plant_type == PLANT_TYPE.LIQUID_MINERALS) {
 								ArrayList hideList = new ArrayList();
 								hideList.AddRange(new string[4] {"Id", "AfterflowInKg", "LocalScaleId", "PipeId"});
 								this.removeColumns(hideList);
@@ -512,7 +512,7 @@ namespace Lanrarex.Ixvario.UI.Util
 								wantedColumns.AddRange(new string[6]{"Name", "ScaleId", "PcId", "HoseAirTime", "HoseWaterTime", "DrainValveIOId"});
 								this.setColumnPosition(wantedColumns);
 							}
-							else if (ClientObjectHolder.Instance.Plant_type == PLANT_TYPE.DE_PLANT) {
+							else if (ClientObjectHolder.Instance.Plant_type == PLANT_TYPE.SINGLEPATH) {
 								ArrayList hideList = new ArrayList();
 								hideList.AddRange(new string[4] {"Id", "HoseAirTime", "HoseWaterTime", "DrainValveIOId"});
 								this.removeColumns(hideList);
@@ -955,7 +955,7 @@ namespace Lanrarex.Ixvario.UI.Util
 							// HJA and MM plants keep the default columns.
 							switch (this.coh.Plant_type)
 							{
-								case PLANT_TYPE.DE_PLANT:
+								case PLANT_TYPE.SINGLEPATH:
 									ArrayList hideList = new ArrayList();
 									hideList.AddRange(new string[26] {"Tid", "RetAf", "GridId",  "Int1", "Int2", "Int3", "Int4", "Int5", "Enum1", "Enum2", "Enum3", "Enum4", "Enum5", "Double1", "Double2", "Double3", "Double4", "Double5", "LogEntryType", "String1", "String2", "Long1", "Long2", "Long3", "Long4", "Long5"});
 									this.removeColumns(hideList);
@@ -963,7 +963,7 @@ namespace Lanrarex.Ixvario.UI.Util
 									wantedColumns.AddRange(new string[11] {"Id", "DatoTid", "LogEntryType", "Username", "LogGroup_Gui", "ScaleNo", "ScaleActualWeight", "ProgramProcessNo", "StepNo", "Description", "LogGroup"});
 									this.setColumnPosition(wantedColumns);
 									break;
-								case PLANT_TYPE.HJB_PLANT:
+								case PLANT_TYPE.LIQUID_MINERALS:
 									ArrayList hideList1 = new ArrayList();
 									hideList1.AddRange(new string[29] {"Tid", "RetAf", "GridId",  "Int1", "Int2", "Int3", "Int4", "Int5", "Enum1", "Enum2", "Enum3", "Enum4", "Enum5", "Double1", "Double2", "Double3", "Double4", "Double5", "LogEntryType", "ScaleNo", "ProgramProcessNo", "StepNo", "String1", "String2", "Long1", "Long2", "Long3", "Long4", "Long5"});
 									this.removeColumns(hideList1);
@@ -1064,7 +1064,7 @@ namespace Lanrarex.Ixvario.UI.Util
 							this.setColumnTitle("MaxLimit", this.coh.getConstText((CLIENT_LANGUAGE)CLIENT_LANGUAGE.GRD_MaxLimit, ClientObjectHolder.Instance.getUser().Language));
 							this.setColumnTitle("AlarmLimit", this.coh.getConstText((CLIENT_LANGUAGE)CLIENT_LANGUAGE.GRD_AlarmLimit, ClientObjectHolder.Instance.getUser().Language));
 							
-							if (ClientObjectHolder.Instance.Plant_type == PLANT_TYPE.HJB_PLANT) {
+							if (ClientObjectHolder.Instance.Plant_type == PLANT_TYPE.LIQUID_MINERALS) {
 								this.setColumnTitle("ActualContentKg", this.coh.getConstText((CLIENT_LANGUAGE)CLIENT_LANGUAGE.GRD_ChargedKg, ClientObjectHolder.Instance.getUser().Language));
 								this.setColumnTitle("TotalConsumption", this.coh.getConstText((CLIENT_LANGUAGE)CLIENT_LANGUAGE.GRD_TotalProducedKg, ClientObjectHolder.Instance.getUser().Language));
 							}

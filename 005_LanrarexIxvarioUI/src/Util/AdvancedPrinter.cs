@@ -83,10 +83,10 @@ namespace Lanrarex.Ixvario.UI.Util
 				ArrayList objs = new ArrayList();
 				addFarmHeader(objs, HorizontalAlignment.Right);
 				mh = new MyHeader(null, objs);
-				// For NIR plants the range filter is skipped, and the header uses the title passed
+				// For ventilation plants the range filter is skipped, and the header uses the title passed
 				// in. Enum cells shown in combo boxes are switched to plain text viewers so their
 				// values print.
-				if(coh.Plant_type != PLANT_TYPE.NIR)
+				if(coh.Plant_type != PLANT_TYPE.VENTILATION)
 				{
 					switch(this.entityToPrint)
 					{
@@ -313,7 +313,7 @@ namespace Lanrarex.Ixvario.UI.Util
 							this.deliveryPlantHideRows(this.grid, startInterval, endInterval);
 							break;
 					}
-					// This runs for every non-NIR entity type, after filtering, so combo-based
+					// This runs for every entity type outside ventilation, after filtering, so combo-based
 					// cells print as text.
 					this.ReplaceCombos(this.grid);
 				}

@@ -110,11 +110,11 @@ namespace Lanrarex.Ixvario.UI.Util
                 CONST_PROGRAM_LINE_RESET_STARTTIME = coh.getConstText(CLIENT_LANGUAGE.CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_983, coh.getUser().Language);
 
                 // Mixing and Set valve status share their ProgramLineType keys across plant types,
-                // but a mixing point uses different caption texts for them. This choice has to be
+                // but the mill uses different caption texts for them. This choice has to be
                 // made before the switch that adds them.
-                if (coh.Plant_type == PLANT_TYPE.PLANT_MIXPOINT)
+                if (coh.Plant_type == PLANT_TYPE.MILL)
                 {
-                    // A mixing point uses text numbers 132 and 146 for these two captions. The
+                    // The mill uses text numbers 132 and 146 for these two captions. The
                     // else branch uses 129 and 145.
                     CONST_PROGRAM_LINE_MIXING = coh.getConstText(CLIENT_LANGUAGE.CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_132, coh.getUser().Language);
                     CONST_PROGRAM_LINE_SETVALVESTATUS = coh.getConstText(CLIENT_LANGUAGE.CONST_CLIENT_FUNKIBOOTTOOL_NUMBER_146, coh.getUser().Language);
@@ -161,7 +161,7 @@ namespace Lanrarex.Ixvario.UI.Util
                         programLineTypesForGridCell.Add(new System.Collections.DictionaryEntry(ProgramLineType.PROGRAM_LINE_CLEAR_ORDER_QUEUE.ToString(), CONST_PROGRAM_LINE_CLEAR_ORDER_QUEUE));
                         programLineTypesForGridCell.Add(new System.Collections.DictionaryEntry(ProgramLineType.PROGRAM_LINE_RESET_STARTTIME.ToString(), CONST_PROGRAM_LINE_RESET_STARTTIME));
                         break;
-                    case PLANT_TYPE.PLANT_MIXING:
+                    case PLANT_TYPE.SINGLEPATH:
 
                         programLineTypesForGridCell.Add(new System.Collections.DictionaryEntry(ProgramLineType.PROGRAM_LINE_DEFAULT.ToString(), CONST_PROGRAM_LINE_DEFAULT));
                         programLineTypesForGridCell.Add(new System.Collections.DictionaryEntry(ProgramLineType.PROGRAM_LINE_MIX_INTAKE.ToString(), CONST_PROGRAM_LINE_MIX_INTAKE));
@@ -193,7 +193,7 @@ namespace Lanrarex.Ixvario.UI.Util
                         programLineTypesForGridCell.Add(new System.Collections.DictionaryEntry(ProgramLineType.PROGRAM_LINE_CLEAR_ORDER_QUEUE.ToString(), CONST_PROGRAM_LINE_CLEAR_ORDER_QUEUE));
                         programLineTypesForGridCell.Add(new System.Collections.DictionaryEntry(ProgramLineType.PROGRAM_LINE_RESET_STARTTIME.ToString(), CONST_PROGRAM_LINE_RESET_STARTTIME));
                         break;
-                    case PLANT_TYPE.PLANT_MIXPOINT:
+                    case PLANT_TYPE.MILL:
                         programLineTypesForGridCell.Add(new System.Collections.DictionaryEntry(ProgramLineType.PROGRAM_LINE_DEFAULT.ToString(), CONST_PROGRAM_LINE_DEFAULT));
 
                         programLineTypesForGridCell.Add(new System.Collections.DictionaryEntry(ProgramLineType.PROGRAM_LINE_MIXING.ToString(), CONST_PROGRAM_LINE_MIXING));
