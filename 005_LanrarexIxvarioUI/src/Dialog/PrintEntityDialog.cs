@@ -610,7 +610,7 @@ namespace Lanrarex.Ixvario.UI.Dialog {
                         clbShowColumn.SuspendUpdate();
                         clbShowColumn.Items.Clear();
 
-                        Xceed.SmartUI.Controls.CheckedListBox.CheckedListBoxItem hardAlarmsItem = new Xceed.SmartUI.Controls.CheckedListBox.CheckedListBoxItem(coh.getConstText(549, ClientObjectHolder.Instance.getUser().Language));
+                        Xceed.SmartUI.Controls.CheckedListBox.CheckedListBoxItem hardAlarmsItem = new Xceed.SmartUI.Controls.CheckedListBox.CheckedListBoxItem(coh.getConstText(CLIENT_LANGUAGE.LOGEVENT_TEXT_BOX_HARD_ALARMS, ClientObjectHolder.Instance.getUser().Language));
                         // Printing reads the items by these keys, so they must match the keys used
                         // there.
                         hardAlarmsItem.Key = "HARD_ALARMS";
@@ -627,7 +627,7 @@ namespace Lanrarex.Ixvario.UI.Dialog {
                             }
                         }
 
-                        Xceed.SmartUI.Controls.CheckedListBox.CheckedListBoxItem softAlarmsItem = new Xceed.SmartUI.Controls.CheckedListBox.CheckedListBoxItem(coh.getConstText(548, ClientObjectHolder.Instance.getUser().Language));
+                        Xceed.SmartUI.Controls.CheckedListBox.CheckedListBoxItem softAlarmsItem = new Xceed.SmartUI.Controls.CheckedListBox.CheckedListBoxItem(coh.getConstText(CLIENT_LANGUAGE.LOGEVENT_TEXT_BOX_SOFT_ALARMS, ClientObjectHolder.Instance.getUser().Language));
                         softAlarmsItem.Key = "SOFT_ALARMS";
                         if (coh != null) {
                             if (coh.getUser() != null) {
@@ -640,7 +640,7 @@ namespace Lanrarex.Ixvario.UI.Dialog {
                             }
                         }
 
-                        Xceed.SmartUI.Controls.CheckedListBox.CheckedListBoxItem manualOperationsItem = new Xceed.SmartUI.Controls.CheckedListBox.CheckedListBoxItem(coh.getConstText(546, ClientObjectHolder.Instance.getUser().Language));
+                        Xceed.SmartUI.Controls.CheckedListBox.CheckedListBoxItem manualOperationsItem = new Xceed.SmartUI.Controls.CheckedListBox.CheckedListBoxItem(coh.getConstText(CLIENT_LANGUAGE.LOGEVENT_TEXT_BOX_MANUAL_OPERATIONS, ClientObjectHolder.Instance.getUser().Language));
                         manualOperationsItem.Key = "MANUAL_OPERATIONS";
                         if (coh != null) {
                             if (coh.getUser() != null) {
@@ -653,7 +653,7 @@ namespace Lanrarex.Ixvario.UI.Dialog {
                             }
                         }
 
-                        Xceed.SmartUI.Controls.CheckedListBox.CheckedListBoxItem operationStatusItem = new Xceed.SmartUI.Controls.CheckedListBox.CheckedListBoxItem(coh.getConstText(547, ClientObjectHolder.Instance.getUser().Language));
+                        Xceed.SmartUI.Controls.CheckedListBox.CheckedListBoxItem operationStatusItem = new Xceed.SmartUI.Controls.CheckedListBox.CheckedListBoxItem(coh.getConstText(CLIENT_LANGUAGE.LOGEVENT_TEXT_BOX_OPERATION_STATUS, ClientObjectHolder.Instance.getUser().Language));
                         operationStatusItem.Key = "OPERATION_STATUS";
                         if (coh != null) {
                             if (coh.getUser() != null) {
