@@ -1,5 +1,5 @@
-// Stands in for the plant server's database: the plant's entities (001 BusinessEntities and the
-// 003 shared classes) held in memory, read at start from a plain text file whose head says how a
+// Stands in for the plant server's database: the plant's entities (BusinessEntities and the
+// FarmDatabase.SharedClasses classes) held in memory, read at start from a plain text file whose head says how a
 // line reads; a server reads the lines of its own process controller. The services read and store
 // entities here; nothing is written back to the file. A backup writes what is held to a file of
 // its own (binary serialized), and a restore puts it back.

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace ObdeNix.Tests
 {
-    /// <summary>The rules of the program's own grid (002) that the screens rest on.</summary>
+    /// <summary>The rules of the program's own grid (Lanrarex.Ixvario.UI.Grid) that the screens rest on.</summary>
     public class GridTests
     {
         public class Room

@@ -7,7 +7,7 @@ using Xunit;
 namespace ObdeNix.Tests
 {
     /// <summary>
-    /// Rules of the overview back end (007) that need no SQL Server. One class, so the tests that
+    /// Rules of the overview back end (Master) that need no SQL Server. One class, so the tests that
     /// touch setting.ini and the Connection/Logger singletons never run side by side.
     /// </summary>
     public class MasterTests

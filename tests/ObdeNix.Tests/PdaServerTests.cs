@@ -9,7 +9,7 @@ using Xunit;
 namespace ObdeNix.Tests
 {
     /// <summary>
-    /// Rules of the PDA server side (008) that need no farm agent or plant server.
+    /// Rules of the PDA server side (ServerCommunicator) that need no farm agent or plant server.
     /// </summary>
     public class PdaServerTests
     {
@@ -35,7 +35,7 @@ namespace ObdeNix.Tests
     }
 
     /// <summary>
-    /// The example examples/PdaServerProbe (008's PDAServerCommunicator) run as the README says,
+    /// The example examples/PdaServerProbe (ServerCommunicator's PDAServerCommunicator) run as the README says,
     /// from a copy of its folder whose config points it at the farm agent of the server stand-in.
     /// </summary>
     public class PdaServerProbeTests

@@ -10,7 +10,7 @@ using Xunit;
 namespace ObdeNix.Tests
 {
     /// <summary>
-    /// Rules of the program's screens (005) that work without a plant server.
+    /// Rules of the program's screens (ObdeNix) that work without a plant server.
     /// </summary>
     public class ScreensTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 namespace ObdeNix.Tests
 {
     /// <summary>
-    /// Starts the built program (005_LanrarexIxvarioUI/bin/&lt;configuration&gt;) as the README says, from a copy
+    /// Starts the built program (ObdeNix/bin/&lt;configuration&gt;) as the README says, from a copy
     /// of its folder whose config points it at the farm agent of the server stand-in.
     /// </summary>
     public class StartFormTests
@@ -104,9 +104,9 @@ namespace ObdeNix.Tests
         /// </summary>
         private static Process startProgram(int agentPort, out string folder)
         {
-            // tests/ObdeNix.Tests/bin/<configuration> -> 005_LanrarexIxvarioUI/bin/<configuration>
+            // tests/ObdeNix.Tests/bin/<configuration> -> ObdeNix/bin/<configuration>
             DirectoryInfo testOutput = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            string built = Path.Combine(testOutput.Parent.Parent.Parent.Parent.FullName, "005_LanrarexIxvarioUI", "bin", testOutput.Name);
+            string built = Path.Combine(testOutput.Parent.Parent.Parent.Parent.FullName, "ObdeNix", "bin", testOutput.Name);
             folder = Path.Combine(Path.GetTempPath(), "ObdeNixStart" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             foreach (string file in Directory.GetFiles(built))
