@@ -410,6 +410,33 @@ namespace ObdeNix.Tests
 			Assert.Equal(new[] { 4, 1 }, session.Get(() => rows("scaleContentsCC1").Cast<Xceed.Grid.DataRow>().Select(row => (int)row.Cells["BatchNo"].Value).OrderByDescending(no => no).ToArray()));
 		}
 
+		/// <summary>A separate-tank plant whose definition shows scale 2 lists the batches of scale 2 (batch 4), not those of scale 1.</summary>
+		[Fact]
+		public void ContentsOfScaleOfASeparateTankPlantListsTheBatchesOfItsVisibleScale()
+		{
+			PlantDefinition held = session.Get(() => ((PlantDefinitionList)ClientObjectHolder.Instance.getPlantDefinition(2).EntityObject).List.Cast<PlantDefinition>().First(d => d.Visible == 1));
+			PlantDefinition scale2 = new PlantDefinition(held.Id, held.ScaleNo, "SCALE_2", 1, PLANT_TYPE.SEPERATTANKE, held.CompType);
+			PLANT_TYPE type = session.Get(() => ClientObjectHolder.Instance.Plant_type);
+			try
+			{
+				session.Run(() =>
+				{
+					Assert.True(ClientObjectHolder.Instance.sendChangedEntity(EntityType.PLANT_DEFINITION, scale2, Status.UPDATED).Succeed);
+					ClientObjectHolder.Instance.Plant_type = PLANT_TYPE.SEPERATTANKE;
+				});
+				session.Click("miContentsOfTank_Click");
+				Assert.Equal(new[] { 4 }, session.Get(() => rows("scaleContentsCC1").Cast<Xceed.Grid.DataRow>().Select(row => (int)row.Cells["BatchNo"].Value).ToArray()));
+			}
+			finally
+			{
+				session.Run(() =>
+				{
+					ClientObjectHolder.Instance.Plant_type = type;
+					ClientObjectHolder.Instance.sendChangedEntity(EntityType.PLANT_DEFINITION, held, Status.UPDATED);
+				});
+			}
+		}
+
 		[Fact]
 		public void ManualOperationOffersTheScalesByName()
 		{

@@ -634,20 +634,22 @@ namespace Lanrarex.Ixvario.UI.Data
 									{
 										string compName = plantDef.ComponentName.ToUpper();
 
-										// SCALE_1 and SCALE_2 both enable index 1, SCALE_3 enables
-										// 2 and SCALE_4 enables 3. A batch with Id 2 therefore
-										// shows only when SCALE_3 is visible.
-										if ( compName == CLIENT_LANGUAGE.SCALE_1.ToString() || compName == CLIENT_LANGUAGE.SCALE_2.ToString())
+										// SCALE_n enables index n, the Id of that scale's batches.
+										if ( compName == CLIENT_LANGUAGE.SCALE_1.ToString())
 										{
 											showScaleNumber[1] = true;
 										}
-										else if ( compName == CLIENT_LANGUAGE.SCALE_3.ToString())
+										else if ( compName == CLIENT_LANGUAGE.SCALE_2.ToString())
 										{
 											showScaleNumber[2] = true;
 										}
-										else if ( compName == CLIENT_LANGUAGE.SCALE_4.ToString())
+										else if ( compName == CLIENT_LANGUAGE.SCALE_3.ToString())
 										{
 											showScaleNumber[3] = true;
+										}
+										else if ( compName == CLIENT_LANGUAGE.SCALE_4.ToString())
+										{
+											showScaleNumber[4] = true;
 										}
 
 									}
