@@ -469,6 +469,26 @@ namespace ObdeNix.Tests
 		}
 
 		[Fact]
+		public void AHardAlarmThatIsOnIsShownAsActivated()
+		{
+			string shown = null;
+			GuiDelegates.AlarmTextDelegate seen = text => shown = text;
+			HardAlarm alarm = new HardAlarm { Id = 99, AlarmDescription = HARD_ALARM_DESCRIPTION.ALARM_FIXED_CODE, AlarmStatus = HARD_ALARM_STATUS.ON };
+			GuiDelegates.Instance.updatedAlarmTextEvent += seen;
+			try
+			{
+				GuiDelegates.Instance.callAddHardAlarmEvent(alarm);
+				Assert.EndsWith("\nactivated", shown);
+			}
+			finally
+			{
+				GuiDelegates.Instance.updatedAlarmTextEvent -= seen;
+				alarm.AlarmStatus = HARD_ALARM_STATUS.CLEAR;
+				GuiDelegates.Instance.callAddHardAlarmEvent(alarm);
+			}
+		}
+
+		[Fact]
 		public void F11OpensTheNewSetpointDialog()
 		{
 			withDialog<NewSetpointDialog>("StartForm_KeyUp", dialog => call(dialog, "btnClose_Click", null, EventArgs.Empty), new KeyEventArgs(Keys.F11));

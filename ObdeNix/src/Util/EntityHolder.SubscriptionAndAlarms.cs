@@ -399,12 +399,12 @@ namespace Lanrarex.Ixvario.UI.Util
 										break;
 									}
 
-									// ON is shown with the ALARM_INACTIVE text.
+									// ON is shown with the P_STRING_ACTIVATED text.
 									if(((HardAlarm) x).AlarmStatus == HARD_ALARM_STATUS.ON)
 									{
 										ClearAlarm =true;
 
-										String OnAlarm = ClientObjectHolder.Instance.getConstText(CLIENT_LANGUAGE.ALARM_INACTIVE,ClientObjectHolder.Instance.getUser().Language);
+										String OnAlarm = ClientObjectHolder.Instance.getConstText(CLIENT_LANGUAGE.P_STRING_ACTIVATED,ClientObjectHolder.Instance.getUser().Language);
 
 										if( ((HardAlarm)x).AlarmDescription ==  HARD_ALARM_DESCRIPTION.PATIENT_OVERLAP_BBOX )
 										{
