@@ -634,7 +634,7 @@ namespace Lanrarex.Ixvario.UI.Data
 
                     Xceed.SmartUI.Controls.CheckedListBox.CheckedListBoxItem cBox1 = new Xceed.SmartUI.Controls.CheckedListBox.CheckedListBoxItem(coh.getConstText(CLIENT_LANGUAGE.LOGEVENT_TEXT_BOX_HARD_ALARMS, ClientObjectHolder.Instance.getUser().Language));
                     // These keys link the box to saveGridSettings, filterRows and the row
-                    // handlers, and must match the LogGroup text that filterRows compares against.
+                    // handlers; filterRows pairs each with its rows' LogGroup text (HARD_ALARM here).
                     cBox1.Key = "HARD_ALARMS";
                     if (coh != null && coh.getUser() != null)
                     {
