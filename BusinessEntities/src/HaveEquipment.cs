@@ -182,10 +182,10 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities {
         }
 
         /// <summary>
-        /// Only the seven exact codes are recognised, and the match is case-sensitive. Any other
-        /// string, including "", leaves all three flags unchanged and still returns true. A null
-        /// code throws inside the try, so the method returns false. The flags are written straight
-        /// to the fields, which skips the enum checks in the property setters.
+        /// Only the seven exact codes and "" (all three flags inactive, as getCode gives them) are
+        /// recognised, and the match is case-sensitive. Any other string leaves all three flags
+        /// unchanged and returns false, as does a null code, which throws inside the try. The flags
+        /// are written straight to the fields, which skips the enum checks in the property setters.
         /// </summary>
         public bool setCode(String code) {
             try {
@@ -224,11 +224,16 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities {
                     this.flagI = CODE_FIP.NOT_ACTIVE;
                     this.flagP = CODE_FIP.ACTIVE;
                 }
+                if (code.Equals("")) {
+                    this.flagF = CODE_FIP.NOT_ACTIVE;
+                    this.flagI = CODE_FIP.NOT_ACTIVE;
+                    this.flagP = CODE_FIP.NOT_ACTIVE;
+                }
             } catch (Exception e) {
                 // Nothing to do
                 return false;
             }
-            return true;
+            return this.getCode().Equals(code);
         }
 
         // Define custom clone method

@@ -67,5 +67,18 @@ namespace ObdeNix.Tests
             Assert.Equal(4, copy.StepNumber);
             Assert.Equal(ProgramLineType.PAUSE, copy.Type);
         }
+
+        [Fact]
+        public void EquipmentCodeRoundTripsAllInactiveAndRefusesUnknownCodes()
+        {
+            var he = new HaveEquipment(1, CODE_FIP.NOT_ACTIVE, CODE_FIP.NOT_ACTIVE, CODE_FIP.NOT_ACTIVE, 0, 0, 0);
+            string none = he.getCode();
+            Assert.True(he.setCode("F+P"));
+            Assert.True(he.setCode(none));
+            Assert.Equal("", he.getCode());
+            Assert.False(he.setCode("X"));
+            Assert.Equal("", he.getCode());
+        }
+
     }
 }
