@@ -106,11 +106,11 @@ public class MP_Outlet : System.Runtime.Serialization.ISerializable {
   [NonSerialized]
   public IList  m_list = null;
   /// <summary>
-  /// Assumes m_list is a SiloList_Adv; any other IList throws InvalidCastException.
+  /// Assumes m_list is a MP_OutletList_Adv; any other IList throws InvalidCastException.
   /// </summary>
   public virtual void InvokeListChanged(ListChangedEventArgs e) {
     if(m_list != null)
-      ((Lanrarex.Ixvario.PDBServer.BusinessEntities.SiloList_Adv)m_list).InvokeOnListChanged(e); 
+      ((Lanrarex.Ixvario.PDBServer.BusinessEntities.MP_OutletList_Adv)m_list).InvokeOnListChanged(e); 
   }
 
 

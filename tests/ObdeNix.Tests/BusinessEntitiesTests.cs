@@ -80,5 +80,16 @@ namespace ObdeNix.Tests
             Assert.Equal("", he.getCode());
         }
 
+        [Fact]
+        public void OutletInItsListRaisesChangeNotices()
+        {
+            var list = new MP_OutletList_Adv();
+            var outlet = new MP_Outlet(1);
+            list.Add(outlet);
+            int changed = 0;
+            list.ListChanged += (sender, e) => changed++;
+            outlet.InvokeListChanged(new System.ComponentModel.ListChangedEventArgs(System.ComponentModel.ListChangedType.ItemChanged, 0));
+            Assert.Equal(1, changed);
+        }
     }
 }
