@@ -73,12 +73,12 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		}
 
 		/// <summary>
-		/// Expects a V_IOList_Adv; nothing in this class calls it.
+		/// Expects a V_AOList_Adv; nothing in this class calls it.
 		/// </summary>
 		protected virtual void InvokeListChanged(System.ComponentModel.ListChangedEventArgs e)
 		{
 			if (m_list != null)
-				((V_IOList_Adv) m_list).InvokeOnListChanged(e);
+				((V_AOList_Adv) m_list).InvokeOnListChanged(e);
 		}
 	}
 }

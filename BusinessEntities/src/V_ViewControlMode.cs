@@ -518,7 +518,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		protected virtual void InvokeListChanged(System.ComponentModel.ListChangedEventArgs e)
 		{
 			if(m_list != null)
-				((V_AlarmList_Adv)m_list).InvokeOnListChanged(e);
+				((V_ViewControlModeList_Adv)m_list).InvokeOnListChanged(e);
 		}
 		#endregion
 	}
