@@ -181,6 +181,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
                 , this.AnalogAgitatorSpeed, this.FK_ProgramProcess_Number, this.IsActive, this.PipeCircuitNo
                 , this.PumpDirection, this.RecirculationTimeInMin, this.RecirculationType
                 , this.SecondaryScaleId, Convert.ToInt32 (this.RecirculateWithoutValidate));
+            clone.Activity = this.Activity;
+            clone.TypeStr = this.TypeStr;
             return clone;
         }
 

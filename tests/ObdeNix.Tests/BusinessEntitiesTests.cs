@@ -91,5 +91,14 @@ namespace ObdeNix.Tests
             outlet.InvokeListChanged(new System.ComponentModel.ListChangedEventArgs(System.ComponentModel.ListChangedType.ItemChanged, 0));
             Assert.Equal(1, changed);
         }
+
+        [Fact]
+        public void RecirculationCloneKeepsItsTexts()
+        {
+            var step = new Recirculation { Activity = "Recirculation 5 min", TypeStr = "RECIRCULATION" };
+            var copy = step.clone();
+            Assert.Equal("Recirculation 5 min", copy.Activity);
+            Assert.Equal("RECIRCULATION", copy.TypeStr);
+        }
     }
 }
