@@ -336,6 +336,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
             ActivationStartStop psp = new ActivationStartStop(Id, Type, StepNumber, ScaleId, DigitalAgitatorSpeed, AnalogAgitatorSpeed, FK_ProgramProcess_Number,
                         IsActive, ActivationTimeInSec, ActivationMethod, LogicalOut1, LogicalOut2, LogicalOut3, LogicalOut4, LogicalOut5, LogicalOut6,
                         LogicalOut7, LogicalOut8, LogicalOut9, LogicalOut10);
+            psp.Activity = this.Activity;
+            psp.TypeStr = this.TypeStr;
             return psp;
         }
         #endregion deep copy

@@ -431,6 +431,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 				this.AdditiveShoveComponentNo,
 				this.AdditiveShoveComponentAmount, 
 				this.AlternativeShoveComponentNo);
+			changeBatchOnPipe.Activity = this.Activity;
+			changeBatchOnPipe.TypeStr = this.TypeStr;
 			return(changeBatchOnPipe);
 		}
 		#endregion 

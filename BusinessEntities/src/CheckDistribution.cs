@@ -225,6 +225,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 				this.FromPen				, 
 				this.ToPen					,
 				this.ErrorReportType		);
+			checkDistribution.Activity = this.Activity;
+			checkDistribution.TypeStr = this.TypeStr;
 			return(checkDistribution);
 		}
 		#endregion

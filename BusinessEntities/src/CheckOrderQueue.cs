@@ -96,6 +96,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
                                 this.AnalogAgitatorSpeed, this.FK_ProgramProcess_Number, this.IsActive,
                 this.GoToIntake, this.GoToPause, this.CheckFromId, this.CheckToId, this.Pcid);
             
+            line.Activity = this.Activity;
+            line.TypeStr = this.TypeStr;
             return line;
         }
 

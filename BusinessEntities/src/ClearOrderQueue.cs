@@ -64,6 +64,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         public override ProgramLine clone()
         {
             ClearOrderQueue d = new ClearOrderQueue(Id, Type, StepNumber, ScaleId, DigitalAgitatorSpeed, AnalogAgitatorSpeed, FK_ProgramProcess_Number, IsActive);
+            d.Activity = this.Activity;
+            d.TypeStr = this.TypeStr;
             return d;
         }
 

@@ -291,6 +291,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		public override ProgramLine clone()
 		{
 			ComponentIntake cil = new ComponentIntake(Id, Type, StepNumber, ScaleId, DigitalAgitatorSpeed, AnalogAgitatorSpeed, FK_ProgramProcess_Number, IsActive, ComponentNo, IntakeReplace, AcceptableIntake, IntakeQuantity, Preparation, AlternativeComponent);
+			cil.Activity = this.Activity;
+			cil.TypeStr = this.TypeStr;
 			return cil;
 		}
 

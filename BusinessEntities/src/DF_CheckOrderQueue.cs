@@ -113,7 +113,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		/// </summary>
 		public override ProgramLine clone()
 		{
-			return new DF_CheckOrderQueue(
+			DF_CheckOrderQueue clone = new DF_CheckOrderQueue(
 				Id
 				, Type
 				, StepNumber 
@@ -130,6 +130,9 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 				, CheckFrom
 				, CheckTo
 			);
+			clone.Activity = this.Activity;
+			clone.TypeStr = this.TypeStr;
+			return clone;
 		}
 
 

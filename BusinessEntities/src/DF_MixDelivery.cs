@@ -253,10 +253,13 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		/// </summary>
 		public override ProgramLine clone()
 		{
-			return new DF_MixDelivery(this.Id, this.Type, this.StepNumber, this.ScaleId, this.DigitalAgitatorSpeed,
+			DF_MixDelivery clone = new DF_MixDelivery(this.Id, this.Type, this.StepNumber, this.ScaleId, this.DigitalAgitatorSpeed,
 				this.AnalogAgitatorSpeed, this.FK_ProgramProcess_Number, this.IsActive, this.DeliveryPlantId, 
 				this.ReceiverUnit, this.DeliveryFromType, this.EndCondition, this.DeliveryFromUnitId, 
 				this.DeliveryToUnitId, this.MaxDeliveryTime);
+			clone.Activity = this.Activity;
+			clone.TypeStr = this.TypeStr;
+			return clone;
 		}
 
 		/// <summary>

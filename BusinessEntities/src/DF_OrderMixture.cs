@@ -245,11 +245,14 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		/// </summary>
 		public override ProgramLine clone()
 		{
-			return new DF_OrderMixture(this.Id, this.Type, this.StepNumber, this.ScaleId, this.DigitalAgitatorSpeed,
+			DF_OrderMixture clone = new DF_OrderMixture(this.Id, this.Type, this.StepNumber, this.ScaleId, this.DigitalAgitatorSpeed,
 				this.AnalogAgitatorSpeed, this.FK_ProgramProcess_Number, this.IsActive, this.OrderType,
 				this.Receiver, this.DeliveryPlantId, this.OrderFor, this.OrderCondition, 
 				this.OrderAtInStatus, this.PercentOfDailyDelivery,
 				this.MaxDeliveryAmountInPercent, this.OrderFrom, this.OrderTo);
+			clone.Activity = this.Activity;
+			clone.TypeStr = this.TypeStr;
+			return clone;
 		}
 
 		/// <summary>

@@ -65,6 +65,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         public override ProgramLine clone()
         {
             DatabaseBackupRestore d = new DatabaseBackupRestore(Id, Type, StepNumber, ScaleId, DigitalAgitatorSpeed, AnalogAgitatorSpeed, FK_ProgramProcess_Number, IsActive);
+            d.Activity = this.Activity;
+            d.TypeStr = this.TypeStr;
             return d;
         }
 

@@ -70,6 +70,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         {
             DatabaseCleaner databaseCleaner = new DatabaseCleaner(this.Id, this.Type, this.StepNumber, this.FK_ProgramProcess_Number, this.IsActive);
 
+            databaseCleaner.Activity = this.Activity;
+            databaseCleaner.TypeStr = this.TypeStr;
             return databaseCleaner;
         }
         #endregion

@@ -43,6 +43,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
             defaultProgramLine.Id = this.Id;
             defaultProgramLine.Type = this.Type;
 
+            defaultProgramLine.Activity = this.Activity;
+            defaultProgramLine.TypeStr = this.TypeStr;
             return defaultProgramLine;
         }
         #endregion

@@ -888,6 +888,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 				this.AdditiveShoveComponentAmount,
 				this.AlternativeShoveComponentNo
 				);
+			list.Activity = this.Activity;
+			list.TypeStr = this.TypeStr;
 			// The copy is returned as the base type. Callers need a cast to reach the
 			// FeedDistribution members.
 			return list;

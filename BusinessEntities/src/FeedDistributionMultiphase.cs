@@ -534,6 +534,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 				this.ResidualQuantityPriority,
 				this.ResidueFree,
 				this.ShoveComponentNo);
+			list.Activity = this.Activity;
+			list.TypeStr = this.TypeStr;
 			// The copy is returned as the base type. Callers need a cast to reach the multiphase
 			// members.
 			return list;

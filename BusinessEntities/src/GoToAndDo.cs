@@ -222,6 +222,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities {
                 this.TimePeriode, this.WhichDay, this.WhichTime, 
                 this.SynchronizeRef, this.ProcessControllerId, 
                 this.LogicId, this.LogicalState);
+            goToAndDo.Activity = this.Activity;
+            goToAndDo.TypeStr = this.TypeStr;
             return (goToAndDo);
         }
         #endregion

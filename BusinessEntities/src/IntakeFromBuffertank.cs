@@ -690,6 +690,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities {
                                                                  MixComponent,
                                                                  splitFeedingPrPipe);
 
+            temp.Activity = this.Activity;
+            temp.TypeStr = this.TypeStr;
             return temp;
         }
 

@@ -61,6 +61,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
       // Copies every field, including Id, so the clone refers to the same stored record.
       LiquidMineralIntake liquidMineralIntake = new LiquidMineralIntake(this.Id, this.Type, this.StepNumber, this.ScaleId, DigitalAgitatorSpeed, AnalogAgitatorSpeed, this.FK_ProgramProcess_Number, this.IsActive);
 
+      liquidMineralIntake.Activity = this.Activity;
+      liquidMineralIntake.TypeStr = this.TypeStr;
       return (liquidMineralIntake);
     }
 

@@ -209,6 +209,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			MP_CheckMixSiloSensors newMP_CheckMixSiloSensors = new MP_CheckMixSiloSensors(Id, (int) Type, StepNumber, ScaleId, (int) DigitalAgitatorSpeed, AnalogAgitatorSpeed, FK_ProgramProcess_Number, IsActive, CheckFromMixSiloId, CheckToMixSiloId, OrderAtScaleId, OrderAtPcid, (int) CheckSensorAt, OrderAtLogicState, GoToIntakeStep, GoToPauseStep);
 			
 			
+			newMP_CheckMixSiloSensors.Activity = this.Activity;
+			newMP_CheckMixSiloSensors.TypeStr = this.TypeStr;
 			return newMP_CheckMixSiloSensors;
 		}
 

@@ -41,6 +41,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		public override ProgramLine clone()
 		{						
 			MP_MixDeliveryToMixsilo newMP_MixDeliveryToMixsilo = new MP_MixDeliveryToMixsilo(Id, (int) this.Type, StepNumber, ScaleId, (int) DigitalAgitatorSpeed, AnalogAgitatorSpeed, FK_ProgramProcess_Number, IsActive, MixingTimeBeforeDelivery);		
+			newMP_MixDeliveryToMixsilo.Activity = this.Activity;
+			newMP_MixDeliveryToMixsilo.TypeStr = this.TypeStr;
 			return newMP_MixDeliveryToMixsilo;
 		}
 

@@ -114,6 +114,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		public override ProgramLine clone()
 		{						
 			MP_MixIntake newMP_MixIntake = new MP_MixIntake(Id, Type, StepNumber, ScaleId, DigitalAgitatorSpeed, AnalogAgitatorSpeed, FK_ProgramProcess_Number, IsActive, PreparationStart, MixSiloFrom, MixSiloTo);		
+			newMP_MixIntake.Activity = this.Activity;
+			newMP_MixIntake.TypeStr = this.TypeStr;
 			return newMP_MixIntake;
 		}
 

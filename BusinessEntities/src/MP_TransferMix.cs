@@ -76,6 +76,8 @@ public class MP_TransferMix : ProgramLine, System.Runtime.Serialization.ISeriali
                                                       this.FK_ProgramProcess_Number, this.IsActive, this.ReceiverTank,
                                                       this.ReceiverTankPcid, this.OutletId, (int)this.ReceiverTankDigitalAgitatorSpeed);
     newProgramLine.TransferToBuffersilo = this.TransferToBuffersilo;
+    newProgramLine.Activity = this.Activity;
+    newProgramLine.TypeStr = this.TypeStr;
     return newProgramLine;
   }
 

@@ -47,10 +47,12 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         /// </summary>
         public override ProgramLine clone()
         {            
-            // Only the id, type, step, process number and active flag are copied. The agitator
-            // speed is reset to STOP by the constructor.
+            // Only the id, type, step, process number, active flag, soft-alarm flag and texts are
+            // copied. The agitator speed is reset to STOP by the constructor.
             var clone = new MidnightCalculation(Id, Type, StepNumber, FK_ProgramProcess_Number, IsActive);
             clone.DeleteSoftAlarms = this.DeleteSoftAlarms;
+            clone.Activity = this.Activity;
+            clone.TypeStr = this.TypeStr;
             return clone;
         }
 

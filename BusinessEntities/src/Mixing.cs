@@ -189,7 +189,7 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		{
 			// A new step with equal values. Every getter is called, so an invalid stored value
 			// throws instead of being copied.
-			return new Mixing(this.Id,
+			Mixing clone = new Mixing(this.Id,
 				this.Type,
 				this.StepNumber,
 				this.ScaleId,
@@ -200,6 +200,9 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 				this.MixingTime,
 				this.MixingType,
 				this.SecondaryScaleId);
+			clone.Activity = this.Activity;
+			clone.TypeStr = this.TypeStr;
+			return clone;
 		}
 
 		#endregion

@@ -337,6 +337,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
                 , this.PauseBetweenFeedValves, this.ResidualQuantityPriority, this.FeedDistributionType, this.SecondaryScaleId,
                 this.FeedingTankBuffertankId, this.BuffertankPcid, ShoveTankBuffertankId, SplitFeedingPrPipe
             );
+            clone.Activity = this.Activity;
+            clone.TypeStr = this.TypeStr;
             return clone;
         }
 

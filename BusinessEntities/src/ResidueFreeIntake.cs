@@ -776,6 +776,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 				this.ShoveAddQuantity, this.ShoveRegulationQuantity, this.IntakeOf, 
 				this.SplitFeedingPrPipe);
 
+			p.Activity = this.Activity;
+			p.TypeStr = this.TypeStr;
 			// All fields are value types or enums, so nothing is shared with the original after
 			// the copy.
 			return p; 

@@ -67,6 +67,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 				this.StepNumber,  this.ScaleId, 
 				this.FK_ProgramProcess_Number, this.IsActive);
 
+			p.Activity = this.Activity;
+			p.TypeStr = this.TypeStr;
 			return p; 
 		}
 

@@ -192,6 +192,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities {
 				this.ToPenNo,
 				this.ValveStatus
 				);
+			clone.Activity = this.Activity;
+			clone.TypeStr = this.TypeStr;
 			return clone;
 		}
 

@@ -404,6 +404,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities {
 				this.IntakeMix
 				);
 			clone.SimpleCheck = this.SimpleCheck;
+			clone.Activity = this.Activity;
+			clone.TypeStr = this.TypeStr;
 			return clone;
 		}
 

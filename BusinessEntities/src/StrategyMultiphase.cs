@@ -254,6 +254,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 				this.AnalogAgitatorSpeed, this.FK_ProgramProcess_Number, this.IsActive, this.MaxDistInPercentOfDailyQuan, this.PortionQuanInPercentOfDailyQuan,
 				this.StrategyFromPenNo, this.StrategyToPenNo, this.TimeOfLastIntake, this.SmallestDistQuanInKgForStartUp, this.MaxWaitTimeInMinBeforeDist,
 				this.StrategyPeriodEnd, this.IntakeNecessary, this.DirectDistribution, this.PausePeriod);
+			clonedObject.Activity = this.Activity;
+			clonedObject.TypeStr = this.TypeStr;
 			return clonedObject;
 		}
 		#endregion public ProgramLine clone ()

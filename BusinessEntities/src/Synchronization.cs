@@ -158,6 +158,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
             Synchronization clonedObject = new Synchronization(this.Id, this.Type, this.StepNumber, this.ScaleId, this.DigitalAgitatorSpeed, this.AnalogAgitatorSpeed,
                 this.FK_ProgramProcess_Number, this.IsActive, this.SetRefNo, this.WaitForRefNo, this.ProcessControllerNo);
 
+            clonedObject.Activity = this.Activity;
+            clonedObject.TypeStr = this.TypeStr;
             return clonedObject;
         }
         #endregion public ProgramLine clone ()

@@ -277,6 +277,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
                 this.FK_ProgramProcess_Number, this.IsActive, this.EmptyThroughFlowValve, this.EmptyThroughFeedValve, this.AcceptableQuantityInKg, 
                 this.QuantityToBeEmptiedInKg, this.PumpDirection, this.EmptyingMethod, this.DigitalFeedPumpSpeed, this.AnalogFeedPumpSpeed);
 
+            clonedObject.Activity = this.Activity;
+            clonedObject.TypeStr = this.TypeStr;
             return clonedObject;
         }
         #endregion public ProgramLine clone ()

@@ -314,6 +314,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
         FK_ProgramProcess_Number, IsActive, 
         OtherScale, ProcessControllerNo, DigitalFeedPumpSpeed, AnalogFeedPumpSpeed, PumpDirection, 
         WhatToTransfer, WantedQuantityInKg, AcceptableQuantityInKg, PipeId);
+			transferMix.Activity = this.Activity;
+			transferMix.TypeStr = this.TypeStr;
 			return transferMix;
 		}
 		#endregion CloneObjekt

@@ -245,6 +245,8 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			
 			clone.ResidueFree = this.ResidueFree;
 			
+			clone.Activity = this.Activity;
+			clone.TypeStr = this.TypeStr;
 			return clone;
 		}
 		
