@@ -106,11 +106,15 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 		private ushort animalUpdateOrgValue = 0;
 		private short growthDayOrgValue = 0;
 		private int groupNumberOrgValue = 0;
+		// The counts as YES found them, for NO to put back.
+		private short addMortalityNewGroupValue = 0;
+		private ushort animalPlacedNewGroupValue = 0;
+		private ushort animalUpdateNewGroupValue = 0;
 
 		/// <summary>
-		/// YES saves growth day and group number, zeroes the counts, and starts group number + 1 at
-		/// day 1. NO puts back saved values, but only those greater than zero. The fields are
-		/// written directly, so Changed is not set here.
+		/// YES saves growth day, group number and the counts, zeroes the counts, and starts group
+		/// number + 1 at day 1. NO puts back saved values, but only those greater than zero. The
+		/// fields are written directly, so Changed is not set here.
 		/// </summary>
 		public void NewGroupChange(YES_NO val)
 		{
@@ -120,6 +124,9 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 			{
 				growthDayOrgValue = growthDay;
 				groupNumberOrgValue = groupNumber;
+				addMortalityNewGroupValue = addMortality;
+				animalPlacedNewGroupValue = animalPlaced;
+				animalUpdateNewGroupValue = animalUpdate;
 				addMortality = 0;
 				animalPlaced = 0;
 				animalUpdate = 0;
@@ -134,11 +141,14 @@ namespace Lanrarex.Ixvario.PDBServer.BusinessEntities
 				if(groupNumberOrgValue > 0)
 					groupNumber = groupNumberOrgValue;
 
-				if(animalPlacedOrgValue > 0)
-					animalPlaced = animalPlacedOrgValue;
+				if(animalPlacedNewGroupValue > 0)
+					animalPlaced = animalPlacedNewGroupValue;
 
-				if(animalUpdateOrgValue > 0)
-					animalUpdate = animalUpdateOrgValue;
+				if(animalUpdateNewGroupValue > 0)
+					animalUpdate = animalUpdateNewGroupValue;
+
+				if(addMortalityNewGroupValue > 0)
+					addMortality = addMortalityNewGroupValue;
 
 			}
 		}

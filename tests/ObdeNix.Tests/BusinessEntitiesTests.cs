@@ -100,5 +100,18 @@ namespace ObdeNix.Tests
             Assert.Equal("Recirculation 5 min", copy.Activity);
             Assert.Equal("RECIRCULATION", copy.TypeStr);
         }
+
+        [Fact]
+        public void RoomSwitchedToANewGroupAndBackKeepsItsCounts()
+        {
+            var animal = new V_Animal();
+            animal.AnimalPlaced = 600;
+            animal.AnimalUpdate = 600;
+            animal.AnimalPlaced = 620;
+            animal.AddMortality = 5;
+            animal.NewGroupChange(YES_NO.YES);
+            animal.NewGroupChange(YES_NO.NO);
+            Assert.Equal(new[] { 620, 615, 5 }, new[] { (int)animal.AnimalPlaced, (int)animal.AnimalUpdate, (int)animal.AddMortality });
+        }
     }
 }
