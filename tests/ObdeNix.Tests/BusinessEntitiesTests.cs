@@ -67,5 +67,51 @@ namespace ObdeNix.Tests
             Assert.Equal(4, copy.StepNumber);
             Assert.Equal(ProgramLineType.PAUSE, copy.Type);
         }
+
+        [Fact]
+        public void EquipmentCodeRoundTripsAllInactiveAndRefusesUnknownCodes()
+        {
+            var he = new HaveEquipment(1, CODE_FIP.NOT_ACTIVE, CODE_FIP.NOT_ACTIVE, CODE_FIP.NOT_ACTIVE, 0, 0, 0);
+            string none = he.getCode();
+            Assert.True(he.setCode("F+P"));
+            Assert.True(he.setCode(none));
+            Assert.Equal("", he.getCode());
+            Assert.False(he.setCode("X"));
+            Assert.Equal("", he.getCode());
+        }
+
+        [Fact]
+        public void OutletInItsListRaisesChangeNotices()
+        {
+            var list = new MP_OutletList_Adv();
+            var outlet = new MP_Outlet(1);
+            list.Add(outlet);
+            int changed = 0;
+            list.ListChanged += (sender, e) => changed++;
+            outlet.InvokeListChanged(new System.ComponentModel.ListChangedEventArgs(System.ComponentModel.ListChangedType.ItemChanged, 0));
+            Assert.Equal(1, changed);
+        }
+
+        [Fact]
+        public void RecirculationCloneKeepsItsTexts()
+        {
+            var step = new Recirculation { Activity = "Recirculation 5 min", TypeStr = "RECIRCULATION" };
+            var copy = step.clone();
+            Assert.Equal("Recirculation 5 min", copy.Activity);
+            Assert.Equal("RECIRCULATION", copy.TypeStr);
+        }
+
+        [Fact]
+        public void RoomSwitchedToANewGroupAndBackKeepsItsCounts()
+        {
+            var animal = new V_Animal();
+            animal.AnimalPlaced = 600;
+            animal.AnimalUpdate = 600;
+            animal.AnimalPlaced = 620;
+            animal.AddMortality = 5;
+            animal.NewGroupChange(YES_NO.YES);
+            animal.NewGroupChange(YES_NO.NO);
+            Assert.Equal(new[] { 620, 615, 5 }, new[] { (int)animal.AnimalPlaced, (int)animal.AnimalUpdate, (int)animal.AddMortality });
+        }
     }
 }
