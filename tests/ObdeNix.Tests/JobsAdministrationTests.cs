@@ -94,6 +94,33 @@ namespace ObdeNix.Tests
 				throw new Exception("driving " + typeof(T).Name + ": " + error.Message, error);
 		}
 
+		/// <summary>
+		/// Runs a job on the UI thread and answers the text of the message box it shows (closed
+		/// again), or null when it shows none.
+		/// </summary>
+		private string messageBox(Action job)
+		{
+			IAsyncResult done = session.Form.BeginInvoke(job);
+			string shown = null;
+			while (!done.AsyncWaitHandle.WaitOne(100) && shown == null)
+			{
+				shown = session.Get(() =>
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+					if (box == null)
+						return null;
+					// Mono's box draws its message: it is read from the box's own string fields.
+					string text = string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+						.Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box)));
+					box.Close();
+					return text;
+				});
+			}
+			Assert.True(done.AsyncWaitHandle.WaitOne(60000), "the job did not come back");
+			session.Form.EndInvoke(done);
+			return shown;
+		}
+
 		/// <summary>Calls a handler of the main window, on the UI thread already.</summary>
 		private void handler(string name)
 		{
@@ -448,6 +475,31 @@ namespace ObdeNix.Tests
 			Assert.Equal(digitalIn, shown("taskScales", "rbtnDigitalIn", "gridTaskScales"));
 			Assert.Equal(digitalOut, shown("taskScales", "rbtnDigitalOut", "gridTaskScales"));
 			Assert.Equal(analog, shown("taskScales", "rbtnAnalogIn", "gridTaskScales"));
+		}
+
+		/// <summary>
+		/// A Save that the hardwired dialog refuses on a number it cannot read ("3.5" is typed: the
+		/// boxes take dots) leaves the I/O as it was loaded, so a Reset after it sends no edits.
+		/// </summary>
+		[Fact]
+		public void HardwiredIOKeepsItsLoadedValuesAfterARefusedSave()
+		{
+			session.Click("miInputOutputSettings_Click");
+			ViewLogicPhysicIOs io = session.Get(() => EntityHolder.Instance.M_IO_SectionTemperature[0].clone());
+			int nodeId = io.IsAllocatedNodeId;
+			bool hardwired = io.IsHardwired;
+			Lanrarex.Ixvario.UI.Dialog.IOHardwiredDialog dialog = session.Get(() => new Lanrarex.Ixvario.UI.Dialog.IOHardwiredDialog(io));
+			string shown = messageBox(() =>
+			{
+				foreach (string box in new[] { "IsAllocatedNodeId", "IsAllocatedPhysicId", "MyAllocatedNodeId", "MyAllocatedPhysicId", "AllocatedNodeId" })
+					member<TextBox>(dialog, "txt" + box).Text = "11";
+				member<TextBox>(dialog, "txtAllocatedPhysicId").Text = "3.5";
+				call(dialog, "btnSave_Click", null, null);
+			});
+			session.Run(() => dialog.Dispose());
+			Assert.NotNull(shown);
+			Assert.Equal(nodeId, io.IsAllocatedNodeId);
+			Assert.Equal(hardwired, io.IsHardwired);
 		}
 
 		/// <summary>Input - output of a plant logged into after Plant 1 shows that plant's own I/Os, task by task.</summary>

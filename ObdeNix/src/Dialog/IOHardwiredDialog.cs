@@ -430,17 +430,19 @@ namespace Lanrarex.Ixvario.UI.Dialog
                 {
                     // MaxLength 9 caps input at 999999999, below int.MaxValue (2147483647), so
                     // digits alone cannot overflow. The text is parsed untrimmed, though the check
-                    // above trimmed it.
-                    viewLogicPhysicIOs.IsAllocatedNodeId = int.Parse(txtIsAllocatedNodeId.Text);
-                    viewLogicPhysicIOs.IsAllocatedPhysicId = int.Parse(txtIsAllocatedPhysicId.Text);
-                    viewLogicPhysicIOs.MyAllocatedNodeId = int.Parse(txtMyAllocatedNodeId.Text);
-                    viewLogicPhysicIOs.MyAllocatedPhysicId = int.Parse(txtMyAllocatedPhysicId.Text);
-                    viewLogicPhysicIOs.AllocatedNodeId = int.Parse(txtAllocatedNodeId.Text);
-                    viewLogicPhysicIOs.AllocatedPhysicId = int.Parse(txtAllocatedPhysicId.Text);
-                    viewLogicPhysicIOs.IsHardwired = true;
+                    // above trimmed it. The edits go into a copy, so a refused save leaves the IO
+                    // as it was loaded for Reset.
+                    ViewLogicPhysicIOs edited = viewLogicPhysicIOs.clone();
+                    edited.IsAllocatedNodeId = int.Parse(txtIsAllocatedNodeId.Text);
+                    edited.IsAllocatedPhysicId = int.Parse(txtIsAllocatedPhysicId.Text);
+                    edited.MyAllocatedNodeId = int.Parse(txtMyAllocatedNodeId.Text);
+                    edited.MyAllocatedPhysicId = int.Parse(txtMyAllocatedPhysicId.Text);
+                    edited.AllocatedNodeId = int.Parse(txtAllocatedNodeId.Text);
+                    edited.AllocatedPhysicId = int.Parse(txtAllocatedPhysicId.Text);
+                    edited.IsHardwired = true;
                     // One server call handles both save and reset; the IsHardwired flag picks
                     // which.
-                    Result result = coh.createHardwiredAllocationForPhysicIO(viewLogicPhysicIOs);
+                    Result result = coh.createHardwiredAllocationForPhysicIO(edited);
                     if (result.Succeed)
                     {
                         // Kept only on success, so the caller reads result together with OK.
