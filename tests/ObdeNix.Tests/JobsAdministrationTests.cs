@@ -502,6 +502,18 @@ namespace ObdeNix.Tests
 			Assert.Equal(hardwired, io.IsHardwired);
 		}
 
+		/// <summary>A Reset that fails (here: the dialog got no I/O) shows its error and keeps the dialog open.</summary>
+		[Fact]
+		public void HardwiredResetThatFailsShowsTheError()
+		{
+			Lanrarex.Ixvario.UI.Dialog.IOHardwiredDialog dialog = session.Get(() => new Lanrarex.Ixvario.UI.Dialog.IOHardwiredDialog(null));
+			string shown = messageBox(() => call(dialog, "btnReset_Click", null, null));
+			DialogResult result = session.Get(() => dialog.DialogResult);
+			session.Run(() => dialog.Dispose());
+			Assert.NotNull(shown);
+			Assert.Equal(DialogResult.No, result);
+		}
+
 		/// <summary>Input - output of a plant logged into after Plant 1 shows that plant's own I/Os, task by task.</summary>
 		[Theory]
 		[InlineData("Dry feeding plant", "taskDF_MixSilo: Mix silo 1 return outlet; taskDeliveryOutlet: Delivery outlet 1 open; taskDF_Section: Section 1 feedhopper; "

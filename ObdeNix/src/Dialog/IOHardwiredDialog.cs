@@ -514,19 +514,29 @@ namespace Lanrarex.Ixvario.UI.Dialog
         /// </summary>
         private void btnReset_Click(object sender, EventArgs e)
         {
-            viewLogicPhysicIOs.IsHardwired = false;
-            Result result = coh.createHardwiredAllocationForPhysicIO(viewLogicPhysicIOs);
-            if (result.Succeed)
+            try
             {
-                this.result = result;
-                // Yes rather than OK lets the caller tell a reset apart from a save.
-                this.DialogResult = DialogResult.Yes;
-                Close();
+                viewLogicPhysicIOs.IsHardwired = false;
+                Result result = coh.createHardwiredAllocationForPhysicIO(viewLogicPhysicIOs);
+                if (result.Succeed)
+                {
+                    this.result = result;
+                    // Yes rather than OK lets the caller tell a reset apart from a save.
+                    this.DialogResult = DialogResult.Yes;
+                    Close();
+                }
+                else
+                {
+                    this.DialogResult = DialogResult.No;
+                    MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
-            else
+            catch (Exception ex)
             {
+                // As in Save: the dialog stays open, the error is logged and shown.
                 this.DialogResult = DialogResult.No;
-                MessageBox.Show(GUI_Message.Instance.getTranslatedErrorCode(result), "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                GUI_Logger.Instance.logMessage("Message: " + ex.Message + "\nStackTrace: " + ex.StackTrace);
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
