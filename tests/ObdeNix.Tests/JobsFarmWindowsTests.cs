@@ -543,6 +543,27 @@ namespace ObdeNix.Tests
 			Assert.Equal(2, rows(overview, "dataFeedCC"));
 		}
 
+		/// <summary>The group right-clicked is the one whose dates the menu uses, also when nothing was selected before.</summary>
+		[Fact]
+		public void UseDatesFromTheMenuOfAGroupNotSelectedBefore()
+		{
+			OverviewDBMain main = openOverview();
+			DataOverviewCC overview = session.Get(() =>
+			{
+				Node group = (Node)((Node)tree(main).Items[0]).Items[0].Items[1].Items[0];
+				tree(main).SelectedItem = null;
+				// A menu with no items does not open, so the job goes on past it.
+				System.Windows.Forms.ContextMenu menu = (System.Windows.Forms.ContextMenu)member(main, "contextMenuTreeView");
+				System.Windows.Forms.MenuItem[] items = menu.MenuItems.Cast<System.Windows.Forms.MenuItem>().ToArray();
+				menu.MenuItems.Clear();
+				try { invoke(main, "treeViewStables_ItemMouseDown", tree(main), new SmartItemMouseEventArgs(group, MouseButtons.Right, 1, 0, 0, 0)); }
+				finally { menu.MenuItems.AddRange(items); }
+				invoke(main, "miUseDates_Click");
+				return (DataOverviewCC)member(main, "dataOverview");
+			});
+			Assert.Equal(DateTime.Today.AddDays(-12), session.Get(() => overview.SearchParams.From.Date));
+		}
+
 		[Fact]
 		public void AlarmListShowsTheAlarms()
 		{

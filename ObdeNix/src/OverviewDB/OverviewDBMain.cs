@@ -911,7 +911,7 @@ namespace Lanrarex.Ixvario.UI.OverviewDB
 				{
 					// The group is added to the selection before its menu opens, so "use dates"
 					// has something to show.
-					Node n = (Node) treeViewStables.SelectedItem;
+					Node n = (Node) e.Item;
 					n.Selected = true;
 					if(scaleList.Count > 0 || sectionList.Count > 0)
 					{
