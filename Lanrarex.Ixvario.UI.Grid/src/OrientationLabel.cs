@@ -12,7 +12,7 @@ namespace Lanrarex.Ixvario.UI.Grid
     {
         private double rotationAngle;
 
-        private string text;
+        private string text = "";
 
         private Orientation textOrientation;
 
@@ -72,7 +72,7 @@ namespace Lanrarex.Ixvario.UI.Grid
             }
             set
             {
-                text = value;
+                text = value ?? "";
                 Invalidate();
             }
         }

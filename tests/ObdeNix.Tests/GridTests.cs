@@ -133,6 +133,15 @@ namespace ObdeNix.Tests
             }
         }
 
+        [Fact]
+        public void OrientationLabel_PaintsArcAndCircleWithNoText()
+        {
+            foreach (Orientation mode in new[] { Orientation.Arc, Orientation.Circle })
+                using (OrientationLabel label = new OrientationLabel { TextOrientation = mode, Text = null })
+                using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(105, 12))
+                    label.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, 105, 12));
+        }
+
         private static void ColumnSettingsOf(Grid grid, int idWidth, bool nameVisible, SortDirection weightSort)
         {
             grid.gridControl1.Columns["Id"].Width = idWidth;
