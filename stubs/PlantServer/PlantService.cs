@@ -1322,9 +1322,9 @@ namespace PlantServer
 			return store(newViewLogicPhysicIOs, "LogicIOId", EntityType.INPUTOUTPUT);
 		}
 
+		/// <summary>Saves (IsHardwired true) or resets (IsHardwired false) the allocation: the I/O is stored as sent.</summary>
 		public Result createHardwiredAllocationForPhysicIO(ViewLogicPhysicIOs newViewLogicPhysicIOs)
 		{
-			newViewLogicPhysicIOs.IsHardwired = true;
 			return store(newViewLogicPhysicIOs, "LogicIOId", EntityType.INPUTOUTPUT);
 		}
 

@@ -514,6 +514,36 @@ namespace ObdeNix.Tests
 			Assert.Equal(DialogResult.No, result);
 		}
 
+		/// <summary>
+		/// The values saved in the hardwired dialog of a Section temperature row show when it opens
+		/// again there, and a Reset there clears the row's Hardwired flag.
+		/// </summary>
+		[Fact]
+		public void HardwiredIOShowsItsSavedValuesAndAResetClearsIt()
+		{
+			session.Click("miInputOutputSettings_Click");
+			Control io = session.Field<Control>("inputOutputCC1");
+			Lanrarex.Ixvario.UI.Grid.Grid grid = member<Lanrarex.Ixvario.UI.Grid.Grid>(io, "gridTaskSectionTemperature");
+			session.Run(() => click(member<Xceed.SmartUI.SmartItem>(io, "taskSectionTemperature")));
+			string[] boxes = { "IsAllocatedNodeId", "IsAllocatedPhysicId", "MyAllocatedNodeId", "MyAllocatedPhysicId", "AllocatedNodeId", "AllocatedPhysicId" };
+			Action<Action<Lanrarex.Ixvario.UI.Dialog.IOHardwiredDialog>> open = drive => withModal(() =>
+				call(io, "gridTaskSectionTemperature_dataCellClickEvent", grid.gridControl1.DataRows[0].Cells["IsHardwired"], EventArgs.Empty), drive);
+			open(d =>
+			{
+				for (int i = 0; i < boxes.Length; i++)
+					member<TextBox>(d, "txt" + boxes[i]).Text = (11 + i).ToString();
+				member<Button>(d, "btnSave").PerformClick();
+			});
+			string[] shown = null;
+			open(d =>
+			{
+				shown = boxes.Select(box => member<TextBox>(d, "txt" + box).Text).ToArray();
+				member<Button>(d, "btnReset").PerformClick();
+			});
+			Assert.Equal(new[] { "11", "12", "13", "14", "15", "16" }, shown);
+			Assert.False(session.Get(() => EntityHolder.Instance.M_IO_SectionTemperature[0].IsHardwired));
+		}
+
 		/// <summary>Input - output of a plant logged into after Plant 1 shows that plant's own I/Os, task by task.</summary>
 		[Theory]
 		[InlineData("Dry feeding plant", "taskDF_MixSilo: Mix silo 1 return outlet; taskDeliveryOutlet: Delivery outlet 1 open; taskDF_Section: Section 1 feedhopper; "
