@@ -94,33 +94,6 @@ namespace ObdeNix.Tests
 				throw new Exception("driving " + typeof(T).Name + ": " + error.Message, error);
 		}
 
-		/// <summary>
-		/// Runs a job on the UI thread and answers the text of the message box it shows (closed
-		/// again), or null when it shows none.
-		/// </summary>
-		private string messageBox(Action job)
-		{
-			IAsyncResult done = session.Form.BeginInvoke(job);
-			string shown = null;
-			while (!done.AsyncWaitHandle.WaitOne(100) && shown == null)
-			{
-				shown = session.Get(() =>
-				{
-					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-					if (box == null)
-						return null;
-					// Mono's box draws its message: it is read from the box's own string fields.
-					string text = string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-						.Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box)));
-					box.Close();
-					return text;
-				});
-			}
-			Assert.True(done.AsyncWaitHandle.WaitOne(60000), "the job did not come back");
-			session.Form.EndInvoke(done);
-			return shown;
-		}
-
 		/// <summary>Calls a handler of the main window, on the UI thread already.</summary>
 		private void handler(string name)
 		{
@@ -489,7 +462,7 @@ namespace ObdeNix.Tests
 			int nodeId = io.IsAllocatedNodeId;
 			bool hardwired = io.IsHardwired;
 			Lanrarex.Ixvario.UI.Dialog.IOHardwiredDialog dialog = session.Get(() => new Lanrarex.Ixvario.UI.Dialog.IOHardwiredDialog(io));
-			string shown = messageBox(() =>
+			string shown = session.ShownMessage(() =>
 			{
 				foreach (string box in new[] { "IsAllocatedNodeId", "IsAllocatedPhysicId", "MyAllocatedNodeId", "MyAllocatedPhysicId", "AllocatedNodeId" })
 					member<TextBox>(dialog, "txt" + box).Text = "11";
@@ -507,7 +480,7 @@ namespace ObdeNix.Tests
 		public void HardwiredResetThatFailsShowsTheError()
 		{
 			Lanrarex.Ixvario.UI.Dialog.IOHardwiredDialog dialog = session.Get(() => new Lanrarex.Ixvario.UI.Dialog.IOHardwiredDialog(null));
-			string shown = messageBox(() => call(dialog, "btnReset_Click", null, null));
+			string shown = session.ShownMessage(() => call(dialog, "btnReset_Click", null, null));
 			DialogResult result = session.Get(() => dialog.DialogResult);
 			session.Run(() => dialog.Dispose());
 			Assert.NotNull(shown);

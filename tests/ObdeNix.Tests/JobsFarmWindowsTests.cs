@@ -302,7 +302,7 @@ namespace ObdeNix.Tests
 		public void GroupPeriodWithoutAFarmAsksForOne()
 		{
 			GroupPeriodCC screen = farmScreen<GroupPeriodCC>("miGroupPeriod_Click", "groupPeriodCC");
-			string shown = messageBox(() =>
+			string shown = session.ShownMessage(() =>
 			{
 				screen.farmDatabaseHeader1.cbFarms.Value = null;
 				screen.farmDatabaseHeader1.btnExecute.PerformClick();
@@ -598,7 +598,7 @@ namespace ObdeNix.Tests
 		{
 			OverviewDBMain main = openOverview();
 			SettingsDialogCC settings = open<SettingsDialogCC>(() => invoke(main, "miSettings_Click"));
-			string shown = messageBox(() =>
+			string shown = session.ShownMessage(() =>
 			{
 				((Control)member(settings, "txtExecutionTime")).Text = "25:00";
 				((Button)member(settings, "btnSave")).PerformClick();
@@ -834,34 +834,7 @@ namespace ObdeNix.Tests
 		/// </summary>
 		private void withoutMessageBox(Action job)
 		{
-			Assert.Null(messageBox(job));
-		}
-
-		/// <summary>
-		/// Runs a job on the UI thread and answers the text of the message box it shows (closed
-		/// again), or null when it shows none.
-		/// </summary>
-		private string messageBox(Action job)
-		{
-			IAsyncResult done = session.Form.BeginInvoke(job);
-			string shown = null;
-			while (!done.AsyncWaitHandle.WaitOne(100) && shown == null)
-			{
-				shown = session.Get(() =>
-				{
-					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox") && f.Visible);
-					if (box == null)
-						return null;
-					// Mono's box draws its message: it is read from the box's own string fields.
-					string text = string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-						.Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box)));
-					box.Close();
-					return text;
-				});
-			}
-			Assert.True(done.AsyncWaitHandle.WaitOne(60000), "the job did not come back");
-			session.Form.EndInvoke(done);
-			return shown;
+			Assert.Null(session.ShownMessage(job));
 		}
 
 		private static object member(object owner, string name)

@@ -124,6 +124,33 @@ namespace ObdeNix.Tests
 			Run(() => method.Invoke(Form, new object[method.GetParameters().Length]));
 		}
 
+		/// <summary>
+		/// Runs a job on the UI thread and answers the text of the message box it shows (closed
+		/// again), or null when it shows none.
+		/// </summary>
+		public string ShownMessage(Action job)
+		{
+			IAsyncResult done = Form.BeginInvoke(job);
+			string shown = null;
+			while (!done.AsyncWaitHandle.WaitOne(100) && shown == null)
+			{
+				shown = Get(() =>
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox") && f.Visible);
+					if (box == null)
+						return null;
+					// Mono's box draws its message: it is read from the box's own string fields.
+					string text = string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+						.Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box)));
+					box.Close();
+					return text;
+				});
+			}
+			Assert.True(done.AsyncWaitHandle.WaitOne(60000), "the job did not come back");
+			Form.EndInvoke(done);
+			return shown;
+		}
+
 		/// <summary>A field of the main window (a screen, menu item or panel).</summary>
 		public T Field<T>(string name)
 		{
